@@ -1,0 +1,232 @@
+using System.Collections.Generic;
+
+using BaseWrapper;
+using FrameworkWrapper;
+
+using VarCom10;
+
+namespace VFixedAssetReport
+{
+	/// <summary>
+	/// Grid of companies that already have an asset setup; column 0 is a tick box, columns 1 and 2
+	/// hold code and short name.
+	/// </summary>
+	public class FixedAssetConsolidationCompaniesListState : VNewListState<CompanyShort, EmptyData>
+	{
+		public static string STATE_ID = "FixedAssetConsolidationCompaniesListState";
+		
+		private TVFixedAssetConsolidationCompaniesListFrame mFrame;
+
+		override protected void Dispose(bool disposing)
+		{
+			if(disposing)
+			{
+				try
+				{
+					// Detaches the frame from this state before base disposal so the frame no
+					// longer calls back into a disposed state.
+					mFrame.SetState(null);
+
+
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+
+		public override VarCom10.TVTranslator GetTranslator()
+		{
+			VarCom10.TVTranslator RetValue;
+			RetValue = mFrame.ListTranslator;
+			return RetValue;
+		}
+
+		public override void Initialize()
+		{
+			mFrame.SetState(this);
+
+			mGrid.SetState(this);
+
+			// On first show the list is loaded; afterwards only the current row is refreshed.
+			if(mBos == null)
+			{
+				Load();
+			}
+			else
+			{
+				FillData();
+			}
+
+			// With no valid selection the position is reset to -1 so later calls treat nothing as
+			// selected.
+			if(!IsValid())
+			{
+				mPos = -1;
+			}
+
+			mDocumentController.UpdateActions();
+		}
+
+		public override void FillData()
+		{
+			CompanyShort BOL_vo = null;
+			Guard BOL_sg = null;
+			
+			BOL_vo = null;
+
+			if(!IsValid())
+			{
+				return ;
+			}
+
+			BOL_sg = new Guard(mDocumentController);
+
+			try
+			{
+				BOL_vo = GetSelected();
+				mGrid.SetCellValue(1, mPos, BOL_vo.Code);
+				mGrid.SetCellValue(2, mPos, BOL_vo.ShortName);
+			}
+			finally
+			{
+				BOL_sg.Dispose();
+			}
+		}
+
+		public override void RetrieveData()
+		{
+		}
+
+		public override string GetId()
+		{
+			string RetValue;
+			RetValue = STATE_ID;
+			return RetValue;
+		}
+
+		public override List<CompanyShort> GetBos()
+		{
+			List<CompanyShort> RetValue;
+			RetValue = AssetAccountingWrapper.AssetaccountingSetup.GetCompaniesWithExistingSetup();
+			return RetValue;
+		}
+
+		public override void UpdateActions()
+		{
+		}
+
+		public override VarCom10.VCellFormatter GridGetCellFormatter(int col, int row)
+		{
+			VarCom10.VBoolCellFormatter BOL_vo = null;
+			
+			BOL_vo = new VarCom10.VBoolCellFormatter();
+			
+			switch(col)
+			{
+				case 0:
+					return BOL_vo;
+			}
+
+			return null;
+		}
+
+		public override bool GridIsCellEditable(int col, int row)
+		{
+			// The current company's row can never be ticked or unticked, so the company running
+			// the report keeps its tick state.
+			if(col == 0 && IsValid(row) && ! ((CompanyShort) GetPos(row)).IsEqual(mDocumentController.GetCurrentCompany()))
+			{
+				return true;
+			}
+			
+			return false;
+		}
+
+		/// <summary>
+		/// Rows are matched to mBos by index, so this relies on the grid rows being in the same
+		/// order as mBos. Returns an empty list when the state is not valid.
+		/// </summary>
+		public List<CompanyShort> GetSelectedCompanyShorts()
+		{
+			List<CompanyShort> RetValue;
+			RetValue = new List<CompanyShort>();
+			int BOL_ui;
+			
+			if(IsValid())
+			{
+				for(BOL_ui = 0; BOL_ui < mBos.Count; BOL_ui++)
+				{
+					if(mGrid.GetCellValueAsBool(0, BOL_ui) == true)
+					{
+						// Adds copies, so callers can change the result without touching mBos.
+						RetValue.Add(new CompanyShort(mBos[BOL_ui]));
+					}
+				}
+			}
+
+			return RetValue;
+		}
+
+		/// <summary>
+		/// Clears every tick first, then ticks each row equal to an entry; a null list or invalid
+		/// state leaves all rows unticked.
+		/// </summary>
+		public void SetSelectedCompanyShorts(List<CompanyShort> companyShorts)
+		{
+			int BOL_ui;
+			int BOL_ux;
+			
+			for(BOL_ui = 0; BOL_ui < mGrid.GetRowCount(); BOL_ui++)
+			{
+				mGrid.SetCellValue(0, BOL_ui, false);
+			}
+
+			if(companyShorts != null && IsValid())
+			{
+				for(BOL_ux = 0; BOL_ux < companyShorts.Count; BOL_ux++)
+				{
+					for(BOL_ui = 0; BOL_ui < mBos.Count; BOL_ui++)
+					{
+						if(companyShorts[ BOL_ux].IsEqual(mBos[ BOL_ui]))
+						{
+							mGrid.SetCellValue(0, BOL_ui, true);
+						}
+					}
+				}
+			}
+		}
+
+		public override void EnableSave()
+		{
+			mDocumentController.GetCurrentState().EnableSave();
+		}
+
+		public void SetFocus()
+		{
+			mGrid.Focus();
+		}
+		
+		/// <summary>
+		/// Skips rows that cannot be edited, so the current company's tick is left as it was.
+		/// </summary>
+		public void SelectAllAction(bool select)
+		{
+			EnableSave();
+			int BOL_ui;
+
+			for(BOL_ui = 0; BOL_ui < mGrid.GetRowCount(); BOL_ui++)
+			{
+				if(GridIsCellEditable(0, BOL_ui))
+				{
+					mGrid.SetCellValue(0, BOL_ui, select);
+				}
+			}
+		}
+	}
+}
