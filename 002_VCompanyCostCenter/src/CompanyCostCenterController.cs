@@ -23,6 +23,32 @@ namespace VCompanyCostCenter
         private readonly VDate mVDate;
         private TCompanySelectionCCOkCancelDialog mCompanySelectionCCOkCancelDialog;
 
+        public CompanyCostCenterController(TVCompanyCostCenterForm document) : base(document)
+        {
+            try
+            {
+                this.mForm = document;
+                this.mVDate = new VDate();
+                this.mVDesignationsSearchForm = new PForms.TVDesignationsSearchForm();
+            }
+            catch
+            {
+                base.Dispose(true);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the last valid-from entered; takes over the date handed in.
+        /// </summary>
+        public void SetmVDate(VDate d)
+        {
+            using (d)
+            {
+                this.mVDate.op_Assign(d);
+            }
+        }
+
         private void TermVar()
         {
 

@@ -19,7 +19,15 @@ namespace VCompanyCostCenter
         private TVCompanyCostCenterListFrame mFrame;
         private VarCom10.DataSource<PersonnelWrapper.CostCenter, VarCom10.EmptyData> mDataSource;
         private VarCom10.TTntStringList mStringList;
-        private string mOidLocation;        
+        private Dictionary<CostCenter, string> mOidLocation = new Dictionary<CostCenter, string>();
+
+        public CompanyCostCenterListState(TVCompanyCostCenterListFrame frame, CompanyCostCenterController controller, VarCom10.DataSource<PersonnelWrapper.CostCenter, VarCom10.EmptyData> dataSource)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+        }
     
 	    protected override void Dispose(bool disposing)
         {
@@ -53,8 +61,6 @@ namespace VCompanyCostCenter
             mFrame.SetState(this);
             mGrid.SetState(this);
             base.Initialize();
-            // Starts with no cached location oid until FillData loads a row.
-            mOidLocation = "";
 		}
 	
 	    /// <summary>
@@ -108,9 +114,6 @@ namespace VCompanyCostCenter
                     mGrid.SetCellValue(8, mPos, objectHistory.GetAddress());
                     mGrid.SetCellValue(9, mPos, objectHistory.GetCostCenterOfPreSystem());                                      
                                         
-                    // Caches the location oid so RetrieveData can restore it, since column 7 shows
-                    // only the resolved designation.
-                    mOidLocation = objectHistory.GetOidLocation();
                     if (objectHistory.GetOidLocation().Length > 0)
                     {
                         try
@@ -162,13 +165,12 @@ namespace VCompanyCostCenter
 
             objectHistory.SetShortDescription(mGrid.GetCellValueAsString(5, mPos));
             objectHistory.SetLongDescription(mGrid.GetCellValueAsString(6, mPos));
-            // An empty location cell clears the stored location oid; otherwise the oid cached by
-            // FillData is written back, because the cell only holds the designation text, not the
-            // oid.
+            // An empty location cell clears the stored location oid; otherwise the row keeps its
+            // own oid, unless a location was picked for this row.
             if (mGrid.GetCellValueAsString(7, mPos).Length == 0)
                 objectHistory.SetOidLocation("");
-            else
-                objectHistory.SetOidLocation(mOidLocation);
+            else if (mOidLocation.ContainsKey(object__))
+                objectHistory.SetOidLocation(mOidLocation[object__]);
             objectHistory.SetAddress(mGrid.GetCellValueAsString(8, mPos));
             objectHistory.SetCostCenterOfPreSystem(mGrid.GetCellValueAsString(9, mPos));
 
@@ -444,6 +446,35 @@ namespace VCompanyCostCenter
 			}
 			return false;
 		}
+
+        /// <summary>
+        /// Standort über die Bezeichnungssuche wählen
+        /// </summary>
+        public override void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
+            if (col != 7)
+                return;
+            CostCenter costCenter = GetPos(row);
+            using (VDate validFrom = mGrid.GetCellValueAsVDate(3, row) ?? new VDate())
+            {
+                mController.GetDesignationsSearchForm().ShowDesignations(mustShow, s, TypeOfDesignationEnum.NORMAL, validFrom);
+            }
+            if (mController.GetDesignationsSearchForm().DialogResult == DialogResult.OK)
+            {
+                Designation designation = mController.GetDesignationsSearchForm().GetSelected();
+                s = designation.GetDesignationRoot().GetDesignation();
+                mOidLocation[costCenter] = designation.GetObjectID();
+                EnableSave();
+            }
+            else
+            {
+                // Cancel keeps the location the row had.
+                string oid;
+                if (!mOidLocation.TryGetValue(costCenter, out oid))
+                    oid = costCenter.GetHistory().GetOidLocation();
+                s = oid.Length == 0 ? "" : Designation.GetObjectFromObjectId(oid, costCenter.GetEffectiveFrom(), costCenter.GetValidFrom(), TypeOfDesignationEnum.NORMAL).GetDesignationRoot().GetDesignation();
+            }
+        }
 
         /// <summary>
         /// Fenster-Übersetzer

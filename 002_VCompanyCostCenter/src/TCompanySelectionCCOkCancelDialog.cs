@@ -85,8 +85,7 @@ namespace VCompanyCostCenter
         }
 
         /// <summary>
-        /// Expects a selection; with SelectedIndex -1 the lookup gets an index that matches no list
-        /// entry.
+        /// The company chosen; FormShow preselects one.
         /// </summary>
         public string GetOidCompany()
         {
@@ -276,6 +275,23 @@ namespace VCompanyCostCenter
             ((System.ComponentModel.ISupportInitialize)(this.VTranslator1)).EndInit();
             base.ResumeLayout(false);
         }
+        /// <summary>
+        /// Preselects the document's company, so that a company is always chosen.
+        /// </summary>
+        private void FormShow(object sender, EventArgs e)
+        {
+            string oidCompany = this.mController.GetCurrentCompany().ObjectID;
+            this.CompanyActiveForUserVComboBox.SelectedIndex = 0;
+            for (int i = 0; i < this.mCompanyStringList.Strings.Count; i++)
+            {
+                int index = i;
+                if (this.mCompanyStringList.GetObject(ref index).ObjectID == oidCompany)
+                    this.CompanyActiveForUserVComboBox.SelectedIndex = i;
+            }
+            this.OkButton.Enabled = !this.ValidFromEmpty();
+            this.CompanyActiveForUserVComboBox.Focus();
+        }
+
         /// <summary>
         /// Runs on Leave, so OK only follows the date field once focus moves away.
         /// </summary>

@@ -6,7 +6,6 @@ using ForwardSoftware.Windows.Forms;
 using System.Collections.Specialized;
 using PersonnelGui;
 using PersonnelStringLists;
-using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
 using VarCom10;
 using PComponents;

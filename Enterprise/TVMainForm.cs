@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+using VarCom10;
+
+namespace Enterprise
+{
+    /// <summary>
+    /// The main window: the MDI container of the documents, their menu, and the actions that the
+    /// documents' tool bars run on the active document's controller.
+    /// </summary>
+    public class TVMainForm : TVForm
+    {
+        /// <summary>
+        /// A document the menu offers: caption, part name and how to make its window.
+        /// </summary>
+        public class DocumentInfo
+        {
+            public string Caption;
+            public string Name;
+            public Func<TVDocument> Create;
+
+            public DocumentInfo(string caption, string name, Func<TVDocument> create)
+            {
+                Caption = caption;
+                Name = name;
+                Create = create;
+            }
+        }
+
+        public static readonly DocumentInfo[] Documents =
+        {
+            new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+        };
+
+        private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();
+        public MenuStrip MainMenu;
+        public ToolStripMenuItem DocumentsMenu;
+        public TTntActionList MainActionList;
+
+        public TVMainForm()
+        {
+            ID = "MainForm";
+            Text = "Enterprise";
+            IsMdiContainer = true;
+            ClientSize = new Size(1000, 680);
+            MainActionList = new TTntActionList(components);
+            MainActionList.Name = "MainActionList";
+            MainActionList.Visible = false;
+            AddAction("SaveAction", "Speichern", Keys.Control | Keys.S, c => c.Save());
+            AddAction("BackAction", "Zurück", Keys.None, c => c.PreviousPage());
+            AddAction("DetailAction", "Detail", Keys.None, c => c.NextPage());
+            AddAction("NewAction", "Neu", Keys.Control | Keys.N, c => c.Create());
+            AddAction("DeleteAction", "Löschen", Keys.None, c => c.Delete());
+            AddAction("PrintAction", "Drucken", Keys.Control | Keys.P, c => { });
+            AddAction("FirstAction", "Erster", Keys.None, c => c.First());
+            AddAction("PreviousAction", "Vorheriger", Keys.None, c => c.Previous());
+            AddAction("NextAction", "Nächster", Keys.None, c => c.Next());
+            AddAction("LastAction", "Letzter", Keys.None, c => c.Last());
+            AddAction("ReloadAction", "Aktualisieren", Keys.F5, c => c.Reload());
+
+            MainMenu = new MenuStrip();
+            DocumentsMenu = new ToolStripMenuItem("Dokumente");
+            foreach (DocumentInfo info in Documents)
+            {
+                DocumentInfo document = info;
+                DocumentsMenu.DropDownItems.Add(info.Caption, null, delegate { OpenDocument(document); });
+            }
+            ToolStripMenuItem editMenu = new ToolStripMenuItem("Bearbeiten");
+            foreach (TTntAction action in MainActionList.Actions)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem();
+                editMenu.DropDownItems.Add(item);
+                MainActionList.SetAction(item, action);
+            }
+            MainMenu.Items.Add(DocumentsMenu);
+            MainMenu.Items.Add(editMenu);
+            MainMenu.Items.Add(new ToolStripMenuItem("Fenster") { Name = "WindowMenu" });
+            MainMenuStrip = MainMenu;
+            MainMenu.MdiWindowListItem = (ToolStripMenuItem)MainMenu.Items["WindowMenu"];
+            Controls.Add(MainActionList);
+            Controls.Add(MainMenu);
+            MdiChildActivate += delegate { UpdateMainActions(); };
+            UpdateMainActions();
+        }
+
+        private void AddAction(string id, string text, Keys keys, Action<VDocumentController> run)
+        {
+            TTntAction action = new TTntAction();
+            action.ID = id;
+            action.Text = text;
+            action.ToolTipText = text;
+            action.ShortcutKeys = keys;
+            action.Execute += delegate
+            {
+                VDocumentController controller = ActiveController();
+                if (controller != null)
+                    run(controller);
+            };
+            MainActionList.Actions.Add(action);
+        }
+
+        /// <summary>
+        /// The document the actions act on.
+        /// </summary>
+        public TVDocument ActiveDocument()
+        {
+            TVDocument document = ActiveMdiChild as TVDocument;
+            if (document == null && MdiChildren.Length == 1)
+                document = MdiChildren[0] as TVDocument;
+            return document;
+        }
+
+        private VDocumentController ActiveController()
+        {
+            TVDocument document = ActiveDocument();
+            return document == null ? null : document.GetDocumentController();
+        }
+
+        /// <summary>
+        /// Sets the actions as the active document says; without one they are off.
+        /// </summary>
+        public void UpdateMainActions()
+        {
+            TVDocument document = ActiveDocument();
+            if (document != null && !document.IsDisposed && document.GetDocumentController() != null)
+            {
+                document.UpdateVActions();
+                document.ApplyMainActions();
+                return;
+            }
+            foreach (TTntAction action in MainActionList.Actions)
+                action.Enabled = false;
+        }
+
+        /// <summary>
+        /// Opens the document with that caption, ID or part name; null when there is none.
+        /// </summary>
+        public TVDocument OpenDocument(string name)
+        {
+            foreach (DocumentInfo info in Documents)
+            {
+                if (string.Equals(info.Caption, name, StringComparison.OrdinalIgnoreCase) || string.Equals(info.Name, name, StringComparison.OrdinalIgnoreCase) || name.EndsWith("_" + info.Name, StringComparison.OrdinalIgnoreCase))
+                    return OpenDocument(info);
+            }
+            TVMessageDialog.ShowError("Unbekanntes Dokument: " + name);
+            return null;
+        }
+
+        public TVDocument OpenDocument(DocumentInfo info)
+        {
+            TVDocument document = info.Create();
+            document.Initialize();
+            document.FormClosed += delegate { BeginInvoke((MethodInvoker)UpdateMainActions); };
+            document.Show();
+            document.Activate();
+            UpdateMainActions();
+            return document;
+        }
+    }
+}

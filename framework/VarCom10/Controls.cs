@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Base of every window of the program; ID names the window.
+    /// </summary>
+    public class TVForm : Form
+    {
+        public string ID { get; set; }
+    }
+
+    /// <summary>
+    /// Base of the document frames.
+    /// </summary>
+    public class ImageListUserControl : UserControl
+    {
+    }
+
+    public class TVToolBar : ToolStrip
+    {
+        /// <summary>
+        /// Names of the buttons that need a licence.
+        /// </summary>
+        public List<string> LicensedButtons { get; set; }
+    }
+
+    public class TVPanel : Panel
+    {
+        public bool ShouldTranslate { get; set; }
+    }
+
+    public class TVLabel : Label
+    {
+        public new AutoSizeMode AutoSizeMode { get; set; }
+        public bool AutoTruncate { get; set; }
+        public CheckBox CheckBox { get; set; }
+        public Control FocusControl { get; set; }
+    }
+
+    public class TVEdit : TextBox
+    {
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+    }
+
+    public class TVComboBox : ComboBox
+    {
+        public Color AdditionalColor { get; set; }
+        public char Delimiter { get; set; }
+        public int DropDownColumns { get; set; }
+        public string LicenseCode { get; set; }
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+
+        public int ItemIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+
+        /// <summary>
+        /// The texts of the list become the items.
+        /// </summary>
+        public TTntStringList VItems
+        {
+            get { return mVItems; }
+            set
+            {
+                mVItems = value;
+                if (value != null)
+                {
+                    Items.Clear();
+                    Items.AddRange(value.Strings.ToArray());
+                }
+            }
+        }
+        private TTntStringList mVItems;
+    }
+
+    /// <summary>
+    /// A date edit: takes dates as d.m.yyyy.
+    /// </summary>
+    public class TVDateField : TextBox
+    {
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+
+        /// <summary>
+        /// The date typed, or null when the field is blank or holds no date.
+        /// </summary>
+        public VDate GetVDate()
+        {
+            VDate date;
+            return VDate.TryParse(Text, out date) ? date : null;
+        }
+
+        public void SetVDate(VDate date)
+        {
+            Text = date == null ? "" : date.ToString();
+        }
+    }
+
+    public class TVPageControl : TabControl
+    {
+        public TabPage ActivePage
+        {
+            get { return SelectedTab; }
+            set { SelectedTab = value; }
+        }
+
+        public int ActivePageIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+    }
+
+    /// <summary>
+    /// A page control whose tabs are hidden; the program switches its pages.
+    /// </summary>
+    public class TVPageControlWithoutTabs : TVPageControl
+    {
+        public TVPageControlWithoutTabs()
+        {
+            Appearance = TabAppearance.FlatButtons;
+            ItemSize = new Size(0, 1);
+            SizeMode = TabSizeMode.Fixed;
+        }
+    }
+
+    /// <summary>
+    /// Translates the texts of its parent control at run time. The translation tables are not
+    /// part of the program, so the designer's German texts stay; the component itself is hidden
+    /// at run time.
+    /// </summary>
+    public class TVTranslator : UserControl, ISupportInitialize
+    {
+        public string Module { get; set; }
+        public string DifferentParent { get; set; }
+        public Control ParentControl { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            Visible = false;
+        }
+    }
+
+    /// <summary>
+    /// Names the help file and page of its window; hidden at run time.
+    /// </summary>
+    public class TVHelpInfo : UserControl
+    {
+        public string HelpFile { get; set; }
+        public string HelpPage { get; set; }
+
+        public TVHelpInfo(IContainer container)
+        {
+            if (container != null)
+                container.Add(this);
+            Visible = false;
+        }
+    }
+
+    /// <summary>
+    /// The company picker of a document's tool bar; the controller fills it.
+    /// </summary>
+    public class TVCompanyComboBox : ToolStripComboBox
+    {
+        public TVCompanyComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+    }
+
+    /// <summary>
+    /// A text column of a state grid; the rows keep the order of the state's objects, so the
+    /// column does not sort.
+    /// </summary>
+    public class VDataGridEditColumn : DataGridViewTextBoxColumn
+    {
+        public VDataGridEditColumn()
+        {
+            SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+    }
+}

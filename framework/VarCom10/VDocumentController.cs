@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Runs a document: it holds the document's states, shows the current one's page, passes the
+    /// main window's commands to it, and keeps the document's company.
+    /// </summary>
+    public class VDocumentController : IDisposable
+    {
+        protected TVDocument mDocument;
+        protected VState mState;
+        protected List<VState> mStates = new List<VState>();
+        internal int mGuardCount;
+        private BWObjectStruct mCurrentCompany;
+        private TVCompanyComboBox mCompanyComboBox;
+        private bool mFillingCompanies;
+
+        public VDocumentController(TVDocument document)
+        {
+            mDocument = document;
+            mCurrentCompany = Session.CurrentCompany;
+        }
+
+        public TVDocument GetDocument()
+        {
+            return mDocument;
+        }
+
+        public void AddState(VState state)
+        {
+            mStates.Add(state);
+        }
+
+        public VState GetState()
+        {
+            return mState;
+        }
+
+        /// <summary>
+        /// Makes state the current one and shows its page; a state is initialized (and so
+        /// loaded) the first time, and entered again later.
+        /// </summary>
+        public virtual void SetState(VState state)
+        {
+            if (state == null || state == mState)
+                return;
+            mState = state;
+            mDocument.SetActivePageIndex(state.GetPageIndex());
+            if (!state.IsInitialized())
+                state.Initialize();
+            else
+                state.Enter();
+            UpdateVActions();
+        }
+
+        /// <summary>
+        /// Goes from the current state the way nav says, if that way exists.
+        /// </summary>
+        public bool ChangeState(StateNavigation nav)
+        {
+            VState target = mState == null ? null : mState.GetState(nav);
+            if (target == null || !mState.IsStateEnabled(nav))
+                return false;
+            mState.CommitRow();
+            SetState(target);
+            return true;
+        }
+
+        public void NextPage()
+        {
+            ChangeState(StateNavigation.NEXT_STATE);
+        }
+
+        public void PreviousPage()
+        {
+            ChangeState(StateNavigation.PREVIOUS_STATE);
+        }
+
+        public bool IsStateEnabled(StateNavigation nav)
+        {
+            return mState != null && mState.GetState(nav) != null && mState.IsStateEnabled(nav);
+        }
+
+        public bool IsReloadable() { return mState != null && mState.IsReloadable(); }
+        public bool IsFirstItem() { return mState == null || mState.IsFirstItem(); }
+        public bool IsLastItem() { return mState == null || mState.IsLastItem(); }
+        public bool IsSaveable() { return mState != null && mState.IsSaveable(); }
+        public bool IsCreateable() { return mState != null && mState.IsCreateable(); }
+        public bool IsDeleteable() { return mState != null && mState.IsDeleteable(); }
+        public bool IsPrintable() { return mState != null && mState.IsPrintable(); }
+        public bool IsCompanySelectable() { return mState != null && mState.IsCompanySelectable(); }
+
+        public virtual bool IsCompanySelectionEnabled()
+        {
+            return false;
+        }
+
+        public void Create()
+        {
+            if (mState != null && mState.IsCreateable())
+                mState.Create();
+            UpdateVActions();
+        }
+
+        public bool Save()
+        {
+            bool saved = mState == null || mState.Save();
+            UpdateVActions();
+            return saved;
+        }
+
+        public void Delete()
+        {
+            if (mState == null || !mState.IsDeleteable())
+                return;
+            if (TVMessageDialog.Show("Soll der ausgewählte Datensatz gelöscht werden?", "Löschen", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            mState.Delete();
+            UpdateVActions();
+        }
+
+        public void Reload()
+        {
+            if (mState != null)
+                mState.Load();
+            UpdateVActions();
+        }
+
+        public void First() { if (mState != null) mState.First(); }
+        public void Previous() { if (mState != null) mState.Previous(); }
+        public void Next() { if (mState != null) mState.Next(); }
+        public void Last() { if (mState != null) mState.Last(); }
+
+        public bool IsChanged()
+        {
+            foreach (VState state in mStates)
+            {
+                if (state.IsChanged())
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Asks whether pending changes are saved; false keeps the document open.
+        /// </summary>
+        public virtual bool OnClose()
+        {
+            if (!IsChanged())
+                return true;
+            switch (TVMessageDialog.Show("Sollen die Änderungen gespeichert werden?", mDocument.Text, MessageBoxButtons.YesNoCancel))
+            {
+                case DialogResult.Yes:
+                    foreach (VState state in mStates)
+                    {
+                        if (state.IsChanged() && !state.Save())
+                            return false;
+                    }
+                    return true;
+                case DialogResult.No:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        public void ShowException(VException e)
+        {
+            TVMessageDialog.ShowError(e.Message);
+        }
+
+        public BWObjectStruct GetCurrentCompany()
+        {
+            return mCurrentCompany;
+        }
+
+        /// <summary>
+        /// Fills the tool bar's company picker with the user's companies; picking one makes it
+        /// the document's company.
+        /// </summary>
+        public void InitCompanyComboBox(TVCompanyComboBox comboBox)
+        {
+            mCompanyComboBox = comboBox;
+            mFillingCompanies = true;
+            comboBox.Items.Clear();
+            List<BWObjectStruct> companies = Session.GetCompanies();
+            foreach (BWObjectStruct company in companies)
+            {
+                comboBox.Items.Add(company.Name);
+                if (mCurrentCompany != null && company.ObjectID == mCurrentCompany.ObjectID)
+                    comboBox.SelectedIndex = comboBox.Items.Count - 1;
+            }
+            mFillingCompanies = false;
+            comboBox.SelectedIndexChanged += CompanyComboBoxChanged;
+        }
+
+        private void CompanyComboBoxChanged(object sender, EventArgs e)
+        {
+            if (!mFillingCompanies && mState != null && mCompanyComboBox.SelectedIndex >= 0)
+            {
+                mState.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
+                UpdateVActions();
+            }
+        }
+
+        /// <summary>
+        /// Makes the company at that index of the user's companies the document's company.
+        /// </summary>
+        public void SetCurrentCompany(int index)
+        {
+            mCurrentCompany = Session.GetCompanies()[index];
+        }
+
+        public void UpdateVActions()
+        {
+            if (mGuardCount > 0 || mDocument == null || mDocument.IsDisposed)
+                return;
+            if (mState != null)
+                mState.UpdateActions();
+            mDocument.UpdateVActions();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (mCompanyComboBox != null)
+                    mCompanyComboBox.SelectedIndexChanged -= CompanyComboBoxChanged;
+                mState = null;
+                mStates.Clear();
+            }
+        }
+    }
+}

@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// What a state grid asks of the state it shows.
+    /// </summary>
+    public interface IGridState
+    {
+        VCellFormatter GridGetCellFormatter(int col, int row);
+        bool GridIsCellEditable(int col, int row);
+        void GridDetailInvoked(int col, int row, ref string s, bool mustShow);
+        void GridRowSelected(int row);
+        void GridCellChanged(int col, int row);
+    }
+
+    /// <summary>
+    /// A state that shows a list of business objects in a grid, one row an object. Load fills
+    /// mBos and then the grid row by row through FillData (mPos = the row); edits of a row are
+    /// taken into its object by RetrieveData when the row is left or saved, and Save writes the
+    /// changed objects.
+    /// </summary>
+    public class VListState<T, D> : VState, DataSource<T, D>, IGridState where T : class
+    {
+        protected VStateGrid mGrid;
+        protected int mPos = -1;
+        protected List<T> mBos;
+        protected bool mChanged;
+        private readonly List<T> mChangedBos = new List<T>();
+
+        public VListState(VDocumentController controller, VStateGrid grid) : base(controller)
+        {
+            mGrid = grid;
+        }
+
+        public T GetSelected()
+        {
+            return IsValid() ? mBos[mPos] : null;
+        }
+
+        public T GetPos(int row)
+        {
+            return IsValid(row) ? mBos[row] : null;
+        }
+
+        public override bool IsValid()
+        {
+            return IsValid(mPos);
+        }
+
+        public bool IsValid(int row)
+        {
+            return mBos != null && row >= 0 && row < mBos.Count;
+        }
+
+        public virtual void FillData() { }
+        public virtual void RetrieveData() { }
+        public virtual void GetActiveBos() { }
+
+        /// <summary>
+        /// Fetches the objects of the list into mBos.
+        /// </summary>
+        protected virtual void LoadBos()
+        {
+            GetActiveBos();
+        }
+
+        public override void Load()
+        {
+            int oldPos = mPos;
+            using (new VWaitCursor())
+            {
+                try
+                {
+                    ClearBos();
+                    CheckValues();
+                    LoadBos();
+                    mPos = oldPos;
+                    FillGrid();
+                }
+                catch (VException e)
+                {
+                    ClearBos();
+                    mDocumentController.ShowException(e);
+                }
+            }
+            mDocumentController.UpdateVActions();
+        }
+
+        /// <summary>
+        /// Shows every object of mBos in its row and selects the row at mPos, or the last one.
+        /// </summary>
+        protected void FillGrid()
+        {
+            int count = mBos == null ? 0 : mBos.Count;
+            int pos = Math.Min(Math.Max(mPos, 0), count - 1);
+            using (new Guard(mDocumentController))
+            {
+                mGrid.RowsCount = count;
+                for (mPos = 0; mPos < count; mPos++)
+                    FillData();
+                mPos = pos;
+                mGrid.SelectRow(mPos);
+            }
+            UpdateActions();
+        }
+
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mChangedBos.Clear();
+            mChanged = false;
+            mPos = -1;
+            mGrid.RowsCount = 0;
+            mDocumentController.UpdateVActions();
+        }
+
+        public override void CommitRow()
+        {
+            mGrid.EndEdit();
+            if (mChanged && IsValid())
+            {
+                RetrieveData();
+                if (!mChangedBos.Contains(mBos[mPos]))
+                    mChangedBos.Add(mBos[mPos]);
+            }
+            mChanged = false;
+        }
+
+        /// <summary>
+        /// Marks the selected row as changed.
+        /// </summary>
+        public void EnableSave()
+        {
+            mChanged = true;
+            mDocumentController.UpdateVActions();
+        }
+
+        public override bool IsChanged()
+        {
+            return mChanged || mChangedBos.Count > 0;
+        }
+
+        public override bool IsFirstItem()
+        {
+            return mPos <= 0;
+        }
+
+        public override bool IsLastItem()
+        {
+            return mBos == null || mPos >= mBos.Count - 1;
+        }
+
+        public override bool IsDeleteable()
+        {
+            return IsValid();
+        }
+
+        public override bool IsCreateable()
+        {
+            return true;
+        }
+
+        public override void First() { SelectPos(0); }
+        public override void Previous() { SelectPos(mPos - 1); }
+        public override void Next() { SelectPos(mPos + 1); }
+        public override void Last() { SelectPos(mBos == null ? -1 : mBos.Count - 1); }
+
+        /// <summary>
+        /// Moves the selection to row, taking the edits of the row left.
+        /// </summary>
+        public void SelectPos(int row)
+        {
+            if (!IsValid(row))
+                return;
+            if (row != mPos)
+            {
+                CommitRow();
+                mPos = row;
+            }
+            using (new Guard(mDocumentController))
+                mGrid.SelectRow(mPos);
+            UpdateActions();
+            mDocumentController.UpdateVActions();
+        }
+
+        protected virtual T CreateBo()
+        {
+            return Activator.CreateInstance<T>();
+        }
+
+        /// <summary>
+        /// Adds a new object in a new last row and selects it.
+        /// </summary>
+        public override void Create()
+        {
+            CommitRow();
+            if (mBos == null)
+                mBos = new List<T>();
+            T bo = CreateBo();
+            mBos.Add(bo);
+            mChangedBos.Add(bo);
+            using (new Guard(mDocumentController))
+            {
+                mGrid.RowsCount = mBos.Count;
+                mPos = mBos.Count - 1;
+                FillData();
+                mGrid.SelectRow(mPos);
+            }
+            mChanged = true;
+        }
+
+        /// <summary>
+        /// Checks the required cells of the changed rows, takes the edits of the current row,
+        /// saves the changed objects and loads the list again.
+        /// </summary>
+        public override bool Save()
+        {
+            mGrid.EndEdit();
+            List<int> rows = new List<int>();
+            foreach (T bo in mChangedBos)
+                rows.Add(mBos.IndexOf(bo));
+            if (mChanged && IsValid() && !rows.Contains(mPos))
+                rows.Add(mPos);
+            foreach (int row in rows)
+            {
+                if (!CheckRequiredCells(row))
+                    return false;
+            }
+            CommitRow();
+            try
+            {
+                while (mChangedBos.Count > 0)
+                {
+                    SaveBo(mChangedBos[0]);
+                    mChangedBos.RemoveAt(0);
+                }
+            }
+            catch (VException e)
+            {
+                mDocumentController.ShowException(e);
+                return false;
+            }
+            Load();
+            return true;
+        }
+
+        private bool CheckRequiredCells(int row)
+        {
+            for (int col = 0; col < mGrid.ColumnCount; col++)
+            {
+                VCellFormatter formatter = GridGetCellFormatter(col, row);
+                if (formatter != null && formatter.IsInputRequired() && mGrid.GetCellValueAsString(col, row).Trim().Length == 0)
+                {
+                    SelectPos(row);
+                    TVMessageDialog.ShowError("Das Feld \"" + mGrid.Columns[col].HeaderText + "\" muss ausgefüllt werden.");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        protected virtual void SaveBo(T bo)
+        {
+            ((BWObject)(object)bo).Save();
+        }
+
+        protected virtual void DeleteBo(T bo)
+        {
+            ((BWObject)(object)bo).Delete();
+        }
+
+        /// <summary>
+        /// Deletes the selected object; a new one that was never saved is only dropped.
+        /// </summary>
+        public override void Delete()
+        {
+            if (!IsValid())
+                return;
+            T bo = mBos[mPos];
+            try
+            {
+                BWObject bwObject = bo as BWObject;
+                if (bwObject == null || !bwObject.IsNew())
+                    DeleteBo(bo);
+            }
+            catch (VException e)
+            {
+                mDocumentController.ShowException(e);
+                return;
+            }
+            mChanged = false;
+            mChangedBos.Remove(bo);
+            mBos.RemoveAt(mPos);
+            FillGrid();
+            mDocumentController.UpdateVActions();
+        }
+
+        public virtual VCellFormatter GridGetCellFormatter(int col, int row)
+        {
+            return null;
+        }
+
+        public virtual bool GridIsCellEditable(int col, int row)
+        {
+            return false;
+        }
+
+        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
+        }
+
+        public void GridRowSelected(int row)
+        {
+            if (row != mPos)
+                SelectPos(row);
+        }
+
+        public void GridCellChanged(int col, int row)
+        {
+            if (row != mPos)
+                SelectPos(row);
+            EnableSave();
+        }
+    }
+}

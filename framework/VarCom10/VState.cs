@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// One state of a document: a page of the document, the states it leads to, and what the
+    /// main window's commands do while it is current.
+    /// </summary>
+    public abstract class VState : IDisposable
+    {
+        protected VDocumentController mDocumentController;
+        private readonly Dictionary<StateNavigation, VState> mNavigation = new Dictionary<StateNavigation, VState>();
+        private int mPageIndex;
+        private bool mInitialized;
+
+        protected VState(VDocumentController controller)
+        {
+            mDocumentController = controller;
+        }
+
+        public void AddState(StateNavigation nav, VState state)
+        {
+            mNavigation[nav] = state;
+        }
+
+        public VState GetState(StateNavigation nav)
+        {
+            VState state;
+            return mNavigation.TryGetValue(nav, out state) ? state : null;
+        }
+
+        public void SetPageIndex(int index)
+        {
+            mPageIndex = index;
+        }
+
+        public int GetPageIndex()
+        {
+            return mPageIndex;
+        }
+
+        public virtual string GetId()
+        {
+            return GetType().Name;
+        }
+
+        public bool IsInitialized()
+        {
+            return mInitialized;
+        }
+
+        /// <summary>
+        /// Runs when the state first becomes current: loads it.
+        /// </summary>
+        public virtual void Initialize()
+        {
+            mInitialized = true;
+            Load();
+        }
+
+        /// <summary>
+        /// Runs when the state becomes current again.
+        /// </summary>
+        public virtual void Enter()
+        {
+        }
+
+        public virtual void Load() { }
+        public virtual void CheckValues() { }
+        public virtual bool IsValid() { return false; }
+        public virtual bool IsChanged() { return false; }
+        public virtual bool IsSaveable() { return IsChanged(); }
+        public virtual bool IsCreateable() { return false; }
+        public virtual bool IsDeleteable() { return false; }
+        public virtual bool IsReloadable() { return true; }
+        public virtual bool IsPrintable() { return false; }
+        public virtual bool IsFirstItem() { return true; }
+        public virtual bool IsLastItem() { return true; }
+        public virtual bool IsStateEnabled(StateNavigation nav) { return true; }
+        public virtual bool IsCompanySelectable() { return false; }
+        public virtual bool Save() { return true; }
+        public virtual void Create() { }
+        public virtual void Delete() { }
+        public virtual void First() { }
+        public virtual void Previous() { }
+        public virtual void Next() { }
+        public virtual void Last() { }
+        public virtual void UpdateActions() { }
+
+        /// <summary>
+        /// Takes the edits of the current row into its object before the state is left.
+        /// </summary>
+        public virtual void CommitRow() { }
+
+        public virtual void CompanySelectionChanged(int index)
+        {
+            mDocumentController.SetCurrentCompany(index);
+        }
+
+        public virtual TVTranslator GetTranslator()
+        {
+            return null;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Specialized;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// A grid that shows a list state: the state fills its cells, says which cells can be edited
+    /// and how (cell formatters), and hears of every row change, edit and detail pick.
+    /// Cells hold their text; dates are shown as dd.mm.yyyy.
+    /// </summary>
+    public class VStateGrid : DataGridView
+    {
+        private IGridState mState;
+        private int mFilling;
+
+        public object AdditionalExcelInfo { get; set; }
+        public bool AdvanceOnEnter { get; set; }
+        public StringCollection ColumnHidden { get; set; }
+        public StringCollection ColumnHide { get; set; }
+        public bool EditorMode { get; set; }
+        public int FixedCols { get; set; }
+        public ImageList GridImages { get; set; }
+        public bool ShowMaxMinDate { get; set; }
+        public bool ShowZero { get; set; }
+        public int VFixedColumns { get; set; }
+        public bool VRowSelection { get; set; }
+
+        public VStateGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersWidth = 24;
+        }
+
+        public void SetState(IGridState state)
+        {
+            mState = state;
+        }
+
+        public int RowsCount
+        {
+            get { return RowCount; }
+            set
+            {
+                mFilling++;
+                try
+                {
+                    if (ColumnCount > 0)
+                        RowCount = value;
+                }
+                finally
+                {
+                    mFilling--;
+                }
+            }
+        }
+
+        public void SetCellValue(int col, int row, object value)
+        {
+            VDate date = value as VDate;
+            string text;
+            if (date != null)
+                text = !ShowMaxMinDate && (date == VDate.MAXDATE || date == VDate.MINDATE) ? "" : date.ToString();
+            else
+                text = value == null ? "" : value.ToString();
+            mFilling++;
+            try
+            {
+                Rows[row].Cells[col].Value = text;
+            }
+            finally
+            {
+                mFilling--;
+            }
+        }
+
+        public string GetCellValueAsString(int col, int row)
+        {
+            object value = Rows[row].Cells[col].Value;
+            return value == null ? "" : value.ToString();
+        }
+
+        /// <summary>
+        /// The cell's date, or null when it is blank or holds no date.
+        /// </summary>
+        public VDate GetCellValueAsVDate(int col, int row)
+        {
+            VDate date;
+            return VDate.TryParse(GetCellValueAsString(col, row), out date) ? date : null;
+        }
+
+        public void HideInplaceEdit()
+        {
+            EndEdit();
+        }
+
+        public void SelectRow(int row)
+        {
+            if (row < 0 || row >= RowCount)
+                return;
+            mFilling++;
+            try
+            {
+                int col = CurrentCell != null ? CurrentCell.ColumnIndex : 0;
+                for (; col < ColumnCount && !Columns[col].Visible; col++)
+                {
+                }
+                if (col < ColumnCount)
+                    CurrentCell = Rows[row].Cells[col];
+            }
+            finally
+            {
+                mFilling--;
+            }
+        }
+
+        private VCellFormatter Formatter(int col, int row)
+        {
+            return mState == null ? null : mState.GridGetCellFormatter(col, row);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (mFilling == 0 && mState != null && CurrentCell != null)
+                mState.GridRowSelected(CurrentCell.RowIndex);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
+                e.Cancel = true;
+            else
+                EditorMode = true;
+            base.OnCellBeginEdit(e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            TextBox box = e.Control as TextBox;
+            if (box != null && CurrentCell != null)
+            {
+                VCellFormatter formatter = Formatter(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+                box.MaxLength = formatter != null && formatter.GetMaxLength() > 0 ? formatter.GetMaxLength() : 32767;
+            }
+        }
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            VCellFormatter formatter = Formatter(e.ColumnIndex, e.RowIndex);
+            string text = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
+            if (IsCurrentCellInEditMode && formatter != null && !formatter.IsValidText(text))
+            {
+                Rows[e.RowIndex].ErrorText = "Ungültige Eingabe: " + text;
+                e.Cancel = true;
+            }
+            else
+            {
+                Rows[e.RowIndex].ErrorText = "";
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (mFilling > 0 || mState == null || e.RowIndex < 0)
+                return;
+            if (Formatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter && GetCellValueAsString(e.ColumnIndex, e.RowIndex).Length > 0)
+                InvokeDetail(e.ColumnIndex, e.RowIndex, false);
+            mState.GridCellChanged(e.ColumnIndex, e.RowIndex);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                DetailCell(e.ColumnIndex, e.RowIndex);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F4 && CurrentCell != null)
+                DetailCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+        }
+
+        /// <summary>
+        /// Opens the search of a detail cell that may be edited; a pick changes the row.
+        /// </summary>
+        public void DetailCell(int col, int row)
+        {
+            if (mState == null || !(Formatter(col, row) is VDetailCellFormatter) || !mState.GridIsCellEditable(col, row))
+                return;
+            EndEdit();
+            mState.GridRowSelected(row);
+            string old = GetCellValueAsString(col, row);
+            if (InvokeDetail(col, row, true) != old)
+                mState.GridCellChanged(col, row);
+        }
+
+        private string InvokeDetail(int col, int row, bool mustShow)
+        {
+            string s = GetCellValueAsString(col, row);
+            mState.GridDetailInvoked(col, row, ref s, mustShow);
+            SetCellValue(col, row, s);
+            return s;
+        }
+    }
+}

@@ -1,0 +1,154 @@
+// Part of the in-memory stand-in for the business kernel and its database.
+using System;
+using System.Globalization;
+
+namespace BaseWrapper
+{
+    /// <summary>
+    /// Date value without time; months are zero-based in the constructor and in GetMonth.
+    /// </summary>
+    public class VDate : IDisposable, IComparable<VDate>
+    {
+        public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
+        public static readonly VDate MINDATE = new VDate(1, 0, 1900);
+
+        private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy" };
+
+        private DateTime mValue;
+
+        public VDate()
+        {
+            mValue = DateTime.Today;
+        }
+
+        public VDate(int day, int month, int year)
+        {
+            mValue = new DateTime(year, month + 1, day);
+        }
+
+        public VDate(VDate other)
+        {
+            if (other == null)
+                throw new ArgumentNullException("other");
+            mValue = other.mValue;
+        }
+
+        public int GetDay()
+        {
+            return mValue.Day;
+        }
+
+        public int GetMonth()
+        {
+            return mValue.Month - 1;
+        }
+
+        public int GetYear()
+        {
+            return mValue.Year;
+        }
+
+        public DateTime ToDateTime()
+        {
+            return mValue;
+        }
+
+        public static VDate FromDateTime(DateTime value)
+        {
+            return new VDate(value.Day, value.Month - 1, value.Year);
+        }
+
+        public void op_Assign(VDate other)
+        {
+            mValue = other.mValue;
+        }
+
+        public VDate AddDays(int days)
+        {
+            return FromDateTime(mValue.AddDays(days));
+        }
+
+        public static bool TryParse(string text, out VDate date)
+        {
+            date = null;
+            if (string.IsNullOrWhiteSpace(text))
+                return false;
+            DateTime value;
+            if (!DateTime.TryParseExact(text.Trim(), mFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out value))
+                return false;
+            date = FromDateTime(value);
+            return true;
+        }
+
+        public override string ToString()
+        {
+            return mValue.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
+        }
+
+        public int CompareTo(VDate other)
+        {
+            if (ReferenceEquals(other, null))
+                return 1;
+            return mValue.CompareTo(other.mValue);
+        }
+
+        public override bool Equals(object obj)
+        {
+            VDate other = obj as VDate;
+            return !ReferenceEquals(other, null) && other.mValue == mValue;
+        }
+
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        // C# does not allow static methods named op_LessThan/op_Equality next to the operators
+        // (the operators compile to exactly those static methods), so callers get instance forms.
+        public bool op_LessThan(VDate other)
+        {
+            return this < other;
+        }
+
+        public bool op_Equality(VDate other)
+        {
+            return this == other;
+        }
+
+        public static bool operator ==(VDate a, VDate b)
+        {
+            if (ReferenceEquals(a, null))
+                return ReferenceEquals(b, null);
+            return a.Equals(b);
+        }
+
+        public static bool operator !=(VDate a, VDate b)
+        {
+            return !(a == b);
+        }
+
+        public static bool operator <(VDate a, VDate b)
+        {
+            return a.CompareTo(b) < 0;
+        }
+
+        public static bool operator >(VDate a, VDate b)
+        {
+            return a.CompareTo(b) > 0;
+        }
+
+        public static bool operator <=(VDate a, VDate b)
+        {
+            return a.CompareTo(b) <= 0;
+        }
+
+        public static bool operator >=(VDate a, VDate b)
+        {
+            return a.CompareTo(b) >= 0;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
