@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+using Enterprise;
+using VarCom10;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the program as a user does: a fresh store and main window per test, the main
+    /// window's actions, typing into grid cells, and answers to the modal dialogs that come up.
+    /// </summary>
+    public class Ui : IDisposable
+    {
+        public readonly TVMainForm Main;
+        private readonly List<Action<Form>> mAnswers = new List<Action<Form>>();
+        private readonly HashSet<Form> mAnswered = new HashSet<Form>();
+        private readonly System.Threading.Timer mTimer;
+        private bool mClosing;
+
+        /// <summary>
+        /// The texts of the dialogs answered.
+        /// </summary>
+        public readonly List<string> Dialogs = new List<string>();
+
+        public Ui()
+        {
+            Store.Reset();
+            Main = new TVMainForm();
+            Main.Show();
+            Application.DoEvents();
+            // The dialogs are looked for on the window's own thread, also while one is modal.
+            mTimer = new System.Threading.Timer(delegate
+            {
+                try
+                {
+                    Main.BeginInvoke((MethodInvoker)AnswerDialog);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }, null, 50, 50);
+        }
+
+        public TVDocument Open(string caption)
+        {
+            TVDocument document = Main.OpenDocument(caption);
+            Application.DoEvents();
+            return document;
+        }
+
+        public void Run(string actionName)
+        {
+            NetHelpers.FindActionByName(Main, actionName).DoExecute();
+            Application.DoEvents();
+        }
+
+        public bool Enabled(string actionName)
+        {
+            return NetHelpers.FindActionByName(Main, actionName).Enabled;
+        }
+
+        /// <summary>
+        /// The next modal dialog gets this answer.
+        /// </summary>
+        public void Answer(Action<Form> answer)
+        {
+            mAnswers.Add(answer);
+        }
+
+        public void Answer(DialogResult result)
+        {
+            Answer(form => form.DialogResult = result);
+        }
+
+        private void AnswerDialog()
+        {
+            mAnswered.RemoveWhere(form => form.IsDisposed || !form.Visible);
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.IsDisposed || !form.Visible || !form.Modal || mAnswered.Contains(form))
+                    continue;
+                mAnswered.Add(form);
+                TVMessageDialog message = form as TVMessageDialog;
+                Dialogs.Add(message != null ? message.MessageLabel.Text : form.Text);
+                if (mAnswers.Count == 0)
+                {
+                    // Unasked dialogs are cancelled; on closing, pending changes are dropped.
+                    form.DialogResult = mClosing ? DialogResult.No : DialogResult.Cancel;
+                    return;
+                }
+                Action<Form> answer = mAnswers[0];
+                mAnswers.RemoveAt(0);
+                answer(form);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Types text into a grid cell as a user does; false when the cell cannot be edited.
+        /// </summary>
+        public static bool Type(VStateGrid grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            // The grid edits on enter: selecting the cell may already have begun the edit.
+            if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
+                return false;
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            bool ended = grid.EndEdit();
+            Application.DoEvents();
+            return ended;
+        }
+
+        public static List<string> Column(VStateGrid grid, int col)
+        {
+            List<string> values = new List<string>();
+            for (int row = 0; row < grid.RowCount; row++)
+                values.Add(grid.GetCellValueAsString(col, row));
+            return values;
+        }
+
+        public void Dispose()
+        {
+            List<Action<Form>> unused = new List<Action<Form>>(mAnswers);
+            mAnswers.Clear();
+            mClosing = true;
+            Main.Close();
+            Application.DoEvents();
+            mTimer.Dispose();
+            Main.Dispose();
+            Assert.Empty(unused);
+        }
+    }
+}
