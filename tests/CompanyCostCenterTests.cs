@@ -139,7 +139,7 @@ namespace Tests
                     Ui.Type(Grid(form), col, row, col == emptyCol ? "" : values[col]);
                 ui.Answer(DialogResult.OK);
                 ui.Run("SaveAction");
-                Assert.Contains(header, ui.Dialogs.Single());
+                Assert.Contains("\"" + header + "\"", ui.Dialogs.Single());
                 Assert.Null(Find("1", "8000"));
                 Assert.True(ui.Enabled("SaveAction"));
             }

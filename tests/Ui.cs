@@ -46,11 +46,18 @@ namespace Tests
             }, null, 50, 50);
         }
 
+        /// <summary>
+        /// Opens a document from the main window's menu "Dokumente".
+        /// </summary>
         public TVDocument Open(string caption)
         {
-            TVDocument document = Main.OpenDocument(caption);
+            foreach (ToolStripItem item in Main.DocumentsMenu.DropDownItems)
+            {
+                if (item.Text == caption)
+                    item.PerformClick();
+            }
             Application.DoEvents();
-            return document;
+            return (TVDocument)Main.ActiveDocument();
         }
 
         public void Run(string actionName)

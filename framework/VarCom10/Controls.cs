@@ -13,6 +13,16 @@ namespace VarCom10
     public class TVForm : Form
     {
         public string ID { get; set; }
+
+        /// <summary>
+        /// Mono's X11 driver may still deliver mouse messages to a window that was closed and
+        /// disposed; they are dropped.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (!IsDisposed)
+                base.WndProc(ref m);
+        }
     }
 
     /// <summary>

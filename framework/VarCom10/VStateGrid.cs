@@ -140,12 +140,28 @@ namespace VarCom10
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             base.OnEditingControlShowing(e);
+            e.Control.DoubleClick -= EditingControlDetail;
+            e.Control.DoubleClick += EditingControlDetail;
+            e.Control.KeyDown -= EditingControlKeyDown;
+            e.Control.KeyDown += EditingControlKeyDown;
             TextBox box = e.Control as TextBox;
             if (box != null && CurrentCell != null)
             {
                 VCellFormatter formatter = Formatter(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
                 box.MaxLength = formatter != null && formatter.GetMaxLength() > 0 ? formatter.GetMaxLength() : 32767;
             }
+        }
+
+        private void EditingControlDetail(object sender, EventArgs e)
+        {
+            if (CurrentCell != null)
+                DetailCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+        }
+
+        private void EditingControlKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F4)
+                EditingControlDetail(sender, e);
         }
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
