@@ -359,13 +359,18 @@ namespace Tests
         }
 
         [Fact]
-        public void OnlyANewRowTakesACodeAndPreSystemCodeStopsAt20()
+        public void CellRulesCodeOnlyWhenNewDatesOnlyValidPreSystemCodeUpTo20()
         {
             using (Ui ui = new Ui())
             {
                 TVCompanyCostCenterForm form = Open(ui);
                 Assert.False(Ui.Type(Grid(form), 0, 0, "9999"));
                 Assert.False(Ui.Type(Grid(form), 1, 0, "01.01.2020"));
+                string validFrom = Grid(form).GetCellValueAsString(3, 0);
+                Assert.False(Ui.Type(Grid(form), 3, 0, "31.02.2026"));
+                Grid(form).CancelEdit();
+                Grid(form).EndEdit();
+                Assert.Equal(validFrom, Grid(form).GetCellValueAsString(3, 0));
                 Grid(form).CurrentCell = Grid(form).Rows[0].Cells[9];
                 Grid(form).BeginEdit(true);
                 Assert.Equal(20, ((TextBox)Grid(form).EditingControl).MaxLength);
