@@ -135,7 +135,7 @@ namespace VarCom10
                 return;
             }
             Control control = item as Control;
-            if (control != null && !control.IsDisposed && !(control is TabPage) && !(control is Panel))
+            if (control != null && !control.IsDisposed)
             {
                 control.Enabled = action.Enabled;
                 if (!string.IsNullOrEmpty(action.Text))

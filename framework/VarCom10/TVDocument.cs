@@ -46,7 +46,11 @@ namespace VarCom10
         {
             mActionFlags[name] = enabled;
             if (IsActiveDocument())
-                ApplyMainActions();
+            {
+                Burkovsky.Controls.TTntAction action = NetHelpers.FindActionByName(MdiParent, name);
+                if (action != null)
+                    action.Enabled = enabled;
+            }
         }
 
         /// <summary>

@@ -62,11 +62,10 @@ namespace VarCom10
         /// </summary>
         public bool ChangeState(StateNavigation nav)
         {
-            VState target = mState == null ? null : mState.GetState(nav);
-            if (target == null || !mState.IsStateEnabled(nav))
+            if (!IsStateEnabled(nav))
                 return false;
             mState.CommitRow();
-            SetState(target);
+            SetState(mState.GetState(nav));
             return true;
         }
 

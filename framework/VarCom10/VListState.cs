@@ -105,7 +105,6 @@ namespace VarCom10
                 mPos = pos;
                 mGrid.SelectRow(mPos);
             }
-            UpdateActions();
         }
 
         public void ClearBos()
@@ -115,7 +114,6 @@ namespace VarCom10
             mChanged = false;
             mPos = -1;
             mGrid.RowsCount = 0;
-            mDocumentController.UpdateVActions();
         }
 
         public override void CommitRow()
@@ -183,7 +181,6 @@ namespace VarCom10
             }
             using (new Guard(mDocumentController))
                 mGrid.SelectRow(mPos);
-            UpdateActions();
             mDocumentController.UpdateVActions();
         }
 
@@ -296,7 +293,6 @@ namespace VarCom10
             mChangedBos.Remove(bo);
             mBos.RemoveAt(mPos);
             FillGrid();
-            mDocumentController.UpdateVActions();
         }
 
         public virtual VCellFormatter GridGetCellFormatter(int col, int row)
