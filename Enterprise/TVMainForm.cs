@@ -54,7 +54,7 @@ namespace Enterprise
             AddAction("DetailAction", "Detail", Keys.None, c => c.NextPage());
             AddAction("NewAction", "Neu", Keys.Control | Keys.N, c => c.Create());
             AddAction("DeleteAction", "Löschen", Keys.None, c => c.Delete());
-            AddAction("PrintAction", "Drucken", Keys.Control | Keys.P, c => { });
+            AddAction("PrintAction", "Drucken", Keys.Control | Keys.P, c => c.Print());
             AddAction("FirstAction", "Erster", Keys.None, c => c.First());
             AddAction("PreviousAction", "Vorheriger", Keys.None, c => c.Previous());
             AddAction("NextAction", "Nächster", Keys.None, c => c.Next());

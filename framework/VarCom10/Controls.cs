@@ -114,6 +114,144 @@ namespace VarCom10
         {
             Text = date == null ? "" : date.ToString();
         }
+
+        public VDate GetDate()
+        {
+            return GetVDate();
+        }
+
+        public void SetDate(VDate date)
+        {
+            SetVDate(date);
+        }
+
+        /// <summary>
+        /// True when the user typed into the field since the program last set its text.
+        /// </summary>
+        public bool IsChanged()
+        {
+            return Modified;
+        }
+    }
+
+    /// <summary>
+    /// A number edit: takes numbers as the German locale writes them (1.234,56).
+    /// </summary>
+    public class TVNumberField : TVEdit
+    {
+        private static readonly System.Globalization.CultureInfo sCulture = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
+
+        public int DecimalPlaces { get; set; }
+        public bool EmptyValueAllowed { get; set; }
+        public bool IntegerOnly { get; set; }
+        public int MinDigits { get; set; }
+        public bool ShowThousandSeparator { get; set; }
+        public bool ShowZero { get; set; }
+
+        public TVNumberField()
+        {
+            TextAlign = HorizontalAlignment.Right;
+        }
+
+        public decimal GetDecimal()
+        {
+            decimal value;
+            return decimal.TryParse(Text, System.Globalization.NumberStyles.Number, sCulture, out value) ? value : 0;
+        }
+
+        public void SetDecimal(decimal value)
+        {
+            Text = value == 0 && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + DecimalPlaces, sCulture);
+        }
+
+        public VFixed GetFixed()
+        {
+            return new VFixed(GetDecimal());
+        }
+
+        public void SetFixed(VFixed value)
+        {
+            SetDecimal(value == null ? 0 : value.ToDecimal());
+        }
+
+        public int GetInt()
+        {
+            return (int)GetDecimal();
+        }
+
+        public void SetInt(int value)
+        {
+            SetDecimal(value);
+        }
+    }
+
+    public class TVCheckBox : CheckBox
+    {
+        public TVLabel VLabel { get; set; }
+    }
+
+    public delegate void PanelExitEventHandler(object sender);
+    public delegate void ButtonClickEventHandler(object sender);
+
+    /// <summary>
+    /// An edit with a search button: leaving the panel raises OnPanelExit, the button
+    /// OnButtonClick (so does F4 in the edit).
+    /// </summary>
+    public class TVEditPanel : UserControl
+    {
+        public readonly TVEdit Edit = new TVEdit();
+        public readonly Button Button = new Button();
+
+        public event PanelExitEventHandler OnPanelExit;
+        public event ButtonClickEventHandler OnButtonClick;
+        public event EventHandler OnEditChange;
+
+        public Bitmap Bitmap { get; set; }
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+
+        public TVEditPanel()
+        {
+            Button.Text = "...";
+            Button.Dock = DockStyle.Right;
+            Button.Width = 22;
+            Button.TabStop = false;
+            Edit.Dock = DockStyle.Fill;
+            Controls.Add(Edit);
+            Controls.Add(Button);
+            Height = 21;
+            Button.Click += delegate { if (OnButtonClick != null) OnButtonClick(this); };
+            Edit.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.F4 && OnButtonClick != null) OnButtonClick(this); };
+            Edit.TextChanged += delegate (object sender, EventArgs e) { if (OnEditChange != null) OnEditChange(this, e); };
+        }
+
+        [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get { return Edit.Text; }
+            set { Edit.Text = value; }
+        }
+
+        public int MaxLength
+        {
+            get { return Edit.MaxLength; }
+            set { Edit.MaxLength = value; }
+        }
+
+        /// <summary>
+        /// True when the user typed into the edit since the program last set its text.
+        /// </summary>
+        public bool IsChanged()
+        {
+            return Edit.Modified;
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (OnPanelExit != null)
+                OnPanelExit(this);
+        }
     }
 
     public class TVPageControl : TabControl

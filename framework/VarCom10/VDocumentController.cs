@@ -129,6 +129,13 @@ namespace VarCom10
             UpdateVActions();
         }
 
+        public void Print()
+        {
+            if (mState != null && mState.IsPrintable())
+                mState.Print();
+            UpdateVActions();
+        }
+
         public void First() { if (mState != null) mState.First(); }
         public void Previous() { if (mState != null) mState.Previous(); }
         public void Next() { if (mState != null) mState.Next(); }

@@ -10,6 +10,7 @@ namespace VarCom10
     public abstract class VState : IDisposable
     {
         protected VDocumentController mDocumentController;
+        protected TDocumentPrintHelper mPrintHelper;
         private readonly Dictionary<StateNavigation, VState> mNavigation = new Dictionary<StateNavigation, VState>();
         private int mPageIndex;
         private bool mInitialized;
@@ -17,6 +18,7 @@ namespace VarCom10
         protected VState(VDocumentController controller)
         {
             mDocumentController = controller;
+            mPrintHelper = new TDocumentPrintHelper(this, controller);
         }
 
         public void AddState(StateNavigation nav, VState state)
@@ -87,6 +89,17 @@ namespace VarCom10
         public virtual void Next() { }
         public virtual void Last() { }
         public virtual void UpdateActions() { }
+        public virtual bool IsPrintStopActionEnabled() { return false; }
+
+        /// <summary>
+        /// The report of the state; null prints nothing.
+        /// </summary>
+        public virtual BaseWrapper.VPrintCallback GetPrintCallback() { return null; }
+
+        public virtual void Print()
+        {
+            mPrintHelper.Print();
+        }
 
         /// <summary>
         /// Takes the edits of the current row into its object before the state is left.

@@ -53,6 +53,11 @@ namespace BaseWrapper
             return mValue;
         }
 
+        public static implicit operator DateTime(VDate date)
+        {
+            return date.mValue;
+        }
+
         public static VDate FromDateTime(DateTime value)
         {
             return new VDate(value.Day, value.Month - 1, value.Year);
