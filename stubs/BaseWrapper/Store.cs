@@ -11,6 +11,7 @@ namespace BaseWrapper
     public static class Store
     {
         private static bool mLoaded;
+        private static int mGeneration;
         private static VDate mToday = new VDate();
         private static int mNextId;
         private static List<CompanyRecord> mCompanies;
@@ -70,6 +71,36 @@ namespace BaseWrapper
             EnsureLoaded();
             mNextId++;
             return "CC" + mNextId;
+        }
+
+        /// <summary>
+        /// Counts the loads of the seed; a store of another namespace that sees a new generation
+        /// loads its own seed file again (ReadRecords).
+        /// </summary>
+        public static int Generation
+        {
+            get { EnsureLoaded(); return mGeneration; }
+        }
+
+        /// <summary>
+        /// The records of a seed file in data/ (same format as store.txt), each split at '|'.
+        /// </summary>
+        public static List<string[]> ReadRecords(string fileName)
+        {
+            List<string[]> records = new List<string[]>();
+            string path = Path.Combine(Path.GetDirectoryName(typeof(Store).Assembly.Location), "data", fileName);
+            foreach (string line in File.ReadAllLines(path))
+            {
+                if (line.Trim().Length > 0 && !line.StartsWith("#"))
+                    records.Add(line.Split('|'));
+            }
+            return records;
+        }
+
+        public static VDate ParseDate(string text)
+        {
+            VDate date;
+            return VDate.TryParse(text, out date) ? date : null;
         }
 
         internal static void EnsureLoaded()
@@ -134,6 +165,7 @@ namespace BaseWrapper
                 }
             }
             mLoaded = true;
+            mGeneration++;
             foreach (CostCenterRecord costCenter in mCostCenters)
                 UpdateValidUntil(costCenter.Oid);
             Session.ResetCurrentCompany(mCompanies);
@@ -149,12 +181,6 @@ namespace BaseWrapper
             current.Sort((a, b) => a.ValidFrom.CompareTo(b.ValidFrom));
             for (int i = 0; i < current.Count; i++)
                 current[i].ValidUntil = i + 1 < current.Count ? current[i + 1].ValidFrom.AddDays(-1) : new VDate(VDate.MAXDATE);
-        }
-
-        private static VDate ParseDate(string text)
-        {
-            VDate date;
-            return VDate.TryParse(text, out date) ? date : null;
         }
     }
 }
