@@ -7,18 +7,14 @@ using PReportsWrapper;
 using PersonnelGui;
 using PersonnelWrapper;
 using VarCom10;
-using VFrameworkStringLists;
 using PersonnelStringLists;
-using PersonnelBosEECRWrapper;
 using PersonnelBosEEWrapper;
-using XLSExporter;
 using BaseWrapper;
-using ActionListProvider;
 using PComponents;
 
 namespace VHIYearLimitReport
 {
-	public class HIYearLimitReportListState : VListState<EmployeeExtended, EmptyData>
+	public partial class HIYearLimitReportListState : VListState<EmployeeExtended, EmptyData>
 	{
 		internal HIYearLimitReportController mController;
 
@@ -110,7 +106,7 @@ namespace VHIYearLimitReport
 			base.NextState(id);
 
 			// Going back to the previous state drops the loaded business objects.
-			if (id == StateNavigation.PREVIOUS_STATE)
+			if (id == (int)StateNavigation.PREVIOUS_STATE)
 			{
 				ClearBos();
 			}

@@ -43,6 +43,7 @@ namespace VarCom10
     public class TVPanel : Panel
     {
         public bool ShouldTranslate { get; set; }
+        public string Caption { get; set; }
     }
 
     public class TVLabel : Label
@@ -67,6 +68,7 @@ namespace VarCom10
         public string LicenseCode { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
+        public int OldIndex { get; set; }
 
         public int ItemIndex
         {

@@ -57,6 +57,30 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Fills the drop-down of a print split button with the export formats: picking one sets
+        /// it on the current state of the button's document and prints.
+        /// </summary>
+        public static void AddExportFormatItems(ToolStripSplitButton button, Burkovsky.Controls.TTntAction printAction)
+        {
+            AddExportFormatItem(button, printAction, "PDF", ReportExportFormatEnum.PDF);
+            AddExportFormatItem(button, printAction, "CSV (Excel)", ReportExportFormatEnum.CSV);
+            AddExportFormatItem(button, printAction, "Text", ReportExportFormatEnum.TEXT);
+        }
+
+        private static void AddExportFormatItem(ToolStripSplitButton button, Burkovsky.Controls.TTntAction printAction, string text, ReportExportFormatEnum format)
+        {
+            button.DropDownItems.Add(text, null, delegate
+            {
+                TVDocument document = button.Owner == null ? null : button.Owner.FindForm() as TVDocument;
+                VDocumentController controller = document == null ? null : document.GetDocumentController();
+                if (controller == null || controller.GetState() == null || !printAction.Enabled)
+                    return;
+                controller.GetState().GetDocumentPrintHelper().ChangeReportExportFormat(format);
+                printAction.DoExecute();
+            });
+        }
+
+        /// <summary>
         /// Stores the last report in the document archive, which needs a licence.
         /// </summary>
         public void Archive()

@@ -68,7 +68,16 @@ namespace VarCom10
             if (!known)
             {
                 ToolStripItem toolItem = item as ToolStripItem;
-                if (toolItem != null)
+                ToolStripSplitButton splitButton = item as ToolStripSplitButton;
+                if (splitButton != null)
+                {
+                    // The drop-down part of a print split button picks the export format.
+                    splitButton.ButtonClick += ItemClick;
+                    splitButton.Disposed += ItemDisposed;
+                    if (action.ID == "PrintAction")
+                        TDocumentPrintHelper.AddExportFormatItems(splitButton, action);
+                }
+                else if (toolItem != null)
                 {
                     toolItem.Click += ItemClick;
                     toolItem.Disposed += ItemDisposed;

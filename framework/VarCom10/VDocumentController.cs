@@ -125,7 +125,7 @@ namespace VarCom10
         public void Reload()
         {
             if (mState != null)
-                mState.Load();
+                mState.Reload();
             UpdateVActions();
         }
 
@@ -208,6 +208,7 @@ namespace VarCom10
         {
             if (!mFillingCompanies && mState != null && mCompanyComboBox.SelectedIndex >= 0)
             {
+                SetCurrentCompany(mCompanyComboBox.SelectedIndex);
                 mState.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
                 UpdateVActions();
             }
@@ -219,6 +220,11 @@ namespace VarCom10
         public void SetCurrentCompany(int index)
         {
             mCurrentCompany = Session.GetCompanies()[index];
+        }
+
+        public void UpdateActions()
+        {
+            UpdateVActions();
         }
 
         public void UpdateVActions()

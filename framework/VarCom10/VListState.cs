@@ -36,6 +36,15 @@ namespace VarCom10
             mGrid = grid;
         }
 
+        /// <summary>
+        /// Selects the row at pos; true when it exists.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            SelectPos(pos);
+            return IsValid(pos);
+        }
+
         public T GetSelected()
         {
             return IsValid() ? mBos[mPos] : null;

@@ -101,6 +101,27 @@ namespace VarCom10
             mPrintHelper.Print();
         }
 
+        public TDocumentPrintHelper GetDocumentPrintHelper()
+        {
+            return mPrintHelper;
+        }
+
+        /// <summary>
+        /// The main window's Reload: loads the state again.
+        /// </summary>
+        public virtual void Reload()
+        {
+            Load();
+        }
+
+        /// <summary>
+        /// Goes to the state that the navigation (a StateNavigation value) names.
+        /// </summary>
+        public virtual void NextState(int id)
+        {
+            mDocumentController.ChangeState((StateNavigation)id);
+        }
+
         /// <summary>
         /// Takes the edits of the current row into its object before the state is left.
         /// </summary>

@@ -76,6 +76,16 @@ namespace VarCom10
             }
         }
 
+        public int GetRowCount()
+        {
+            return RowCount;
+        }
+
+        public bool GetCellValueAsBool(int col, int row)
+        {
+            return GetCellValueAsString(col, row) == true.ToString();
+        }
+
         public string GetCellValueAsString(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;

@@ -9,6 +9,11 @@ namespace BaseWrapper
         public string ObjectID { get; set; }
         public string Name { get; set; }
 
+        /// <summary>
+        /// The code of a company; the stand-in's companies are coded by their object id.
+        /// </summary>
+        public string Code { get { return ObjectID; } }
+
         public BWObjectStruct(string objectID, string name)
         {
             ObjectID = objectID;
