@@ -87,6 +87,11 @@ namespace Tests
                 TVHIYearLimitReportForm form = Open(ui);
                 TVHIYearLimitReportListFrame frame = Frame(form);
                 Assert.False(ui.Enabled("ReloadAction"));
+                // Without dates a company change leaves the panel as it is.
+                form.FirmaComboBox.SelectedIndex = 1;
+                form.FirmaComboBox.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Empty(Employees(frame));
                 EnterDates(frame, "01.01.2026", null);
                 Assert.Equal(new[] { "1001  Becker, Anna", "1002  Schmidt, Jonas", "1003  Wagner, Lena", "1004  Hoffmann, Paul", "1005  Zimmermann, Clara" }, Employees(frame));
                 form.FirmaComboBox.SelectedIndex = 1;
@@ -168,6 +173,13 @@ namespace Tests
                 Assert.Equal(new[] { "1002", "Schmidt, Jonas", "GKV-FREIWILLIG", "84.000,00", "4.000,00", "8.400,00", "3.000,00", "99.400,00", "77.400,00", "über der Grenze" }, Row(lines, "1002"));
                 Assert.Equal(new[] { "1004", "Hoffmann, Paul", "PKV", "66.000,00", "0,00", "6.600,00", "3.000,00", "75.600,00", "77.400,00", "unter der Grenze", "versicherungspflichtig" }, Row(lines, "1004"));
                 Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1005" }, lines.Skip(3).Select(l => l.Substring(0, 4)).ToArray());
+
+                // The split button's CSV still writes the password report: the state prints PDF.
+                int before = ui.Dialogs.Count;
+                ui.Answer(DialogResult.OK);
+                ((TVHIYearLimitReportForm)ui.Main.ActiveDocument()).PrintButton.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "CSV (Excel)").PerformClick();
+                Application.DoEvents();
+                Assert.EndsWith(".txt", ui.Dialogs.Skip(before).Single());
             }
         }
 
