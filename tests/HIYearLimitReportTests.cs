@@ -184,6 +184,26 @@ namespace Tests
         }
 
         [Fact]
+        public void CriteriaPickTheEmployeesAndTheViewDateTheMonthsPaid()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVHIYearLimitReportListFrame frame = Frame(Open(ui));
+                EnterDates(frame, "01.01.2026", "15.09.2025");
+                EnterValues(frame, "JAE-LFD", "JAE-EINM");
+                TPReportFilterPanel filter = frame.PReportFilterPanel1;
+                filter.CostCenterComboBox.SelectedItem = "1000";
+                string[] lines = Print(ui);
+                // Becker's one-off payment of November was not paid by the view date.
+                Assert.Equal(new[] { "1001", "Becker, Anna", "GKV-PFLICHT", "60.000,00", "0,00", "0,00", "0,00", "60.000,00", "77.400,00", "unter der Grenze" }, Row(lines, "1001"));
+                Assert.Equal(4, lines.Length);
+                filter.CostCenterComboBox.SelectedItem = "";
+                filter.SurnameVEdit.Text = "w";
+                Assert.Equal(new[] { "1003" }, Print(ui).Skip(3).Select(l => l.Substring(0, 4)).ToArray());
+            }
+        }
+
+        [Fact]
         public void PrintTheEmployeesPickedInTheChosenOrder()
         {
             using (Ui ui = new Ui())
