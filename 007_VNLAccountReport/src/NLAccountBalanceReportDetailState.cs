@@ -581,6 +581,13 @@ namespace VNLAccountReport
       mBo.Assign(mBoSave);
     }
     
+    /// <summary>
+    /// The print service is not offered for the account balance (the form hides its action).
+    /// </summary>
+    public override void DoPrintService()
+    {
+    }
+
     public override void ArchiveAReport()
     {
       mIsDalbeza = false;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Forward.Windows.Forms;
-using Forward.Windows.Forms.SharedImageLists;
 using VNomledgerDialogs;
 using VNomledgerHelpers;
 using BaseWrapper;
@@ -178,21 +176,23 @@ namespace VNLAccountReport
             mFrame.ToTaxPointDateField.SetDate(mOIFilter.GetTaxDateTo());
             taxCodesSeq = mOIFilter.GetTaxCodesOI();
             mFrame.TaxCodeOIGrid.Empty();
-            // The grid is emptied first and gets a row for each code after the first, so row i
-            // matches taxCodesSeq[i]. AppendRow gets true only for the last row.
+            // The grid is emptied first; row counts the rows filled, and a row is appended only for
+            // a code that resolves, so the codes stay in consecutive rows. AppendRow gets true only
+            // for the last code.
+            int row = 0;
             for( int i = 0; i < taxCodesSeq.Count; i += 1){
-                if( i > 0){
-                    mFrame.TaxCodeOIGrid.AppendRow( i == taxCodesSeq.Count - 1);
-                }
                 try
                 {
-                    mFrame.TaxCodeOIGrid.SetCellValue(0, i, mTaxCodeStringList.GetStringByOid(taxCodesSeq[i].GetObjectID()));
+                    string code = mTaxCodeStringList.GetStringByOid(taxCodesSeq[i].GetObjectID());
+                    if( row > 0){
+                        mFrame.TaxCodeOIGrid.AppendRow( i == taxCodesSeq.Count - 1);
+                    }
+                    mFrame.TaxCodeOIGrid.SetCellValue(0, row, code);
+                    row += 1;
                 }
                 catch (InternalException)
                 {
-                    // A code that the string list cannot resolve has its row removed. Later codes
-                    // are still written to index i, so each removal shifts the rows that follow.
-                    mFrame.TaxCodeOIGrid.RemoveRow(i);
+                    // A code that the string list cannot resolve gets no row.
                 }
             } // for i
             NetHelpers.delVec<TaxCodeShort>( ref taxCodesSeq);
@@ -289,13 +289,10 @@ namespace VNLAccountReport
                     mFrame.Days5NumberField.Text = "";
                 }
             }
-            mFrame.ItemisedListingCheckBox.Checked =  ! mOIFilter.GetIsAgingPerAccount();
-            mFrame.SuppressZerosCheckBox.Checked = mOIFilter.GetSuppressZeroValues();
-            mFrame.ColumnOriginalAmountCheckBox.Checked = mOIFilter.IsOriginalColumn();
-            mFrame.ColumnCurrentAmountCheckBox.Checked = mOIFilter.IsCurrentColumn();
-            // SetCurrentDayMode and PrintAgingChange run after the stored values are loaded. The
-            // defaults in SetCurrentDayMode are written only outside a controller update, so
-            // stored days are kept during this guarded fill.
+            // SetCurrentDayMode and PrintAgingChange run before the stored check boxes are loaded:
+            // PrintAgingChange resets the column check boxes to their defaults. The defaults in
+            // SetCurrentDayMode are written only outside a controller update, so stored days are
+            // kept during this guarded fill.
             if( mFrame.PrintAgingComboBox.SelectedIndex == mAgingPresentationEnumStringList.GetIndex( AgingPresentationEnum.Days)){
                 this.SetCurrentDayMode( true);
             }
@@ -303,9 +300,11 @@ namespace VNLAccountReport
             {
                 this.SetCurrentDayMode( false);
             }
-            // PrintAgingChange resets the column checkboxes to their defaults, or clears them all
-            // for Alphabetical, and this overwrites the column values loaded just above.
             this.PrintAgingChange();
+            mFrame.ItemisedListingCheckBox.Checked =  ! mOIFilter.GetIsAgingPerAccount();
+            mFrame.SuppressZerosCheckBox.Checked = mOIFilter.GetSuppressZeroValues();
+            mFrame.ColumnOriginalAmountCheckBox.Checked = mOIFilter.IsOriginalColumn();
+            mFrame.ColumnCurrentAmountCheckBox.Checked = mOIFilter.IsCurrentColumn();
             }
         }
 
@@ -582,6 +581,13 @@ namespace VNLAccountReport
             mBo.Assign(mBoSave);
         }
 
+        /// <summary>
+        /// The print service is not offered for the open items (the form hides its action).
+        /// </summary>
+        public override void DoPrintService()
+        {
+        }
+
         public override void ArchiveAReport()
         {
             mIsDalbeza = false;
@@ -616,6 +622,31 @@ namespace VNLAccountReport
             mFrame.AgingModeComboBox.Items.Clear();
             mFrame.AgingModeComboBox.Items.AddRange( mAgingModeStringList.Strings.ToArray());
             mFrame.AgingModeComboBox.SelectedIndex = currentItemIndex;
+        }
+
+        /// <summary>
+        /// The code column picks from the company's document types; the category column is filled
+        /// from the code.
+        /// </summary>
+        public TEditorType DocumentTypeGridGetEditorType(int col, int row)
+        {
+            if (col != 0 || mDocumentTypeStringList == null)
+                return TEditorType.None;
+            mFrame.DocumentTypeGrid.ComboItems.Clear();
+            mFrame.DocumentTypeGrid.ComboItems.AddRange(mDocumentTypeStringList.Strings);
+            return TEditorType.Combo;
+        }
+
+        /// <summary>
+        /// The code column picks from the company's valid tax codes.
+        /// </summary>
+        public TEditorType TaxCodeGridGetEditorType(VGrid grid, int col, int row)
+        {
+            if (col != 0)
+                return TEditorType.None;
+            grid.ComboItems.Clear();
+            grid.ComboItems.AddRange(mTaxCodeStringList.Strings);
+            return TEditorType.Combo;
         }
 
         public bool DocumentTypeGridOnCanEditCell(int col, int row)

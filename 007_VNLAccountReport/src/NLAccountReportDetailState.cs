@@ -11,7 +11,6 @@ using VFrameworkComponents;
 using NomledgerWrapper;
 using NomledgerHelpers;
 using NomledgerStringLists;
-using VWE.Framework.Base.Extensions;
 
 namespace VNLAccountReport {
     /// <summary>
@@ -74,16 +73,31 @@ namespace VNLAccountReport {
                 mMessages.Add("Achtung! Die in der ReportFactory vorhandenen Konten und Salden werden überschrieben. Bestehende Kontenzuordnungen werden dabei NICHT verändert.");
                 SetPrintHelper(new VPrintHelper(this, mDocumentController));
                 SetPrintServiceHelper(new VPrintServiceHelper(this, mDocumentController));
-                GetTranslator().Register(mNameModeStringList, "NameModeStringList");
-                GetTranslator().Register(mNLAccountPostingBlockEnumStringList, "NLAccountPostingBlockEnumStringList");
+                // The frame's translator directly: the derived GetTranslator reads the derived
+                // frame field, which is set only after this constructor.
+                ec.DetailTranslator.Register(mNameModeStringList, "NameModeStringList");
+                ec.DetailTranslator.Register(mNLAccountPostingBlockEnumStringList, "NLAccountPostingBlockEnumStringList");
                 // The list is registered with the translator so the messages are translated in
                 // place; the indexes used elsewhere stay valid as long as nothing is added before
                 // them.
-                GetTranslator().Register(mMessages, "TTntStringList");
+                ec.DetailTranslator.Register(mMessages, "TTntStringList");
             } catch {
                 base.Dispose(true);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Shows the selected report on the frame, builds the company's lists (CheckCompany) and
+        /// copies the report's filter; the derived states then copy their own part of it and fill
+        /// the page.
+        /// </summary>
+        public override void Initialize() {
+            ec.SetState(this);
+            base.Initialize();
+            CheckCompany();
+            if (mFilter != null) mFilter.Dispose();
+            mFilter = new NLAccountReportFilter(mBo.GetFilter());
         }
 
         public abstract void PrintAReport();

@@ -20,8 +20,11 @@ namespace VNLAccountReport
 	public class  NLAccountReportListState : VListState<NLAccountReport, EmptyData>
 	{
 
-		public NLAccountReportListState()
+		public NLAccountReportListState(TVNLAccountReportListFrame frame, NLAccountReportController controller)
+			: base(controller, frame.Grid)
 		{
+			mFrame = frame;
+			mController = controller;
 			mBos = null;
 			mCompanyShort = null;
 			mPos = -1;

@@ -1282,9 +1282,9 @@ public class TVEBalanceReportDetailFrame : TVNLAccountReportDetailFrame {
 	object Sender,
 	EventArgs e) {
 		FieldChange(Sender);
-		// Unlike the other handlers this call is not guarded by the null check, so any wired field
-		// change before SetState supplies a state throws here.
-		mState.UpdateExecAction();
+		if (mState!=null) {
+			mState.UpdateExecAction();
+		}
 	}
 	private void PrintProtocolCheckBoxClick(
 	object sender,

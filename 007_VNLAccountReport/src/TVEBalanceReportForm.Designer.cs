@@ -62,6 +62,11 @@ namespace VNLAccountReport
             }
 		}
 
+	    public new NomledgerWrapper.NLAccountReportTypeEnum GetType()
+	    {
+	        return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_FACTORY;
+	    }
+
 	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
 	    {
 	        NLAccountReportDetailState nlAccountReportDetailState = new EBalanceReportDetailState(VEBalanceReportDetailFrame1, A_0, A_1);

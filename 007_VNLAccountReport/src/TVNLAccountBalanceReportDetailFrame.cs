@@ -4,15 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Exception=System.Exception;
 using Burkovsky.Controls;
-using StringsObject;
-using SharedImageLists;
 using Nomledger;
-using VNLHelpers;
-using VNLDialogs;
 using VarCom10;
-using VFrameworkQry;
-using VStringLists;
-using VNLStringLists;
 
 namespace VNLAccountReport{
 	/// <summary>

@@ -53,9 +53,14 @@ namespace VNLAccountReport {
 					AsciiDalbezaAction.Enabled = false;
 					AsciiDalbezaAction.Visible = false;
 
-					AsciiToolButton.DropDown = null;
+					AsciiToolButton.DropDownItems.Clear(); // no drop-down (Mono refuses a null DropDown)
 				}
 			}
+
+    public new NomledgerWrapper.NLAccountReportTypeEnum GetType()
+    {
+        return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_ACCOUNT_BALANCE;
+    }
 
     public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
     {

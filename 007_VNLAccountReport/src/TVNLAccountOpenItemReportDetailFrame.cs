@@ -8,7 +8,6 @@ using VFrameworkComponents;
 using VFrameworkStringLists;
 using Burkovsky.Controls;
 using VFrameworkDialogs;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using Nomledger;
 
 

@@ -60,9 +60,14 @@ namespace VNLAccountReport
 				PrintServiceAction.Enabled = false;
 				PrintServiceAction.Visible = false;
 
-				AsciiToolButton.DropDown = null;
+				AsciiToolButton.DropDownItems.Clear(); // no drop-down (Mono refuses a null DropDown)
 			}
 		}
+
+	    public new NomledgerWrapper.NLAccountReportTypeEnum GetType()
+	    {
+	        return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_OPEN_ITEM;
+	    }
 
 	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
 	    {

@@ -82,6 +82,16 @@ namespace VarCom10
     {
         public List<string> Strings = new List<string>();
 
+        public void Add(string text)
+        {
+            Strings.Add(text);
+        }
+
+        public int Count
+        {
+            get { return Strings.Count; }
+        }
+
         public virtual void Dispose()
         {
         }

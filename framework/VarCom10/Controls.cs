@@ -43,6 +43,7 @@ namespace VarCom10
     public class TVPanel : Panel
     {
         public bool ShouldTranslate { get; set; }
+        public string Caption { get; set; }
     }
 
     public class TVLabel : Label
@@ -91,6 +92,16 @@ namespace VarCom10
             }
         }
         private TTntStringList mVItems;
+
+        /// <summary>
+        /// Takes the texts of VItems again, keeping the selection.
+        /// </summary>
+        public void Reload()
+        {
+            int index = SelectedIndex;
+            VItems = mVItems;
+            SelectedIndex = index < Items.Count ? index : -1;
+        }
     }
 
     /// <summary>
@@ -292,6 +303,17 @@ namespace VarCom10
         public string Module { get; set; }
         public string DifferentParent { get; set; }
         public Control ParentControl { get; set; }
+
+        /// <summary>
+        /// Lists whose texts the translation would replace; without translation tables they keep
+        /// their texts.
+        /// </summary>
+        public readonly Dictionary<string, object> Lists = new Dictionary<string, object>();
+
+        public void Register(object list, string name)
+        {
+            Lists[name] = list;
+        }
 
         public void BeginInit()
         {

@@ -123,6 +123,7 @@ namespace VarCom10
                 if (toolItem.IsDisposed)
                     return;
                 toolItem.Enabled = action.Enabled;
+                toolItem.Visible = action.Visible;
                 if (!string.IsNullOrEmpty(action.Text))
                     toolItem.Text = action.Text;
                 if (!string.IsNullOrEmpty(action.ToolTipText))

@@ -132,7 +132,7 @@ namespace VarCom10
         public void Print()
         {
             if (mState != null && mState.IsPrintable())
-                mState.Print();
+                mDocument.DoPrint();
             UpdateVActions();
         }
 
@@ -219,6 +219,33 @@ namespace VarCom10
         public void SetCurrentCompany(int index)
         {
             mCurrentCompany = Session.GetCompanies()[index];
+        }
+
+        /// <summary>
+        /// The business object the document's commands act on.
+        /// </summary>
+        public void SetBoInterface(object bo)
+        {
+            mBoInterface = bo;
+        }
+
+        public object GetBoInterface()
+        {
+            return mBoInterface;
+        }
+        private object mBoInterface;
+
+        /// <summary>
+        /// True while a guard holds the document's updates back, e.g. while a state fills its page.
+        /// </summary>
+        public bool IsInUpdate()
+        {
+            return mGuardCount > 0;
+        }
+
+        public void UpdateActions()
+        {
+            UpdateVActions();
         }
 
         public void UpdateVActions()

@@ -52,6 +52,24 @@ namespace VarCom10
             return mInitialized;
         }
 
+        protected void SetInitialized()
+        {
+            mInitialized = true;
+        }
+
+        /// <summary>
+        /// True while this is the state the document shows.
+        /// </summary>
+        public bool IsCurrentState()
+        {
+            return mDocumentController.GetState() == this;
+        }
+
+        public VDocumentController GetController()
+        {
+            return mDocumentController;
+        }
+
         /// <summary>
         /// Runs when the state first becomes current: loads it.
         /// </summary>

@@ -39,6 +39,21 @@ namespace VarCom10
             mState = state;
         }
 
+        public void BeginInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).EndInit();
+        }
+
+        public void HideColumn(int col)
+        {
+            Columns[col].Visible = false;
+        }
+
         public int RowsCount
         {
             get { return RowCount; }

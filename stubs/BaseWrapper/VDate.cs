@@ -11,6 +11,7 @@ namespace BaseWrapper
     {
         public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
+        public static readonly VDate EMPTYDATE = new VDate((VDate)null);
 
         private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy" };
 
@@ -26,11 +27,17 @@ namespace BaseWrapper
             mValue = new DateTime(year, month + 1, day);
         }
 
+        /// <summary>
+        /// A copy; a copy of no date (a blank date field) is the empty date.
+        /// </summary>
         public VDate(VDate other)
         {
-            if (other == null)
-                throw new ArgumentNullException("other");
-            mValue = other.mValue;
+            mValue = ReferenceEquals(other, null) ? DateTime.MinValue : other.mValue;
+        }
+
+        public bool IsEmpty()
+        {
+            return mValue == DateTime.MinValue;
         }
 
         public int GetDay()
@@ -87,6 +94,8 @@ namespace BaseWrapper
 
         public override string ToString()
         {
+            if (IsEmpty())
+                return "";
             return mValue.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
 
@@ -113,6 +122,11 @@ namespace BaseWrapper
         public bool op_LessThan(VDate other)
         {
             return this < other;
+        }
+
+        public bool op_GreaterThan(VDate other)
+        {
+            return this > other;
         }
 
         public bool op_Equality(VDate other)

@@ -1,0 +1,36 @@
+using NomledgerWrapper;
+using VarCom10;
+
+namespace NomledgerStringLists
+{
+    /// <summary>
+    /// The document categories; with the flag, entry 0 is "none".
+    /// </summary>
+    public class DocumentCategoryEnumStringList : VNewObjectStringList<DocumentCategoryEnum?>
+    {
+        public DocumentCategoryEnumStringList(bool withEmpty)
+        {
+            if (withEmpty)
+                Add("", null);
+            foreach (DocumentCategoryEnum category in System.Enum.GetValues(typeof(DocumentCategoryEnum)))
+                Add(category.ToString(), category);
+        }
+
+        public new DocumentCategoryEnum GetEnum(int index)
+        {
+            return GetObject(index).Value;
+        }
+    }
+
+    /// <summary>
+    /// The tax codes valid for a company, by code.
+    /// </summary>
+    public class ValidTaxCodeStringList : VNewObjectStringList<TaxCodeShort>
+    {
+        public ValidTaxCodeStringList(string companyOid, bool withEmpty) : base(t => t.GetObjectID())
+        {
+            foreach (TaxCodeShort code in TaxCodeShort.GetTaxCodes(companyOid))
+                Add(code.ToString(), code);
+        }
+    }
+}
