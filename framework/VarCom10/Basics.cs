@@ -13,7 +13,8 @@ namespace VarCom10
         NEXT_STATE,
         PREVIOUS_STATE,
         HISTORY_STATE,
-        EFFECTIVE_STATE
+        EFFECTIVE_STATE,
+        OPTIONS_STATE
     }
 
     /// <summary>
@@ -81,6 +82,38 @@ namespace VarCom10
     public class TTntStringList : IDisposable
     {
         public List<string> Strings = new List<string>();
+
+        /// <summary>
+        /// The object of each text (null where none was given).
+        /// </summary>
+        public List<object> Objects = new List<object>();
+
+        public int Count
+        {
+            get { return Strings.Count; }
+        }
+
+        public void Add(string text)
+        {
+            AddObject(text, null);
+        }
+
+        public void AddObject(string text, object value)
+        {
+            Strings.Add(text);
+            Objects.Add(value);
+        }
+
+        public int IndexOf(string text)
+        {
+            return Strings.IndexOf(text);
+        }
+
+        public virtual void Clear()
+        {
+            Strings.Clear();
+            Objects.Clear();
+        }
 
         public virtual void Dispose()
         {

@@ -88,8 +88,8 @@ namespace VarCom10
         public bool IsFirstItem() { return mState == null || mState.IsFirstItem(); }
         public bool IsLastItem() { return mState == null || mState.IsLastItem(); }
         public bool IsSaveable() { return mState != null && mState.IsSaveable(); }
-        public bool IsCreateable() { return mState != null && mState.IsCreateable(); }
-        public bool IsDeleteable() { return mState != null && mState.IsDeleteable(); }
+        public virtual bool IsCreateable() { return mState != null && mState.IsCreateable(); }
+        public virtual bool IsDeleteable() { return mState != null && mState.IsDeleteable(); }
         public bool IsPrintable() { return mState != null && mState.IsPrintable(); }
         public bool IsCompanySelectable() { return mState != null && mState.IsCompanySelectable(); }
 
@@ -179,9 +179,37 @@ namespace VarCom10
             TVMessageDialog.ShowError(e.Message);
         }
 
-        public BWObjectStruct GetCurrentCompany()
+        public CompanyShort GetCurrentCompany()
         {
-            return mCurrentCompany;
+            return mCurrentCompany == null ? null : new CompanyShort(mCurrentCompany);
+        }
+
+        private IBo mBoInterface;
+
+        /// <summary>
+        /// The business object the document shows now.
+        /// </summary>
+        public void SetBoInterface(IBo bo)
+        {
+            mBoInterface = bo;
+        }
+
+        public IBo GetBoInterface()
+        {
+            return mBoInterface;
+        }
+
+        /// <summary>
+        /// Whether Enter moves to the next field in the search dialogs (the user's option; off).
+        /// </summary>
+        public bool GetEnterLikeTab()
+        {
+            return false;
+        }
+
+        public void UpdateActions()
+        {
+            UpdateVActions();
         }
 
         /// <summary>

@@ -116,6 +116,47 @@ namespace VarCom10
             return null;
         }
 
+        public VDocumentController GetController()
+        {
+            return mDocumentController;
+        }
+
+        /// <summary>
+        /// Shows a business error to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(BaseWrapper.VException e)
+        {
+            mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// Shows an error that came up while something was being loaded.
+        /// </summary>
+        public void LoadExceptionHandler(BaseWrapper.VException e)
+        {
+            mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// True while the translators record the texts of the windows; the program never does.
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// False, after the framework's message, when the field must be filled and is empty.
+        /// </summary>
+        public static bool CheckRequired(System.Windows.Forms.Control field, string caption)
+        {
+            if (field.Text.Trim().Length > 0)
+                return true;
+            TVMessageDialog.ShowError("Das Feld \"" + caption + "\" muss ausgefüllt werden.");
+            field.Focus();
+            return false;
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -14,6 +14,8 @@ namespace VarCom10
     {
         private IGridState mState;
         private int mFilling;
+        private readonly System.Collections.Generic.Dictionary<int, TTntStringList> mComboItems = new System.Collections.Generic.Dictionary<int, TTntStringList>();
+        private static readonly System.Globalization.CultureInfo sCulture = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
 
         public object AdditionalExcelInfo { get; set; }
         public bool AdvanceOnEnter { get; set; }
@@ -47,8 +49,11 @@ namespace VarCom10
                 mFilling++;
                 try
                 {
+                    int old = RowCount;
                     if (ColumnCount > 0)
                         RowCount = value;
+                    for (int row = old; row < RowCount; row++)
+                        SetCellKinds(row);
                 }
                 finally
                 {
@@ -57,11 +62,66 @@ namespace VarCom10
             }
         }
 
+        /// <summary>
+        /// The cells of the column become drop-downs that offer the texts of the list.
+        /// </summary>
+        public void SetComboBoxItems(int col, TTntStringList items)
+        {
+            mComboItems[col] = items;
+        }
+
+        private VFormatType Format(int col, int row, ref int decimalPlaces)
+        {
+            VFormatType format = VFormatType.None;
+            IGridCellState state = mState as IGridCellState;
+            if (state != null)
+                state.GridGetFormat(col, row, ref format, ref decimalPlaces);
+            return format;
+        }
+
+        /// <summary>
+        /// Makes the row's Boolean cells check boxes and its drop-down cells combo boxes.
+        /// </summary>
+        private void SetCellKinds(int row)
+        {
+            for (int col = 0; col < ColumnCount; col++)
+            {
+                int decimals = 0;
+                TTntStringList items;
+                if (Format(col, row, ref decimals) == VFormatType.Boolean)
+                    Rows[row].Cells[col] = new DataGridViewCheckBoxCell { Value = false };
+                else if (mComboItems.TryGetValue(col, out items))
+                {
+                    DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
+                    cell.Items.AddRange(items.Strings.ToArray());
+                    Rows[row].Cells[col] = cell;
+                }
+            }
+        }
+
         public void SetCellValue(int col, int row, object value)
         {
             VDate date = value as VDate;
+            if (value is DateTime)
+                date = VDate.FromDateTime((DateTime)value);
             string text;
-            if (date != null)
+            int decimals = 0;
+            if (Rows[row].Cells[col] is DataGridViewCheckBoxCell)
+            {
+                mFilling++;
+                try
+                {
+                    Rows[row].Cells[col].Value = value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
+                }
+                finally
+                {
+                    mFilling--;
+                }
+                return;
+            }
+            if (value is decimal && Format(col, row, ref decimals) == VFormatType.Currency)
+                text = ((decimal)value).ToString("N" + decimals, sCulture);
+            else if (date != null)
                 text = !ShowMaxMinDate && (date == VDate.MAXDATE || date == VDate.MINDATE) ? "" : date.ToString();
             else
                 text = value == null ? "" : value.ToString();
@@ -76,6 +136,25 @@ namespace VarCom10
             }
         }
 
+        public bool GetCellValueAsBool(int col, int row)
+        {
+            object value = Rows[row].Cells[col].Value;
+            return value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
+        }
+
+        public int GetRowCount()
+        {
+            return RowCount;
+        }
+
+        /// <summary>
+        /// Makes the cell the current one, as a click on it does.
+        /// </summary>
+        public void SelectCellAt(int col, int row)
+        {
+            CurrentCell = Rows[row].Cells[col];
+        }
+
         public string GetCellValueAsString(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
@@ -88,7 +167,11 @@ namespace VarCom10
         public VDate GetCellValueAsVDate(int col, int row)
         {
             VDate date;
-            return VDate.TryParse(GetCellValueAsString(col, row), out date) ? date : null;
+            DateTime value;
+            string text = GetCellValueAsString(col, row).Trim();
+            if (DateTime.TryParseExact(text, "ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value))
+                return VDate.FromDateTime(value);
+            return VDate.TryParse(text, out date) ? date : null;
         }
 
         public void HideInplaceEdit()
@@ -144,12 +227,60 @@ namespace VarCom10
             e.Control.DoubleClick += EditingControlDetail;
             e.Control.KeyDown -= EditingControlKeyDown;
             e.Control.KeyDown += EditingControlKeyDown;
+            ComboBox combo = e.Control as ComboBox;
+            if (combo != null)
+            {
+                combo.SelectedIndexChanged -= ComboBoxChanged;
+                combo.SelectedIndexChanged += ComboBoxChanged;
+            }
             TextBox box = e.Control as TextBox;
             if (box != null && CurrentCell != null)
             {
                 VCellFormatter formatter = Formatter(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
                 box.MaxLength = formatter != null && formatter.GetMaxLength() > 0 ? formatter.GetMaxLength() : 32767;
             }
+        }
+
+        /// <summary>
+        /// A pick in a drop-down cell: the cell takes the text and the state hears the index.
+        /// </summary>
+        private void ComboBoxChanged(object sender, EventArgs e)
+        {
+            ComboBox combo = (ComboBox)sender;
+            DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
+            if (cell == null || combo.SelectedIndex < 0 || combo.SelectedIndex == cell.Items.IndexOf(cell.Value) || mState == null)
+                return;
+            int col = cell.ColumnIndex, row = cell.RowIndex;
+            mFilling++;
+            try
+            {
+                cell.Value = combo.SelectedItem;
+            }
+            finally
+            {
+                mFilling--;
+            }
+            if (row != CurrentCell.RowIndex)
+                return;
+            mState.GridRowSelected(row);
+            IGridCellState state = mState as IGridCellState;
+            if (state != null)
+                state.GridComboBoxDataChanged(col, row, combo.SelectedIndex);
+            else
+                mState.GridCellChanged(col, row);
+        }
+
+        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        {
+            base.OnCurrentCellDirtyStateChanged(e);
+            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
+                CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            // A drop-down cell may hold a text its list does not offer (e.g. blank).
+            e.ThrowException = false;
         }
 
         private void EditingControlDetail(object sender, EventArgs e)
@@ -169,7 +300,11 @@ namespace VarCom10
             base.OnCellValidating(e);
             VCellFormatter formatter = Formatter(e.ColumnIndex, e.RowIndex);
             string text = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
-            if (IsCurrentCellInEditMode && formatter != null && !formatter.IsValidText(text))
+            bool valid = true;
+            IGridCellState cellState = mState as IGridCellState;
+            if (IsCurrentCellInEditMode && cellState != null && !(CurrentCell is DataGridViewCheckBoxCell))
+                cellState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref text, ref valid);
+            if (!valid || IsCurrentCellInEditMode && formatter != null && !formatter.IsValidText(text))
             {
                 Rows[e.RowIndex].ErrorText = "Ungültige Eingabe: " + text;
                 e.Cancel = true;
@@ -185,6 +320,13 @@ namespace VarCom10
             base.OnCellValueChanged(e);
             if (mFilling > 0 || mState == null || e.RowIndex < 0)
                 return;
+            IGridCellState cellState = mState as IGridCellState;
+            if (cellState != null && Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewCheckBoxCell)
+            {
+                mState.GridRowSelected(e.RowIndex);
+                cellState.GridCheckBoxClick(e.ColumnIndex, e.RowIndex, GetCellValueAsBool(e.ColumnIndex, e.RowIndex));
+                return;
+            }
             if (Formatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter && GetCellValueAsString(e.ColumnIndex, e.RowIndex).Length > 0)
                 InvokeDetail(e.ColumnIndex, e.RowIndex, false);
             mState.GridCellChanged(e.ColumnIndex, e.RowIndex);
@@ -209,7 +351,8 @@ namespace VarCom10
         /// </summary>
         public void DetailCell(int col, int row)
         {
-            if (mState == null || !(Formatter(col, row) is VDetailCellFormatter) || !mState.GridIsCellEditable(col, row))
+            int decimals = 0;
+            if (mState == null || !(Formatter(col, row) is VDetailCellFormatter || Format(col, row, ref decimals) == VFormatType.Account) || !mState.GridIsCellEditable(col, row))
                 return;
             EndEdit();
             mState.GridRowSelected(row);

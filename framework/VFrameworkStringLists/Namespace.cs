@@ -1,0 +1,9 @@
+namespace VFrameworkStringLists
+{
+    /// <summary>
+    /// The documents import this namespace; none of its types is in use yet.
+    /// </summary>
+    internal static class VFrameworkStringListsNamespace
+    {
+    }
+}

@@ -1,0 +1,165 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using VarCom10;
+
+namespace VNomledgerDialogs
+{
+    /// <summary>
+    /// A search: lists what starts with the typed code. A code that fits exactly one is taken
+    /// without showing the form, and one that fits none gives Cancel, unless the caller must
+    /// show it; DialogResult tells whether one was picked.
+    /// </summary>
+    public abstract class TVSelectForm<T> : TVForm where T : class
+    {
+        public TVEdit SearchVEdit;
+        public ListBox ResultListBox;
+        public Button OkButton;
+        public Button Cancel_Button;
+        private List<T> mFound = new List<T>();
+        private T mSelected;
+        private bool mEnterLikeTab;
+
+        protected TVSelectForm(string id, string caption)
+        {
+            SearchVEdit = new TVEdit();
+            SearchVEdit.SetBounds(12, 12, 356, 21);
+            SearchVEdit.TextChanged += delegate { Search(); };
+            SearchVEdit.KeyDown += delegate (object sender, KeyEventArgs e) { if (mEnterLikeTab && e.KeyCode == Keys.Enter) ResultListBox.Focus(); };
+            ResultListBox = new ListBox();
+            ResultListBox.SetBounds(12, 40, 356, 160);
+            ResultListBox.DoubleClick += delegate { if (ResultListBox.SelectedIndex >= 0) DialogResult = DialogResult.OK; };
+            OkButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            OkButton.SetBounds(212, 210, 75, 25);
+            Cancel_Button = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel };
+            Cancel_Button.SetBounds(293, 210, 75, 25);
+            Controls.AddRange(new Control[] { SearchVEdit, ResultListBox, OkButton, Cancel_Button });
+            AcceptButton = OkButton;
+            CancelButton = Cancel_Button;
+            ClientSize = new Size(380, 245);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ID = id;
+            Text = caption;
+        }
+
+        protected abstract List<T> Find(string codeStart);
+        protected abstract string Describe(T item);
+
+        public void SetEnterLikeTab(bool enterLikeTab)
+        {
+            mEnterLikeTab = enterLikeTab;
+        }
+
+        protected DialogResult ShowFor(string code, bool mustShow)
+        {
+            mSelected = null;
+            SearchVEdit.Text = code ?? "";
+            Search();
+            if (!mustShow && mFound.Count <= 1)
+            {
+                mSelected = mFound.Count == 1 ? mFound[0] : null;
+                return mSelected != null ? DialogResult.OK : DialogResult.Cancel;
+            }
+            if (mustShow && mFound.Count == 0)
+            {
+                SearchVEdit.Text = "";
+                Search();
+            }
+            if (ShowDialog() == DialogResult.OK && ResultListBox.SelectedIndex >= 0)
+            {
+                mSelected = mFound[ResultListBox.SelectedIndex];
+                return DialogResult.OK;
+            }
+            return DialogResult.Cancel;
+        }
+
+        private void Search()
+        {
+            mFound = Find(SearchVEdit.Text.Trim());
+            ResultListBox.Items.Clear();
+            foreach (T item in mFound)
+                ResultListBox.Items.Add(Describe(item));
+            if (mFound.Count > 0)
+                ResultListBox.SelectedIndex = 0;
+        }
+
+        protected T Selected()
+        {
+            return mSelected;
+        }
+    }
+
+    /// <summary>
+    /// Search for a nominal account of a ledger.
+    /// </summary>
+    public class TVSelectAccountForm : TVSelectForm<NominalLedgerItemMedium>
+    {
+        private Ledger mLedger;
+        private ProfitEnum mKind;
+
+        public TVSelectAccountForm() : base("SelectAccountForm", "Sachkonto auswählen")
+        {
+        }
+
+        public DialogResult ShowAccounts(string code, Ledger ledger, ProfitEnum kind, bool mustShow)
+        {
+            mLedger = ledger;
+            mKind = kind;
+            return ShowFor(code, mustShow);
+        }
+
+        protected override List<NominalLedgerItemMedium> Find(string codeStart)
+        {
+            return mLedger == null ? new List<NominalLedgerItemMedium>() : NominalLedgerItemMedium.GetNominalAccounts(mLedger, mKind, codeStart);
+        }
+
+        protected override string Describe(NominalLedgerItemMedium item)
+        {
+            return item.GetCode() + "  " + item.GetName();
+        }
+
+        public NominalLedgerItemShort GetSelectedAccount()
+        {
+            return Selected() == null ? null : new NominalLedgerItemShort(Selected());
+        }
+    }
+
+    /// <summary>
+    /// Search for a document type of a company.
+    /// </summary>
+    public class TVSelectDocumentTypeForm : TVSelectForm<DocumentType>
+    {
+        private CompanyShort mCompany;
+
+        public TVSelectDocumentTypeForm() : base("SelectDocumentTypeForm", "Belegart auswählen")
+        {
+        }
+
+        public DialogResult ShowBos(string code, DocumentCategoryEnum category, CompanyShort company, bool mustShow)
+        {
+            mCompany = company;
+            return ShowFor(code, mustShow);
+        }
+
+        protected override List<DocumentType> Find(string codeStart)
+        {
+            return DocumentType.GetDocumentTypes(mCompany, codeStart);
+        }
+
+        protected override string Describe(DocumentType item)
+        {
+            return item.GetCode() + "  " + item.GetName();
+        }
+
+        public DocumentType GetSelectedBo()
+        {
+            return Selected();
+        }
+    }
+}
