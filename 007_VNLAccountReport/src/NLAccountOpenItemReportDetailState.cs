@@ -12,7 +12,6 @@ using VarCom10;
 using VFrameworkStringLists;
 using VFrameworkComponents;
 using VFrameworkDialogs;
-using VNomledgerStringLists;
 using NomledgerStringLists;
 using System.Data;
 namespace VNLAccountReport

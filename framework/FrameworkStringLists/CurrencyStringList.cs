@@ -1,4 +1,4 @@
-using NomledgerWrapper;
+using FrameworkWrapper;
 using VarCom10;
 
 namespace FrameworkStringLists

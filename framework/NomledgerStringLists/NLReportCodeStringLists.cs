@@ -29,8 +29,8 @@ namespace NomledgerStringLists
     {
         public ValidTaxCodeStringList(string companyOid, bool withEmpty) : base(t => t.GetObjectID())
         {
-            foreach (TaxCodeShort code in TaxCodeShort.GetTaxCodes(companyOid))
-                Add(code.ToString(), code);
+            foreach (TaxCode code in TaxCode.GetValidTaxCodes(companyOid, null))
+                Add(code.GetTaxCodeShort().GetObjectID(), code.GetTaxCodeShort());
         }
     }
 }

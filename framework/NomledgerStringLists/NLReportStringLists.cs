@@ -77,8 +77,7 @@ namespace NomledgerStringLists
 
         private void Fill()
         {
-            Strings.Clear();
-            Objects.Clear();
+            Clear();
             foreach (AccountingBudgetShort budget in AccountingBudgetShort.GetBudgets(mCompany))
             {
                 if ((mCurrency == null || budget.OidCurrency == mCurrency) && (mYear == null || budget.OidFinancialYear == mYear))
@@ -197,17 +196,5 @@ namespace NomledgerStringLists
     public class AgingModeEnumStringList : EnumStringList<PAAgingReportAgingEnum>
     {
         public AgingModeEnumStringList() : base("Aktuell", PAAgingReportAgingEnum.Current, "Ursprünglich", PAAgingReportAgingEnum.Original) { }
-    }
-}
-namespace NomledgerStringLists
-{
-    using NomledgerWrapper;
-    using VarCom10;
-    public class DocumentTypeStringList : VNewObjectStringList<DocumentType>
-    {
-        public DocumentTypeStringList(CompanyShort company, bool withEmpty) : base(d => d.Code)
-        {
-            foreach (DocumentType t in DocumentType.GetDocumentTypes(company.ObjectID)) Add(t.Code, t);
-        }
     }
 }

@@ -235,7 +235,7 @@ namespace VFrameworkComponents
         {
             List<CompanyShort> selected = new List<CompanyShort>();
             foreach (int index in mPanel.CompanyList.CheckedIndices)
-                selected.Add(mCompanies[index]);
+                selected.Add(new CompanyShort(mCompanies[index]));
             return selected;
         }
     }

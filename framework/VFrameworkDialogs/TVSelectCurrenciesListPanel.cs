@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using NomledgerWrapper;
+using FrameworkWrapper;
 using VarCom10;
 
 namespace VFrameworkDialogs

@@ -37,7 +37,7 @@ namespace VarCom10
             if (mBo == null)
                 mBo = Activator.CreateInstance<T>();
             mChanged = false;
-            mDocumentController.SetBoInterface(mBo);
+            mDocumentController.SetBoInterface(mBo as IBo);
         }
 
         /// <summary>

@@ -8,13 +8,6 @@ namespace VarCom10
     /// <summary>
     /// What a state grid asks of the state it shows.
     /// </summary>
-    /// <summary>
-    /// The business object of a document with nothing selected.
-    /// </summary>
-    public class EmptyBoInterface
-    {
-    }
-
     public interface IGridState
     {
         VCellFormatter GridGetCellFormatter(int col, int row);
@@ -35,7 +28,7 @@ namespace VarCom10
         protected VStateGrid mGrid;
         protected int mPos = -1;
         protected List<T> mBos;
-        protected NomledgerWrapper.CompanyShort mCompanyShort;
+        protected CompanyShort mCompanyShort;
         protected bool mChanged;
         private readonly List<T> mChangedBos = new List<T>();
 

@@ -10,7 +10,7 @@ namespace VarCom10
     /// </summary>
     public class VNewObjectStringList<T> : TTntStringList
     {
-        public readonly List<T> Objects = new List<T>();
+        public new readonly List<T> Objects = new List<T>();
         private readonly Func<T, string> mKey;
 
         /// <summary>
@@ -23,8 +23,14 @@ namespace VarCom10
 
         public void Add(string text, T item)
         {
-            Strings.Add(text);
+            AddObject(text, item);
             Objects.Add(item);
+        }
+
+        public override void Clear()
+        {
+            base.Clear();
+            Objects.Clear();
         }
 
         private bool Same(T a, T b)
@@ -36,7 +42,7 @@ namespace VarCom10
         {
             int index = Objects.FindIndex(o => Same(o, item));
             if (index < 0)
-                throw new InternalException(GetType().Name, "Der Eintrag \"" + item + "\" ist nicht in der Liste.");
+                throw new InternalException(GetType().Name, "Der Eintrag \"" + item + "\" ist nicht in der Liste.", 0);
             return index;
         }
 
@@ -44,14 +50,14 @@ namespace VarCom10
         {
             int index = mKey == null ? -1 : Objects.FindIndex(o => mKey(o) == oid);
             if (index < 0)
-                throw new InternalException(GetType().Name, "Der Eintrag \"" + oid + "\" ist nicht in der Liste.");
+                throw new InternalException(GetType().Name, "Der Eintrag \"" + oid + "\" ist nicht in der Liste.", 0);
             return index;
         }
 
         public T GetObject(int index)
         {
             if (index < 0 || index >= Objects.Count)
-                throw new InternalException(GetType().Name, "Kein Eintrag an der Stelle " + index + ".");
+                throw new InternalException(GetType().Name, "Kein Eintrag an der Stelle " + index + ".", 0);
             return Objects[index];
         }
 
@@ -67,7 +73,7 @@ namespace VarCom10
         {
             int index = Strings.IndexOf(text);
             if (index < 0)
-                throw new InternalException(GetType().Name, "\"" + text + "\" ist unbekannt.");
+                throw new InternalException(GetType().Name, "\"" + text + "\" ist unbekannt.", 0);
             return Objects[index];
         }
 
@@ -92,6 +98,7 @@ namespace VarCom10
             if (index >= 0)
             {
                 Strings.RemoveAt(index);
+                base.Objects.RemoveAt(index);
                 Objects.RemoveAt(index);
             }
         }

@@ -65,11 +65,6 @@ namespace VarCom10
             return mDocumentController.GetState() == this;
         }
 
-        public VDocumentController GetController()
-        {
-            return mDocumentController;
-        }
-
         /// <summary>
         /// Runs when the state first becomes current: loads it.
         /// </summary>
@@ -132,6 +127,47 @@ namespace VarCom10
         public virtual TVTranslator GetTranslator()
         {
             return null;
+        }
+
+        public VDocumentController GetController()
+        {
+            return mDocumentController;
+        }
+
+        /// <summary>
+        /// Shows a business error to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(BaseWrapper.VException e)
+        {
+            mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// Shows an error that came up while something was being loaded.
+        /// </summary>
+        public void LoadExceptionHandler(BaseWrapper.VException e)
+        {
+            mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// True while the translators record the texts of the windows; the program never does.
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// False, after the framework's message, when the field must be filled and is empty.
+        /// </summary>
+        public static bool CheckRequired(System.Windows.Forms.Control field, string caption)
+        {
+            if (field.Text.Trim().Length > 0)
+                return true;
+            TVMessageDialog.ShowError("Das Feld \"" + caption + "\" muss ausgefüllt werden.");
+            field.Focus();
+            return false;
         }
 
         public void Dispose()

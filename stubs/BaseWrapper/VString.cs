@@ -4,49 +4,44 @@ using System;
 namespace BaseWrapper
 {
     /// <summary>
-    /// A string of the business layer; op_Implicit is also callable by name.
+    /// The kernel's string; op_Implicit gives its text (callers translated from C++/CLI call it
+    /// by name).
     /// </summary>
     public class VString : IDisposable
     {
-        private readonly string mValue;
+        private readonly string mText;
 
-        public VString(string value)
+        public VString()
         {
-            mValue = value ?? "";
+            mText = "";
+        }
+
+        public VString(string text)
+        {
+            mText = text ?? "";
         }
 
         public bool empty()
         {
-            return mValue.Length == 0;
+            return mText.Length == 0;
         }
 
         public string op_Implicit()
         {
-            return mValue;
+            return mText;
         }
 
         public static implicit operator string(VString value)
         {
-            return value == null ? null : value.mValue;
+            return value == null ? null : value.mText;
         }
 
         public override string ToString()
         {
-            return mValue;
+            return mText;
         }
 
         public void Dispose()
-        {
-        }
-    }
-
-    /// <summary>
-    /// A business exception for a value the business layer does not know (e.g. a list entry that
-    /// is not found).
-    /// </summary>
-    public class InternalException : VException
-    {
-        public InternalException(string source, string message) : base(source, message, 0)
         {
         }
     }

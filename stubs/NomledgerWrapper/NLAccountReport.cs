@@ -45,6 +45,9 @@ namespace NomledgerWrapper
         /// </summary>
         public static List<NLAccountReport> GetNLAccountReportShorts(CompanyShort company, NLAccountReportTypeEnum type)
         {
+            NomledgerStore.EnsureLoaded();
+            if (NomledgerStore.FinanceSetupOf(company.ObjectID) == null)
+                throw new VAccountingStateHelperException("Die Firma " + company.Name + " hat keine Finanzbuchhaltung.");
             List<NLAccountReport> result = new List<NLAccountReport>();
             foreach (NLAccountReport stored in NLReportStore.Reports)
             {
@@ -125,7 +128,7 @@ namespace NomledgerWrapper
         {
             FinancialYear year = NomledgerWrapper.FinancialYear.Find(FinancialYear);
             if (year == null)
-                throw new InternalException("NLAccountReportFilter", "Kein Geschäftsjahr gesetzt.");
+                throw new InternalException("NLAccountReportFilter", "Kein Geschäftsjahr gesetzt.", 0);
             return year;
         }
 
@@ -134,7 +137,7 @@ namespace NomledgerWrapper
         public NLAccountPostingBlockEnum GetBlockedAccounts()
         {
             if (Blocked == null)
-                throw new InternalException("NLAccountReportFilter", "Keine Angabe zu gesperrten Konten.");
+                throw new InternalException("NLAccountReportFilter", "Keine Angabe zu gesperrten Konten.", 0);
             return Blocked.Value;
         }
 
@@ -234,7 +237,7 @@ namespace NomledgerWrapper
         {
             FinancialYear year = NomledgerWrapper.FinancialYear.Find(FinancialYear);
             if (year == null)
-                throw new InternalException("NLAccountBalanceReportComparisonColumn", "Kein Vergleichsjahr gesetzt.");
+                throw new InternalException("NLAccountBalanceReportComparisonColumn", "Kein Vergleichsjahr gesetzt.", 0);
             return year;
         }
 
@@ -286,7 +289,7 @@ namespace NomledgerWrapper
         public VCurrency GetCurrency()
         {
             if (Currency == null)
-                throw new InternalException("NLAccountBalanceReportFilter", "Keine Währung gesetzt.");
+                throw new InternalException("NLAccountBalanceReportFilter", "Keine Währung gesetzt.", 0);
             return Currency;
         }
 

@@ -12,7 +12,7 @@ namespace NomledgerWrapper
     /// name mode, filter, report-factory preset and forms. Save and Delete work on the stand-in's
     /// store, which keeps its own copies; the print calls are in NLAccountReportPrint.cs.
     /// </summary>
-    public partial class NLAccountReport : BWObject
+    public partial class NLAccountReport : BWObject, IBo
     {
         internal string mOid, mCompany = "";
         internal NLAccountReportShort mShort = new NLAccountReportShort();

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BaseWrapper;
+using FrameworkWrapper;
 
 namespace NomledgerWrapper
 {
@@ -13,14 +14,59 @@ namespace NomledgerWrapper
     {
         public static string BaseCurrency(string company)
         {
-            string[] f = NLReportStore.Records("SETUP").Find(r => r[1] == company);
-            return f == null ? "EUR" : f[2];
+            NomledgerStore.EnsureLoaded();
+            FinanceSetupRecord setup = NomledgerStore.FinanceSetupOf(company);
+            return setup == null ? "EUR" : setup.BaseCurrency;
         }
 
         public static decimal Rate(string currency)
         {
-            string[] f = NLReportStore.Records("CURRENCY").Find(r => r[1] == currency);
-            return f == null ? 1 : NLReportStore.Amount(f[3]);
+            string[] f = NLReportStore.Records("RATE").Find(r => r[1] == currency);
+            return f == null ? 1 : NLReportStore.Amount(f[2]);
+        }
+    }
+
+    /// <summary>
+    /// A company the nominal ledger cannot work with.
+    /// </summary>
+    public class VAccountingStateHelperException : VException
+    {
+        public VAccountingStateHelperException(string message) : base("NomledgerWrapper", message, 110)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The currencies of a company's finance setup: base currency and secondary currencies
+    /// (data/nlreports.txt, SECONDARY).
+    /// </summary>
+    public class FinanceSetupShort : IDisposable
+    {
+        private readonly string mCompany;
+
+        public FinanceSetupShort(CompanyShort company)
+        {
+            mCompany = company.ObjectID;
+        }
+
+        public FinanceSetupShort(FinanceSetupShort other)
+        {
+            mCompany = other.mCompany;
+        }
+
+        public VCurrency GetBaseCurrency()
+        {
+            return NomledgerStore.Currency(NLCurrencies.BaseCurrency(mCompany));
+        }
+
+        public List<VCurrency> GetSecondaryCurrencies()
+        {
+            string[] f = NLReportStore.Records("SECONDARY").Find(r => r[1] == mCompany);
+            return f == null ? new List<VCurrency>() : new List<string>(f[2].Split(',')).ConvertAll(c => (VCurrency)NomledgerStore.Currency(c));
+        }
+
+        public void Dispose()
+        {
         }
     }
 
