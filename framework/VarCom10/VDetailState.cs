@@ -144,15 +144,21 @@ namespace VarCom10
             return true;
         }
 
+        /// <summary>
+        /// The text of the field's label: the one that names it, else the nearest one left of it.
+        /// </summary>
         private static string FieldName(Control control)
         {
+            Label nearest = null;
             foreach (Control sibling in control.Parent.Controls)
             {
-                TVLabel label = sibling as TVLabel;
-                if (label != null && label.FocusControl == control)
+                Label label = sibling as Label;
+                if (label is TVLabel && ((TVLabel)label).FocusControl == control)
                     return label.Text;
+                if (label != null && Math.Abs(label.Top - control.Top) < 10 && label.Left < control.Left && (nearest == null || label.Left > nearest.Left))
+                    nearest = label;
             }
-            return control.Name;
+            return nearest != null ? nearest.Text : control.Name;
         }
 
         public override bool IsFirstItem() { return mNavigator == null || mNavigator.IsFirstItem(); }

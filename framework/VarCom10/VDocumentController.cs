@@ -236,6 +236,7 @@ namespace VarCom10
         {
             if (!mFillingCompanies && mState != null && mCompanyComboBox.SelectedIndex >= 0)
             {
+                SetCurrentCompany(mCompanyComboBox.SelectedIndex);
                 mState.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
                 UpdateVActions();
             }

@@ -46,6 +46,9 @@ namespace NomledgerWrapper
             report.mShort.CreatedBy = f[6];
             report.mShort.BalanceReportType = (BalanceReportTypeEnum)Enum.Parse(typeof(BalanceReportTypeEnum), f[7]);
             report.mFilter.FinancialYear = f[8];
+            FinancialYear year = NomledgerWrapper.FinancialYear.Find(f[8]);
+            report.mFilter.Balance.Current.Start = year.GetStartDate();
+            report.mFilter.Balance.Current.End = year.GetYearEndDate();
             return report;
         }
 
