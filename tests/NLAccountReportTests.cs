@@ -248,7 +248,7 @@ namespace Tests
                 string[] lines = ReportLines(ui);
                 Assert.Contains("Saldenliste Vergleich 01.01.2026 - 31.12.2026 (EUR)", lines[0]);
                 Assert.Equal(new[] { "1200 Bank", "12.000,00", "30.000,00", "12.000,00", "30.000,00", "12.000,00", "18.000,00" }, Line(lines, "1200").Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0));
-                Assert.Contains("4.240,00", Line(lines, "1000 Kasse"));
+                Assert.Contains("-760,00", Line(lines, "1776"));
                 Assert.DoesNotContain(lines, l => l.StartsWith("8400"));
                 Assert.Empty(Stored("1", NLAccountReportTypeEnum.NLARTE_ACCOUNT_BALANCE).Where(r => r.GetReportShort().GetName().ToString() == "Vergleich"));
             }
