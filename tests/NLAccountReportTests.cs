@@ -172,6 +172,7 @@ namespace Tests
                 TVNLAccountReportForm form = Open(ui, Balance);
                 ui.Run("DetailAction");
                 Assert.Equal("Bilanz Kurzform", C<TVEdit>(form, "NameEdit").Text);
+                Assert.False(ui.Enabled("SaveAction"));
                 Assert.Equal("01.01.2025", C<TVDateField>(form, "CurrentFromDateDateField").Text);
                 ui.Run("NextAction");
                 Assert.Equal("Saldenliste 2026", C<TVEdit>(form, "NameEdit").Text);
@@ -216,6 +217,26 @@ namespace Tests
                     "\"From Date\" must not be greater than \"Until Date\"",
                     "Date must not be less than \"Beginning Date\" or greater than \"End Date\" of Financial Year"
                 }, ui.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void PrintFromTheListTakesTheSelectedDefinitionAndItsCompanies()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = Open(ui, Balance);
+                ui.Run("LastAction");
+                ui.Run("PrintAction");
+                Assert.StartsWith("Saldenliste Saldenliste 2026 01.01.2026 - 31.12.2026", ReportLines(ui)[0]);
+                Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+                ui.Run("DetailAction");
+                CheckedListBox companies = C<VFrameworkComponents.TVCompaniesListPanel>(form, "tvCompaniesListPanel1").CompanyList;
+                companies.SetItemChecked(1, true);
+                Application.DoEvents();
+                Assert.True(ui.Enabled("SaveAction"));
+                ui.Run("PrintAction");
+                Assert.Contains("37.000,00", Line(ReportLines(ui), "1200 Bank"));
             }
         }
 
@@ -350,6 +371,7 @@ namespace Tests
             {
                 TVNLAccountReportForm form = Open(ui, OpenItems);
                 ui.Run("DetailAction");
+                Assert.False(ui.Enabled("SaveAction"));
                 VGrid types = C<VGrid>(form, "DocumentTypeGrid");
                 VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");
                 Assert.True(TypeCell(types, 0, "AR"));

@@ -43,13 +43,16 @@ namespace VFrameworkComponents
             CodeList.CheckOnClick = true;
             Controls.Add(CodeList);
             Controls.Add(mCaption);
-            CodeList.ItemCheck += delegate { BeginInvoke((MethodInvoker)Changed); };
+            // The change is reported once the item is (un)ticked; ticks set by the program are not.
+            CodeList.ItemCheck += delegate
+            {
+                if (mFilling == 0)
+                    BeginInvoke((MethodInvoker)Changed);
+            };
         }
 
         private void Changed()
         {
-            if (mFilling > 0)
-                return;
             if (mState != null)
                 mState.EnableSave();
             if (OnChange != null)
@@ -114,19 +117,25 @@ namespace VFrameworkComponents
             SortList.CheckOnClick = TotalsList.CheckOnClick = true;
             Controls.AddRange(new Control[] { sortLabel, totalsLabel, SortList, TotalsList });
             SortList.ItemCheck += SortItemCheck;
-            TotalsList.ItemCheck += delegate { BeginInvoke((MethodInvoker)Changed); };
+            TotalsList.ItemCheck += delegate
+            {
+                if (mFilling == 0)
+                    BeginInvoke((MethodInvoker)Changed);
+            };
         }
 
         private void SortItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (mFilling == 0 && e.NewValue == CheckState.Checked && SortList.CheckedIndices.Count >= NumberOfEntriesCanSelect)
+            if (mFilling > 0)
+                return;
+            if (e.NewValue == CheckState.Checked && SortList.CheckedIndices.Count >= NumberOfEntriesCanSelect)
                 e.NewValue = CheckState.Unchecked;
             BeginInvoke((MethodInvoker)Changed);
         }
 
         private void Changed()
         {
-            if (mFilling == 0 && OnChangeReportSort != null)
+            if (OnChangeReportSort != null)
                 OnChangeReportSort(this);
         }
 
@@ -210,7 +219,23 @@ namespace VFrameworkComponents
         public CompaniesListState(TVCompaniesListPanel panel, VDocumentController controller) : base(controller)
         {
             mPanel = panel;
+            mPanel.CompanyList.ItemCheck += delegate
+            {
+                if (!mFilling)
+                    mPanel.BeginInvoke((MethodInvoker)Changed);
+            };
         }
+
+        /// <summary>
+        /// A ticked or cleared company is a change of the report the document shows.
+        /// </summary>
+        private void Changed()
+        {
+            ExtendedAnalysisCodeSelectionStateInterface state = mDocumentController.GetState() as ExtendedAnalysisCodeSelectionStateInterface;
+            if (state != null)
+                state.EnableSave();
+        }
+        private bool mFilling;
 
         /// <summary>
         /// Lists the user's companies, the current one ticked.
@@ -218,17 +243,21 @@ namespace VFrameworkComponents
         public void SetCompany(CompanyShort company)
         {
             mCompanies = Session.GetCompanies();
+            mFilling = true;
             mPanel.CompanyList.Items.Clear();
             foreach (BWObjectStruct c in mCompanies)
                 mPanel.CompanyList.Items.Add(c.Name, c.ObjectID == company.ObjectID);
+            mFilling = false;
         }
 
         public void SetSelectedCompanyShorts(List<CompanyShort> companies)
         {
             if (companies.Count == 0)
                 return;
+            mFilling = true;
             for (int i = 0; i < mCompanies.Count; i++)
                 mPanel.CompanyList.SetItemChecked(i, companies.Exists(c => c.ObjectID == mCompanies[i].ObjectID));
+            mFilling = false;
         }
 
         public List<CompanyShort> GetSelectedCompanyShorts()

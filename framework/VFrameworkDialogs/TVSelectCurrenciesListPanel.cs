@@ -21,12 +21,16 @@ namespace VFrameworkDialogs
             CurrencyList.Dock = DockStyle.Fill;
             CurrencyList.CheckOnClick = true;
             Controls.Add(CurrencyList);
-            CurrencyList.ItemCheck += delegate { BeginInvoke((MethodInvoker)Changed); };
+            CurrencyList.ItemCheck += delegate
+            {
+                if (mState != null && !mState.Filling)
+                    BeginInvoke((MethodInvoker)Changed);
+            };
         }
 
         private void Changed()
         {
-            if (mState != null && !mState.Filling && OnChange != null)
+            if (OnChange != null)
                 OnChange(this, EventArgs.Empty);
         }
 

@@ -129,9 +129,9 @@ namespace NomledgerWrapper
         }
 
         /// <summary>
-        /// The balance lines of all chosen accounts, split by period where asked, with the
-        /// comparison (another period or a budget), zero-balanced accounts left out as chosen,
-        /// in the chosen order.
+        /// The balance lines of all chosen accounts of the chosen companies, split by period where
+        /// asked, with the comparison (another period or a budget), zero-balanced accounts left
+        /// out as chosen, in the chosen order.
         /// </summary>
         private List<Line> BalanceLines()
         {
@@ -165,6 +165,12 @@ namespace NomledgerWrapper
                         lines.AddRange(Split(account, b.Current, from, until, factor));
                 }
             }
+            // Over several companies the report is consolidated: one line per account number.
+            lines = lines.GroupBy(l => l.Account.Number + "|" + l.Period).Select(g => new Line
+            {
+                Account = g.First().Account, Period = g.First().Period, Opening = g.Sum(l => l.Opening), Debit = g.Sum(l => l.Debit),
+                Credit = g.Sum(l => l.Credit), Closing = g.Sum(l => l.Closing), Comparison = g.First().Comparison == null ? (decimal?)null : g.Sum(l => l.Comparison.Value)
+            }).ToList();
             return Sorted(lines, mFilter.Sort, (l, code) => code == "NAME" ? l.Account.Name : code == "CATEGORY" ? l.Account.Category : l.Account.Number);
         }
 
