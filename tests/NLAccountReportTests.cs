@@ -276,6 +276,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ABudgetComparisonTakesTheActiveBudgetOfTheYearByWholePeriods()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = Open(ui, Balance);
+                NewReport(ui, form, "Budget");
+                Pick(C<TVComboBox>(form, "TypeComboBox"), 2);
+                Assert.Equal("Plan 2025", C<TVComboBox>(form, "BudgetComboBox").Text);
+                TVDateField from = C<TVDateField>(form, "PreviousFromDateDateField");
+                TypeAndLeave(from, "15.03.2025");
+                Assert.Equal("01.03.2025", from.Text);
+                ui.Run("PrintAction");
+                string[] lines = ReportLines(ui);
+                Assert.Contains("Budget", lines[2]);
+                Assert.Contains("-15.000,00", Line(lines, "8400"));
+                Assert.Contains("7.000,00", Line(lines, "4000"));
+            }
+        }
+
+        [Fact]
         public void AForeignCurrencyConvertsAndAnOtherCurrencyNeedsARate()
         {
             using (Ui ui = NewUi())

@@ -180,11 +180,6 @@ namespace VarCom10
             mDocumentController.UpdateVActions();
         }
 
-        public void GeneralExceptionHandler(VException e)
-        {
-            mDocumentController.ShowException(e);
-        }
-
         public VPrintHelper GetPrintHelper()
         {
             return mPrintHelper as VPrintHelper;
