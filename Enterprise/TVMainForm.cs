@@ -34,6 +34,9 @@ namespace Enterprise
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
             new DocumentInfo("Prüfung KV-JAE-Grenze", "VHIYearLimitReport", () => new VHIYearLimitReport.TVHIYearLimitReportForm()),
+            new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
+            new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
+            new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

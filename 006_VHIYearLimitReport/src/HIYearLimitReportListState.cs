@@ -245,7 +245,7 @@ namespace VHIYearLimitReport
 		{
 			// Either date empty leaves the filter panel unchanged. Callers such as Reload still
 			// reload the panel afterwards.
-			if (mFrame.ForValidDateVDateField.GetVDate().IsEmpty() || mFrame.ForEffectiveDateVDateField.GetVDate().IsEmpty())
+			if (new VDate(mFrame.ForValidDateVDateField.GetVDate()).IsEmpty() || new VDate(mFrame.ForEffectiveDateVDateField.GetVDate()).IsEmpty())
 			{
 				return;
 			}

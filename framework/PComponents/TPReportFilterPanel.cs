@@ -113,8 +113,8 @@ namespace PComponents
         /// </summary>
         public void InitializePReportFilterPanel(VDate validDate, VDate effectiveDate)
         {
-            mValidDate = validDate == null ? null : new VDate(validDate);
-            mEffectiveDate = effectiveDate == null ? null : new VDate(effectiveDate);
+            mValidDate = validDate == null || validDate.IsEmpty() ? null : new VDate(validDate);
+            mEffectiveDate = effectiveDate == null || effectiveDate.IsEmpty() ? null : new VDate(effectiveDate);
             Reload();
         }
 

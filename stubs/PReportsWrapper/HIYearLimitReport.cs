@@ -52,12 +52,14 @@ namespace PReportsWrapper
 
         private static VPrintCallback Print(List<EmployeeShort> employees, Sortierung sorts, VDate effectiveDate, VDate validDate, string oidValue, string oidValueOther, VFixed percentage, VDate percentageFrom, VFixed amount, VDate amountFrom, EmployeeSelectionEnum selection)
         {
+            if (validDate == null || validDate.IsEmpty())
+                throw new VException("Priravio", "Das Datum \"gültig für\" ist kein gültiges Datum.", 0);
             decimal limit;
             if (!GetLimits().TryGetValue(validDate.GetYear(), out limit))
                 throw new VException("Priravio", "Für das Jahr " + validDate.GetYear() + " ist keine KV-JAE-Grenze hinterlegt.", 0);
             Sort(employees, sorts);
             int keyMonth = validDate.GetYear() * 12 + validDate.GetMonth();
-            int viewMonth = effectiveDate == null ? int.MaxValue : effectiveDate.GetYear() * 12 + effectiveDate.GetMonth();
+            int viewMonth = effectiveDate == null || effectiveDate.IsEmpty() ? int.MaxValue : effectiveDate.GetYear() * 12 + effectiveDate.GetMonth();
             decimal pct = percentage == null ? 0 : percentage.ToDecimal();
             decimal amt = amount == null ? 0 : amount.ToDecimal();
             List<string[]> rows = new List<string[]>();
@@ -94,7 +96,7 @@ namespace PReportsWrapper
                     above ? "über der Grenze" : "unter der Grenze", change
                 });
             }
-            string title = "Prüfung KV-JAE-Grenze: Stichtag " + validDate + (effectiveDate == null ? "" : ", aus Sicht " + effectiveDate);
+            string title = "Prüfung KV-JAE-Grenze: Stichtag " + validDate + (effectiveDate == null || effectiveDate.IsEmpty() ? "" : ", aus Sicht " + effectiveDate);
             string[] header = { "Personalnummer", "Name", "KV-Status", "JAE hochgerechnet", "JAE ohne Hochrechnung", "Erhöhung %", "Erhöhung Betrag", "JAE gesamt", "JAE-Grenze", "Ergebnis", "Statuswechsel" };
             return new VPrintCallback("HIYearLimitReport", title, header, rows);
         }
@@ -105,7 +107,7 @@ namespace PReportsWrapper
         /// </summary>
         private static int MonthsFrom(VDate from, int keyMonth)
         {
-            if (from == null)
+            if (from == null || from.IsEmpty())
                 return 12;
             return Math.Max(0, Math.Min(12, keyMonth + 12 - (from.GetYear() * 12 + from.GetMonth())));
         }
