@@ -68,17 +68,11 @@ namespace VarCom10
             if (!known)
             {
                 ToolStripItem toolItem = item as ToolStripItem;
-                ToolStripSplitButton splitButton = item as ToolStripSplitButton;
-                if (splitButton != null)
+                if (toolItem != null)
                 {
                     // The drop-down part of a print split button picks the export format.
-                    splitButton.ButtonClick += ItemClick;
-                    splitButton.Disposed += ItemDisposed;
-                    if (action.ID == "PrintAction")
-                        TDocumentPrintHelper.AddExportFormatItems(splitButton, action);
-                }
-                else if (toolItem != null)
-                {
+                    if (toolItem is ToolStripSplitButton && action.ID == "PrintAction")
+                        TDocumentPrintHelper.AddExportFormatItems((ToolStripSplitButton)toolItem, action);
                     toolItem.Click += ItemClick;
                     toolItem.Disposed += ItemDisposed;
                 }
@@ -93,6 +87,9 @@ namespace VarCom10
 
         private static void ItemClick(object sender, EventArgs e)
         {
+            ToolStripSplitButton splitButton = sender as ToolStripSplitButton;
+            if (splitButton != null && splitButton.DropDownButtonPressed)
+                return;
             TTntAction action;
             lock (sBindings)
                 sBindings.TryGetValue(sender, out action);
