@@ -37,6 +37,7 @@ namespace Enterprise
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
+            new DocumentInfo("Mitarbeiter - Fehlzeiten", "VEEAbsentTime", () => new VEEAbsentTime.TVEEAbsentTimeForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();
@@ -100,8 +101,15 @@ namespace Enterprise
             action.Execute += delegate
             {
                 VDocumentController controller = ActiveController();
-                if (controller != null)
-                    run(controller);
+                try
+                {
+                    if (controller != null)
+                        run(controller);
+                }
+                catch (BaseWrapper.InternalException)
+                {
+                    // The user broke the command off (e.g. cancelled a question).
+                }
             };
             MainActionList.Actions.Add(action);
         }

@@ -92,6 +92,11 @@ namespace Tests
                 if (form.IsDisposed || !form.Visible || !form.Modal || mAnswered.Contains(form))
                     continue;
                 mAnswered.Add(form);
+                // A dialog shown again (the same form) is answered again.
+                Form shown = form;
+                EventHandler hidden = null;
+                hidden = delegate { if (!shown.Visible) { mAnswered.Remove(shown); shown.VisibleChanged -= hidden; } };
+                form.VisibleChanged += hidden;
                 TVMessageDialog message = form as TVMessageDialog;
                 Dialogs.Add(message != null ? message.MessageLabel.Text : form.Text);
                 if (mAnswers.Count == 0)
@@ -121,6 +126,26 @@ namespace Tests
             bool ended = grid.EndEdit();
             Application.DoEvents();
             return ended;
+        }
+
+        /// <summary>
+        /// Clicks a control (a check box ticks or unticks) as a user does.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types text into an edit and leaves it, as a user does.
+        /// </summary>
+        public static void Enter(TVEditPanel panel, string text)
+        {
+            panel.Text = text;
+            panel.Edit.Modified = true;
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { EventArgs.Empty });
+            Application.DoEvents();
         }
 
         public static List<string> Column(VStateGrid grid, int col)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using BaseWrapper;
-using FrameworkWrapper;
 using PersonnelBosEEWrapper;
 using PersonnelWrapper;
 using PersonnelGui;
@@ -697,7 +696,7 @@ namespace VEEAbsentTime
         }
         else
         {
-          mGrid.SetCellValue(28, mPos, preValuesForm.GetAbsentTime());
+          mGrid.SetCellValue(28, mPos, preValuesForm.GetOidAbsentTime());
           mGrid.SetCellValue(8, mPos, preValuesForm.GetAbsentTimeKey());
           root.SetOidAbsentTime(preValuesForm.GetOidAbsentTime());
         }

@@ -26,6 +26,25 @@ public class EEAbsentTimeController : VPWfDocumentController {
 
 ///////////////////////////////////////////////////////////////////////////////
 
+	public EEAbsentTimeController(TVEEAbsentTimeForm document) : base(document) {
+		mForm = document;
+		mVDate = new VDate(VDate.EMPTYDATE);
+		mUntilVDate = new VDate(VDate.EMPTYDATE);
+		mOid = "";
+		mOidAbsentTime = "";
+		mTVEmployeeSearchForm = new TVEmployeeSearchForm();
+		mTVAbsentTimeSearchForm = new TVAbsentTimeSearchForm();
+		mTVEEAbsentTimeSearchForm = new TVEEAbsentTimeSearchForm();
+		mTVCostUnitSearchForm = new TVCostUnitSearchForm();
+		mTVCostCenterSearchForm = new TVCostCenterSearchForm();
+		RegisterSearchForm(mTVEmployeeSearchForm);
+		RegisterSearchForm(mTVAbsentTimeSearchForm);
+		mTVPreValuesForm = new TVPreValuesForm(this);
+		mReasonOfInterruptEnumStringList = new ReasonOfInterruptEnumStringList();
+	}
+
+///////////////////////////////////////////////////////////////////////////////
+
 	protected override void Dispose(bool disposing) {
 		// Base disposal and both VDate fields are each released in nested finally blocks so one
 		// failure does not skip the rest.
@@ -149,7 +168,7 @@ public TVPreValuesForm GetPreValuesForm() {
 ///////////////////////////////////////////////////////////////////////////////
 
 	public void StopExecuted() {
-		if (this.mState != null && this.mState.GetId() == "EEAbsentTimeListState0") {
+		if (this.mState != null && this.mState.GetId() == "EEAbsentTimeCBListState0") {
 			((EEAbsentTimeCBListState)this.mState).StopCallback();
 		}
 	}

@@ -16,7 +16,7 @@ namespace VEEAbsentTime
         {
             mRoot = new PersonnelBosEEWrapper.EEAbsentTimeRoot();
             mHistory = new PersonnelBosEEWrapper.EEAbsentTimeTP();
-            mStringList = new VarCom10.TTntStringList();
+            mStringList = NewStringList();
             mShadowBo = new PersonnelBosEEWrapper.EEAbsentTime();
             mOidPredecessorEEAbsentTime = "";
             mOidAbsentTime = "";

@@ -316,7 +316,7 @@ namespace VEEAbsentTime
                 mHistory.SetPrintOnStatementOfEarnings(mFrame.PrintOnSoeVCheckBox.Checked);
                 mHistory.SetDueDate(mFrame.DueDateVDateField.GetVDate());
                 // get type of birth
-                mController.GetTypeOfBirth(mFrame.AbsentTimeVEditPanel.Text, mFrame.Tob1VCheckBox.Checked, mFrame.Tob2VCheckBox.Checked);
+                mHistory.SetTypeOfBirth(mController.GetTypeOfBirth(mFrame.AbsentTimeVEditPanel.Text, mFrame.Tob1VCheckBox.Checked, mFrame.Tob2VCheckBox.Checked));
 
                 // also store the information about the note 
                 mHistory.SetAdditionalInfo(mFrame.AdditionalInfoVComboBox.Text);

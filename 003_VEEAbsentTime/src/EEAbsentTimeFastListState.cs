@@ -33,6 +33,22 @@ namespace VEEAbsentTime
 				disposableStringList.Dispose();
 			}
 		}
+		public EEAbsentTimeFastListState(TVEEAbsentTimeFastListFrame frame, EEAbsentTimeController controller, DataSource<EEAbsentTime, EmptyData> dataSource)
+			: base(controller, frame.Grid)
+		{
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+			mStringList = new TTntStringList();
+			mLeerJaNeinStringList = new TTntStringList();
+			mLeerJaNeinStringList.Strings.AddRange(new[] { "", "Ja", "Nein" });
+			// The absence type's object id never shows.
+			mGrid.HideColumn(23);
+			// The fast list lives inside the list page and never becomes the current state: it
+			// takes its frame and grid at once.
+			Initialize();
+		}
+
 		public override void Initialize()
 		{
 			mFrame.SetState(this);
@@ -43,7 +59,7 @@ namespace VEEAbsentTime
 		{
 			EEAbsentTime eset = null;
 			string svalueAb = null;
-			((VGrid)mGrid).EditorMode = (false);
+			mGrid.EditorMode = (false);
 			if (!IsValid())
 			{
 				return;
@@ -57,17 +73,17 @@ namespace VEEAbsentTime
 					{
 						using (EmployeeShort employeeShort = new EmployeeShort(root.GetEmployeeShort()))
 						{
-							((VGrid)mGrid).SetCellValue(1, mPos, employeeShort.GetPersonnelNumber());
-							((VGrid)mGrid).SetCellValue(2, mPos, employeeShort.GetSurname() + ", " + employeeShort.GetFirstname());
-							((VGrid)mGrid).SetCellValue(5, mPos, eset.GetInternalValidFrom());
-							((VGrid)mGrid).SetCellValue(6, mPos, eset.GetValidUntil());
+							mGrid.SetCellValue(1, mPos, employeeShort.GetPersonnelNumber());
+							mGrid.SetCellValue(2, mPos, employeeShort.GetSurname() + ", " + employeeShort.GetFirstname());
+							mGrid.SetCellValue(5, mPos, eset.GetInternalValidFrom());
+							mGrid.SetCellValue(6, mPos, eset.GetValidUntil());
 							using (VDate vdate = new VDate())
 							{
 								using (VDate vdateUntil = new VDate())
 								{
 									// An empty valid-from leaves both working dates empty;
 									// otherwise the effective-from and valid-until dates are used.
-									if (((VGrid)mGrid).GetCellValueAsVDate(5, mPos).IsEmpty())
+									if (mGrid.GetCellValueAsVDate(5, mPos).IsEmpty())
 									{
 										using (VDate emptyFrom = new VDate())
 										{
@@ -83,7 +99,7 @@ namespace VEEAbsentTime
 										vdate.op_Assign(eset.GetEffectiveFrom());
 										vdateUntil.op_Assign(eset.GetValidUntil());
 									}
-									((VGrid)mGrid).SetCellValue(23, mPos, root.GetOidAbsentTime());
+									mGrid.SetCellValue(23, mPos, root.GetOidAbsentTime());
 									// The absence details are loaded only for a stored OID. If the
 									// lookup fails, the exception is shown and the other cells are
 									// still filled.
@@ -93,10 +109,10 @@ namespace VEEAbsentTime
 										{
 											using (AbsentTime absentTime = new AbsentTime(AbsentTime.GetFullObjectFromObjectId(root.GetOidAbsentTime(), eset.GetEffectiveFrom(), eset.GetValidFrom())))
 											{
-												((VGrid)mGrid).SetCellValue(7, mPos, absentTime.GetRoot().GetAbsentTimeKey());
-												((VGrid)mGrid).SetCellValue(8, mPos, absentTime.GetRoot().GetDeuvAbsentTimeKey());
-												((VGrid)mGrid).SetCellValue(9, mPos, absentTime.GetHistory().GetShortDescrition());
-												((VGrid)mGrid).SetCellValue(19, mPos, absentTime.GetHistory().GetHalfLeaveDayAllowed());
+												mGrid.SetCellValue(7, mPos, absentTime.GetRoot().GetAbsentTimeKey());
+												mGrid.SetCellValue(8, mPos, absentTime.GetRoot().GetDeuvAbsentTimeKey());
+												mGrid.SetCellValue(9, mPos, absentTime.GetHistory().GetShortDescrition());
+												mGrid.SetCellValue(19, mPos, absentTime.GetHistory().GetHalfLeaveDayAllowed());
 											}
 										}
 										catch (VException err)
@@ -106,25 +122,25 @@ namespace VEEAbsentTime
 									}
 									else
 									{
-										((VGrid)mGrid).SetCellValue(7, mPos, "");
+										mGrid.SetCellValue(7, mPos, "");
 									}
-									((VGrid)mGrid).SetCellValue(14, mPos, history.GetNumberOfHours());
-									((VGrid)mGrid).SetCellValue(15, mPos, history.GetNumberOfWorkingHours());
-									((VGrid)mGrid).SetCellValue(13, mPos, history.GetHalfLeaveDay());
-									((VGrid)mGrid).SetCellValue(12, mPos, history.GetStickPay());
-									((VGrid)mGrid).SetCellValue(11, mPos, history.GetComparisonNet());
-									((VGrid)mGrid).SetCellValue(16, mPos, history.GetDueDate());
-									((VGrid)mGrid).SetCellValue(17, mPos, mController.SetEarly(history.GetTypeOfBirth()));
-									((VGrid)mGrid).SetCellValue(18, mPos, mController.SetMulti(history.GetTypeOfBirth()));
-									((VGrid)mGrid).SetCellValue(10, mPos, history.GetPrintOnStatementOfEarnings());
-									((VGrid)mGrid).SetCellValue(20, mPos, history.GetAdditionalInfo());
-									((VGrid)mGrid).SetCellValue(0, mPos, history.GetErrorMessage());
-									((VGrid)mGrid).SetCellValue(21, mPos, history.GetWaitingDay());
+									mGrid.SetCellValue(14, mPos, history.GetNumberOfHours());
+									mGrid.SetCellValue(15, mPos, history.GetNumberOfWorkingHours());
+									mGrid.SetCellValue(13, mPos, history.GetHalfLeaveDay());
+									mGrid.SetCellValue(12, mPos, history.GetStickPay());
+									mGrid.SetCellValue(11, mPos, history.GetComparisonNet());
+									mGrid.SetCellValue(16, mPos, history.GetDueDate());
+									mGrid.SetCellValue(17, mPos, mController.SetEarly(history.GetTypeOfBirth()));
+									mGrid.SetCellValue(18, mPos, mController.SetMulti(history.GetTypeOfBirth()));
+									mGrid.SetCellValue(10, mPos, history.GetPrintOnStatementOfEarnings());
+									mGrid.SetCellValue(20, mPos, history.GetAdditionalInfo());
+									mGrid.SetCellValue(0, mPos, history.GetErrorMessage());
+									mGrid.SetCellValue(21, mPos, history.GetWaitingDay());
 									// The stored abandonment flag is a single letter: "J" shows as
 									// "Ja", any other non-empty value shows as "Nein", and empty
 									// stays empty so the question is asked again on save.
 									svalueAb = (string.IsNullOrEmpty(history.GetAbandonment()) ? "" : ((history.GetAbandonment() == "J") ? "Ja" : "Nein"));
-									((VGrid)mGrid).SetCellValue(22, mPos, svalueAb);
+									mGrid.SetCellValue(22, mPos, svalueAb);
 								}
 							}
 						}
@@ -135,19 +151,19 @@ namespace VEEAbsentTime
 		public override void RetrieveData()
 		{
 			EEAbsentTime esetCurrent = null;
-			((VGrid)mGrid).HideInplaceEdit();
-			((VGrid)mGrid).EditorMode = (false);
+			mGrid.HideInplaceEdit();
+			mGrid.EditorMode = (false);
 			esetCurrent = GetPos(mPos);
 			using (EEAbsentTimeTP formdata = new EEAbsentTimeTP(esetCurrent.GetHistory()))
 			{
 				using (EEAbsentTimeRoot root = new EEAbsentTimeRoot(esetCurrent.GetRoot()))
 				{
-					formdata.SetNumberOfHours(((VGrid)mGrid).GetCellValueAsFixed(14, mPos));
-					formdata.SetNumberOfWorkingHours(((VGrid)mGrid).GetCellValueAsFixed(15, mPos));
-					formdata.SetHalfLeaveDay(((VGrid)mGrid).GetCellValueAsBool(13, mPos));
+					formdata.SetNumberOfHours(mGrid.GetCellValueAsFixed(14, mPos));
+					formdata.SetNumberOfWorkingHours(mGrid.GetCellValueAsFixed(15, mPos));
+					formdata.SetHalfLeaveDay(mGrid.GetCellValueAsBool(13, mPos));
 					// An empty personnel number stores an empty employee rather than keeping the
 					// previous one.
-					if (string.IsNullOrEmpty(((VGrid)mGrid).GetCellValueAsString(1, mPos)))
+					if (string.IsNullOrEmpty(mGrid.GetCellValueAsString(1, mPos)))
 					{
 						using (EmployeeShort emptyEmployee = new EmployeeShort())
 						{
@@ -156,22 +172,22 @@ namespace VEEAbsentTime
 					}
 					// The OID is kept only while the key cell has text, so a cleared key also
 					// clears the reference.
-					if (string.IsNullOrEmpty(((VGrid)mGrid).GetCellValueAsString(7, mPos)))
+					if (string.IsNullOrEmpty(mGrid.GetCellValueAsString(7, mPos)))
 					{
 						root.SetOidAbsentTime("");
 					}
 					else
 					{
-						root.SetOidAbsentTime(((VGrid)mGrid).GetCellValueAsString(23, mPos));
+						root.SetOidAbsentTime(mGrid.GetCellValueAsString(23, mPos));
 					}
-					formdata.SetComparisonNet(((VGrid)mGrid).GetCellValueAsFixed(11, mPos));
-					formdata.SetStickPay(((VGrid)mGrid).GetCellValueAsFixed(12, mPos));
-					formdata.SetDueDate(((VGrid)mGrid).GetCellValueAsVDate(16, mPos));
-					formdata.SetTypeOfBirth(mController.GetTypeOfBirth(((VGrid)mGrid).GetCellValueAsString(7, mPos), ((VGrid)mGrid).GetCellValueAsBool(17, mPos), ((VGrid)mGrid).GetCellValueAsBool(18, mPos)));
-					formdata.SetPrintOnStatementOfEarnings(((VGrid)mGrid).GetCellValueAsBool(10, mPos));
-					formdata.SetAdditionalInfo(((VGrid)mGrid).GetCellValueAsString(20, mPos));
-					formdata.SetWaitingDay(((VGrid)mGrid).GetCellValueAsBool(21, mPos));
-					if (string.IsNullOrEmpty(((VGrid)mGrid).GetCellValueAsString(22, mPos)))
+					formdata.SetComparisonNet(mGrid.GetCellValueAsFixed(11, mPos));
+					formdata.SetStickPay(mGrid.GetCellValueAsFixed(12, mPos));
+					formdata.SetDueDate(mGrid.GetCellValueAsVDate(16, mPos));
+					formdata.SetTypeOfBirth(mController.GetTypeOfBirth(mGrid.GetCellValueAsString(7, mPos), mGrid.GetCellValueAsBool(17, mPos), mGrid.GetCellValueAsBool(18, mPos)));
+					formdata.SetPrintOnStatementOfEarnings(mGrid.GetCellValueAsBool(10, mPos));
+					formdata.SetAdditionalInfo(mGrid.GetCellValueAsString(20, mPos));
+					formdata.SetWaitingDay(mGrid.GetCellValueAsBool(21, mPos));
+					if (string.IsNullOrEmpty(mGrid.GetCellValueAsString(22, mPos)))
 					{
 						formdata.SetAbandonment("");
 					}
@@ -179,15 +195,15 @@ namespace VEEAbsentTime
 					{
 						// Keeps only the first letter of the displayed answer, so "Ja" is stored
 						// as "J" and "Nein" as "N". This matches the mapping used in FillData.
-						formdata.SetAbandonment(((VGrid)mGrid).GetCellValueAsString(22, mPos).Substring(0, 1));
+						formdata.SetAbandonment(mGrid.GetCellValueAsString(22, mPos).Substring(0, 1));
 					}
 					esetCurrent.SetHistory(formdata);
 					esetCurrent.SetRoot(root);
-					esetCurrent.SetInternalValidFrom(((VGrid)mGrid).GetCellValueAsVDate(5, mPos));
+					esetCurrent.SetInternalValidFrom(mGrid.GetCellValueAsVDate(5, mPos));
 					// The controller receives its own copy of valid-from, not the grid's date
 					// object.
-					mController.SetmVDate(new VDate(((VGrid)mGrid).GetCellValueAsVDate(5, mPos)));
-					esetCurrent.SetValidUntil(((VGrid)mGrid).GetCellValueAsVDate(6, mPos));
+					mController.SetmVDate(new VDate(mGrid.GetCellValueAsVDate(5, mPos)));
+					esetCurrent.SetValidUntil(mGrid.GetCellValueAsVDate(6, mPos));
 					mController.SetOid(esetCurrent.GetObjectid());
 				}
 			}
@@ -306,16 +322,16 @@ namespace VEEAbsentTime
 			VDate endDate = null;
 			// Key EFS needs an answer about assigning the damage claim to the health insurer. The
 			// question is asked only while cell 22 is still empty.
-			if (((VGrid)mGrid).GetCellValueAsString(7, mPos) == "EFS" && ((VGrid)mGrid).GetCellValueAsString(22, mPos) == "")
+			if (mGrid.GetCellValueAsString(7, mPos) == "EFS" && mGrid.GetCellValueAsString(22, mPos) == "")
 			{
-				DialogResult result = TVMessageDialog.MessageDlg("Anspruch auf Schadenersatz an die Krankenkasse abtreten (§ 5 AAG) für " + ((VGrid)mGrid).GetCellValueAsString(1, mPos) + ", " + ((VGrid)mGrid).GetCellValueAsString(2, mPos) + "?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0);
+				DialogResult result = TVMessageDialog.MessageDlg("Anspruch auf Schadenersatz an die Krankenkasse abtreten (§ 5 AAG) für " + mGrid.GetCellValueAsString(1, mPos) + ", " + mGrid.GetCellValueAsString(2, mPos) + "?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0);
 				if (result == DialogResult.Yes)
 				{
-					((VGrid)mGrid).SetCellValue(22, mPos, "Ja");
+					mGrid.SetCellValue(22, mPos, "Ja");
 				}
 				else if (result == DialogResult.No)
 				{
-					((VGrid)mGrid).SetCellValue(22, mPos, "Nein");
+					mGrid.SetCellValue(22, mPos, "Nein");
 				}
 				else
 				{
@@ -326,16 +342,16 @@ namespace VEEAbsentTime
 			}
 			// For maternity keys M and MO with a due date, the calculated end date is offered. It
 			// is written into the row only when the user confirms.
-			if (((VGrid)mGrid).GetCellValueAsString(7, mPos) == "M" || ((VGrid)mGrid).GetCellValueAsString(7, mPos) == "MO")
+			if (mGrid.GetCellValueAsString(7, mPos) == "M" || mGrid.GetCellValueAsString(7, mPos) == "MO")
 			{
-				if (!string.IsNullOrEmpty(((VGrid)mGrid).GetCellValueAsString(16, mPos)))
+				if (!string.IsNullOrEmpty(mGrid.GetCellValueAsString(16, mPos)))
 				{
-					VDate dueDate = new VDate(((VGrid)mGrid).GetCellValueAsVDate(16, mPos));
-					VDate validFrom = new VDate(((VGrid)mGrid).GetCellValueAsVDate(5, mPos));
-					mController.GetEndAbsentTimeM(ref endDate, validFrom, dueDate, ((VGrid)mGrid).GetCellValueAsBool(17, mPos), ((VGrid)mGrid).GetCellValueAsBool(18, mPos));
+					VDate dueDate = new VDate(mGrid.GetCellValueAsVDate(16, mPos));
+					VDate validFrom = new VDate(mGrid.GetCellValueAsVDate(5, mPos));
+					mController.GetEndAbsentTimeM(ref endDate, validFrom, dueDate, mGrid.GetCellValueAsBool(17, mPos), mGrid.GetCellValueAsBool(18, mPos));
 					try
 					{
-						if (endDate.op_Inequality(((VGrid)mGrid).GetCellValueAsVDate(6, mPos)))
+						if (endDate.op_Inequality(mGrid.GetCellValueAsVDate(6, mPos)))
 						{
 							MessageBoxButtons buttons = MessageBoxButtons.YesNo;
 							int year = endDate.GetYear();
@@ -346,7 +362,7 @@ namespace VEEAbsentTime
 							DialogResult result = TVMessageDialog.MessageDlg("Errechnetes Endedatum Mutterschutzfrist: " + day + "." + month + "." + year + " Soll das Datum übernommen werden?", MessageBoxIcon.Question, buttons, 0);
 							if (result == DialogResult.Yes)
 							{
-								((VGrid)mGrid).SetCellValue(6, mPos, endDate);
+								mGrid.SetCellValue(6, mPos, endDate);
 							}
 						}
 					}
@@ -441,14 +457,14 @@ namespace VEEAbsentTime
 						bool enVInvokeTyp = mPos > 0;
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferPnr())
 						{
-							((VGrid)mGrid).SetCellValue(1, mPos, ((VGrid)mGrid).GetCellValueAsInt(1, mPos - 1));
-							((VGrid)mGrid).SetCellValue(2, mPos, ((VGrid)mGrid).GetCellValueAsString(2, mPos - 1));
+							mGrid.SetCellValue(1, mPos, mGrid.GetCellValueAsInt(1, mPos - 1));
+							mGrid.SetCellValue(2, mPos, mGrid.GetCellValueAsString(2, mPos - 1));
 							root.SetEmployeeShort(GetPos(mPos - 1).GetRoot().GetEmployeeShort());
 						}
 						else
 						{
-							((VGrid)mGrid).SetCellValue(1, mPos, mController.GetPreValuesForm().GetPnr());
-							((VGrid)mGrid).SetCellValue(2, mPos, mController.GetPreValuesForm().GetName());
+							mGrid.SetCellValue(1, mPos, mController.GetPreValuesForm().GetPnr());
+							mGrid.SetCellValue(2, mPos, mController.GetPreValuesForm().GetName());
 							EmployeeShort preEmployee = null;
 							mController.GetPreValuesForm().GetEmployeeShort(ref preEmployee);
 							try
@@ -462,7 +478,7 @@ namespace VEEAbsentTime
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferValidFrom())
 						{
-							((VGrid)mGrid).SetCellValue(5, mPos, ((VGrid)mGrid).GetCellValueAsVDate(5, mPos - 1));
+							mGrid.SetCellValue(5, mPos, mGrid.GetCellValueAsVDate(5, mPos - 1));
 						}
 						else
 						{
@@ -484,18 +500,18 @@ namespace VEEAbsentTime
 							// valid-from is fetched a second time below.
 							if (useJournalizedUntil)
 							{
-								((VGrid)mGrid).SetCellValue(5, mPos, root.GetEmployeeShort().GetJournalizedUntil().AddDay(1));
+								mGrid.SetCellValue(5, mPos, root.GetEmployeeShort().GetJournalizedUntil().AddDay(1));
 							}
 							else
 							{
 								VDate preValidFrom = null;
 								mController.GetPreValuesForm().GetValidFrom(ref preValidFrom);
-								((VGrid)mGrid).SetCellValue(5, mPos, preValidFrom);
+								mGrid.SetCellValue(5, mPos, preValidFrom);
 							}
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferValidUntil())
 						{
-							((VGrid)mGrid).SetCellValue(6, mPos, ((VGrid)mGrid).GetCellValueAsVDate(6, mPos - 1));
+							mGrid.SetCellValue(6, mPos, mGrid.GetCellValueAsVDate(6, mPos - 1));
 						}
 						else
 						{
@@ -507,7 +523,7 @@ namespace VEEAbsentTime
 								// With no default valid-until but a valid-from present, the row
 								// ends on the last day of that month. For example, from 12.02 the
 								// row ends 28.02 or 29.02.
-								useLastDayOfMonth = dateUntil.IsEmpty() && !string.IsNullOrEmpty(((VGrid)mGrid).GetCellValueAsString(5, mPos));
+								useLastDayOfMonth = dateUntil.IsEmpty() && !string.IsNullOrEmpty(mGrid.GetCellValueAsString(5, mPos));
 							}
 							finally
 							{
@@ -515,68 +531,68 @@ namespace VEEAbsentTime
 							}
 							if (useLastDayOfMonth)
 							{
-								((VGrid)mGrid).SetCellValue(6, mPos, ((VGrid)mGrid).GetCellValueAsVDate(5, mPos).GetLastDayOfMonth());
+								mGrid.SetCellValue(6, mPos, mGrid.GetCellValueAsVDate(5, mPos).GetLastDayOfMonth());
 							}
 							else
 							{
 								VDate preValidUntil = null;
 								mController.GetPreValuesForm().GetValidUntil(ref preValidUntil);
-								((VGrid)mGrid).SetCellValue(6, mPos, preValidUntil);
+								mGrid.SetCellValue(6, mPos, preValidUntil);
 							}
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferAbsentTime())
 						{
-							((VGrid)mGrid).SetCellValue(7, mPos, ((VGrid)mGrid).GetCellValueAsString(7, mPos - 1));
-							((VGrid)mGrid).SetCellValue(23, mPos, ((VGrid)mGrid).GetCellValueAsString(23, mPos - 1));
-							((VGrid)mGrid).SetCellValue(8, mPos, ((VGrid)mGrid).GetCellValueAsString(8, mPos - 1));
-							((VGrid)mGrid).SetCellValue(9, mPos, ((VGrid)mGrid).GetCellValueAsString(9, mPos - 1));
-							((VGrid)mGrid).SetCellValue(19, mPos, ((VGrid)mGrid).GetCellValueAsBool(19, mPos - 1));
-							((VGrid)mGrid).SetCellValue(10, mPos, ((VGrid)mGrid).GetCellValueAsBool(10, mPos - 1));
+							mGrid.SetCellValue(7, mPos, mGrid.GetCellValueAsString(7, mPos - 1));
+							mGrid.SetCellValue(23, mPos, mGrid.GetCellValueAsString(23, mPos - 1));
+							mGrid.SetCellValue(8, mPos, mGrid.GetCellValueAsString(8, mPos - 1));
+							mGrid.SetCellValue(9, mPos, mGrid.GetCellValueAsString(9, mPos - 1));
+							mGrid.SetCellValue(19, mPos, mGrid.GetCellValueAsBool(19, mPos - 1));
+							mGrid.SetCellValue(10, mPos, mGrid.GetCellValueAsBool(10, mPos - 1));
 						}
 						else
 						{
-							((VGrid)mGrid).SetCellValue(7, mPos, mController.GetPreValuesForm().GetAbsentTimeKey());
-							((VGrid)mGrid).SetCellValue(8, mPos, mController.GetPreValuesForm().GetDEUVKey());
-							((VGrid)mGrid).SetCellValue(9, mPos, mController.GetPreValuesForm().GetAbsentTime());
+							mGrid.SetCellValue(7, mPos, mController.GetPreValuesForm().GetAbsentTimeKey());
+							mGrid.SetCellValue(8, mPos, mController.GetPreValuesForm().GetDEUVKey());
+							mGrid.SetCellValue(9, mPos, mController.GetPreValuesForm().GetAbsentTime());
 							// Without a default absence OID the half-day-allowed and print flags
 							// keep their current values.
 							if (mController.GetPreValuesForm().GetOidAbsentTime() != "")
 							{
 								using (AbsentTime absentTime = new AbsentTime(AbsentTime.GetFullObjectFromObjectId(mController.GetPreValuesForm().GetOidAbsentTime(), selected.GetEffectiveFrom(), selected.GetValidFrom())))
 								{
-									((VGrid)mGrid).SetCellValue(23, mPos, mController.GetPreValuesForm().GetOidAbsentTime());
-									((VGrid)mGrid).SetCellValue(19, mPos, absentTime.GetHistory().GetHalfLeaveDayAllowed());
-									((VGrid)mGrid).SetCellValue(10, mPos, absentTime.GetHistory().GetPrintOnStatementOfEarnings());
+									mGrid.SetCellValue(23, mPos, mController.GetPreValuesForm().GetOidAbsentTime());
+									mGrid.SetCellValue(19, mPos, absentTime.GetHistory().GetHalfLeaveDayAllowed());
+									mGrid.SetCellValue(10, mPos, absentTime.GetHistory().GetPrintOnStatementOfEarnings());
 								}
 							}
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferNumberOfHours())
 						{
-							((VGrid)mGrid).SetCellValue(14, mPos, ((VGrid)mGrid).GetCellValueAsFixed(14, mPos - 1));
+							mGrid.SetCellValue(14, mPos, mGrid.GetCellValueAsFixed(14, mPos - 1));
 						}
 						else
 						{
 							VFixed numberOfHours = null;
 							mController.GetPreValuesForm().GetNumberOfHours(ref numberOfHours);
-							((VGrid)mGrid).SetCellValue(14, mPos, numberOfHours);
+							mGrid.SetCellValue(14, mPos, numberOfHours);
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferNumberOfHoursWorking())
 						{
-							((VGrid)mGrid).SetCellValue(15, mPos, ((VGrid)mGrid).GetCellValueAsFixed(15, mPos - 1));
+							mGrid.SetCellValue(15, mPos, mGrid.GetCellValueAsFixed(15, mPos - 1));
 						}
 						else
 						{
 							VFixed numberOfHoursWorking = null;
 							mController.GetPreValuesForm().GetNumberOfHoursWorking(ref numberOfHoursWorking);
-							((VGrid)mGrid).SetCellValue(15, mPos, numberOfHoursWorking);
+							mGrid.SetCellValue(15, mPos, numberOfHoursWorking);
 						}
 						if (enVInvokeTyp && mController.GetPreValuesForm().TransferHalfLeaveDay())
 						{
-							((VGrid)mGrid).SetCellValue(13, mPos, ((VGrid)mGrid).GetCellValueAsBool(13, mPos - 1));
+							mGrid.SetCellValue(13, mPos, mGrid.GetCellValueAsBool(13, mPos - 1));
 						}
 						else
 						{
-							((VGrid)mGrid).SetCellValue(13, mPos, mController.GetPreValuesForm().GetHalfLeaveDay());
+							mGrid.SetCellValue(13, mPos, mController.GetPreValuesForm().GetHalfLeaveDay());
 						}
 						// The edited root and history are written back, because only copies were
 						// changed above.
@@ -589,15 +605,15 @@ namespace VEEAbsentTime
 		public void SelectCol()
 		{
 			string svalue = null;
-			int anzahl = ((VGrid)mGrid).GetColumnCount();
+			int anzahl = mGrid.GetColumnCount();
 			for (int column = 0; column < anzahl; column++)
 			{
-				svalue = ((VGrid)mGrid).GetCellValueAsString(((VGrid)mGrid).ViewToDataColumnIndex(column), mPos);
+				svalue = mGrid.GetCellValueAsString(mGrid.ViewToDataColumnIndex(column), mPos);
 				// Selects the first editable cell in view order that is empty or "0". If none is
 				// found the selection stays where it is.
-				if ((svalue.Length == 0 || svalue == "0") && GridIsCellEditable(((VGrid)mGrid).ViewToDataColumnIndex(column), mPos))
+				if ((svalue.Length == 0 || svalue == "0") && GridIsCellEditable(mGrid.ViewToDataColumnIndex(column), mPos))
 				{
-					((VGrid)mGrid).SelectCellAt(((VGrid)mGrid).ViewToDataColumnIndex(column), mPos);
+					mGrid.SelectCellAt(mGrid.ViewToDataColumnIndex(column), mPos);
 					return;
 				}
 			}
@@ -629,12 +645,12 @@ namespace VEEAbsentTime
 			}
 			// Name, DEUV key, description, error, half-day-allowed and the hidden OID column are
 			// display only. Waiting day can be edited only for the keys EFK, EFS, EFU and EFZ.
-			if ((column == 2 || column == 8 || column == 9 || column == 0 || column == 19 || column == 3 || column == 4 || column == 23) || (column == 21 && (!(((VGrid)mGrid).GetCellValueAsString(7, row) == "EFK") && !(((VGrid)mGrid).GetCellValueAsString(7, row) == "EFS") && !(((VGrid)mGrid).GetCellValueAsString(7, row) == "EFU") && !(((VGrid)mGrid).GetCellValueAsString(7, row) == "EFZ"))))
+			if ((column == 2 || column == 8 || column == 9 || column == 0 || column == 19 || column == 3 || column == 4 || column == 23) || (column == 21 && (!(mGrid.GetCellValueAsString(7, row) == "EFK") && !(mGrid.GetCellValueAsString(7, row) == "EFS") && !(mGrid.GetCellValueAsString(7, row) == "EFU") && !(mGrid.GetCellValueAsString(7, row) == "EFZ"))))
 			{
 				return false;
 			}
 			// The damage-claim assignment can be edited only for key EFS.
-			if (column == 22 && !(((VGrid)mGrid).GetCellValueAsString(7, row) == "EFS"))
+			if (column == 22 && !(mGrid.GetCellValueAsString(7, row) == "EFS"))
 			{
 				return false;
 			}
@@ -646,30 +662,30 @@ namespace VEEAbsentTime
 			{
 				try
 				{
-					((VGrid)mGrid).SetCellValue(6, row, DateHelper._GuessDate(value).GetLastDayOfMonth());
+					mGrid.SetCellValue(6, row, DateHelper._GuessDate(value).GetLastDayOfMonth());
 				}
 				catch (VException err)
 				{
 					mDocumentController.ShowException(err);
-					((VGrid)mGrid).SelectCellAt(5, row);
+					mGrid.SelectCellAt(5, row);
 				}
 			}
 			// Clearing the absence key also clears its OID and resets hours, half day and print
 			// flag, so no values from the old key remain.
 			if (col == 7 && string.IsNullOrEmpty(value))
 			{
-				((VGrid)mGrid).SetCellValue(7, row, "");
-				((VGrid)mGrid).SetCellValue(23, row, "");
-				((VGrid)mGrid).SetCellValue(14, row, 0);
-				((VGrid)mGrid).SetCellValue(15, row, 0);
-				((VGrid)mGrid).SetCellValue(13, row, false);
-				((VGrid)mGrid).SetCellValue(10, row, false);
+				mGrid.SetCellValue(7, row, "");
+				mGrid.SetCellValue(23, row, "");
+				mGrid.SetCellValue(14, row, 0);
+				mGrid.SetCellValue(15, row, 0);
+				mGrid.SetCellValue(13, row, false);
+				mGrid.SetCellValue(10, row, false);
 			}
 			// Clearing the personnel number blanks the name. RetrieveData then clears the
 			// employee.
 			if (col == 1 && string.IsNullOrEmpty(value))
 			{
-				((VGrid)mGrid).SetCellValue(2, row, "");
+				mGrid.SetCellValue(2, row, "");
 			}
 		}
 		public override void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
@@ -688,13 +704,13 @@ namespace VEEAbsentTime
 							if (mController.GetAbsentTimeSearchForm().DialogResult == DialogResult.OK)
 							{
 								s = mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetAbsentTimeKey();
-								((VGrid)mGrid).SetCellValue(23, row, mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetObjectID());
-								((VGrid)mGrid).SetCellValue(8, row, mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetDeuvAbsentTimeKey());
-								((VGrid)mGrid).SetCellValue(9, row, mController.GetAbsentTimeSearchForm().GetSelected().GetHistory().GetShortDescription());
+								mGrid.SetCellValue(23, row, mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetObjectID());
+								mGrid.SetCellValue(8, row, mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetDeuvAbsentTimeKey());
+								mGrid.SetCellValue(9, row, mController.GetAbsentTimeSearchForm().GetSelected().GetHistory().GetShortDescription());
 								using (AbsentTime absentTime = new AbsentTime(AbsentTime.GetFullObjectFromObjectId(mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetObjectID(), bSet.GetEffectiveFrom(), bSet.GetValidFrom())))
 								{
-									((VGrid)mGrid).SetCellValue(19, row, absentTime.GetHistory().GetHalfLeaveDayAllowed());
-									((VGrid)mGrid).SetCellValue(10, row, absentTime.GetHistory().GetPrintOnStatementOfEarnings());
+									mGrid.SetCellValue(19, row, absentTime.GetHistory().GetHalfLeaveDayAllowed());
+									mGrid.SetCellValue(10, row, absentTime.GetHistory().GetPrintOnStatementOfEarnings());
 								}
 							}
 							else
@@ -716,7 +732,7 @@ namespace VEEAbsentTime
 								int value = mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetPersonnelNumber();
 								s = value.ToString();
 								formdata.SetEmployeeShort(mController.GetEmployeeSearchForm().GetSelected().GetRoot());
-								((VGrid)mGrid).SetCellValue(2, row, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetSurname() + ", " + mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetFirstname());
+								mGrid.SetCellValue(2, row, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetSurname() + ", " + mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetFirstname());
 							}
 							else
 							{
@@ -764,7 +780,7 @@ namespace VEEAbsentTime
 				}
 				if (lSet.Count > 0)
 				{
-					((VGrid)mGrid).SelectRow(mPos - lSet.Count);
+					mGrid.SelectRow(mPos - lSet.Count);
 					SelectCol();
 					EnableSave();
 					UpdateActions();
@@ -783,9 +799,9 @@ namespace VEEAbsentTime
 				{
 					esRoot.SetEmployeeShort(employee);
 					GetSelected().SetRoot(esRoot);
-					((VGrid)mGrid).SetCellValue(1, mPos, employee.GetPersonnelNumber());
+					mGrid.SetCellValue(1, mPos, employee.GetPersonnelNumber());
 					string svalue = employee.GetSurname() + ", " + employee.GetFirstname();
-					((VGrid)mGrid).SetCellValue(2, mPos, svalue);
+					mGrid.SetCellValue(2, mPos, svalue);
 				}
 			}
 			finally
@@ -800,7 +816,7 @@ namespace VEEAbsentTime
 		}
 		public bool DateHasError()
 		{
-			int col = ((VGrid)mGrid).GetSelectedColumnIndex();
+			int col = mGrid.GetSelectedColumnIndex();
 			if (col == 5 || col == 6)
 			{
 				try

@@ -6,9 +6,6 @@ using PersonnelGui;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using BaseWrapper;
-using ActionListProvider;
-using FrameworkWrapper;
-using FrameworkStringLists;
 using PersonnelStringLists;
 using PersonnelWrapper;
 using PersonnelBosEEWrapper;
@@ -45,6 +42,21 @@ namespace VEEAbsentTime
         ((System.IDisposable)(mStringList)).Dispose();
       }
       NetHelpers.delVec(ref mEEAbsentTimes);
+    }
+
+    public EEAbsentTimeListState(TVEEAbsentTimeListFrame frame, EEAbsentTimeController controller, DataSource<EEAbsentTime, EmptyData> dataSource)
+      : base(controller, frame.Grid)
+    {
+      mFrame = frame;
+      mController = controller;
+      mDataSource = dataSource;
+      mVDate = new VDate(VDate.EMPTYDATE);
+      mRoot = new EEAbsentTimeRoot();
+      mHistory = new EEAbsentTimeTP();
+      mStringList = new TTntStringList();
+      mEEAbsentTimes = new List<EEAbsentTime>();
+      // The object id column never shows.
+      mGrid.HideColumn(25);
     }
 
     public override void Initialize()

@@ -1,12 +1,8 @@
 namespace VEEAbsentTime
 {
-	using BaseControlsWrapper;
 	using BaseWrapper;
-	using ForwardSoftware.Windows.Forms.SharedImageLists;
-	using FrameworkWrapper;
 	using PComponents;
 	using PersonnelBosEEWrapper;
-	using PersonnelGlobalWrapper;
 	using PersonnelGui;
 	using PersonnelStringLists;
 	using PersonnelWrapper;
@@ -18,7 +14,6 @@ namespace VEEAbsentTime
 	using System.IO;
 	using System.Windows.Forms;
 	using VarCom10;
-	using XLSExporter;
 
 	/// <summary>
 	/// Class for the User Control TVEEAbsentTimeCBListFrame

@@ -1,8 +1,6 @@
 using BaseWrapper;
-using FrameworkWrapper;
 using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
-using PersonnelGlobalWrapper;
 using PersonnelGui;
 using PersonnelStringLists;
 using PersonnelWrapper;
@@ -14,7 +12,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VarCom10;
-using VFrameworkStringLists;
 using Action = Burkovsky.Controls.TTntAction;
 
 namespace VEEAbsentTime

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VarCom10;
 using PersonnelGui;
-using ForwardSoftware.Windows.Forms.Wrappers.ForwardBaseWrapper;
 
 namespace VEEAbsentTime
 {
@@ -838,6 +837,7 @@ namespace VEEAbsentTime
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.ClientSize = new System.Drawing.Size(940, 760);
       this.BackColor = System.Drawing.SystemColors.Control;
       this.Controls.Add(this.VPageControlWithoutTabs1);
       this.Controls.Add(this.ClientToolBar);

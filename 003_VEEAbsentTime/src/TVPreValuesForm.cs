@@ -523,6 +523,12 @@ namespace VEEAbsentTime
 			// The key is taken from the edit text, not from the search result, so a key typed but
 			// never confirmed by a search still ends up in mAbsentTimeKey.
 			this.mAbsentTimeKey = this.AbsentTimeKeyVEditPanel.Text;
+			// An emptied key drops the absence type taken with the last search.
+			if (string.IsNullOrEmpty(this.mAbsentTimeKey)) {
+				this.mOidAbsentTime = "";
+				this.mAbsentTime = this.mAbsentTimeFromSearch = "";
+				this.mDEUVKey = this.mDEUVKeyFromSearch = "";
+			}
 			this.mNumberOfHours.op_Assign(this.NumberOfHoursVNumberField.GetFixed());
 			this.mNumberOfHoursWorking.op_Assign(this.NumberOfHoursWorkingVNumberField.GetFixed());
 			this.mHalfLeaveDay = this.HalfLeaveDayVEditCheckBox.Checked;

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using VarCom10;
 using PersonnelBosEEWrapper;
 using PersonnelWrapper;
-using PForm = PForms.PForm;
-using PersonnelGlobalWrapper;
-using VFrameworkStringLists;
-using ActionListProvider;
-using FrameworkWrapper;
 using PersonnelCompassignmentWrapper;
 
 namespace VEEAbsentTime
@@ -1013,7 +1008,7 @@ namespace VEEAbsentTime
 			this.AbandonmentVLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.AbandonmentVLabel.AutoTruncate = false;
 			this.AbandonmentVLabel.BackColor = System.Drawing.Color.Transparent;
-			this.AbandonmentVLabel.CheckBox = this.WaitingDayVCheckBox;
+			this.AbandonmentVLabel.FocusControl = this.AbandonmentVComboBox;
 			this.AbandonmentVLabel.FocusControl = null;
 			this.AbandonmentVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.AbandonmentVLabel.Location = new System.Drawing.Point(421, 129);

@@ -6,7 +6,8 @@ namespace PComponents
 {
     public enum TopPanelValues
     {
-        HistoryValuesEmployee
+        HistoryValuesEmployee,
+        TP_WITHOUT_DATE_AND_KEYLABEL
     }
 
     /// <summary>
@@ -48,6 +49,15 @@ namespace PComponents
         public void SetDescription(string description)
         {
             mDescription.Text = description;
+        }
+
+        /// <summary>
+        /// Shows the employee: personnel number and name.
+        /// </summary>
+        public void SetEmployeeDetails(PersonnelBosEEWrapper.EmployeeShort employee)
+        {
+            SetKey(employee.GetPersonnelNumber() > 0 ? employee.GetPersonnelNumber().ToString() : "");
+            SetDescription(employee.GetSurname() + ", " + employee.GetFirstname());
         }
 
         public void SetVDate(VDate date)

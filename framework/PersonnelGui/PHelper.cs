@@ -14,5 +14,14 @@ namespace PersonnelGui
         {
             return date.ToString();
         }
+
+        /// <summary>
+        /// Paints the cell of an employee who has left (withdrawal before today) in red.
+        /// </summary>
+        public static void MarkWithDrawalEE(System.Windows.Forms.DataGridViewCellPaintingEventArgs e, PersonnelBosEEWrapper.EmployeeShort employee, VarCom10.VStateGrid grid)
+        {
+            if (e.CellStyle != null && !employee.GetDateOfWithDrawal().IsEmpty() && employee.GetDateOfWithDrawal() < new VDate())
+                e.CellStyle.ForeColor = System.Drawing.Color.Red;
+        }
     }
 }

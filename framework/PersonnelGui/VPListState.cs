@@ -14,7 +14,11 @@ namespace PersonnelGui
         LIST_STATE = 0,
         HISTORY_ACTIVE = 1,
         HISTORY_STATE = 2,
-        EFFECTIVE_STATE = 3
+        EFFECTIVE_STATE = 3,
+        CURRENT_STATE = 0,
+        // The document view of the current records: its fields can be edited.
+        VIEW_DOCUMENT = 0,
+        STAMMDATEN = 4
     }
 
     /// <summary>
@@ -95,6 +99,24 @@ namespace PersonnelGui
             return mListType == StateType.NORMAL && IsValid();
         }
 
+        /// <summary>
+        /// Opens the document's employee search; its DialogResult and GetSelected tell the pick.
+        /// </summary>
+        public void SearchEmployee(bool mustShow, string pnr, string name)
+        {
+            ((VPDocumentController)mDocumentController).GetSearchForm<PForms.TVEmployeeSearchForm>().ShowEmployees(mustShow, mDocumentController.GetCurrentCompany().ObjectID, pnr, name);
+        }
+
+        /// <summary>
+        /// Opens the document's absence type search for the types in force.
+        /// </summary>
+        public void SearchAbsentTime(bool mustShow, string key)
+        {
+            ((VPDocumentController)mDocumentController).GetSearchForm<PForms.TVAbsentTimeSearchForm>().ShowAbsentTimes(mustShow, false, key, "", "", VDate.MAXDATE, VDate.MAXDATE);
+        }
+
+        public virtual void SetTopPanelFormat(StateType stateType) { }
+
         public void HistoryList()
         {
             mDocumentController.ChangeState(StateNavigation.HISTORY_STATE);
@@ -119,6 +141,26 @@ namespace PersonnelGui
 
         public VPDocumentController(TVDocument document) : base(document)
         {
+        }
+
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Form> mSearchForms = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+
+        /// <summary>
+        /// Makes a search form of the document known to the list states' search helpers.
+        /// </summary>
+        protected void RegisterSearchForm(System.Windows.Forms.Form form)
+        {
+            mSearchForms.Add(form);
+        }
+
+        public T GetSearchForm<T>() where T : System.Windows.Forms.Form
+        {
+            foreach (System.Windows.Forms.Form form in mSearchForms)
+            {
+                if (form is T)
+                    return (T)form;
+            }
+            return null;
         }
 
         public TVEffectiveSelectForm GetEffectiveSelectForm()

@@ -62,4 +62,52 @@ namespace VarCom10
     public class VDetailCellFormatter : VCellFormatter
     {
     }
+
+    /// <summary>
+    /// An amount cell: takes numbers as the German locale writes them, shown with its decimal places.
+    /// </summary>
+    public class VFixedCellFormatter : VCellFormatter
+    {
+        private int mDecimalPlaces = 2;
+
+        public void SetDecimalPlaces(int places)
+        {
+            mDecimalPlaces = places;
+        }
+
+        public int GetDecimalPlaces()
+        {
+            return mDecimalPlaces;
+        }
+
+        public override bool IsValidText(string text)
+        {
+            decimal value;
+            return text.Trim().Length == 0 || decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.GetCultureInfo("de-DE"), out value);
+        }
+    }
+
+    /// <summary>
+    /// A number cell whose value is picked in a search.
+    /// </summary>
+    public class VIntDetailCellFormatter : VDetailCellFormatter
+    {
+        public override bool IsValidText(string text)
+        {
+            int value;
+            return text.Trim().Length == 0 || int.TryParse(text, out value);
+        }
+    }
+
+    /// <summary>
+    /// A check cell: X is ticked, blank is not; a double click toggles it.
+    /// </summary>
+    public class VBoolCellFormatter : VCellFormatter
+    {
+        public override bool IsValidText(string text)
+        {
+            text = text.Trim();
+            return text.Length == 0 || text == "X" || text == "x";
+        }
+    }
 }

@@ -44,6 +44,7 @@ namespace VarCom10
     {
         public bool ShouldTranslate { get; set; }
         public string Caption { get; set; }
+        public bool ShowBorderFrame { get; set; }
     }
 
     public class TVLabel : Label
@@ -52,6 +53,18 @@ namespace VarCom10
         public bool AutoTruncate { get; set; }
         public CheckBox CheckBox { get; set; }
         public Control FocusControl { get; set; }
+
+        /// <summary>
+        /// A click on the label ticks its check box, or else goes to its control.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (CheckBox != null && CheckBox.Enabled)
+                CheckBox.Checked = !CheckBox.Checked;
+            else if (FocusControl != null)
+                FocusControl.Focus();
+        }
     }
 
     public class TVEdit : TextBox
@@ -110,6 +123,7 @@ namespace VarCom10
     /// </summary>
     public class TVDateField : TextBox
     {
+        public bool VShowMinMaxDate { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
 
@@ -216,7 +230,7 @@ namespace VarCom10
 
         public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
-        public event EventHandler OnEditChange;
+        public event ChangeEventHandler OnEditChange;
 
         public Bitmap Bitmap { get; set; }
         public bool Required { get; set; }
@@ -234,7 +248,7 @@ namespace VarCom10
             Height = 21;
             Button.Click += delegate { if (OnButtonClick != null) OnButtonClick(this); };
             Edit.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.F4 && OnButtonClick != null) OnButtonClick(this); };
-            Edit.TextChanged += delegate (object sender, EventArgs e) { if (OnEditChange != null) OnEditChange(this, e); };
+            Edit.TextChanged += delegate (object sender, EventArgs e) { if (OnEditChange != null) OnEditChange(this); };
         }
 
         [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]

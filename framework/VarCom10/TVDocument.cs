@@ -13,6 +13,24 @@ namespace VarCom10
 
         private readonly Dictionary<string, bool> mActionFlags = new Dictionary<string, bool>();
 
+        public TVDocument()
+        {
+            KeyPreview = true;
+            KeyDown += delegate (object sender, KeyEventArgs e) { HandleKeyDown(sender, e); };
+            KeyPress += delegate (object sender, KeyPressEventArgs e) { HandleKeyPressed(sender, e); };
+        }
+
+        /// <summary>
+        /// The document sees each key before its controls do.
+        /// </summary>
+        public virtual void HandleKeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        public virtual void HandleKeyPressed(object sender, KeyPressEventArgs e)
+        {
+        }
+
         public virtual VDocumentController GetDocumentController()
         {
             return null;

@@ -17,6 +17,10 @@ namespace VarCom10
         private VListState<T, D> mNavigator;
         private VPrintServiceHelper mPrintServiceHelper;
 
+        public VDetailState() : base(null)
+        {
+        }
+
         public VDetailState(VDocumentController controller, DataSource<T, D> dataSource) : base(controller)
         {
             mDataSource = dataSource;
@@ -70,7 +74,7 @@ namespace VarCom10
             mDocumentController.UpdateVActions();
         }
 
-        public void EnableSave()
+        public override void EnableSave()
         {
             if (mDocumentController.IsInUpdate())
                 return;

@@ -40,6 +40,11 @@ namespace VarCom10
             return mState;
         }
 
+        public VState GetCurrentState()
+        {
+            return mState;
+        }
+
         /// <summary>
         /// Makes state the current one and shows its page; a state is initialized (and so
         /// loaded) the first time, and entered again later.
@@ -105,18 +110,16 @@ namespace VarCom10
             UpdateVActions();
         }
 
-        public bool Save()
+        public virtual void Save()
         {
-            bool saved = mState == null || mState.Save();
+            if (mState != null)
+                mState.Save();
             UpdateVActions();
-            return saved;
         }
 
         public void Delete()
         {
             if (mState == null || !mState.IsDeleteable())
-                return;
-            if (TVMessageDialog.Show("Soll der ausgewählte Datensatz gelöscht werden?", "Löschen", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             mState.Delete();
             UpdateVActions();

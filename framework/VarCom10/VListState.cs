@@ -23,7 +23,7 @@ namespace VarCom10
     /// taken into its object by RetrieveData when the row is left or saved, and Save writes the
     /// changed objects.
     /// </summary>
-    public class VListState<T, D> : VState, DataSource<T, D>, IGridState where T : class
+    public class VListState<T, D> : VBaseListState, DataSource<T, D> where T : class
     {
         protected VStateGrid mGrid;
         protected int mPos = -1;
@@ -49,6 +49,15 @@ namespace VarCom10
         public T GetSelected()
         {
             return IsValid() ? mBos[mPos] : null;
+        }
+
+        /// <summary>
+        /// True when the selected object was never saved.
+        /// </summary>
+        public bool IsNew()
+        {
+            BWObject bo = GetSelected() as BWObject;
+            return bo != null && bo.IsNew();
         }
 
         public T GetPos(int row)
@@ -90,15 +99,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// True when the selected object was never saved.
-        /// </summary>
-        public bool IsNew()
-        {
-            BWObject bo = GetSelected() as BWObject;
-            return bo != null && bo.IsNew();
-        }
-
-        /// <summary>
         /// Selects the row of the object with the same id as bo.
         /// </summary>
         public void SelectObject(T bo)
@@ -123,7 +123,9 @@ namespace VarCom10
                     CheckValues();
                     LoadBos();
                     mPos = oldPos;
+                    SetmPos();
                     FillGrid();
+                    SetGridFormat();
                 }
                 catch (VException e)
                 {
@@ -175,7 +177,7 @@ namespace VarCom10
         /// <summary>
         /// Marks the selected row as changed.
         /// </summary>
-        public void EnableSave()
+        public override void EnableSave()
         {
             mChanged = true;
             mDocumentController.UpdateVActions();
@@ -319,8 +321,25 @@ namespace VarCom10
         /// </summary>
         public override void Delete()
         {
-            if (!IsValid())
+            DoDelete();
+        }
+
+        /// <summary>
+        /// Asks (unless asking is off) and deletes the selected object.
+        /// </summary>
+        public virtual void DoDelete()
+        {
+            if (!IsValid() || (mAskDelete && !ShouldDelete()))
                 return;
+            DeleteSelected();
+            FillGrid();
+        }
+
+        /// <summary>
+        /// Deletes the selected object and drops its row; a new one that was never saved is only dropped.
+        /// </summary>
+        protected void DeleteSelected()
+        {
             T bo = mBos[mPos];
             try
             {
@@ -336,33 +355,63 @@ namespace VarCom10
             mChanged = false;
             mChangedBos.Remove(bo);
             mBos.RemoveAt(mPos);
-            FillGrid();
+            mGrid.RemoveRow(mPos);
+            if (mPos >= mBos.Count)
+                mPos = mBos.Count - 1;
         }
 
-        public virtual VCellFormatter GridGetCellFormatter(int col, int row)
+        public override void SetChanged(bool changed)
+        {
+            mChanged = changed;
+            if (!changed)
+                mChangedBos.Clear();
+            mDocumentController.UpdateVActions();
+        }
+
+        /// <summary>
+        /// Marks an object of mBos as one to be saved.
+        /// </summary>
+        protected void AddChangedBo(T bo)
+        {
+            if (!mChangedBos.Contains(bo))
+                mChangedBos.Add(bo);
+        }
+
+        /// <summary>
+        /// Shows mBos in the grid and selects the last row (a row just added).
+        /// </summary>
+        public void FillAndSelect()
+        {
+            mPos = mBos == null ? -1 : mBos.Count - 1;
+            FillGrid();
+            SetGridFormat();
+            mDocumentController.UpdateVActions();
+        }
+
+        public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;
         }
 
-        public virtual bool GridIsCellEditable(int col, int row)
+        public override bool GridIsCellEditable(int col, int row)
         {
             return false;
         }
 
-        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        public override void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
         {
         }
 
-        public void GridRowSelected(int row)
+        public override void GridRowSelected(int row)
         {
             if (row != mPos)
-                SelectPos(row);
+                SetSelected(row);
         }
 
-        public void GridCellChanged(int col, int row)
+        public override void GridCellChanged(int col, int row)
         {
             if (row != mPos)
-                SelectPos(row);
+                SetSelected(row);
             EnableSave();
         }
     }

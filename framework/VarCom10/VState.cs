@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
 
 namespace VarCom10
 {
@@ -103,6 +105,28 @@ namespace VarCom10
         public virtual void Last() { }
         public virtual void UpdateActions() { }
         public virtual bool IsPrintStopActionEnabled() { return false; }
+        public virtual bool ShouldSave() { return IsChanged(); }
+        public virtual void SetChanged(bool changed) { }
+        public virtual void EnableSave() { }
+        public virtual void NotifyState(int stateEvent) { }
+        public virtual void CheckAndSetState() { }
+
+        /// <summary>
+        /// Asks whether the selected record is deleted.
+        /// </summary>
+        public virtual bool ShouldDelete()
+        {
+            return TVMessageDialog.Show("Soll der ausgewählte Datensatz gelöscht werden?", "Löschen", MessageBoxButtons.YesNo) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// Goes from this state the way nav says.
+        /// </summary>
+        public void NextState(StateNavigation nav)
+        {
+            if (IsCurrentState())
+                mDocumentController.ChangeState(nav);
+        }
 
         /// <summary>
         /// The report of the state; null prints nothing.

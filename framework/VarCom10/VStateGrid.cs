@@ -32,6 +32,8 @@ namespace VarCom10
         public VStateGrid()
         {
             AllowUserToAddRows = false;
+            // One row at a time; a list turns multi-select on where it offers it.
+            MultiSelect = false;
             AllowUserToDeleteRows = false;
             RowHeadersWidth = 24;
         }
@@ -134,8 +136,15 @@ namespace VarCom10
                 }
                 return;
             }
+            VFixedCellFormatter fixedFormatter = Formatter(col, row) as VFixedCellFormatter;
             if (value is decimal && Format(col, row, ref decimals) == VFormatType.Currency)
                 text = ((decimal)value).ToString("N" + decimals, sCulture);
+            else if (value is bool)
+                text = (bool)value ? "X" : "";
+            else if (value is VFixed)
+                text = ((VFixed)value).ToDecimal() == 0 && !ShowZero ? "" : ((VFixed)value).ToDecimal().ToString("N" + (fixedFormatter != null ? fixedFormatter.GetDecimalPlaces() : 2), sCulture);
+            else if (value is int && (int)value == 0 && !ShowZero)
+                text = "";
             else if (date != null)
                 text = !ShowMaxMinDate && (date == VDate.MAXDATE || date == VDate.MINDATE) ? "" : date.ToString();
             else
@@ -144,6 +153,9 @@ namespace VarCom10
             try
             {
                 Rows[row].Cells[col].Value = text;
+                // A value filled in while the cell's editor is open shows in the editor too.
+                if (IsCurrentCellInEditMode && EditingControl != null && CurrentCell.RowIndex == row && CurrentCell.ColumnIndex == col)
+                    EditingControl.Text = text;
             }
             finally
             {
@@ -154,7 +166,59 @@ namespace VarCom10
         public bool GetCellValueAsBool(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
-            return value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
+            return value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(value as string, "X", StringComparison.OrdinalIgnoreCase);
+        }
+
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            return new VFixed(GetCellValueAsString(col, row).Trim());
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            int value;
+            return int.TryParse(GetCellValueAsString(col, row).Trim(), out value) ? value : 0;
+        }
+
+        public int GetSelectedColumnIndex()
+        {
+            return CurrentCell == null ? -1 : CurrentCell.ColumnIndex;
+        }
+
+        public int GetColumnCount() { return ColumnCount; }
+        public void UnHideColumn(int col) { Columns[col].Visible = true; }
+        public int CellToDataColumnIndex(int col) { return col; }
+        public int CellToDataRowIndex(int row) { return row; }
+        public bool IsRowIndexValid(int row) { return row >= 0 && row < RowCount; }
+        public void Empty() { RowsCount = 0; }
+
+        /// <summary>
+        /// The column shown at that place (columns may be reordered on screen).
+        /// </summary>
+        public int ViewToDataColumnIndex(int col)
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (column.DisplayIndex == col)
+                    return column.Index;
+            }
+            return col;
+        }
+
+        /// <summary>
+        /// Removes the row of a deleted object; the rows below move up.
+        /// </summary>
+        public void RemoveRow(int row)
+        {
+            mFilling++;
+            try
+            {
+                Rows.RemoveAt(row);
+            }
+            finally
+            {
+                mFilling--;
+            }
         }
 
         public int GetRowCount()
@@ -196,7 +260,7 @@ namespace VarCom10
 
         public void SelectRow(int row)
         {
-            if (row < 0 || row >= RowCount)
+            if (row < 0 || row >= RowCount || CurrentCell != null && CurrentCell.RowIndex == row)
                 return;
             mFilling++;
             try
@@ -319,6 +383,8 @@ namespace VarCom10
             IGridCellState cellState = mState as IGridCellState;
             if (IsCurrentCellInEditMode && cellState != null && !(CurrentCell is DataGridViewCheckBoxCell))
                 cellState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref text, ref valid);
+            else if (IsCurrentCellInEditMode && mState is VBaseListState && (formatter == null || formatter.IsValidText(text)))
+                ((VBaseListState)mState).GridEditorExit(e.ColumnIndex, e.RowIndex, ref text, ref valid);
             if (!valid || IsCurrentCellInEditMode && formatter != null && !formatter.IsValidText(text))
             {
                 Rows[e.RowIndex].ErrorText = "Ungültige Eingabe: " + text;
@@ -350,8 +416,15 @@ namespace VarCom10
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
             base.OnCellDoubleClick(e);
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || mState == null)
+                return;
+            VCellFormatter formatter = Formatter(e.ColumnIndex, e.RowIndex);
+            if (formatter is VDetailCellFormatter && mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
                 DetailCell(e.ColumnIndex, e.RowIndex);
+            else if (formatter is VBoolCellFormatter && mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
+                ToggleCell(e.ColumnIndex, e.RowIndex);
+            else if (mState is VBaseListState)
+                ((VBaseListState)mState).GridDblClick();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -359,6 +432,19 @@ namespace VarCom10
             base.OnKeyDown(e);
             if (e.KeyCode == Keys.F4 && CurrentCell != null)
                 DetailCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+        }
+
+        /// <summary>
+        /// Ticks or unticks a check cell as a user does.
+        /// </summary>
+        public void ToggleCell(int col, int row)
+        {
+            EndEdit();
+            mState.GridRowSelected(row);
+            SetCellValue(col, row, !GetCellValueAsBool(col, row));
+            mState.GridCellChanged(col, row);
+            // The cell stays the one clicked: the state is asked again about it, as on each click.
+            mState.GridIsCellEditable(col, row);
         }
 
         /// <summary>

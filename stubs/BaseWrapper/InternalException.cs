@@ -9,5 +9,12 @@ namespace BaseWrapper
         public InternalException(string source, string message, int code) : base(source, message, code)
         {
         }
+
+        /// <summary>
+        /// An action the user broke off (e.g. cancelled a question): nothing to show.
+        /// </summary>
+        public InternalException() : base("", "", 0)
+        {
+        }
     }
 }

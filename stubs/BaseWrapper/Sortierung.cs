@@ -23,7 +23,7 @@ namespace BaseWrapper
 
         public void SetSortierungElements(List<SortierungElement> elements)
         {
-            mElements = new List<SortierungElement>(elements);
+            mElements = elements == null ? new List<SortierungElement>() : new List<SortierungElement>(elements);
         }
 
         public List<SortierungElement> GetSortierungElements()

@@ -7,7 +7,7 @@ namespace BaseWrapper
     /// <summary>
     /// Date value without time; months are zero-based in the constructor and in GetMonth.
     /// </summary>
-    public class VDate : IDisposable, IComparable<VDate>
+    public class VDate : VObject, IComparable<VDate>
     {
         public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
@@ -35,10 +35,6 @@ namespace BaseWrapper
             mValue = ReferenceEquals(other, null) ? DateTime.MinValue : other.mValue;
         }
 
-        public bool IsEmpty()
-        {
-            return mValue == DateTime.MinValue;
-        }
 
         public int GetDay()
         {
@@ -72,12 +68,22 @@ namespace BaseWrapper
 
         public void op_Assign(VDate other)
         {
-            mValue = other.mValue;
+            mValue = other == null ? DateTime.MinValue : other.mValue;
         }
 
         public VDate AddDays(int days)
         {
             return FromDateTime(mValue.AddDays(days));
+        }
+
+        public VDate AddDay(int days)
+        {
+            return AddDays(days);
+        }
+
+        public VDate GetLastDayOfMonth()
+        {
+            return new VDate(DateTime.DaysInMonth(GetYear(), mValue.Month), GetMonth(), GetYear());
         }
 
         public static bool TryParse(string text, out VDate date)
@@ -94,7 +100,7 @@ namespace BaseWrapper
 
         public override string ToString()
         {
-            if (IsEmpty())
+            if (this.IsEmpty())
                 return "";
             return mValue.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
@@ -134,6 +140,11 @@ namespace BaseWrapper
             return this == other;
         }
 
+        public bool op_Inequality(VDate other)
+        {
+            return this != other;
+        }
+
         public static bool operator ==(VDate a, VDate b)
         {
             if (ReferenceEquals(a, null))
@@ -168,6 +179,17 @@ namespace BaseWrapper
 
         public void Dispose()
         {
+        }
+    }
+
+    public static class VDateExtensions
+    {
+        /// <summary>
+        /// True for the empty date and for no date at all.
+        /// </summary>
+        public static bool IsEmpty(this VDate date)
+        {
+            return ReferenceEquals(date, null) || date == VDate.EMPTYDATE;
         }
     }
 }

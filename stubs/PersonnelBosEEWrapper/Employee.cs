@@ -85,5 +85,29 @@ namespace PersonnelBosEEWrapper
             return GetEmployees(filter.GetOidPCompany(), filter.GetValidDate()).FindAll(e =>
                 e.GetPersonnelNumber() >= filter.GetPersonnelNumberFrom() && e.GetPersonnelNumber() <= filter.GetPersonnelNumberUntil()).ConvertAll(e => (EmployeeShort)e);
         }
+
+        /// <summary>
+        /// The employees of the company (also those who left) whose personnel number or surname
+        /// starts with text.
+        /// </summary>
+        public static List<EmployeeShort> FindEmployees(string oidPCompany, string text)
+        {
+            List<EmployeeShort> result = new List<EmployeeShort>();
+            foreach (EmployeeRecord record in Records)
+            {
+                if (record.OidCompany == oidPCompany && (record.PersonnelNumber.ToString().StartsWith(text ?? "") || record.Surname.StartsWith(text ?? "", StringComparison.OrdinalIgnoreCase)))
+                    result.Add(new EmployeeShort(record));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The names of the relatives (children) of the company's employee with that number.
+        /// </summary>
+        public static List<string> GetRelativeNames(string oidPCompany, int pnr)
+        {
+            EmployeeRecord employee = Records.Find(r => r.OidCompany == oidPCompany && r.PersonnelNumber == pnr);
+            return employee == null ? new List<string>() : AbsenceStore.Relatives.FindAll(r => r[0] == employee.Oid).ConvertAll(r => r[1]);
+        }
     }
 }

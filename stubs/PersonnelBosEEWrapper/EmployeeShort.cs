@@ -38,6 +38,33 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public VDate GetDateOfWithDrawal() { return mRecord.DateOfWithdrawal; }
 
+        /// <summary>
+        /// The last day whose payroll is journalised (absences: data/absences.txt), or null.
+        /// </summary>
+        public VDate GetJournalizedUntil() { return AbsenceStore.JournalizedUntil(mRecord.Oid); }
+
+        /// <summary>
+        /// An employee as a search picks it: its data are itself.
+        /// </summary>
+        public EmployeeShort GetRoot() { return this; }
+
+        public void Assign(EmployeeShort other)
+        {
+            mRecord = other.mRecord;
+        }
+
+        /// <summary>
+        /// Ties the employee object (not the stored employee) to a company.
+        /// </summary>
+        public void SetOidPCompany(string oidCompany)
+        {
+            if (mRecord.OidCompany == oidCompany)
+                return;
+            EmployeeRecord record = mRecord.MemberwiseCopy();
+            record.OidCompany = oidCompany;
+            mRecord = record;
+        }
+
         public virtual void Dispose()
         {
         }
@@ -66,6 +93,11 @@ namespace PersonnelBosEEWrapper
 
     internal class EmployeeRecord
     {
+        public EmployeeRecord MemberwiseCopy()
+        {
+            return (EmployeeRecord)MemberwiseClone();
+        }
+
         public string Oid = "";
         public string OidCompany = "";
         public int PersonnelNumber;

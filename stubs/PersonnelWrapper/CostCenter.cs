@@ -191,6 +191,31 @@ namespace PersonnelWrapper
             return result;
         }
 
+        public void Assign(CostCenter other)
+        {
+            mObjectID = other.mObjectID;
+            mIsNew = other.mIsNew;
+            mRoot = new CostCenterRoot(other.mRoot);
+            mHistory = new CostCenterTP(other.mHistory);
+            mInternalValidFrom = Copy(other.mInternalValidFrom);
+            mValidFrom = Copy(other.mValidFrom);
+            mValidUntil = Copy(other.mValidUntil);
+            mEffectiveFrom = Copy(other.mEffectiveFrom);
+            mEffectiveUntil = Copy(other.mEffectiveUntil);
+        }
+
+        /// <summary>
+        /// The current record of the cost center valid at from; without a date, the active one.
+        /// </summary>
+        public static CostCenter GetObjectFromObjectId(string oid, VDate from, VDate until)
+        {
+            CostCenterRecord costCenter = FindByOid(oid);
+            CostCenterSliceRecord slice = costCenter == null ? null : (from.IsEmpty() ? GetActiveSlice(oid) : Store.Slices.Find(s => s.OidCostCenter == oid && s.EffectiveUntil == null && s.ValidFrom <= from && s.ValidUntil >= from));
+            if (slice == null)
+                throw new VException("CostCenter", "Die Kostenstelle ist zu diesem Datum nicht vorhanden.", 7);
+            return new CostCenter(costCenter, slice);
+        }
+
         public static List<CostCenter> GetActiveEffectiveCostCenterHistory(string oid)
         {
             return GetRecords(oid, s => s.EffectiveUntil == null);
