@@ -265,11 +265,13 @@ namespace Tests
                 TVNominalLedgerSelectionPanel accounts = C<TVNominalLedgerSelectionPanel>(form, "VNominalLedgerSelectionPanel1");
                 accounts.AccountFromEdit.Text = "1000";
                 accounts.AccountToEdit.Text = "1999";
+                accounts.AccountGroupsCheckBox.Checked = true;
                 ui.Run("PrintAction");
                 string[] lines = ReportLines(ui);
                 Assert.Contains("Saldenliste Vergleich 01.01.2026 - 31.12.2026 (EUR)", lines[0]);
                 Assert.Equal(new[] { "1200 Bank", "12.000,00", "30.000,00", "12.000,00", "30.000,00", "12.000,00", "18.000,00" }, Line(lines, "1200").Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0));
                 Assert.Contains("-760,00", Line(lines, "1776"));
+                Assert.Contains("39.000,00", Line(lines, "Summe 1 "));
                 Assert.DoesNotContain(lines, l => l.StartsWith("8400"));
                 Assert.Empty(Stored("1", NLAccountReportTypeEnum.NLARTE_ACCOUNT_BALANCE).Where(r => r.GetReportShort().GetName().ToString() == "Vergleich"));
             }

@@ -130,6 +130,8 @@ namespace NomledgerWrapper
                 header.Add("Ursprungsbetrag");
             if (f.CurrentColumn || !f.OriginalColumn)
                 header.Add("Offener Betrag");
+            if (f.PrintHistory)
+                header.Add("Ausgeglichen");
             if (aging)
                 header.AddRange(new[] { "Tage", "Altersklasse" });
             if (f.PrintNotes)
@@ -157,6 +159,8 @@ namespace NomledgerWrapper
                         row.Add(f.SuppressZero && i.Original == 0 ? "" : Money(i.Original));
                     if (f.CurrentColumn || !f.OriginalColumn)
                         row.Add(f.SuppressZero && i.Open == 0 ? "" : Money(i.Open));
+                    if (f.PrintHistory)
+                        row.Add(Money(i.Original - i.Open));
                     if (aging)
                     {
                         int days = (int)(asOf.ToDateTime() - i.DueDate.ToDateTime()).TotalDays;

@@ -24,6 +24,7 @@ namespace NomledgerWrapper
             public string Period = "";
             public decimal Opening, Debit, Credit, Closing;
             public decimal? Comparison;
+            public decimal Factor = 1;
         }
 
         internal static string Money(decimal value)
@@ -85,7 +86,7 @@ namespace NomledgerWrapper
         /// </summary>
         private Line Compute(NLAccountRecord account, NLAccountBalanceReportColumn column, VDate from, VDate until, decimal factor)
         {
-            Line line = new Line { Account = account };
+            Line line = new Line { Account = account, Factor = factor };
             foreach (NLPostingRecord p in Postings(account))
             {
                 if (p.Date < from)
@@ -168,7 +169,7 @@ namespace NomledgerWrapper
             // Over several companies the report is consolidated: one line per account number.
             lines = lines.GroupBy(l => l.Account.Number + "|" + l.Period).Select(g => new Line
             {
-                Account = g.First().Account, Period = g.First().Period, Opening = g.Sum(l => l.Opening), Debit = g.Sum(l => l.Debit),
+                Account = g.First().Account, Period = g.First().Period, Factor = g.First().Factor, Opening = g.Sum(l => l.Opening), Debit = g.Sum(l => l.Debit),
                 Credit = g.Sum(l => l.Credit), Closing = g.Sum(l => l.Closing), Comparison = g.First().Comparison == null ? (decimal?)null : g.Sum(l => l.Comparison.Value)
             }).ToList();
             return Sorted(lines, mFilter.Sort, (l, code) => code == "NAME" ? l.Account.Name : code == "CATEGORY" ? l.Account.Category : l.Account.Number);
@@ -197,6 +198,21 @@ namespace NomledgerWrapper
             return ordered.ThenBy(i => key(i, "")).ToList();
         }
 
+        private static string[] TotalRow(string label, IEnumerable<Line> lines, bool split, bool comparison, bool absolute, int columns)
+        {
+            List<string> total = new List<string> { label };
+            if (split)
+                total.Add("");
+            total.AddRange(new[] { Money(lines.Sum(l => l.Opening)), Money(lines.Sum(l => l.Debit)), Money(lines.Sum(l => l.Credit)), Money(lines.Sum(l => l.Closing)) });
+            if (comparison)
+                total.Add(Money(lines.Sum(l => l.Comparison.Value)));
+            if (absolute)
+                total.Add(Money(lines.Sum(l => l.Closing - l.Comparison.Value)));
+            while (total.Count < columns)
+                total.Add("");
+            return total.ToArray();
+        }
+
         private string AccountText(NLAccountRecord account)
         {
             return mNameMode == NominalAccountNameModeEnum.NAME_ONLY ? account.Name
@@ -212,42 +228,46 @@ namespace NomledgerWrapper
             if (split)
                 header.Add("Periode");
             header.AddRange(new[] { "Anfangssaldo", "Soll", "Haben", "Endsaldo" });
+            BalanceReportVarianceEnum variance = comparison ? b.Comparison.Variance : BalanceReportVarianceEnum.NONE;
+            bool absolute = variance == BalanceReportVarianceEnum.ABSOLUTE || variance == BalanceReportVarianceEnum.ABSOLUTE_AND_PERCENT;
             if (comparison)
-                header.AddRange(b.Comparison.OidBudget.Length > 0 ? new[] { "Budget", "Abweichung" } : new[] { "Vergleich", "Abweichung" });
-            if (comparison && b.Comparison.Variance == BalanceReportVarianceEnum.ABSOLUTE_AND_PERCENT || comparison && b.Comparison.Variance == BalanceReportVarianceEnum.PERCENT)
+                header.Add(b.Comparison.OidBudget.Length > 0 ? "Budget" : "Vergleich");
+            if (absolute)
+                header.Add("Abweichung");
+            if (variance == BalanceReportVarianceEnum.ABSOLUTE_AND_PERCENT || variance == BalanceReportVarianceEnum.PERCENT)
                 header.Add("Abweichung %");
             if (b.AccountNotes)
                 header.Add("Notiz");
+            if (b.ForeignCurrency)
+                header.Add("Endsaldo " + NLCurrencies.BaseCurrency(mCompany));
             List<string[]> rows = new List<string[]>();
-            decimal[] sums = new decimal[5];
-            foreach (Line line in BalanceLines())
+            List<Line> lines = BalanceLines();
+            // Group totals: by account class ("account groups") or by the first total attribute.
+            Func<Line, string> group = b.TotalsByLedger ? l => l.Account.Number.Substring(0, 1)
+                : mFilter.Totals.Count > 0 ? l => mFilter.Totals[0].Code == "NAME" ? l.Account.Name : mFilter.Totals[0].Code == "CATEGORY" ? l.Account.Category : l.Account.Number
+                : (Func<Line, string>)null;
+            for (int i = 0; i < lines.Count; i++)
             {
+                Line line = lines[i];
                 List<string> row = new List<string> { AccountText(line.Account) };
                 if (split)
                     row.Add(line.Period);
                 row.AddRange(new[] { Money(line.Opening), Money(line.Debit), Money(line.Credit), Money(line.Closing) });
                 if (comparison)
-                    row.AddRange(new[] { Money(line.Comparison.Value), Money(line.Closing - line.Comparison.Value) });
+                    row.Add(Money(line.Comparison.Value));
+                if (absolute)
+                    row.Add(Money(line.Closing - line.Comparison.Value));
                 if (header.Contains("Abweichung %"))
                     row.Add(line.Comparison.Value == 0 ? "" : (100 * (line.Closing - line.Comparison.Value) / Math.Abs(line.Comparison.Value)).ToString("N1", sCulture));
                 if (b.AccountNotes)
                     row.Add(line.Account.Note);
+                if (b.ForeignCurrency)
+                    row.Add(Money(line.Factor == 0 ? 0 : line.Closing / line.Factor));
                 rows.Add(row.ToArray());
-                sums[0] += line.Opening;
-                sums[1] += line.Debit;
-                sums[2] += line.Credit;
-                sums[3] += line.Closing;
-                sums[4] += line.Comparison ?? 0;
+                if (group != null && (i == lines.Count - 1 || group(lines[i + 1]) != group(line)))
+                    rows.Add(TotalRow("Summe " + group(line), lines.Where(l => group(l) == group(line)), split, comparison, absolute, header.Count));
             }
-            List<string> total = new List<string> { "Summe" };
-            if (split)
-                total.Add("");
-            total.AddRange(new[] { Money(sums[0]), Money(sums[1]), Money(sums[2]), Money(sums[3]) });
-            if (comparison)
-                total.AddRange(new[] { Money(sums[4]), Money(sums[3] - sums[4]) });
-            while (total.Count < header.Count)
-                total.Add("");
-            rows.Add(total.ToArray());
+            rows.Add(TotalRow("Summe", lines, split, comparison, absolute, header.Count));
             if (mPrintProtocol && b.CheckAccounts && b.Link != null)
             {
                 foreach (NLAccountRecord account in Accounts(mCompany).Where(a => !b.Link.Accounts.Contains(a.Number)))
