@@ -68,6 +68,7 @@ namespace VarCom10
         public string LicenseCode { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
+        public int OldIndex { get; set; }
 
         public int ItemIndex
         {
