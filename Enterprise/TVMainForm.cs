@@ -33,6 +33,7 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("TaxConfirmation", "VTaxConfirmation", () => new VTaxConfirmation.TVTaxConfirmationForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();
@@ -60,6 +61,7 @@ namespace Enterprise
             AddAction("NextAction", "Nächster", Keys.None, c => c.Next());
             AddAction("LastAction", "Letzter", Keys.None, c => c.Last());
             AddAction("ReloadAction", "Aktualisieren", Keys.F5, c => c.Reload());
+            AddDocumentAction("ImportCSVAction", "Import aus CSV-Datei");
 
             MainMenu = new MenuStrip();
             DocumentsMenu = new ToolStripMenuItem("Dokumente");
@@ -102,6 +104,42 @@ namespace Enterprise
             MainActionList.Actions.Add(action);
         }
 
+        private readonly List<string> mDocumentActions = new List<string>();
+
+        /// <summary>
+        /// An action that runs the active document's own action of that ID and is enabled as
+        /// that one is.
+        /// </summary>
+        private void AddDocumentAction(string id, string text)
+        {
+            TTntAction action = new TTntAction();
+            action.ID = id;
+            action.Text = text;
+            action.ToolTipText = text;
+            action.Execute += delegate
+            {
+                TTntAction own = DocumentAction(ActiveDocument(), id);
+                if (own != null)
+                    own.DoExecute();
+            };
+            MainActionList.Actions.Add(action);
+            mDocumentActions.Add(id);
+        }
+
+        private static TTntAction DocumentAction(TVDocument document, string id)
+        {
+            return document == null || document.IsDisposed ? null : NetHelpers.FindActionByName(document, id);
+        }
+
+        private void UpdateDocumentActions()
+        {
+            foreach (string id in mDocumentActions)
+            {
+                TTntAction own = DocumentAction(ActiveDocument(), id);
+                NetHelpers.FindActionByName(this, id).Enabled = own != null && own.Enabled;
+            }
+        }
+
         /// <summary>
         /// The document the actions act on.
         /// </summary>
@@ -124,6 +162,7 @@ namespace Enterprise
         /// </summary>
         public void UpdateMainActions()
         {
+            UpdateDocumentActions();
             TVDocument document = ActiveDocument();
             if (document != null && !document.IsDisposed && document.GetDocumentController() != null)
             {
@@ -153,6 +192,12 @@ namespace Enterprise
         {
             TVDocument document = info.Create();
             document.Initialize();
+            foreach (string id in mDocumentActions)
+            {
+                TTntAction own = DocumentAction(document, id);
+                if (own != null)
+                    own.Changed += delegate { UpdateDocumentActions(); };
+            }
             document.FormClosed += delegate { BeginInvoke((MethodInvoker)UpdateMainActions); };
             document.Show();
             document.Activate();

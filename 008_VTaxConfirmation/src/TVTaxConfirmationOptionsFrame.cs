@@ -155,7 +155,7 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
         var mState = (TaxConfirmationOptionsState)this.mState;
         if (mState != null)
         {
-            mState.ShowDocumentType(this.DocTypeVEditPanel);
+            mState.ShowDocumentType(false);
         }
     }
 
@@ -164,8 +164,8 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
         var mState = (TaxConfirmationOptionsState)this.mState;
         if (mState != null)
         {
-            // The extra true argument separates a button click from a plain exit of the field.
-            mState.ShowDocumentType(this.DocTypeVEditPanel, true);
+            // The true argument separates a button click from a plain exit of the field.
+            mState.ShowDocumentType(true);
         }
     }
 

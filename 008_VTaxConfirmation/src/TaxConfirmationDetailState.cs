@@ -4,7 +4,7 @@ using VarCom10;
 using VFrameworkComponents;
 using BaseWrapper;
 using FrameworkWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using NomledgerWrapper;
 using NomledgerPLWrapper;
 using PersonalAccWrapper;

@@ -2,7 +2,7 @@ using BaseWrapper;
 using Events;
 using FormControls;
 using FrameworkWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using NomledgerHelpers;
 using NomledgerPLWrapper;
 using NomledgerStringLists;
@@ -44,6 +44,49 @@ namespace VTaxConfirmation
         #region Remaining Methods - Public
 
         public new static string STATE_ID = "TaxConfirmationListState";
+
+        /// <summary>
+        /// Column 1 offers listNOTConfirm's codes (index 0 blank); the lists are filled by
+        /// Initialize for the company.
+        /// </summary>
+        public TaxConfirmationListState(TVTaxConfirmationListFrame frame, TaxConfirmationController controller)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mController = controller;
+            mSelectAccount = new TVSelectAccountForm();
+            mFilter = new TaxConfirmationEntryFilter();
+            listConfirm = new TTntStringList();
+            listNOTConfirm = new TTntStringList();
+            customerTypes = new List<string>();
+            mImportCSVDialog = new ImportCSVDialog();
+            mPostableLines = false;
+            mGrid.SetComboBoxItems(1, listNOTConfirm);
+        }
+
+        /// <summary>
+        /// Stores the pending edits, then posts the company's confirmations of the entries the
+        /// filter selects at the posting date, and loads the list again.
+        /// </summary>
+        public void Post()
+        {
+            HandleChanges();
+            if (IsChanged() || !CheckRequired(mFrame.PostingDateVDateField, mFrame.PostingDateLabel.Text))
+                return;
+            try
+            {
+                using (new VWaitCursor())
+                {
+                    TaxConfirmationEntry.PostTaxConfirmations(mAccountingStateHelper.GetCompanyShort(), GetFilterData(), mFrame.PostingDateVDateField.GetVDate());
+                }
+            }
+            catch (VException e)
+            {
+                GeneralExceptionHandler(e);
+            }
+            Load();
+            mDocumentController.UpdateActions();
+        }
 
 
 
@@ -278,8 +321,6 @@ namespace VTaxConfirmation
                 try
                 {
                     decimal decimal1 = entry.Transaction.GetTotal().ToDecimal();
-                    // Base amounts in columns 14 and 15 are formatted with the transaction
-                    // currency, not baseCurrency.
                     decimal decimal2 = currency.Format((decimal)decimal1);
                     mGrid.SetCellValue(9, mPos, (decimal)decimal2);
 
@@ -291,11 +332,11 @@ namespace VTaxConfirmation
                     {
                         baseCurrency = GetBaseCurrency(mPos);
                         decimal decimal5 = entry.Transaction.GetForeignCurrencyRate().GetBaseTotal().ToDecimal();
-                        decimal decimal6 = currency.Format((decimal)decimal5);
+                        decimal decimal6 = baseCurrency.Format((decimal)decimal5);
                         mGrid.SetCellValue(14, mPos, (decimal)decimal6);
 
                         decimal decimal7 = entry.Entry.GetBaseAmount().ToDecimal();
-                        decimal decimal8 = currency.Format((decimal)decimal7);
+                        decimal decimal8 = baseCurrency.Format((decimal)decimal7);
                         mGrid.SetCellValue(15, mPos, (decimal)decimal8);
                         mGrid.SetCellValue(16, mPos, baseCurrency.Code);
                     }
@@ -403,7 +444,7 @@ namespace VTaxConfirmation
                 }
                 // The date is read for every row, ticked or not, so unticked rows store whatever
                 // column 3 holds.
-                confirmation.Date = (DateTime)mGrid.GetCellValueAsVDate(3, mPos).ToDateTime();
+                confirmation.Date = (DateTime)(mGrid.GetCellValueAsVDate(3, mPos) ?? VDate.MINDATE).ToDateTime();
 
                 entry.Confirmation = confirmation;
             }
@@ -528,7 +569,7 @@ namespace VTaxConfirmation
                     {
                         // The negated DecimalPlaces is used here and is clamped at zero, so a
                         // positive or zero value gives no decimals.
-                        DecimalPlaces = -GetCurrency(row).DecimalPlaces;
+                        DecimalPlaces = (col == 14 || col == 15) ? -GetBaseCurrency(row).DecimalPlaces : -GetCurrency(row).DecimalPlaces;
                         DecimalPlaces = (DecimalPlaces >= 0) ? DecimalPlaces : 0;
                     }
                     else
@@ -678,9 +719,7 @@ namespace VTaxConfirmation
                     // again and blanks date and account.
                     if (GetPos(row).HasLinkedConfirmation)
                     {
-                        // This writes to mPos, not row; the two differ if the edited row is not
-                        // the current one.
-                        mGrid.SetCellValue(0, mPos, true);
+                        mGrid.SetCellValue(0, row, true);
                         mGrid.SetCellValue(3, row, new VDate());
                         mGrid.SetCellValue(2, row, new VString());
                     }
@@ -808,8 +847,8 @@ namespace VTaxConfirmation
         /// </summary>
         private TaxConfirmationEntryFilter GetFilterData()
         {
-            mFilter.FromDocumentDate = (DateTime)mFrame.FromDocDateVDateField.GetVDate().ToDateTime();
-            mFilter.ToDocumentDate = (DateTime)mFrame.ToDocDateVDateField.GetVDate().ToDateTime();
+            mFilter.FromDocumentDate = (DateTime)(mFrame.FromDocDateVDateField.GetVDate() ?? VDate.MINDATE).ToDateTime();
+            mFilter.ToDocumentDate = (DateTime)(mFrame.ToDocDateVDateField.GetVDate() ?? VDate.MAXDATE).ToDateTime();
 
             mFilter.FromReferenceNo = mFrame.FromReferenceNoEdit.Text;
             mFilter.ToReferenceNo = mFrame.ToReferenceNoEdit.Text;
@@ -931,7 +970,7 @@ namespace VTaxConfirmation
                 if (!String.IsNullOrEmpty(resultItem) && resultList.Count >= 6)
                 {
                     resultLine = "Company: " + resultList[0] + "\n" +
-                                "Personal Accound Code: " + resultList[1] + "\n" +
+                                "Personal Account Code: " + resultList[1] + "\n" +
                                 "Reference Number: " + resultList[3] + "\n" +
                                 "Document Date: " + resultList[4] + "\n" +
                                 "Sequence Number: " + resultList[5] + "\n" +
@@ -1015,10 +1054,8 @@ namespace VTaxConfirmation
                         {
                             mGrid.SetCellValue(2, index, account);
                             mGrid.SelectCellAt(2, index);
-                            // The tax code goes into column 12, the entry's own tax code column.
-                            // This is not column 1, which RetrieveData reads.
-                            mGrid.SetCellValue(12, index, taxCode);
-                            mGrid.SelectCellAt(12, index);
+                            mGrid.SetCellValue(1, index, taxCode);
+                            mGrid.SelectCellAt(1, index);
                             return "";
                         }
                     }
@@ -1149,9 +1186,8 @@ namespace VTaxConfirmation
 
             /// <summary>
             /// Splits on splitSign and trims each field. Input with no separator at all yields an
-            /// empty list, not one field: "abc" gives [], "a;b" gives ["a","b"]. The loop also
-            /// stops when the separator sits at index 0, so a line starting with ';' yields only an
-            /// empty first field.
+            /// empty list, not one field: "abc" gives [], "a;b" gives ["a","b"], ";b" gives
+            /// ["","b"].
             /// </summary>
             private List<string> DivideString(string stringToDivide, sbyte splitSign)
             {
@@ -1177,7 +1213,7 @@ namespace VTaxConfirmation
                     {
                         resultList.Add(stringToDivide.Substring(oldPos).Trim());
                     }
-                } while (pos > 0);
+                } while (pos >= 0);
                 return resultList;
             }
 

@@ -6,7 +6,7 @@ using VFrameworkStringLists;
 using VNomledgerDialogs;
 using BaseWrapper;
 using FrameworkWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using NomledgerWrapper;
 using NomledgerPLWrapper;
 using PersonalAccWrapper;
@@ -183,6 +183,9 @@ namespace VTaxConfirmation {
             VException exception = null;
 
             company = mController.GetCurrentCompany();
+            // A typed code is a change even when the dialog does not replace it.
+            if (mFrame.DocTypeVEditPanel.IsChanged())
+                EnableSave();
             // Without a current company there is nothing to choose from, so the dialog is not
             // opened.
             if (company == null) return;
@@ -203,6 +206,8 @@ namespace VTaxConfirmation {
                     if (!mDocumentType.IsEqual(documentType)) {
                         mDocumentType.Assign(documentType);
                     }
+                    if (mFrame.DocTypeVEditPanel.Text != mDocumentType.GetCode().ToString())
+                        EnableSave();
                     mFrame.DocTypeVEditPanel.Text = mDocumentType.GetCode().ToString();
                 }
             }

@@ -22,6 +22,26 @@ namespace NomledgerHelpers
         {
             mTimer.Interval = 20;
             mTimer.Tick += delegate { PopRow(); };
+            ClearBos();
+        }
+
+        /// <summary>
+        /// The detail of a row needs a selected row.
+        /// </summary>
+        public override bool IsStateEnabled(StateNavigation nav)
+        {
+            return nav != StateNavigation.NEXT_STATE || IsValid();
+        }
+
+        /// <summary>
+        /// EnableSave marks the list as changed until it is saved or loaded again: while it is,
+        /// every row that is left is taken into its object.
+        /// </summary>
+        public override void CommitRow()
+        {
+            bool changed = mChanged;
+            base.CommitRow();
+            mChanged = changed;
         }
 
         public virtual C GetCallback()

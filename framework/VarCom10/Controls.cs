@@ -42,6 +42,7 @@ namespace VarCom10
 
     public class TVPanel : Panel
     {
+        public string Caption { get; set; }
         public bool ShouldTranslate { get; set; }
     }
 
@@ -65,6 +66,7 @@ namespace VarCom10
         public char Delimiter { get; set; }
         public int DropDownColumns { get; set; }
         public string LicenseCode { get; set; }
+        public int OldIndex { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
 

@@ -68,6 +68,11 @@ namespace VarCom10
             }
         }
 
+        public static void ShowMessage(string text)
+        {
+            Show(text, "Hinweis", MessageBoxButtons.OK);
+        }
+
         public static void ShowError(string text)
         {
             Show(text, "Fehler", MessageBoxButtons.OK);

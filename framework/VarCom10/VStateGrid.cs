@@ -111,6 +111,9 @@ namespace VarCom10
                 mFilling++;
                 try
                 {
+                    // An edit in progress in the cell would write its old value back.
+                    if (CurrentCell == Rows[row].Cells[col] && IsCurrentCellInEditMode)
+                        CancelEdit();
                     Rows[row].Cells[col].Value = value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
                 }
                 finally
@@ -167,11 +170,7 @@ namespace VarCom10
         public VDate GetCellValueAsVDate(int col, int row)
         {
             VDate date;
-            DateTime value;
-            string text = GetCellValueAsString(col, row).Trim();
-            if (DateTime.TryParseExact(text, "ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value))
-                return VDate.FromDateTime(value);
-            return VDate.TryParse(text, out date) ? date : null;
+            return VDate.TryParse(GetCellValueAsString(col, row), out date) ? date : null;
         }
 
         public void HideInplaceEdit()
@@ -270,11 +269,26 @@ namespace VarCom10
                 mState.GridCellChanged(col, row);
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>
+        /// A click or Space on a check box takes the new value at once.
+        /// </summary>
+        protected override void OnCellMouseUp(DataGridViewCellMouseEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellMouseUp(e);
+            CommitCheckBox();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (e.KeyCode == Keys.Space)
+                CommitCheckBox();
+        }
+
+        private void CommitCheckBox()
+        {
+            if (CurrentCell is DataGridViewCheckBoxCell && IsCurrentCellInEditMode)
+                EndEdit();
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

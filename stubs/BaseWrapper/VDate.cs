@@ -12,7 +12,7 @@ namespace BaseWrapper
         public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
 
-        private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy" };
+        private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy", "ddMMyyyy" };
 
         private DateTime mValue;
 
