@@ -73,6 +73,11 @@ namespace VarCom10
             Show(text, "Hinweis", MessageBoxButtons.OK);
         }
 
+        public static DialogResult MessageDlg(string text, MessageBoxIcon icon, MessageBoxButtons buttons, int helpContext)
+        {
+            return Show(text, icon == MessageBoxIcon.Question ? "Frage" : "Hinweis", buttons);
+        }
+
         public static void ShowError(string text)
         {
             Show(text, "Fehler", MessageBoxButtons.OK);

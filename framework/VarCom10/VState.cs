@@ -52,6 +52,19 @@ namespace VarCom10
             return mInitialized;
         }
 
+        protected void SetInitialized()
+        {
+            mInitialized = true;
+        }
+
+        /// <summary>
+        /// True while this is the state the document shows.
+        /// </summary>
+        public bool IsCurrentState()
+        {
+            return mDocumentController.GetState() == this;
+        }
+
         /// <summary>
         /// Runs when the state first becomes current: loads it.
         /// </summary>

@@ -41,6 +41,41 @@ namespace FrameworkWrapper
             get { return -mCurrency.Decimals; }
         }
 
+        /// <summary>
+        /// A currency is known by its code.
+        /// </summary>
+        public string ObjectID
+        {
+            get { return mCurrency.Code; }
+        }
+
+        public bool IsEqual(VCurrency other)
+        {
+            return other != null && other.Code == Code;
+        }
+
+        public override string ToString()
+        {
+            return Code;
+        }
+
+        public static implicit operator VCurrency(CurrencyShort currency)
+        {
+            return currency == null ? null : new VCurrency(currency);
+        }
+
+        /// <summary>
+        /// All currencies of the stand-in.
+        /// </summary>
+        public static System.Collections.Generic.List<VCurrency> GetCurrencies()
+        {
+            NomledgerWrapper.NomledgerStore.EnsureLoaded();
+            System.Collections.Generic.List<VCurrency> currencies = new System.Collections.Generic.List<VCurrency>();
+            foreach (CurrencyShort currency in NomledgerWrapper.NomledgerStore.Currencies.Values)
+                currencies.Add(currency);
+            return currencies;
+        }
+
         public decimal Format(decimal amount)
         {
             return Math.Round(amount, mCurrency.Decimals, MidpointRounding.AwayFromZero);

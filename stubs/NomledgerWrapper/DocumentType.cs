@@ -7,7 +7,10 @@ namespace NomledgerWrapper
 {
     public enum DocumentCategoryEnum
     {
-        doccat_NotUsed
+        doccat_NotUsed,
+        doccat_Invoice,
+        doccat_CreditNote,
+        doccat_Transfer
     }
 
     /// <summary>
@@ -25,6 +28,26 @@ namespace NomledgerWrapper
         internal DocumentType(DocumentTypeRecord record)
         {
             mRecord = record;
+        }
+
+        public DocumentType(DocumentType other)
+        {
+            mRecord = other.mRecord;
+        }
+
+        /// <summary>
+        /// The category of the document type (data/nlreports.txt, DOCCAT).
+        /// </summary>
+        public DocumentCategoryEnum GetDocumentCategory()
+        {
+            return CategoryOf(mRecord.OidCompany, mRecord.Code);
+        }
+
+        public static DocumentCategoryEnum CategoryOf(string oidCompany, string code)
+        {
+            DocumentTypeRecord record = NomledgerStore.DocumentTypes.Find(d => d.OidCompany == oidCompany && d.Code == code);
+            string[] f = record == null ? null : NLReportStore.Records("DOCCAT").Find(r => r[1] == record.Oid);
+            return f == null ? DocumentCategoryEnum.doccat_NotUsed : (DocumentCategoryEnum)Enum.Parse(typeof(DocumentCategoryEnum), f[2]);
         }
 
         public string GetObjectID()

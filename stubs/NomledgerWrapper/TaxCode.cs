@@ -73,9 +73,22 @@ namespace NomledgerWrapper
             mRecord = taxCode.mRecord;
         }
 
+        public TaxCodeShort(TaxCodeShort other)
+        {
+            mRecord = other.mRecord;
+        }
+
         public VString GetCode()
         {
             return new VString(mRecord.Code);
+        }
+
+        /// <summary>
+        /// A tax code is known by its code within its company.
+        /// </summary>
+        public string GetObjectID()
+        {
+            return mRecord.Code;
         }
 
         public bool GetConfirmation()
