@@ -233,6 +233,13 @@ namespace Tests
                 Assert.False(Stored("RE-1001").IsConfirmed);
                 Load(ui, form);
                 Assert.Equal(new[] { "DE19", "8410" }, new[] { 1, 2 }.Select(c => Grid(form).GetCellValueAsString(c, Row(form, "RE-1001"))));
+
+                // The blank item takes the code and the account off again.
+                Pick(form, 1, Row(form, "RE-1001"), " ");
+                Assert.Equal("", Grid(form).GetCellValueAsString(2, Row(form, "RE-1001")));
+                ui.Run("SaveAction");
+                Assert.False(Stored("RE-1001").Confirmation.HasTaxCode);
+                Assert.False(Stored("RE-1001").Confirmation.HasAccount);
             }
         }
 

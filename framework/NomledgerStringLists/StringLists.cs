@@ -25,14 +25,14 @@ namespace NomledgerStringLists
 
     /// <summary>
     /// The company's tax codes valid at the date (the texts are the codes), each with its
-    /// account; withEmpty puts a blank text first.
+    /// account; withEmpty puts a blank text (" ") first, whose tax code is the empty one.
     /// </summary>
     public class InvoiceTaxCodeWithAccountStringList : TTntStringList
     {
         public InvoiceTaxCodeWithAccountStringList(bool validOnly, VDate date, string oidCompany, string oidLedger, bool withEmpty)
         {
             if (withEmpty)
-                AddObject("", null);
+                AddObject(" ", new TaxCodeWithAccount(TaxCode.Empty()));
             foreach (TaxCode taxCode in TaxCode.GetValidTaxCodes(oidCompany, validOnly ? date : null))
                 AddObject(taxCode.GetTaxCodeShort().GetCode().ToString(), new TaxCodeWithAccount(taxCode));
         }

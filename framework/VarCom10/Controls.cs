@@ -311,6 +311,12 @@ namespace VarCom10
         /// </summary>
         public readonly Dictionary<string, object> Lists = new Dictionary<string, object>();
 
+        public TVTranslator()
+        {
+            // Frames that never call EndInit hide it as well.
+            Visible = false;
+        }
+
         public void Register(object list, string name)
         {
             Lists[name] = list;
