@@ -139,6 +139,9 @@ namespace VarCom10
                     toolItem.ToolTipText = action.ToolTipText;
                 if (owner != null && owner.ActionImages != null && action.ImageIndex >= 0 && action.ImageIndex < owner.ActionImages.Images.Count)
                     toolItem.Image = owner.ActionImages.Images[action.ImageIndex];
+                // An image-only button whose art is missing shows its text instead of nothing.
+                if (toolItem.Image == null && toolItem.DisplayStyle == ToolStripItemDisplayStyle.Image)
+                    toolItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
                 ToolStripMenuItem menuItem = item as ToolStripMenuItem;
                 if (menuItem != null)
                     menuItem.ShortcutKeys = action.ShortcutKeys;
