@@ -66,9 +66,9 @@ namespace VarCom10
         public char Delimiter { get; set; }
         public int DropDownColumns { get; set; }
         public string LicenseCode { get; set; }
+        public int OldIndex { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
-        public int OldIndex { get; set; }
 
         public int ItemIndex
         {
@@ -310,6 +310,12 @@ namespace VarCom10
         /// their texts.
         /// </summary>
         public readonly Dictionary<string, object> Lists = new Dictionary<string, object>();
+
+        public TVTranslator()
+        {
+            // Frames that never call EndInit hide it as well.
+            Visible = false;
+        }
 
         public void Register(object list, string name)
         {
