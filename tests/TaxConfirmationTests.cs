@@ -120,6 +120,7 @@ namespace Tests
                 Assert.Empty(frame.TaxCodeComboBox1.Items);
                 Assert.Equal(0, Grid(form).RowCount);
                 Assert.False(ui.Enabled("ReloadAction"));
+                Assert.False(form.OptionsAction.Enabled);
             }
         }
 
@@ -356,16 +357,21 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void ImportReportsALineThatStartsWithTheSeparator()
+        [Theory]
+        [InlineData(";K1000;t;RE-1001;05.01.2026;AR2026;31.03.2026", "Invoice not found.")]
+        [InlineData("MUSTER;K1000;t;RE-1001;05.01.2026;AR2026", "Tax-date is missing ")]
+        [InlineData("MUSTER;K1000;true;RE-1001;05.01.2026;AR2026;;DE19;", "Tax-Code or account is missing ")]
+        [InlineData("MUSTER;K1000;f;RE-1001;05.01.2026;AR2026;31.03.2026", "Invoice not found.")]
+        public void ImportReportsALineItCannotApply(string line, string hint)
         {
             using (Ui ui = new Ui())
             {
                 TVTaxConfirmationForm form = Open(ui);
                 Load(ui, form);
-                Import(ui, 1, ";K1000;t;RE-1001;05.01.2026;AR2026;31.03.2026");
-                Assert.EndsWith("Hints: Invoice not found.\n", ui.Dialogs.Last());
+                Import(ui, 1, line);
+                Assert.EndsWith("Hints: " + hint + "\n", ui.Dialogs.Last());
                 Assert.False(Grid(form).GetCellValueAsBool(0, Row(form, "RE-1001")));
+                Assert.Equal("", Grid(form).GetCellValueAsString(1, Row(form, "RE-1001")));
             }
         }
 

@@ -26,11 +26,11 @@ namespace NomledgerHelpers
         }
 
         /// <summary>
-        /// The detail of a row needs a selected row.
+        /// The other pages need a company with a finance setup, the detail of a row a selected row.
         /// </summary>
         public override bool IsStateEnabled(StateNavigation nav)
         {
-            return nav != StateNavigation.NEXT_STATE || IsValid();
+            return HasCompany() && (nav != StateNavigation.NEXT_STATE || IsValid());
         }
 
         /// <summary>
