@@ -125,7 +125,7 @@ namespace VarCom10
         public void Reload()
         {
             if (mState != null)
-                mState.Load();
+                mState.Reload();
             UpdateVActions();
         }
 

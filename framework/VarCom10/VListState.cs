@@ -37,6 +37,15 @@ namespace VarCom10
             mGrid = grid;
         }
 
+        /// <summary>
+        /// Selects the row at pos; true when it exists.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            SelectPos(pos);
+            return IsValid(pos);
+        }
+
         public T GetSelected()
         {
             return IsValid() ? mBos[mPos] : null;
@@ -75,7 +84,7 @@ namespace VarCom10
             GetActiveBos();
         }
 
-        public virtual void Reload()
+        public override void Reload()
         {
             Load();
         }
