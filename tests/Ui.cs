@@ -123,6 +123,14 @@ namespace Tests
             return ended;
         }
 
+        /// <summary>
+        /// Clicks a control as the mouse does (a check box toggles first).
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         public static List<string> Column(VStateGrid grid, int col)
         {
             List<string> values = new List<string>();

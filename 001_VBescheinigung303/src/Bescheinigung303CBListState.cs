@@ -378,7 +378,7 @@ namespace VBescheinigung303
         {
             //===
             //setposstart
-            ((VListState<EEEmployment, EmptyData>)this).mPos = 0;
+            mPos = 0;
             //setposend
         }
 
@@ -388,7 +388,8 @@ namespace VBescheinigung303
             //companychangedstart
             base.CompanySelectionChanged(index);
             ((VListState<EEEmployment, EmptyData>)this).ClearBos();
-            FillPlantFilterComboBox();
+            FillFilterComboBoxes();
+            ClearFilterFields();
             UpdateActions();
             //companychangedend
         }
@@ -418,8 +419,8 @@ namespace VBescheinigung303
             eIndex = mGrid.CellToDataColumnIndex(e.ColumnIndex);
             rIndex = mGrid.CellToDataRowIndex(e.RowIndex);
             //------				
-            if (eIndex == (int)eGridColumn.ColPersNr && mGrid.IsRowIndexValid(rIndex) && ((VListState<EEEmployment, EmptyData>)this).mBos != null &&
-                ((VListState<EEEmployment, EmptyData>)this).mBos.Count > 0)
+            if (eIndex == (int)eGridColumn.ColPersNr && mGrid.IsRowIndexValid(rIndex) && mBos != null &&
+                mBos.Count > 0)
             {
                 sv = ((VListState<EEEmployment, EmptyData>)this).GetPos(rIndex);                
                 emp = new EmployeeShort(sv.GetRoot());
@@ -582,6 +583,11 @@ namespace VBescheinigung303
                 vd = new VDate(VDate.MAXDATE);
                 mPersonInCharge2StringList = new PersonInChargeStringList("", vd, bd, true);
                 mFrame.PersonInCharge2VComboBox.VItems = mPersonInCharge2StringList;
+                //------
+                mListDisplayStringListForFilter?.Dispose();
+                mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+                mFrame.ListDisplayForFilterVComboBox.VItems = mListDisplayStringListForFilter;
+                mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.AllActive);
                 //filfend2
             }
             //fillfend1

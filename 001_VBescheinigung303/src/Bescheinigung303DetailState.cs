@@ -40,6 +40,18 @@ namespace VBescheinigung303
 
         public static string STATE_ID = "Bescheinigung303DetailState";
 
+        public Bescheinigung303DetailState(TVBescheinigung303DetailFrame frame, VDocumentController controller, DataSource<EEEmployment, EmptyData> dataSource)
+            : base(controller, dataSource)
+        {
+            mFrame = frame;
+            mController = (Bescheinigung303Controller)controller;
+            mB303 = new PersonnelCertificateWrapper.Bescheinigung303();
+            mFirma = new BescheinigungFirmen();
+            mMa = new BescheinigungMitarbeiter();
+            mVorgaben303 = new Vorgaben303();
+            GetFields();
+        }
+
         public override VarCom10.TVTranslator GetTranslator()
         {
             // The translator belongs to the frame, so mFrame must already be set when this is
@@ -91,7 +103,6 @@ namespace VBescheinigung303
                 mFrame.MaPlzVEdit.Text = mMa.GetPlz();
                 mFrame.MaOrt1VEdit.Text = mMa.GetOrt();
                 mFrame.MaOrt2VEdit.Text = mMa.GetAnschriftenzusatz();
-                mFrame.PnrVEdit.Text = mMa.GetPersonalnummer();
                 mFrame.BeschaeftigtAlsVEdit.Text = mB303.GetBeschaeftigtAls();
                 mFrame.BeschaeftigtSeitVDateField.SetDate(mB303.GetBeschaeftigtSeit());
                 mFrame.StfreiesSummeVNumberField.SetFixed(mB303.GetStfreiesSumme());
@@ -107,6 +118,7 @@ namespace VBescheinigung303
                 mFrame.PflichtKVPVVCheckBox.Checked = mB303.GetPflichtKVPV();
                 mFrame.PflichtRVVCheckBox.Checked = mB303.GetPflichtRV();
                 mFrame.ZahltSteuernVCheckBox.Checked = mB303.GetZahltSteuern();
+                mFrame.AendGroesser15ProzVCheckBox.Checked = mB303.GetAendGroesser15Proz();
                 mFrame.AendGroesser15ProzGrundVEdit.Text = mB303.GetAendGroesser15ProzGrund();
                 mFrame.AendGroesser15ProzBetragVNumberField.SetFixed(mB303.GetAendGroesser15ProzBetrag());
                 mFrame.PauschalVerstSummeVNumberField.SetFixed(mB303.GetPauschalVerstSumme());
@@ -463,6 +475,7 @@ namespace VBescheinigung303
             mFrame.AusbildVerguetungGueltigAbVDateField.Text = "";
             mFrame.AendGroesser15ProzGueltigAbVDateField.Text = "";
             mFrame.ZahltSteuernVCheckBox.Checked = false;
+            mFrame.AendGroesser15ProzVCheckBox.Checked = false;
             mFrame.PflichtRVVCheckBox.Checked = false;
             mFrame.AendGroesser15ProzGrundVEdit.Text = "";
             mFrame.AendGroesser15ProzBetragVNumberField.Text = "";

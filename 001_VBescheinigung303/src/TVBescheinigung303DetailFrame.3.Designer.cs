@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using SelreRen.Windows.Forms.Frame;
 
-using VarCom10.VBaseContainer.Data;
 
 namespace VBescheinigung303
 {

@@ -21,12 +21,12 @@ namespace VBescheinigung303
 			{
 				try
 				{
-					dy();
+					DisposeComponents();
 				}
 				finally
 				{
 					// base.Dispose runs in finally so the base control is still released even if
-					// dy throws.
+					// DisposeComponents throws.
 					base.Dispose(true);
 				}
 			}

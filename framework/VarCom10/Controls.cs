@@ -44,6 +44,7 @@ namespace VarCom10
     {
         public bool ShouldTranslate { get; set; }
         public string Caption { get; set; }
+        public bool ShowBorderFrame { get; set; }
     }
 
     public class TVLabel : Label
@@ -184,6 +185,11 @@ namespace VarCom10
         public void SetFixed(VFixed value)
         {
             SetDecimal(value == null ? 0 : value.ToDecimal());
+        }
+
+        public void SetFixed(decimal value)
+        {
+            SetDecimal(value);
         }
 
         public int GetInt()

@@ -94,6 +94,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The object shown can be printed (the state's GetPrintCallback makes the report).
+        /// </summary>
+        public override bool IsPrintable()
+        {
+            return mBo != null;
+        }
+
+        /// <summary>
         /// Checks the required fields of the page, takes its values into the object and stores it;
         /// the navigator's list is loaded again with the object selected.
         /// </summary>

@@ -186,6 +186,14 @@ namespace VarCom10
             return mChanged || mChangedBos.Count > 0;
         }
 
+        /// <summary>
+        /// The detail (next state) shows the selected object, so it needs one.
+        /// </summary>
+        public override bool IsStateEnabled(StateNavigation nav)
+        {
+            return nav != StateNavigation.NEXT_STATE || IsValid();
+        }
+
         public override bool IsFirstItem()
         {
             return mPos <= 0;

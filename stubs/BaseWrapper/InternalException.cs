@@ -6,6 +6,10 @@ namespace BaseWrapper
     /// </summary>
     public class InternalException : VException
     {
+        public InternalException() : base("Internal", "Interner Fehler", 0)
+        {
+        }
+
         public InternalException(string source, string message, int code) : base(source, message, code)
         {
         }

@@ -134,7 +134,7 @@ namespace BaseWrapper
                         mFoundations.Add(f[1]);
                         break;
                     case "DESIGNATION":
-                        mDesignations.Add(new DesignationRecord { Oid = f[1], Type = f[2], Text = f[3], ValidFrom = ParseDate(f[4]) ?? VDate.MINDATE, ValidUntil = ParseDate(f[5]) ?? VDate.MAXDATE });
+                        mDesignations.Add(new DesignationRecord { Oid = f[1], Type = f[2], Text = f[3], ValidFrom = ParseDate(f[4]) ?? VDate.MINDATE, ValidUntil = ParseDate(f[5]) ?? VDate.MAXDATE, OidCompany = f.Length > 6 ? f[6] : "" });
                         break;
                     case "COSTCENTER":
                         mCostCenters.Add(new CostCenterRecord { Oid = f[1], OidCompany = f[2], Code = f[3] });

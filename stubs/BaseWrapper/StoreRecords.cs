@@ -20,6 +20,7 @@ namespace BaseWrapper
         public string Text;
         public VDate ValidFrom;
         public VDate ValidUntil;
+        public string OidCompany;
     }
 
     /// <summary>

@@ -50,6 +50,14 @@ namespace PersonnelWrapper
             return result;
         }
 
+        /// <summary>
+        /// The designations of the type that belong to the company ("": those of no company).
+        /// </summary>
+        public static List<Designation> GetDesignations(TypeOfDesignationEnum type, string oidCompany)
+        {
+            return Store.Designations.FindAll(d => d.Type == type.ToString() && d.OidCompany == (oidCompany ?? "")).ConvertAll(d => new Designation(d));
+        }
+
         private static bool IsValidAt(DesignationRecord record, VDate date)
         {
             return record.ValidFrom <= date && date <= record.ValidUntil;

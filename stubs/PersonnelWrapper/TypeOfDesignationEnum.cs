@@ -6,6 +6,11 @@ namespace PersonnelWrapper
     /// </summary>
     public enum TypeOfDesignationEnum
     {
-        NORMAL
+        NORMAL,
+        EmployeeCircle,
+        EmployeeGroup,
+        EmployeeFunction,
+        Department,
+        OrgUnit
     }
 }
