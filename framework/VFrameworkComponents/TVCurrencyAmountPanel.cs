@@ -32,6 +32,7 @@ namespace VFrameworkComponents
             AmountLabel.TextAlign = ContentAlignment.MiddleRight;
             CurrencyLabel.Dock = DockStyle.Right;
             CurrencyLabel.Width = 40;
+            CurrencyLabel.Padding = new Padding(3, 0, 0, 0);
             CurrencyLabel.TextAlign = ContentAlignment.MiddleLeft;
             Controls.Add(AmountLabel);
             Controls.Add(CurrencyLabel);
