@@ -238,7 +238,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DifferingPasswordsAndNoEmployeePickedPrintNothing()
+        public void DifferingPasswordsNoEmployeePickedAndNoKeyDatePrintNothing()
         {
             using (Ui ui = new Ui())
             {
@@ -250,7 +250,9 @@ namespace Tests
                 frame.Password1VEdit.Text = "geheim";
                 frame.PReportFilterPanel1.PageControl1.SelectedTab = frame.PReportFilterPanel1.TabSheet2;
                 ui.Run("PrintAction");
-                Assert.Equal(new[] { "Das Passwort und die Passwort-Wiederholung stimmen nicht überein.", "Bitte im Filter mindestens einen Mitarbeiter auswählen." }, ui.Dialogs);
+                frame.ForValidDateVDateField.Text = "";
+                ui.Run("PrintAction");
+                Assert.Equal(new[] { "Das Passwort und die Passwort-Wiederholung stimmen nicht überein.", "Bitte im Filter mindestens einen Mitarbeiter auswählen.", "Bitte ein Datum \"gültig für\" eingeben." }, ui.Dialogs);
             }
         }
 

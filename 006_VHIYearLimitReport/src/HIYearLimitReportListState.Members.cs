@@ -25,6 +25,7 @@ namespace VHIYearLimitReport
                 "Bitte ein Datum \"gültig für\" eingeben.",
                 "Bitte im Filter mindestens einen Mitarbeiter auswählen."
             });
+            GetTranslator().Register(mStringList, STATE_ID);
             mGrid.SetState(this);
             mFrame.SetState(this);
             mFrame.EmployeeSelectionVComboBox.VItems = mController.GetEmployeeSelectionEnumStringList();
