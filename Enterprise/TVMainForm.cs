@@ -33,6 +33,7 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

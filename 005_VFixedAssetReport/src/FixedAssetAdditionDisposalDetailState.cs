@@ -5,7 +5,6 @@ using AssetAccountingWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
 using VarCom10;
-using VCostingHelper;
 
 namespace VFixedAssetReport
 {

@@ -25,6 +25,7 @@ namespace VFixedAssetReport
 		private FixedAssetReportController mController;
 		private	FixedAssetConsolidationCompaniesListState mConsolidationCompaniesListState;
 		private	FormFeedEnumStringList mFormFeedEnumStringList;
+		private TTntStringList msgDepreciationAreaComparison;
 		
 		public FixedAssetAnalysisDetailState(TVFixedAssetAnalysisDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> dataSource) : base(frame, controller, dataSource)
 		{
@@ -69,6 +70,8 @@ namespace VFixedAssetReport
 				mConsolidationCompaniesListState.Dispose(); 
 			if(mFormFeedEnumStringList!=null)
 				mFormFeedEnumStringList.Dispose(); 
+			if(msgDepreciationAreaComparison!=null)
+				msgDepreciationAreaComparison.Dispose();
 		}
 		
 		public override TVTranslator GetTranslator()

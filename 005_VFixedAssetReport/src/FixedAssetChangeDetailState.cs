@@ -117,10 +117,10 @@ namespace VFixedAssetReport
 
 				try
 				{
-					mFrame.YearComboBox.VItems = mFinancialYearShortStringList;
+					mFrame.YearComboBox.VItems = mFinancialYearStringList;
 
 					if(mFilter.HasFinancialYear)
-						mFrame.YearComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mFilter.FinancialYear);
+						mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mFilter.FinancialYear);
 				}
 				catch (VException BOL_vv)
 				{
@@ -134,13 +134,13 @@ namespace VFixedAssetReport
 							mStateHelper.SetDate(BOL_s0);
 						}
 
-						mFrame.YearComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mStateHelper.GetFinancialYearShort());
+						mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetFinancialYearShort());
 					}
 					catch (VException BOL_jt)
 					{
 						try
 						{
-							mFrame.YearComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
+							mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
 
 							using(BOL_oz = new VDate(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate))
 							{
@@ -220,7 +220,7 @@ namespace VFixedAssetReport
 				mCompanyStringList?.Dispose();
 				// The target list excludes the current company, since assets are transferred to
 				// another company.
-				mCompanyStringList = new CompanyStringList(false, 1);
+				mCompanyStringList = new CompanyStringList(false, CompanyStringList.FilterType.FilterOutLevel1);
 				mCompanyStringList.RemoveVObject(BOL_vo);
 				mFrame.ToCompanyComboBox.VItems = mCompanyStringList;
 				mFrame.ToCompanyComboBox.SelectedIndex = -1;
@@ -243,7 +243,7 @@ namespace VFixedAssetReport
 			mFrame.AssignAreasGrid.EditorMode = false;
 
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
-			mFilter.FinancialYear = mFinancialYearShortStringList.GetObject(ref selectedYearIndex);
+			mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 
 			BOL_vo = null;
 
@@ -326,7 +326,7 @@ namespace VFixedAssetReport
 			DateTime BOL_lx, BOL_ly;
 
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
-			selectedFAFinancialYearShort = mFinancialYearShortStringList.GetObject(ref selectedYearIndex);
+			selectedFAFinancialYearShort = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 
 			BOL_ly = selectedFAFinancialYearShort.StartDate;
 			mFrame.FromRetirementDateField.SetDate(BOL_ly);
@@ -351,7 +351,7 @@ namespace VFixedAssetReport
 			bool RetValue;
 			
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
-			BOL_xi = mFinancialYearShortStringList.GetObject(ref selectedYearIndex);
+			BOL_xi = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 			
 			BOL_uu = BOL_xi.CheckFinancialYear(d);
 
@@ -421,5 +421,39 @@ namespace VFixedAssetReport
 				}
 			}
 		}
-	}
+	
+		/// <summary>
+		/// The source area (column 0) is picked from the current company's areas; the target
+		/// areas (column 1) are given.
+		/// </summary>
+		public TEditorType AssignAreasGridGetEditorType(int col, int row)
+		{
+			if (col != 0)
+				return TEditorType.None;
+			mFrame.AssignAreasGrid.ComboItems.Clear();
+			mFrame.AssignAreasGrid.ComboItems.AddRange(mDepreciationAreaStringList.Strings);
+			return TEditorType.Combo;
+		}
+
+		/// <summary>
+		/// The transfer date must lie in the selected year and not before the retirement to-date;
+		/// otherwise the message is shown and the field gets the focus back.
+		/// </summary>
+		public void PlausiInterchangeDateField()
+		{
+			DateTime interchangeDate = mFrame.InterchangeDateField.GetDate();
+			if (!CheckFinancialYear(interchangeDate))
+			{
+				mFrame.InterchangeDateField.SetFocus();
+				return;
+			}
+			if (interchangeDate < (DateTime)mFrame.ToRetirementDateField.GetDate())
+			{
+				TVMessageDialog.MessageDlg(mMessages.Strings[1], MessageBoxIcon.Exclamation, MessageBoxButtons.OK, 0);
+				mFrame.InterchangeDateField.SetFocus();
+				return;
+			}
+			FieldChange();
+		}
+}
 }

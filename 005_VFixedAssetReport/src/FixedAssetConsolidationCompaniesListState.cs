@@ -17,6 +17,11 @@ namespace VFixedAssetReport
 		
 		private TVFixedAssetConsolidationCompaniesListFrame mFrame;
 
+		public FixedAssetConsolidationCompaniesListState(TVFixedAssetConsolidationCompaniesListFrame frame, FixedAssetReportController controller) : base(controller, frame.Grid)
+		{
+			mFrame = frame;
+		}
+
 		override protected void Dispose(bool disposing)
 		{
 			if(disposing)

@@ -486,5 +486,18 @@ namespace VFixedAssetReport
       }
     }
     #endregion
-  }
+  
+    /// <summary>
+    /// The source area (column 0) is picked from the current company's areas; the target areas
+    /// (column 1) are given.
+    /// </summary>
+    public TEditorType AssignAreasGridGetEditorType(int col, int row)
+    {
+      if (col != 0)
+        return TEditorType.None;
+      mFrame.AssignAreasGrid.ComboItems.Clear();
+      mFrame.AssignAreasGrid.ComboItems.AddRange(mDepreciationAreaStringList.Strings);
+      return TEditorType.Combo;
+    }
+}
 }

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using VarCom10;
+using BaseWrapper;
 using FrameworkWrapper;
 using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization.Formatters.Binary;
-using VarCom10.Controls;
 
 namespace VFixedAssetReport
 {

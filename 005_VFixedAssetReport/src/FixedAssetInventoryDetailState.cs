@@ -88,10 +88,10 @@ namespace VFixedAssetReport
 				// the last open financial year, then the first entry in the list.
 				try
 				{
-					mFrame.FinancialYearINComboBox.VItems = mFinancialYearINStringList;
+					mFrame.FinancialYearINComboBox.VItems = mFinancialYearStringList;
 					if (mFilter.HasFinancialYear)
 					{
-						mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearINStringList.GetIndex(mFilter.FinancialYear);
+						mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mFilter.FinancialYear);
 						FinancialYearINComboBoxChange();
 						v_startPeriodDate = new VDate(v_inventoryReportFilter.ToProcessingDate);
 						bool _fin_blockPassed0 = false;
@@ -133,7 +133,7 @@ namespace VFixedAssetReport
 							}
 						}
 						v_tempStartPeriodDate.Dispose();
-						mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearINStringList.GetIndex(mStateHelper.GetFinancialYearShort());
+						mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetFinancialYearShort());
 						FinancialYearINComboBoxChange();
 					}
 					catch (VException)
@@ -142,7 +142,7 @@ namespace VFixedAssetReport
 						{
 							// Second fallback: select the last open financial year and set the
 							// helper's date to that year's end date.
-							mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearINStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
+							mFrame.FinancialYearINComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
 							v_lastOpenYearDate = new VDate(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate);
 							bool _fin_blockPassed2 = false;
 							try
@@ -215,7 +215,7 @@ namespace VFixedAssetReport
 
 			// Ref is used on a local copy, so the combo box's index is never passed by reference.
 			v_dummyIndex = mFrame.FinancialYearINComboBox.SelectedIndex;
-			mFilter.FinancialYear = mFinancialYearINStringList.GetObject(ref v_dummyIndex);
+			mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref v_dummyIndex);
 			v_filter = null;
 			// Starting from a copy of the saved inventory filter keeps any fields this page does
 			// not set.

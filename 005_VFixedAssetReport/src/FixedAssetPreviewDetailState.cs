@@ -280,7 +280,7 @@ namespace VFixedAssetReport
             if (!mFrame.ToPreviewDPDateField.GetVDate().IsEmpty() && 
                 mFrame.ToPreviewDPDateField.GetVDate().op_LessThan(mFrame.FromPreviewDPDateField.GetVDate()))
             {
-                TVMessageDialog.ShowMessage(dp.Strings[3]);
+                TVMessageDialog.ShowMessage(mMessages.Strings[3]);
                 mFrame.FromPreviewDPDateField.SetDate(VDate.EMPTYDATE);
             }
             else
@@ -357,7 +357,7 @@ namespace VFixedAssetReport
                 // replaced by the limit.
                 if (toDate.op_GreaterThan(maximumToDate))
                 {
-                    TVMessageDialog.ShowMessage(dp.Strings[3]);
+                    TVMessageDialog.ShowMessage(mMessages.Strings[3]);
                     toDate.op_Assign(maximumToDate);
                 }
                 mFrame.ToPreviewDPDateField.SetDate(toDate);

@@ -5,24 +5,18 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using VarCom10;
-using VCostingBaseDialogs;
 using CostingDialogs;
-using VFrameworkDialogs;
 using VPersonalAccountDialogs;
 using VNomledgerDialogs;
 using VFrameworkComponents;
 using VAssetAccountingDialogs;
 using FrameworkStringLists;
-using AssetAccountingStringLists;
 using VFrameworkStringLists;
 using BaseWrapper;
 using NomledgerWrapper;
-using CostingStringLists;
 using AssetAccountingWrapper;
 using BasicCostingWrapper;
-using VCostingHelper;
 using FrameworkWrapper;
-using XLSExporter;
 using PersonalAccWrapper;
 
 namespace VFixedAssetReport
@@ -1231,5 +1225,38 @@ namespace VFixedAssetReport
 		{
 			return (mFrame.FieldsGrid.GetCellValueAsBool(1, row));
 		}
-	}
+	
+		/// <summary>
+		/// The type of the attribute of the row; a row without attribute counts as text.
+		/// </summary>
+		private AttributeTypeEnum GetAttributeType(int row)
+		{
+			if (mChangeValues == null || row < 0 || row >= mChangeValues.Count || mChangeValues[row].Attrib == null)
+				return AttributeTypeEnum.String;
+			return mChangeValues[row].Attrib.Type;
+		}
+
+		/// <summary>
+		/// Column 0 picks the attribute; the value columns are edited as the attribute's type
+		/// says: boolean as check box, the asset type from its list, others as text (objects
+		/// are looked up from the text).
+		/// </summary>
+		public TEditorType FieldsGridGetEditorType(int col, int row)
+		{
+			mFrame.FieldsGrid.ComboItems.Clear();
+			if (col == 0)
+			{
+				mFrame.FieldsGrid.ComboItems.AddRange(mQuickChangeAttributeStringList.Strings);
+				return TEditorType.Combo;
+			}
+			if (col == 1 || GetAttributeType(row) == AttributeTypeEnum.BOOLEAN)
+				return TEditorType.None;
+			if (GetAttributeType(row) == AttributeTypeEnum.ENUM)
+			{
+				mFrame.FieldsGrid.ComboItems.AddRange(mAssetTypeEnumStringList.Strings);
+				return TEditorType.Combo;
+			}
+			return TEditorType.Edit;
+		}
+}
 }

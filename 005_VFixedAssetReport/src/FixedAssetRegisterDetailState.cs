@@ -33,6 +33,7 @@ namespace VFixedAssetReport
       // retranslation refreshes its strings.
       mPrintTypePLEnumStringList = new VAssetAccountingStringLists.PrintTypePLEnumStringList();
       mFrame.DetailTranslator.Register(mPrintTypePLEnumStringList, "PrintTypePLEnumStringList");
+      mFrame.PrintTypeARComboBox.VItems = mPrintTypePLEnumStringList;
       
      
 #endregion Create State Controls and Controller
@@ -113,10 +114,10 @@ namespace VFixedAssetReport
 
         try
         {
-          mFrame.FinancialYearARComboBox.VItems = mFinancialYearShortStringList;
+          mFrame.FinancialYearARComboBox.VItems = mFinancialYearStringList;
           if (mFilter.HasFinancialYear)
           {
-            mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mFilter.FinancialYear);
+            mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mFilter.FinancialYear);
             // The period lists must be refilled for the selected year before From and To can be
             // matched against them.
             FinancialYearARComboBoxChange();
@@ -359,14 +360,14 @@ namespace VFixedAssetReport
         {
           mStateHelper.SetDate(tmpDate);
         }
-        mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mStateHelper.GetFinancialYearShort());
+        mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetFinancialYearShort());
         FinancialYearARComboBoxChange();
       }
       catch (VException)
       {
         try
         {
-          mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearShortStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
+          mFrame.FinancialYearARComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
           using (VDate tmpDate = new VDate(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate))
           {
             mStateHelper.SetDate(tmpDate);

@@ -5,14 +5,10 @@ using VarCom10;
 using VAssetAccountingStringLists;
 using BaseWrapper;
 using FrameworkWrapper;
-using XLSExporter;
-using VWE.Framework.Base.Boundary;
 using VAssetaccountingSetup;
 using VAssetaccountingComponents;
 using AssetAccountingWrapper;
 using VFrameworkComponents;
-using VCostingHelper;
-using VCostingBaseDialogs;
 using VWE.Framework.Base.Classes;
 using VFrameworkStringLists;
 using Attribute = FrameworkWrapper.Attribute;
@@ -457,7 +453,7 @@ namespace VFixedAssetReport
             {
                 if (grid != mFrame.DepreciationAreasGrid || mType != FixedAssetReportEnum.FASSET_REPORT_TYPE_ASSET_LIST)
                 {
-                    TVMessageDialog.ShowMessage(dp.Strings[2]);
+                    TVMessageDialog.ShowMessage(mMessages.Strings[2]);
                 }
             }
             grid.Refresh();
@@ -515,7 +511,7 @@ namespace VFixedAssetReport
             {
                 if (grid != mFrame.DepreciationAreasGrid || mType != FixedAssetReportEnum.FASSET_REPORT_TYPE_ASSET_LIST)
                 {
-                    TVMessageDialog.ShowMessage(dp.Strings[2]);
+                    TVMessageDialog.ShowMessage(mMessages.Strings[2]);
                     grid.SetCellValue(1, row, true);
                     grid.Refresh();
                 }

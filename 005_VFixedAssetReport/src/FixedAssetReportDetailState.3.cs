@@ -8,7 +8,6 @@ using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
 using VarCom10;
-using VarCom10.HelperClasses;
 using static VarCom10.NetHelpers;
 using VNomledgerDialogs;
 using VAssetAccountingDialogs;

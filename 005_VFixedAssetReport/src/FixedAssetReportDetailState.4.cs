@@ -3,27 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VarCom10;
-using SelreRen.Windows.Forms;
 using BaseWrapper;
-using CashbookWrapper;
 using PersonalAccWrapper;
 using NomledgerWrapper;
 using AssetAccountingWrapper;
 using FrameworkWrapper;
 using VFrameworkComponents;
-using VFrameworkDialogs;
 using VPersonalAccountDialogs;
 using VFrameworkStringLists;
 using VNomledgerDialogs;
 using VAssetAccountingDialogs;
-using VCostingBaseDialogs;
-using CostingStringLists;
 using CostingDialogs;
-using PersonalAccStringLists;
 using VAssetAccountingStringLists;
 using BasicCostingWrapper;
-using XLSExporter;
-using ActionListProvider;
 
 namespace VFixedAssetReport
 {
@@ -376,100 +368,100 @@ namespace VFixedAssetReport
 			FieldChange();
 			if (LocalEditPanel.Name == mFrame.FolderEditPanel.Name)
 			{
-				// RemoveCode works on the selection set by FieldPopupMenuPopup. That is why the
+				// The RemoveSelected… helpers work on the selection set by FieldPopupMenuPopup. That is why the
 				// popup handler has to run before this action. The codes and object list are
 				// passed by ref so they can be replaced.
-				RemoveCode( LocalEditPanel, ref mFolderCodes, ref  mFolders, mSelectedFolderOids, mFrame.FolderComboBox);
+				RemoveSelectedFixedAssets( LocalEditPanel, ref mFolderCodes, ref  mFolders, mSelectedFolderOids, mFrame.FolderComboBox);
 			}
 			else
 			{
 				if (LocalEditPanel.Name == mFrame.AssetGroupEditPanel.Name)
 				{
-					RemoveCode( LocalEditPanel, ref mAssetGroupCodes, ref  mAssetGroups, mSelectedAssetGroupOids, mFrame.AssetGroupComboBox);
+					RemoveSelectedFixedAssets( LocalEditPanel, ref mAssetGroupCodes, ref  mAssetGroups, mSelectedAssetGroupOids, mFrame.AssetGroupComboBox);
 				}
 				else
 				{
 					if (LocalEditPanel.Name == mFrame.AssetAccountEditPanel.Name)
 					{
-						RemoveAccount( LocalEditPanel, ref mAssetAccountCodes, ref  mAssetAccounts, mSelectedAssetAccountOids, mFrame.AssetAccountComboBox);
+						RemoveSelectedNominalLedgerItems( LocalEditPanel, ref mAssetAccountCodes, ref  mAssetAccounts, mSelectedAssetAccountOids, mFrame.AssetAccountComboBox);
 					}
 					else
 					{
 						if (LocalEditPanel.Name == mFrame.ValuationDeprAccountEditPanel.Name)
 						{
-							RemoveAccount( LocalEditPanel, ref mValuationDeprAccountCodes, ref  mValuationDeprAccounts, mSelectedValuationDeprAccountOids, mFrame.ValuationDeprAccountComboBox);
+							RemoveSelectedNominalLedgerItems( LocalEditPanel, ref mValuationDeprAccountCodes, ref  mValuationDeprAccounts, mSelectedValuationDeprAccountOids, mFrame.ValuationDeprAccountComboBox);
 						}
 						else
 						{
 							if (LocalEditPanel.Name == mFrame.CostCentreEditPanel.Name)
 							{
-								RemoveCostCentre( LocalEditPanel, ref mCostCentreCodes, ref  mCostCentres, mSelectedCostCentreOids, mFrame.CostCentreComboBox);
+								RemoveSelectedCostCentres( LocalEditPanel, ref mCostCentreCodes, ref  mCostCentres, mSelectedCostCentreOids, mFrame.CostCentreComboBox);
 							}
 							else
 							{
 								if (LocalEditPanel.Name == mFrame.CostUnitEditPanel.Name)
 								{
-									RemoveCostUnit( LocalEditPanel, ref mCostUnitCodes, ref  mCostUnits, mSelectedCostUnitOids, mFrame.CostUnitComboBox);
+									RemoveSelectedCostUnits( LocalEditPanel, ref mCostUnitCodes, ref  mCostUnits, mSelectedCostUnitOids, mFrame.CostUnitComboBox);
 								}
 								else
 								{
 									if (LocalEditPanel.Name == mFrame.SupplierEditPanel.Name)
 									{
-										RemoveSupplier( LocalEditPanel, ref mSupplierCodes, ref  mSuppliers, mSelectedSupplierOids, mFrame.SupplierComboBox);
+										RemoveSelectedPersonalAccounts( LocalEditPanel, ref mSupplierCodes, ref  mSuppliers, mSelectedSupplierOids, mFrame.SupplierComboBox);
 									}
 									else
 									{
 										if (LocalEditPanel.Name == mFrame.LocationEditPanel.Name)
 										{
-											RemoveLocation( LocalEditPanel, ref mLocationCodes, ref  mLocations, mSelectedLocationOids, mFrame.LocationComboBox);
+											RemoveSelectedLocations( LocalEditPanel, ref mLocationCodes, ref  mLocations, mSelectedLocationOids, mFrame.LocationComboBox);
 										}
 										else
 										{
 											if (LocalEditPanel.Name == mFrame.ProjectEditPanel.Name)
 											{
-												RemoveProject( LocalEditPanel, ref mProjectCodes, ref  mProjects, mSelectedProjectOids, mFrame.ProjectComboBox);
+												RemoveSelectedProjects( LocalEditPanel, ref mProjectCodes, ref  mProjects, mSelectedProjectOids, mFrame.ProjectComboBox);
 											}
 											else
 											{
 												if (LocalEditPanel.Name == mFrame.PersonEditPanel.Name)
 												{
-													RemovePerson( LocalEditPanel, ref mPersonCodes, ref  mPersons, mSelectedPersonOids, mFrame.PersonComboBox);
+													RemoveSelectedPersons( LocalEditPanel, ref mPersonCodes, ref  mPersons, mSelectedPersonOids, mFrame.PersonComboBox);
 												}
 												else
 												{
 													if (LocalEditPanel.Name == mFrame.InsuranceEditPanel.Name)
 													{
-														RemoveInsurance( LocalEditPanel, ref mInsuranceCodes, ref  mInsurances, mSelectedInsuranceOids, mFrame.InsuranceComboBox);
+														RemoveSelectedInsurances( LocalEditPanel, ref mInsuranceCodes, ref  mInsurances, mSelectedInsuranceOids, mFrame.InsuranceComboBox);
 													}
 													else
 													{
 														if (LocalEditPanel.Name == mFrame.AccountGroupEditPanel.Name)
 														{
-															RemoveAccountGroup( LocalEditPanel, ref mAccountGroupCodes, ref  mAccountGroups, mSelectedAccountGroupOids, mFrame.AccountGroupComboBox);
+															RemoveSelectedAccountGroups( LocalEditPanel, ref mAccountGroupCodes, ref  mAccountGroups, mSelectedAccountGroupOids, mFrame.AccountGroupComboBox);
 														}
 														else
 														{
 															if (LocalEditPanel.Name == mFrame.DeprMethodEditPanel.Name)
 															{
-																RemoveDeprMethod( LocalEditPanel, ref mDeprMethodCodes, ref  mDeprMethods, mSelectedDeprMethodOids, mFrame.DeprMethodComboBox);
+																RemoveSelectedCalculationMethods( LocalEditPanel, ref mDeprMethodCodes, ref  mDeprMethods, mSelectedDeprMethodOids, mFrame.DeprMethodComboBox);
 															}
 															else
 															{
 																if (LocalEditPanel.Name == mFrame.SpecDeprMethodEditPanel.Name)
 																{
-																	RemoveDeprMethod( LocalEditPanel, ref mSpecDeprMethodCodes, ref  mSpecDeprMethods, mSelectedSpecDeprMethodOids, mFrame.SpecDeprMethodComboBox);
+																	RemoveSelectedCalculationMethods( LocalEditPanel, ref mSpecDeprMethodCodes, ref  mSpecDeprMethods, mSelectedSpecDeprMethodOids, mFrame.SpecDeprMethodComboBox);
 																}
 																else
 																{
 																	if (LocalEditPanel.Name == mFrame.InterestMethodEditPanel.Name)
 																	{
-																		RemoveDeprMethod( LocalEditPanel, ref mInterestMethodCodes, ref  mInterestMethods, mSelectedInterestMethodOids, mFrame.InterestMethodComboBox);
+																		RemoveSelectedCalculationMethods( LocalEditPanel, ref mInterestMethodCodes, ref  mInterestMethods, mSelectedInterestMethodOids, mFrame.InterestMethodComboBox);
 																	}
 																	else
 																	{
 																		if (LocalEditPanel.Name == mFrame.SpecReserveEditPanel.Name)
 																		{
-																			RemoveSpecReserveType( LocalEditPanel, ref mSpecReserveTypeCodes, ref  mSpecReserveTypes, mSelectedSpecReserveTypeOids, mFrame.SpecReserveComboBox);
+																			RemoveSelectedSpecialReserveTypes( LocalEditPanel, ref mSpecReserveTypeCodes, ref  mSpecReserveTypes, mSelectedSpecReserveTypeOids, mFrame.SpecReserveComboBox);
 																		}
 																	} 
 																} 
@@ -747,7 +739,7 @@ namespace VFixedAssetReport
 				mDepreciationAreaStringList = new DepreciationAreaStringList(CS, false, true);
 				mFrame.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
 
-				mPoland =  (mStateHelper.GetJurisdiction().ToIdl == JurisdictionEnum.JPoland );
+				mPoland =  (mStateHelper.GetJurisdiction().ToIdl() == JurisdictionEnum.JPoland );
 				try
 				{
 					mStateHelper.GetCodes( AnalysisCodeCategoryEnum.FASTFixedAsset, true, false );

@@ -4,19 +4,15 @@ using System.Globalization;
 using System.Windows.Forms;
 using AssetAccountingWrapper;
 using AssetTypeEnum = AssetAccountingWrapper.AssetTypeEnum;
-using AssetTypeEnumStringList = AssetAccountingWrapper.AssetTypeEnumStringList;
 using DepreciationArea = AssetAccountingWrapper.DepreciationArea;
 using FAFinancialYear = AssetAccountingWrapper.FAFinancialYear;
 using FAFinancialYearShort = AssetAccountingWrapper.FAFinancialYearShort;
 using MainSubEnum = AssetAccountingWrapper.MainSubEnum;
-using MainSubEnumStringList = AssetAccountingWrapper.MainSubEnumStringList;
 using VAssetaccountingSetup;
-using VCostingHelper;
 using BaseWrapper;
 using FrameworkWrapper;
 using VarCom10;
 using VFrameworkComponents;
-using VFrameworkDialogs;
 
 namespace VFixedAssetReport {
     #region Class FixedAssetReportDetailState

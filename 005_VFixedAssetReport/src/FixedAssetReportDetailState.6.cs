@@ -7,8 +7,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 
 using ForwardSoftware.Windows.Forms;
-using VWE.Framework.Base;
-using VDepreciationArea;
 using VAssetAccountingStringLists;
 using VAssetAccountingDialogs;
 using VFrameworkComponents;
@@ -590,7 +588,7 @@ namespace VFixedAssetReport
 			string message = null;
 
 			// The attribute name fills both placeholders of the format string.
-			message = string.Format(dp.Strings[0], attributeName, attributeName);
+			message = string.Format(mMessages.Strings[0], attributeName, attributeName);
 
 			// message
 			TVMessageDialog.ShowMessage(message);

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using VarCom10;
 using VFrameworkComponents;
 using BasicCostingWrapper;
-using VFrameworkDialogs;
 using VFrameworkStringLists;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
-using VCostingBaseDialogs;
 using VNomledgerDialogs;
 using VPersonalAccountDialogs;
 using VAssetaccountingSetup;
@@ -286,24 +284,24 @@ namespace VFixedAssetReport
 				
 				// Registered under a name of its own so its entries are translated apart from the
 				// other lists.
-				GetTranslator().Register(mSubCompactList, "MainSubCompactedEnumStringList");
+				mFrame.DetailTranslator.Register(mSubCompactList, "MainSubCompactedEnumStringList");
 				
 				// The list without an empty entry is registered as AssetTypeEnumStringList2 and
 				// the one with it as AssetTypeEnumStringList, so each variant gets its own
 				// translation set.
-				GetTranslator().Register(mAssetTypeEnumStringList, "AssetTypeEnumStringList2");
-				GetTranslator().Register(mAssetTypeEnumStringListEmptyEntry, "AssetTypeEnumStringList");
-				GetTranslator().Register(mMainSubEnumStringList, "MainSubEnumStringList");
-				GetTranslator().Register(mAssetNameEnumStringList, "AssetNameEnumStringList");
-				GetTranslator().Register(mPreviewVersionEnumStringList, "PreviewVersionEnumStringList");
-				GetTranslator().Register(mSortEnumStringList, "SortEnumStringList");
-				GetTranslator().Register(mObjectOperationEnumStringList, "AttributeOperationEnumStringList");
+				mFrame.DetailTranslator.Register(mAssetTypeEnumStringList, "AssetTypeEnumStringList2");
+				mFrame.DetailTranslator.Register(mAssetTypeEnumStringListEmptyEntry, "AssetTypeEnumStringList");
+				mFrame.DetailTranslator.Register(mMainSubEnumStringList, "MainSubEnumStringList");
+				mFrame.DetailTranslator.Register(mAssetNameEnumStringList, "AssetNameEnumStringList");
+				mFrame.DetailTranslator.Register(mPreviewVersionEnumStringList, "PreviewVersionEnumStringList");
+				mFrame.DetailTranslator.Register(mSortEnumStringList, "SortEnumStringList");
+				mFrame.DetailTranslator.Register(mObjectOperationEnumStringList, "AttributeOperationEnumStringList");
 				// Shares its translation name with the object operation list, since both include
 				// an empty entry; the variant without one uses the name ending in 2.
-				GetTranslator().Register(mStringOperationEnumStringListEmptyEntry, "AttributeOperationEnumStringList");
-				GetTranslator().Register(mStringOperationEnumStringList, "AttributeOperationEnumStringList2");
-				GetTranslator().Register(mMessages, "TStringList");
-				GetTranslator().Register(mTexts, "Texts");
+				mFrame.DetailTranslator.Register(mStringOperationEnumStringListEmptyEntry, "AttributeOperationEnumStringList");
+				mFrame.DetailTranslator.Register(mStringOperationEnumStringList, "AttributeOperationEnumStringList2");
+				mFrame.DetailTranslator.Register(mMessages, "TStringList");
+				mFrame.DetailTranslator.Register(mTexts, "Texts");
 
 	
 				// Hidden by default; the compacted choice starts at index 0 even while the

@@ -4,13 +4,10 @@ using AssetAccountingWrapper;
 using BaseWrapper;
 using VAssetaccountingSetup;
 using VAssetAccountingDialogs;
-using SelreRen.Windows.Forms.SharedImageLists;
 using VarCom10;
 using VWE.Framework.Base.Classes;
 using VAssetAccountingStringLists;
 using System.Windows.Forms;
-using VCostingBaseDialogs;
-using VFrameworkDialogs;
 using VFrameworkComponents;
 using VFrameworkStringLists;
 using System.Runtime.InteropServices;
@@ -34,6 +31,13 @@ namespace VFixedAssetReport
         /// and PrintAsReport both branch on it.
         /// </summary>
         private FixedAssetReportEnum mType;
+
+        public FixedAssetReportListState(TVFixedAssetReportListFrame frame, FixedAssetReportController controller) : base(controller, frame.Grid)
+        {
+            this.mFrame = frame;
+            this.mController = controller;
+            this.mStateHelper = new VAssetaccountingStateHelper();
+        }
 
         /// <summary>
         /// Detaches the frame from this state before disposing the helper, so the frame never calls

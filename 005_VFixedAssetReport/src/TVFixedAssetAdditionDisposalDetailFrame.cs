@@ -7,10 +7,6 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Burkovsky.Controls;
 
-using VWE.Framework.Base;
-using VFixedAssetAccountingComponents;
-using VBaseBusinessLogicComponents;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VarCom10;
 
 

@@ -4,8 +4,6 @@ namespace VFixedAssetReport {
     using Burkovsky.Controls;
 
     using VarCom10;
-    using FixedAssetAccountingWrapper;
-    using VarCom;
     #endregion
 
     #region Class Definition

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using VAssetAccountingStringLists;
 using VarCom10;
 using System.Runtime.InteropServices;
-using VWE.Framework.Base;
 
 namespace VFixedAssetReport
 {
@@ -46,6 +45,13 @@ namespace VFixedAssetReport
             // Unlike the other report forms, this form does not make the print service action
             // visible.
             base.Initialize();
+        }
+
+        /// <summary>
+        /// The report kind of this window.
+        /// </summary>
+        public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+          return AssetAccountingWrapper.FixedAssetReportEnum.AssetsAnalysis;
         }
 
         public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController controller, FixedAssetReportListState listState)

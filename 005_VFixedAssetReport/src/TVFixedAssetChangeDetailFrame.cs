@@ -4,12 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using VarCom10;
-using Aladdin.Library;
-using Aladdin.Library.DDBManager;
-using VWE.Framework;
 using VFrameworkComponents;
-using VAssetAccounting.Library;
-using VAssetAccountingComponents;
 using VAssetaccountingSetup;
 
 namespace VFixedAssetReport

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using VAssetAccountingStringLists;
 using VarCom10;
 using System.Runtime.InteropServices;
-using VWE.Framework.Base;
 
 namespace VFixedAssetReport
 {
@@ -42,6 +41,13 @@ namespace VFixedAssetReport
                     base.Dispose(true);
                 }
             }
+        }
+
+        /// <summary>
+        /// The report kind of this window.
+        /// </summary>
+        public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+          return AssetAccountingWrapper.FixedAssetReportEnum.ChangeFixedAssets;
         }
 
         public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController controller, FixedAssetReportListState listState)

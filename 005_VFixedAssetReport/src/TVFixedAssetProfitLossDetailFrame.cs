@@ -3,17 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Burkovsky.Controls;
-using Caltarel.SharedImageListHost;
-using ForwardSoftware.Extensions;
 using VarCom10;
-using VarCom10.Visual.Wizard;
-using VarCom10.Visual;
-using AssetAccounting;
-using Framework;
 using FrameworkStringLists;
-using AssetAccountingStringLists;
-using ForwardSoftware.Extensions.FacadeIntegration;
-using Profiling;
 
 namespace VFixedAssetReport
 {

@@ -45,6 +45,13 @@ public class TVFixedAssetProfitLossForm : VFixedAssetReport.TVFixedAssetReportFo
   }
 
   /// <summary>
+  /// The report kind of this window.
+  /// </summary>
+  public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+    return AssetAccountingWrapper.FixedAssetReportEnum.ProfitLoss;
+  }
+
+  /// <summary>
   /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
   /// as the form, but the state does not.
   /// </summary>
@@ -190,6 +197,13 @@ public class TVFixedAssetQuantityForm : VFixedAssetReport.TVFixedAssetReportForm
   }
 
   /// <summary>
+  /// The report kind of this window.
+  /// </summary>
+  public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+    return AssetAccountingWrapper.FixedAssetReportEnum.Quantity;
+  }
+
+  /// <summary>
   /// A new quantity detail state is made for every request. It always wraps the single detail frame
   /// this form owns.
   /// </summary>
@@ -323,6 +337,13 @@ public class TVFixedAssetQuickChangeForm : VFixedAssetReport.TVFixedAssetReportF
   }
 
   /// <summary>
+  /// The report kind of this window.
+  /// </summary>
+  public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+    return AssetAccountingWrapper.FixedAssetReportEnum.QuickChange;
+  }
+
+  /// <summary>
   /// This returns a quick change state bound to this form's detail frame.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
@@ -448,6 +469,13 @@ public class TVFixedAssetRegisterForm : VFixedAssetReport.TVFixedAssetReportForm
       if(!isFullyInitialized)
         base.Dispose(true);
     }
+  }
+
+  /// <summary>
+  /// The report kind of this window.
+  /// </summary>
+  public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+    return AssetAccountingWrapper.FixedAssetReportEnum.FARegister;
   }
 
   /// <summary>
@@ -586,6 +614,13 @@ public class TVFixedAssetSpecialReserveForm : VFixedAssetReport.TVFixedAssetRepo
   public override void Initialize() {
     base.Initialize();
     PrintServiceAction.Visible = true;
+  }
+
+  /// <summary>
+  /// The report kind of this window.
+  /// </summary>
+  public new AssetAccountingWrapper.FixedAssetReportEnum GetType() {
+    return AssetAccountingWrapper.FixedAssetReportEnum.FAValuation;
   }
 
   /// <summary>

@@ -51,6 +51,19 @@ namespace Burkovsky.Controls
             }
         }
 
+        public bool Visible
+        {
+            get { return mVisible; }
+            set
+            {
+                if (mVisible == value)
+                    return;
+                mVisible = value;
+                Changed?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        private bool mVisible = true;
+
         /// <summary>
         /// Runs the action's handlers, if it is enabled.
         /// </summary>

@@ -56,8 +56,35 @@ namespace VNomledgerDialogs
             mEnterLikeTab = enterLikeTab;
         }
 
+        /// <summary>
+        /// As ShowFor(code, mustShow); with multi several entries can be picked (SelectedAll).
+        /// </summary>
+        protected DialogResult ShowFor(string code, bool mustShow, bool multi)
+        {
+            ResultListBox.SelectionMode = multi ? SelectionMode.MultiExtended : SelectionMode.One;
+            mSelectedAll = new List<T>();
+            DialogResult result = ShowFor(code, mustShow);
+            if (result == DialogResult.OK && mShown)
+            {
+                foreach (int index in ResultListBox.SelectedIndices)
+                    mSelectedAll.Add(mFound[index]);
+            }
+            else if (result == DialogResult.OK)
+                mSelectedAll.Add(mSelected);
+            return result;
+        }
+
+        protected List<T> SelectedAll()
+        {
+            return new List<T>(mSelectedAll);
+        }
+
+        private List<T> mSelectedAll = new List<T>();
+        private bool mShown;
+
         protected DialogResult ShowFor(string code, bool mustShow)
         {
+            mShown = false;
             mSelected = null;
             SearchVEdit.Text = code ?? "";
             Search();
@@ -71,6 +98,7 @@ namespace VNomledgerDialogs
                 SearchVEdit.Text = "";
                 Search();
             }
+            mShown = true;
             if (ShowDialog() == DialogResult.OK && ResultListBox.SelectedIndex >= 0)
             {
                 mSelected = mFound[ResultListBox.SelectedIndex];
@@ -114,8 +142,43 @@ namespace VNomledgerDialogs
             return ShowFor(code, mustShow);
         }
 
+        private AssetEnum mAssetKind = AssetEnum.NONE;
+        private List<string> mIgnore = new List<string>();
+
+        public void SetAccountsToIgnore(List<NominalLedgerItemShort> accounts)
+        {
+            mIgnore = accounts == null ? new List<string>() : accounts.ConvertAll(a => a.GetObjectID());
+        }
+
+        /// <summary>
+        /// Search for the accounts asset accounting uses as that kind; several with multi.
+        /// </summary>
+        public DialogResult ShowAccounts(string code, Ledger ledger, AssetEnum kind, bool withBlocked, bool mustShow, bool multi)
+        {
+            mLedger = ledger;
+            mAssetKind = kind;
+            return ShowFor(code, mustShow, multi);
+        }
+
+        public DialogResult ShowBalanceSheetAccounts(string code, Ledger ledger, bool withBlocked, bool mustShow, bool multi)
+        {
+            return ShowAccounts(code, ledger, AssetEnum.BALANCE_SHEET, withBlocked, mustShow, multi);
+        }
+
+        public DialogResult ShowBalanceSheetAccounts(string code, Ledger ledger, bool withBlocked, bool mustShow)
+        {
+            return ShowBalanceSheetAccounts(code, ledger, withBlocked, mustShow, false);
+        }
+
+        public List<NominalLedgerItemShort> GetSelectedAccounts()
+        {
+            return SelectedAll().ConvertAll(a => new NominalLedgerItemShort(a));
+        }
+
         protected override List<NominalLedgerItemMedium> Find(string codeStart)
         {
+            if (mLedger != null && mAssetKind != AssetEnum.NONE)
+                return AssetAccounts.GetAccounts(mLedger, mAssetKind, codeStart).FindAll(a => !mIgnore.Contains(new NominalLedgerItemShort(a).GetObjectID()));
             return mLedger == null ? new List<NominalLedgerItemMedium>() : NominalLedgerItemMedium.GetNominalAccounts(mLedger, mKind, codeStart);
         }
 

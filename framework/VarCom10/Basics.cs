@@ -104,6 +104,12 @@ namespace VarCom10
             Objects.Add(value);
         }
 
+        public void Delete(int index)
+        {
+            Strings.RemoveAt(index);
+            Objects.RemoveAt(index);
+        }
+
         public int IndexOf(string text)
         {
             return Strings.IndexOf(text);

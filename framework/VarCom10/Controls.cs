@@ -43,6 +43,7 @@ namespace VarCom10
     public class TVPanel : Panel
     {
         public bool ShouldTranslate { get; set; }
+        public string Caption { get; set; }
     }
 
     public class TVLabel : Label
@@ -91,16 +92,41 @@ namespace VarCom10
             }
         }
         private TTntStringList mVItems;
+
+        /// <summary>
+        /// Takes the texts of VItems again, keeping the selection.
+        /// </summary>
+        public void Reload()
+        {
+            int index = SelectedIndex;
+            VItems = mVItems;
+            SelectedIndex = index < Items.Count ? index : -1;
+        }
+
+        /// <summary>
+        /// The index before the last change (kept by OnSelectedIndexChanged).
+        /// </summary>
+        public int OldIndex { get; set; }
+        private int mLastIndex = -1;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            OldIndex = mLastIndex;
+            mLastIndex = SelectedIndex;
+            base.OnSelectedIndexChanged(e);
+        }
+
+        public void Clear()
+        {
+            Items.Clear();
+        }
     }
 
     /// <summary>
     /// A date edit: takes dates as d.m.yyyy.
     /// </summary>
-    public class TVDateField : TextBox
+    public class TVDateField : TVEdit
     {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-
         /// <summary>
         /// The date typed, or null when the field is blank or holds no date.
         /// </summary>
@@ -123,6 +149,28 @@ namespace VarCom10
         public void SetDate(VDate date)
         {
             SetVDate(date);
+        }
+
+        /// <summary>
+        /// Shows the date; DateTime.MinValue (no date) leaves the field blank.
+        /// </summary>
+        public void SetDate(DateTime date)
+        {
+            Text = date == DateTime.MinValue ? "" : new VDate(date).ToString();
+        }
+
+        /// <summary>
+        /// Shows a date given as text; the kernel's form yyyyMMdd is shown as a date.
+        /// </summary>
+        public void SetDate(string text)
+        {
+            VDate date = VDate.FromIdl(text);
+            Text = date != null ? date.ToString() : text ?? "";
+        }
+
+        public void SetFocus()
+        {
+            Focus();
         }
 
         /// <summary>
@@ -179,6 +227,23 @@ namespace VarCom10
             return (int)GetDecimal();
         }
 
+        private decimal? mMaxValue;
+
+        /// <summary>
+        /// A larger number typed is replaced by the maximum when the field is left.
+        /// </summary>
+        public void SetMaxValue(VFixed max)
+        {
+            mMaxValue = max.ToDecimal();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (mMaxValue.HasValue && GetDecimal() > mMaxValue.Value)
+                SetDecimal(mMaxValue.Value);
+            base.OnLeave(e);
+        }
+
         public void SetInt(int value)
         {
             SetDecimal(value);
@@ -201,6 +266,16 @@ namespace VarCom10
     {
         public readonly TVEdit Edit = new TVEdit();
         public readonly Button Button = new Button();
+
+        public TVEdit EditControl
+        {
+            get { return Edit; }
+        }
+
+        public Button ButtonControl
+        {
+            get { return Button; }
+        }
 
         public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
@@ -256,6 +331,39 @@ namespace VarCom10
 
     public class TVPageControl : TabControl
     {
+        private readonly List<TabPage> mOriginalPages = new List<TabPage>();
+
+        /// <summary>
+        /// Notes the pages in their order; HidePage and ShowPage keep that order.
+        /// </summary>
+        public void InitializeOriginalState()
+        {
+            mOriginalPages.Clear();
+            foreach (TabPage page in TabPages)
+                mOriginalPages.Add(page);
+        }
+
+        public void HidePage(TabPage page)
+        {
+            if (TabPages.Contains(page))
+                TabPages.Remove(page);
+        }
+
+        public void ShowPage(TabPage page)
+        {
+            if (TabPages.Contains(page))
+                return;
+            int index = 0;
+            foreach (TabPage original in mOriginalPages)
+            {
+                if (original == page)
+                    break;
+                if (TabPages.Contains(original))
+                    index++;
+            }
+            TabPages.Insert(Math.Min(index, TabPages.Count), page);
+        }
+
         public TabPage ActivePage
         {
             get { return SelectedTab; }
@@ -292,6 +400,17 @@ namespace VarCom10
         public string Module { get; set; }
         public string DifferentParent { get; set; }
         public Control ParentControl { get; set; }
+
+        /// <summary>
+        /// Lists whose texts the translation would replace; without translation tables they keep
+        /// their texts.
+        /// </summary>
+        public readonly Dictionary<string, object> Lists = new Dictionary<string, object>();
+
+        public void Register(object list, string name)
+        {
+            Lists[name] = list;
+        }
 
         public void BeginInit()
         {

@@ -6,10 +6,14 @@ namespace VarCom10
     public enum VFormatType
     {
         None,
+        NoFormat = None,
+        Normal = None,
         Boolean,
+        CHECKBOX = Boolean,
         Account,
         Date,
-        Currency
+        Currency,
+        Fixed = Currency
     }
 
     /// <summary>

@@ -14,5 +14,10 @@ namespace VarCom10
         public SharedImageList1(IContainer container) : base(container)
         {
         }
+
+        public new SharedImageList1 GetSharedImageLists()
+        {
+            return (SharedImageList1)base.GetSharedImageLists();
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace VarCom10
     /// item runs its action when clicked and follows the action's Enabled state, text and image.
     /// Each item is bound to one action at a time; binding it again replaces the binding.
     /// </summary>
-    public class TTntActionList : Control, ISupportInitialize
+    public class TTntActionList : Control, ISupportInitialize, ActionListProvider
     {
         private static readonly Dictionary<object, TTntAction> sBindings = new Dictionary<object, TTntAction>();
         private static readonly Dictionary<TTntAction, TTntActionList> sOwners = new Dictionary<TTntAction, TTntActionList>();
@@ -123,6 +123,7 @@ namespace VarCom10
                 if (toolItem.IsDisposed)
                     return;
                 toolItem.Enabled = action.Enabled;
+                toolItem.Visible = action.Visible;
                 if (!string.IsNullOrEmpty(action.Text))
                     toolItem.Text = action.Text;
                 if (!string.IsNullOrEmpty(action.ToolTipText))

@@ -30,6 +30,16 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// Prints the current state; a document may print another way.
+        /// </summary>
+        public virtual void DoPrint()
+        {
+            VDocumentController controller = GetDocumentController();
+            if (controller != null && controller.GetState() != null)
+                controller.GetState().Print();
+        }
+
         public void SetReload(bool enabled) { SetMainAction("ReloadAction", enabled); }
         public void SetBack(bool enabled) { SetMainAction("BackAction", enabled); }
         public void SetDetail(bool enabled) { SetMainAction("DetailAction", enabled); }

@@ -68,6 +68,16 @@ namespace VarCom10
             }
         }
 
+        public static void ShowMessage(string text)
+        {
+            Show(text, "Hinweis", MessageBoxButtons.OK);
+        }
+
+        public static DialogResult MessageDlg(string text, MessageBoxIcon icon, MessageBoxButtons buttons, int helpContext)
+        {
+            return Show(text, icon == MessageBoxIcon.Question ? "Frage" : "Hinweis", buttons);
+        }
+
         public static void ShowError(string text)
         {
             Show(text, "Fehler", MessageBoxButtons.OK);

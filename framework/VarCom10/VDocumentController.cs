@@ -9,7 +9,7 @@ namespace VarCom10
     /// Runs a document: it holds the document's states, shows the current one's page, passes the
     /// main window's commands to it, and keeps the document's company.
     /// </summary>
-    public class VDocumentController : IDisposable
+    public partial class VDocumentController : IDisposable
     {
         protected TVDocument mDocument;
         protected VState mState;
@@ -132,7 +132,7 @@ namespace VarCom10
         public void Print()
         {
             if (mState != null && mState.IsPrintable())
-                mState.Print();
+                mDocument.DoPrint();
             UpdateVActions();
         }
 

@@ -28,6 +28,7 @@ namespace VarCom10
         protected VStateGrid mGrid;
         protected int mPos = -1;
         protected List<T> mBos;
+        protected CompanyShort mCompanyShort;
         protected bool mChanged;
         private readonly List<T> mChangedBos = new List<T>();
 
@@ -61,11 +62,45 @@ namespace VarCom10
         public virtual void GetActiveBos() { }
 
         /// <summary>
+        /// The objects of the list; null leaves the list empty.
+        /// </summary>
+        public virtual List<T> GetBos() { return null; }
+
+        /// <summary>
         /// Fetches the objects of the list into mBos.
         /// </summary>
         protected virtual void LoadBos()
         {
+            mBos = GetBos() ?? mBos;
             GetActiveBos();
+        }
+
+        public virtual void Reload()
+        {
+            Load();
+        }
+
+        /// <summary>
+        /// True when the selected object was never saved.
+        /// </summary>
+        public bool IsNew()
+        {
+            BWObject bo = GetSelected() as BWObject;
+            return bo != null && bo.IsNew();
+        }
+
+        /// <summary>
+        /// Selects the row of the object with the same id as bo.
+        /// </summary>
+        public void SelectObject(T bo)
+        {
+            BWObject wanted = bo as BWObject;
+            for (int row = 0; wanted != null && mBos != null && row < mBos.Count; row++)
+            {
+                BWObject item = mBos[row] as BWObject;
+                if (item != null && item.GetObjectID() == wanted.GetObjectID())
+                    SelectPos(row);
+            }
         }
 
         public override void Load()
@@ -131,7 +166,7 @@ namespace VarCom10
         /// <summary>
         /// Marks the selected row as changed.
         /// </summary>
-        public void EnableSave()
+        public override void EnableSave()
         {
             mChanged = true;
             mDocumentController.UpdateVActions();

@@ -32,9 +32,13 @@ namespace VarCom10
             mDocumentController.UpdateVActions();
         }
 
-        public void EnableSave()
+        /// <summary>
+        /// Marks the object changed; not while a guard is open (the page is being filled).
+        /// </summary>
+        public override void EnableSave()
         {
-            SetChanged(true);
+            if (mDocumentController.mGuardCount == 0)
+                SetChanged(true);
         }
 
         public override bool IsChanged()
@@ -53,11 +57,11 @@ namespace VarCom10
     /// navigator, First/Previous/Next/Last move the navigator's selection and show the object
     /// selected then.
     /// </summary>
-    public class VNewDetailState<T, D> : VNewDetailStateBase where T : class
+    public partial class VNewDetailState<T, D> : VNewDetailStateBase where T : class
     {
         protected T mBo;
         protected DataSource<T, D> mDataSource;
-        private VState mNavigator;
+        protected VState mNavigator;
 
         public VNewDetailState(VDocumentController controller, DataSource<T, D> dataSource) : base(controller)
         {
@@ -74,6 +78,8 @@ namespace VarCom10
         /// </summary>
         public new virtual void Save()
         {
+            if (!SaveThroughList())
+                return;
             SetChanged(false);
         }
 

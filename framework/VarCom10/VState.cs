@@ -7,7 +7,7 @@ namespace VarCom10
     /// One state of a document: a page of the document, the states it leads to, and what the
     /// main window's commands do while it is current.
     /// </summary>
-    public abstract class VState : IDisposable
+    public abstract partial class VState : IDisposable
     {
         protected VDocumentController mDocumentController;
         protected TDocumentPrintHelper mPrintHelper;
@@ -50,6 +50,19 @@ namespace VarCom10
         public bool IsInitialized()
         {
             return mInitialized;
+        }
+
+        protected void SetInitialized()
+        {
+            mInitialized = true;
+        }
+
+        /// <summary>
+        /// True while this is the state the document shows.
+        /// </summary>
+        public bool IsCurrentState()
+        {
+            return mDocumentController.GetState() == this;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace VarCom10
     /// and how (cell formatters), and hears of every row change, edit and detail pick.
     /// Cells hold their text; dates are shown as dd.mm.yyyy.
     /// </summary>
-    public class VStateGrid : DataGridView
+    public class VStateGrid : VGrid
     {
         private IGridState mState;
         private int mFilling;
@@ -39,6 +39,29 @@ namespace VarCom10
         public void SetState(IGridState state)
         {
             mState = state;
+        }
+
+        /// <summary>
+        /// A state grid has the rows of its state's objects.
+        /// </summary>
+        protected override bool AutoAddsRows
+        {
+            get { return false; }
+        }
+
+        public void BeginInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((System.ComponentModel.ISupportInitialize)this).EndInit();
+        }
+
+        public void HideColumn(int col)
+        {
+            Columns[col].Visible = false;
         }
 
         public int RowsCount
@@ -99,7 +122,7 @@ namespace VarCom10
             }
         }
 
-        public void SetCellValue(int col, int row, object value)
+        public override void SetCellValue(int col, int row, object value)
         {
             VDate date = value as VDate;
             if (value is DateTime)
@@ -136,7 +159,7 @@ namespace VarCom10
             }
         }
 
-        public bool GetCellValueAsBool(int col, int row)
+        public override bool GetCellValueAsBool(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
             return value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
@@ -155,7 +178,7 @@ namespace VarCom10
             CurrentCell = Rows[row].Cells[col];
         }
 
-        public string GetCellValueAsString(int col, int row)
+        public override string GetCellValueAsString(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
             return value == null ? "" : value.ToString();

@@ -13,5 +13,28 @@ namespace BaseWrapper
         public CompanyShort(BWObjectStruct company) : base(company == null ? "" : company.ObjectID, company == null ? "" : company.Name)
         {
         }
+
+        public string Code
+        {
+            get { return ObjectID; }
+        }
+
+        public string ShortName
+        {
+            get { return Name; }
+        }
+
+        public bool IsEqual(CompanyShort other)
+        {
+            return other != null && other.ObjectID == ObjectID;
+        }
+
+        /// <summary>
+        /// The company with that object id; an unknown id gives the empty company.
+        /// </summary>
+        public static CompanyShort GetCompanyShort(string oid)
+        {
+            return new CompanyShort(Session.GetCompanies().Find(c => c.ObjectID == oid));
+        }
     }
 }

@@ -9,5 +9,9 @@ namespace BaseWrapper
         public InternalException(string source, string message, int code) : base(source, message, code)
         {
         }
+
+        public InternalException(string message) : base("Internal", message, 0)
+        {
+        }
     }
 }

@@ -11,13 +11,16 @@ namespace BaseWrapper
         EF_PDF = 0,
         Ef_pdf = 0,
         REFORP_REPWDEV = 0,
+        REP_PDF_ENABLED_EXPORT = 0,
         CSV = 1,
         REFORP_EXCEL = 1,
+        REP_CSV_ENABLED_EXPORT = 1,
         TEXT = 2,
         REPORTEXPORTFORMAT_TEXT = 2,
         EXPORT_TO_TEXT_FILE = 2,
         ARCHIVE = 3,
         REPORTEXPORTFORMAT_ARCHIVE = 3,
-        EXPORT_TO_ARCHIVE = 3
+        EXPORT_TO_ARCHIVE = 3,
+        REP_PDF_ARCHIVE_ENABLED_EXPORT = 3
     }
 }

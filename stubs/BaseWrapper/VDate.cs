@@ -11,6 +11,7 @@ namespace BaseWrapper
     {
         public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
+        public static readonly VDate EMPTYDATE = new VDate((VDate)null);
 
         private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy" };
 
@@ -26,11 +27,17 @@ namespace BaseWrapper
             mValue = new DateTime(year, month + 1, day);
         }
 
+        /// <summary>
+        /// A copy; a copy of no date (a blank date field) is the empty date.
+        /// </summary>
         public VDate(VDate other)
         {
-            if (other == null)
-                throw new ArgumentNullException("other");
-            mValue = other.mValue;
+            mValue = ReferenceEquals(other, null) ? DateTime.MinValue : other.mValue;
+        }
+
+        public bool IsEmpty()
+        {
+            return mValue == DateTime.MinValue;
         }
 
         public int GetDay()
@@ -55,7 +62,7 @@ namespace BaseWrapper
 
         public static implicit operator DateTime(VDate date)
         {
-            return date.mValue;
+            return ReferenceEquals(date, null) ? DateTime.MinValue : date.mValue;
         }
 
         public static VDate FromDateTime(DateTime value)
@@ -87,6 +94,8 @@ namespace BaseWrapper
 
         public override string ToString()
         {
+            if (IsEmpty())
+                return "";
             return mValue.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
 
@@ -113,6 +122,11 @@ namespace BaseWrapper
         public bool op_LessThan(VDate other)
         {
             return this < other;
+        }
+
+        public bool op_GreaterThan(VDate other)
+        {
+            return this > other;
         }
 
         public bool op_Equality(VDate other)
@@ -150,6 +164,28 @@ namespace BaseWrapper
         public static bool operator >=(VDate a, VDate b)
         {
             return a.CompareTo(b) >= 0;
+        }
+
+        public VDate(DateTime value)
+        {
+            mValue = value.Date;
+        }
+
+        public VDate SetYear(int year) { return new VDate(new DateTime(year, mValue.Month, Math.Min(mValue.Day, DateTime.DaysInMonth(year, mValue.Month)))); }
+        public VDate AddYear(int years) { return new VDate(mValue.AddYears(years)); }
+        public VDate SubMonth(int months) { return new VDate(mValue.AddMonths(-months)); }
+        public VDate GetFirstDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, 1)); }
+        public VDate GetLastDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, DateTime.DaysInMonth(mValue.Year, mValue.Month))); }
+
+        /// <summary>
+        /// The date as the kernel's interface writes it (yyyyMMdd).
+        /// </summary>
+        public string ToIdl() { return mValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture); }
+
+        public static VDate FromIdl(string text)
+        {
+            DateTime value;
+            return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? new VDate(value) : null;
         }
 
         public void Dispose()

@@ -22,6 +22,11 @@ namespace BaseWrapper
             return mCode;
         }
 
+        public string What()
+        {
+            return Message;
+        }
+
         public string GetMessage()
         {
             return Message;

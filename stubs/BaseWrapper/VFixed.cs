@@ -84,6 +84,11 @@ namespace BaseWrapper
         public static bool operator <(VFixed a, int b) { return a.mValue < b; }
         public static bool operator >(VFixed a, int b) { return a.mValue > b; }
 
+        /// <summary>
+        /// The number as the kernel's interface writes it (invariant, '.' as decimal point).
+        /// </summary>
+        public string ToIdl() { return mValue.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
         public void Dispose()
         {
         }

@@ -19,6 +19,11 @@ namespace BaseWrapper
         private readonly string[] mHeader;
         private readonly List<string[]> mRows;
 
+        /// <summary>
+        /// The file the report is to be written to; empty: a new file in the report folder.
+        /// </summary>
+        public string FileName = "";
+
         public VPrintCallback(string name, string title, string[] header, List<string[]> rows)
         {
             mName = name;
@@ -43,6 +48,8 @@ namespace BaseWrapper
         {
             bool csv = format == ReportExportFormatEnum.CSV;
             string path = Path.Combine(GetReportFolder(), mName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + (csv ? ".csv" : ".txt"));
+            if (!string.IsNullOrEmpty(FileName))
+                path = Path.GetFullPath(FileName);
             StringBuilder text = new StringBuilder();
             if (csv)
             {

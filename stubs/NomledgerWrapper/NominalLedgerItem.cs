@@ -7,7 +7,8 @@ namespace NomledgerWrapper
 {
     public enum ProfitEnum
     {
-        ACCOUNT_IS_PROFIT_LINE
+        ACCOUNT_IS_PROFIT_LINE,
+        ALL_ACCOUNTS
     }
 
     /// <summary>
@@ -73,6 +74,25 @@ namespace NomledgerWrapper
         public VString GetCode()
         {
             return new VString(mRecord.Code);
+        }
+
+        public VString GetName()
+        {
+            return new VString(mRecord.Name);
+        }
+
+        /// <summary>
+        /// Ledger and code make the account's object id.
+        /// </summary>
+        public string GetObjectID()
+        {
+            return mRecord.OidLedger + "/" + mRecord.Code;
+        }
+
+        public static NominalLedgerItemShort GetNominalLedgerItemShort(string oid)
+        {
+            string[] parts = (oid ?? "").Split('/');
+            return new NominalLedgerItemShort(GetNominalAccountByCode(new Ledger(parts[0]), new VString(parts.Length > 1 ? parts[1] : "")));
         }
 
         /// <summary>

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Throws the exceptions of the message catalogue by module and number.
+    /// </summary>
+    public static class VExceptionMgr
+    {
+        private static readonly Dictionary<string, string> sMessages = new Dictionary<string, string>
+        {
+            { "DepreciationArea/10003", "Für die Firma ist kein Abschreibungsbereich angelegt." },
+            { "FAFinancialYear/10011", "Für die Firma ist kein Geschäftsjahr der Anlagenbuchhaltung angelegt." },
+            { "FixedAssetReport/10001", "Bitte mindestens eines der Firmenfelder (Standorte, Projekte, Personen, Versicherungen) zum Kopieren auswählen." },
+            { "FixedAssetReport/10002", "Zu jedem Zielbereich muss ein Quellbereich angegeben werden." }
+        };
+
+        public static void ThrowException(string module, int code)
+        {
+            string text;
+            if (!sMessages.TryGetValue(module + "/" + code, out text))
+                text = module + " " + code;
+            throw new VException(module, text, code);
+        }
+    }
+
+    public static class TVMessageForm
+    {
+        public static void ShowException(VException e)
+        {
+            TVMessageDialog.ShowError(e.Message);
+        }
+    }
+
+    public static class MAStringHelper
+    {
+        /// <summary>
+        /// The number the text holds; 0 for a blank or non-numeric text.
+        /// </summary>
+        public static int ToInt(string text)
+        {
+            int value;
+            return int.TryParse((text ?? "").Trim(), NumberStyles.Integer, CultureInfo.GetCultureInfo("de-DE"), out value) ? value : 0;
+        }
+    }
+
+    public static class MAWrapperHelper
+    {
+        /// <summary>
+        /// True when both dates are set and the to-date lies before the from-date.
+        /// </summary>
+        public static bool HasValuesPlausi(DateTime from, DateTime to)
+        {
+            return from != DateTime.MinValue && to != DateTime.MinValue && to < from;
+        }
+    }
+
+    public static class FixedHelper
+    {
+        public static VFixed GetDbFixed(string text)
+        {
+            decimal value;
+            return new VFixed(decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0);
+        }
+    }
+
+    public static class GuiHelper
+    {
+        /// <summary>
+        /// Asks for the name of the CSV file to write; empty when cancelled.
+        /// </summary>
+        public static string AskCSV(string fileName)
+        {
+            using (TVForm dialog = new TVForm())
+            {
+                dialog.ID = "AskCSV";
+                dialog.Text = "Export als CSV";
+                dialog.ClientSize = new Size(420, 80);
+                dialog.StartPosition = FormStartPosition.CenterParent;
+                TextBox name = new TextBox { Name = "FileNameEdit", Text = fileName, Location = new Point(8, 10), Width = 400 };
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(250, 45) };
+                Button cancel = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Location = new Point(330, 45) };
+                dialog.Controls.AddRange(new Control[] { name, ok, cancel });
+                dialog.AcceptButton = ok;
+                dialog.CancelButton = cancel;
+                if (dialog.ShowDialog(Form.ActiveForm) != DialogResult.OK)
+                    return "";
+                string path = name.Text.Trim();
+                return path.Length == 0 || path.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? path : path + ".csv";
+            }
+        }
+    }
+
+    public class VBoolCellFormatter : VCellFormatter
+    {
+    }
+
+    public class VFixedCellFormatter : VCellFormatter
+    {
+        private int mDecimals = 2;
+        private bool mShowZero;
+        private string mSuffix = "";
+
+        public void SetShowZero(bool showZero) { mShowZero = showZero; }
+        public void SetDecimalPlaces(int decimals) { mDecimals = decimals; }
+        public void SetSuffix(ref string suffix) { mSuffix = suffix; }
+
+        public override bool IsValidText(string text)
+        {
+            decimal value;
+            return text.Trim().Length == 0 || decimal.TryParse(text.Replace(mSuffix, ""), NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
+        }
+    }
+
+    public enum EnumModuleType
+    {
+        Accounting,
+        Payroll
+    }
+
+    public delegate void MasterMessageEvent(int message, object parameter);
+
+    public static class ObjectDetailsMsg
+    {
+        public const int ODMSG_USER = 0x400;
+    }
+
+    /// <summary>
+    /// Receives the messages another window sends to a document ("show this object"): Send
+    /// raises OnReceiveMessage. Hidden at run time.
+    /// </summary>
+    public class TVObjectDetails : UserControl
+    {
+        public string FormClassName { get; set; }
+        public string ListStateGridName { get; set; }
+        public EnumModuleType ModuleType { get; set; }
+        public string ObjectID { get; set; }
+        public string OIDCompany { get; set; }
+        public string PackageName { get; set; }
+        public string Parameter { get; set; }
+        public string SlaveComponentName { get; set; }
+        public bool SwitchToDetail { get; set; }
+        public bool UseExisting { get; set; }
+        public event MasterMessageEvent OnReceiveMessage;
+
+        public TVObjectDetails()
+        {
+            Visible = false;
+        }
+
+        public void Send(int message, object parameter)
+        {
+            if (OnReceiveMessage != null)
+                OnReceiveMessage(message, parameter);
+        }
+    }
+}

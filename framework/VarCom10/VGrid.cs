@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// How a grid cell is edited: not at all, as text, or as text picked from the grid's combo items.
+    /// </summary>
+    public enum TEditorType
+    {
+        None,
+        Edit,
+        Combo
+    }
+
+    public delegate void OnAutoAddRowEvent(object sender, int row);
+    public delegate void OnCanEditCellEvent(object sender, int col, int row, ref bool canEdit);
+    public delegate void OnComboChangeEvent(object sender, int col, int row, int itemIndex, ref string value);
+    public delegate void OnGetEditorTypeEvent(int col, int row, ref TEditorType editor);
+    public delegate void OnAnalysisCodeChangeEvent(object sender);
+    public delegate void OnBoChangeReportSort(object sender);
+
+    /// <summary>
+    /// An edit grid of text cells that keeps at least one row. The owner says per cell whether and
+    /// how it is edited (OnCanEditCell, OnGetEditorType); a combo cell offers ComboItems and reports
+    /// the value taken (OnComboChange); arrow down from a filled last row adds a row (OnAutoAddRow).
+    /// </summary>
+    public partial class VGrid : VDataGridEdit
+    {
+        private int mFilling;
+        private TEditorType mEditor = TEditorType.Edit;
+
+        public event OnAutoAddRowEvent OnAutoAddRow;
+        public event OnCanEditCellEvent OnCanEditCell;
+        public event OnComboChangeEvent OnComboChange;
+        public event OnGetEditorTypeEvent OnGetEditorType;
+
+        public object AdditionalExcelInfo { get; set; }
+        public bool AdvancedInsert { get; set; }
+        public bool AdvanceOnEnter { get; set; }
+        public StringCollection ColumnHidden { get; set; }
+        public StringCollection ColumnHide { get; set; }
+        public bool EditorMode { get; set; }
+        public int FixedCols { get; set; }
+        public ImageList GridImages { get; set; }
+        public bool ShowMaxMinDate { get; set; }
+        public bool ShowZero { get; set; }
+        public int VFixedColumns { get; set; }
+        public bool VRowSelection { get; set; }
+
+        /// <summary>
+        /// The texts a combo cell offers.
+        /// </summary>
+        public readonly List<string> ComboItems = new List<string>();
+
+        public VGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersWidth = 24;
+        }
+
+        public int RowsCount
+        {
+            get { return RowCount; }
+            set
+            {
+                if (ColumnCount > 0)
+                    RowCount = Math.Max(value, 1);
+            }
+        }
+
+        public int GetRowCount() { return RowCount; }
+
+        public int GetSelectedRowIndex()
+        {
+            return CurrentCell == null ? -1 : CurrentCell.RowIndex;
+        }
+
+        public virtual void SetCellValue(int col, int row, object value)
+        {
+            mFilling++;
+            try
+            {
+                Rows[row].Cells[col].Value = value == null ? "" : value.ToString();
+            }
+            finally
+            {
+                mFilling--;
+            }
+        }
+
+        public virtual string GetCellValueAsString(int col, int row)
+        {
+            object value = Rows[row].Cells[col].Value;
+            return value == null ? "" : value.ToString();
+        }
+
+        public void SelectCellAt(int col, int row)
+        {
+            if (row >= 0 && row < RowCount && col >= 0 && col < ColumnCount)
+                CurrentCell = Rows[row].Cells[col];
+        }
+
+        /// <summary>
+        /// Leaves one blank row.
+        /// </summary>
+        public void Empty()
+        {
+            EndEdit();
+            Rows.Clear();
+            RowsCount = 1;
+        }
+
+        public void AppendRow()
+        {
+            AppendRow(true);
+        }
+
+        public void AppendRow(bool last)
+        {
+            EndEdit();
+            Rows.Add();
+        }
+
+        /// <summary>
+        /// Removes the row; the only row left is cleared instead.
+        /// </summary>
+        public void RemoveRow(int row)
+        {
+            if (row < 0 || row >= RowCount)
+                return;
+            EndEdit();
+            if (RowCount == 1)
+            {
+                for (int col = 0; col < ColumnCount; col++)
+                    SetCellValue(col, 0, "");
+            }
+            else
+                Rows.RemoveAt(row);
+        }
+
+        public void HideInplaceEdit()
+        {
+            EndEdit();
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            bool canEdit = true;
+            if (OnCanEditCell != null)
+                OnCanEditCell(this, e.ColumnIndex, e.RowIndex, ref canEdit);
+            mEditor = TEditorType.Edit;
+            if (OnGetEditorType != null)
+                OnGetEditorType(e.ColumnIndex, e.RowIndex, ref mEditor);
+            e.Cancel = e.Cancel || !canEdit || mEditor == TEditorType.None;
+            EditorMode = !e.Cancel;
+            base.OnCellBeginEdit(e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            TextBox box = e.Control as TextBox;
+            if (box == null)
+                return;
+            box.AutoCompleteMode = mEditor == TEditorType.Combo ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
+            box.AutoCompleteSource = mEditor == TEditorType.Combo ? AutoCompleteSource.CustomSource : AutoCompleteSource.None;
+            if (mEditor == TEditorType.Combo)
+            {
+                box.AutoCompleteCustomSource = new AutoCompleteStringCollection();
+                box.AutoCompleteCustomSource.AddRange(ComboItems.ToArray());
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (mFilling > 0 || e.RowIndex < 0 || mEditor != TEditorType.Combo || OnComboChange == null)
+                return;
+            string value = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            string old = value;
+            OnComboChange(this, e.ColumnIndex, e.RowIndex, ComboItems.IndexOf(value), ref value);
+            if (value != old)
+                SetCellValue(e.ColumnIndex, e.RowIndex, value);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (AutoAddsRows && e.KeyCode == Keys.Down && CurrentCell != null && CurrentCell.RowIndex == RowCount - 1
+                && GetCellValueAsString(0, RowCount - 1).Trim().Length > 0)
+            {
+                AppendRow();
+                if (OnAutoAddRow != null)
+                    OnAutoAddRow(this, RowCount - 1);
+            }
+            base.OnKeyDown(e);
+        }
+    }
+}

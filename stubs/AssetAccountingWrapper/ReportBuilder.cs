@@ -1,0 +1,239 @@
+// Part of the in-memory stand-in for the business kernel and its database.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using BaseWrapper;
+using FrameworkWrapper;
+using Attribute = FrameworkWrapper.Attribute;
+
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// One line of a report's selection: an asset in one depreciation area.
+    /// </summary>
+    internal class AssetLine
+    {
+        public AssetRecord Asset;
+        public AssetAreaRecord Area;
+        public DepreciationAreaShort AreaShort;
+
+        public string Value(string code)
+        {
+            if (code == "FA.OIDFIXEDASSET" || code == "FA.OBJECTID")
+                return Asset.ObjectID;
+            string value;
+            if (Area != null && Area.Fields.TryGetValue(code, out value))
+                return value;
+            return Asset[code];
+        }
+
+        public decimal Amount(string code)
+        {
+            return AssetStore.ParseDecimal(Value(code));
+        }
+    }
+
+    /// <summary>
+    /// Computes the reports from the stored assets and the definition's filter.
+    /// </summary>
+    internal static class ReportBuilder
+    {
+        private static readonly CultureInfo sGerman = CultureInfo.GetCultureInfo("de-DE");
+
+        public static string Money(decimal value)
+        {
+            return value.ToString("N2", sGerman);
+        }
+
+        public static VPrintCallback Build(FixedAssetReport report, FixedAssetReportEnum type, string time)
+        {
+            AssetStore.EnsureLoaded();
+            FixedAssetReportFilter filter = report.ReportFilter;
+            List<AssetLine> lines = Select(report.OidCompany ?? (filter.Company == null ? null : filter.Company.ObjectID), filter);
+            switch (type)
+            {
+                case FixedAssetReportEnum.FARegister:
+                default:
+                    return Register(report, lines, time);
+            }
+        }
+
+        /// <summary>
+        /// The assets of the company in the filter's areas that pass every condition of the filter
+        /// and, when single assets are chosen, are among them; in the filter's sort order.
+        /// </summary>
+        public static List<AssetLine> Select(string oidCompany, FixedAssetReportFilter filter)
+        {
+            List<DepreciationAreaShort> areas = new List<DepreciationAreaShort>();
+            foreach (DepreciationAreaShort area in filter.DepreciationAreasShortObject)
+                areas.Add(AssetStore.Areas.Find(a => a.ObjectID == area.ObjectID) ?? area);
+            if (areas.Count == 0)
+                areas = AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).GetRange(0, Math.Min(1, AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).Count));
+            List<AssetLine> lines = new List<AssetLine>();
+            foreach (AssetRecord asset in AssetStore.Assets)
+            {
+                if (asset.IsFolder || asset.OidCompany != oidCompany)
+                    continue;
+                if (filter.FixedAssetsShortObject.Count > 0 && !filter.FixedAssetsShortObject.Exists(a => a.ObjectID == asset.ObjectID))
+                    continue;
+                foreach (DepreciationAreaShort area in areas)
+                {
+                    AssetAreaRecord data = asset.Areas.Find(a => a.OidArea == area.ObjectID);
+                    if (data == null)
+                        continue;
+                    AssetLine line = new AssetLine { Asset = asset, Area = data, AreaShort = area };
+                    if (Matches(line, filter.ReportFilters))
+                        lines.Add(line);
+                }
+            }
+            lines.Sort((a, b) => Compare(a, b, filter.Sort));
+            return lines;
+        }
+
+        private static int Compare(AssetLine a, AssetLine b, List<Attribute> sort)
+        {
+            foreach (Attribute attribute in sort)
+            {
+                int result = CompareValues(a.Value(attribute.Code), b.Value(attribute.Code), attribute.Type);
+                if (result != 0)
+                    return result;
+            }
+            int byCode = string.CompareOrdinal(a.Asset.Code, b.Asset.Code);
+            return byCode != 0 ? byCode : string.CompareOrdinal(a.AreaShort.Code, b.AreaShort.Code);
+        }
+
+        private static AttributeTypeEnum TypeOf(string code)
+        {
+            Attribute attribute = ReportAttributes.All.Find(a => a.Code == code);
+            return attribute == null ? AttributeTypeEnum.String : attribute.Type;
+        }
+
+        /// <summary>
+        /// Compares as the attribute's type says: dates (stored d.M.yyyy, filtered yyyyMMdd) and
+        /// numbers by value, texts without case.
+        /// </summary>
+        private static int CompareValues(string x, string y, AttributeTypeEnum type)
+        {
+            if (type == AttributeTypeEnum.DATE)
+                return ToDate(x).CompareTo(ToDate(y));
+            if (type == AttributeTypeEnum.FIXED)
+                return AssetStore.ParseDecimal(x).CompareTo(AssetStore.ParseDecimal(y));
+            return string.Compare(x, y, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static DateTime ToDate(string text)
+        {
+            VDate date = VDate.FromIdl(text) ?? Store.ParseDate(text);
+            return date == null ? DateTime.MinValue : date.ToDateTime();
+        }
+
+        public static bool Matches(AssetLine line, List<ExtendedFilter> filters)
+        {
+            bool result = true;
+            for (int i = 0; i < filters.Count; i++)
+            {
+                bool match = Matches(line, filters[i]);
+                result = i > 0 && filters[i].GetJoin() == ExtendedFilterJoinEnum.EFJ_OR ? result || match : result && match;
+            }
+            return result;
+        }
+
+        private static bool Matches(AssetLine line, ExtendedFilter filter)
+        {
+            string code = filter.GetAttributeCode();
+            string value = line.Value(code);
+            string wanted = filter.GetStringValue();
+            AttributeTypeEnum type = TypeOf(code);
+            List<string> list = new List<string>(wanted.Split(','));
+            switch (filter.GetOperation())
+            {
+                case AttributeOperationEnum.AT_GREATER_EQUAL:
+                    return value.Length > 0 && CompareValues(value, wanted, type) >= 0;
+                case AttributeOperationEnum.AT_LESS_EQUAL:
+                    return value.Length > 0 && CompareValues(value, wanted, type) <= 0;
+                case AttributeOperationEnum.Begins:
+                    return value.StartsWith(wanted, StringComparison.OrdinalIgnoreCase);
+                case AttributeOperationEnum.FATTR_OPERATION_ENUM_CONTAINS:
+                    return value.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0;
+                case AttributeOperationEnum.Excluding:
+                    return !list.Contains(value);
+                case AttributeOperationEnum.AT_EQUAL:
+                    return type == AttributeTypeEnum.String && list.Count == 1 ? string.Equals(value, wanted, StringComparison.OrdinalIgnoreCase) : list.Contains(value);
+                default:
+                    return list.Contains(value);
+            }
+        }
+
+        private static string CompanyName(string oidCompany)
+        {
+            CompanyShort company = CompanyShort.GetCompanyShort(oidCompany);
+            return company == null ? oidCompany : company.ShortName;
+        }
+
+        /// <summary>
+        /// Adds the total rows of the groups that end before next (or of all groups at the end).
+        /// </summary>
+        private static void GroupTotals(List<string[]> rows, List<Attribute> groups, AssetLine current, AssetLine next, decimal[][] sums, int width, int firstAmount)
+        {
+            for (int g = groups.Count - 1; g >= 0; g--)
+            {
+                bool ends = next == null;
+                for (int h = 0; h <= g && !ends; h++)
+                    ends = current.Value(groups[h].Code) != next.Value(groups[h].Code);
+                if (!ends)
+                    continue;
+                string[] row = new string[width];
+                for (int i = 0; i < width; i++)
+                    row[i] = "";
+                row[0] = "Summe " + groups[g].Name;
+                row[1] = current.Value(groups[g].Code);
+                for (int i = 0; i < sums[g].Length; i++)
+                {
+                    row[firstAmount + i] = Money(sums[g][i]);
+                    sums[g][i] = 0;
+                }
+                rows.Add(row);
+            }
+        }
+
+        /// <summary>
+        /// The asset register: one row per asset and area with acquisition and residual value,
+        /// its transactions when asked, group totals and the total.
+        /// </summary>
+        private static VPrintCallback Register(FixedAssetReport report, List<AssetLine> lines, string time)
+        {
+            AssetRegisterReportFilter reg = report.ReportFilter.AssetRegisterFilter;
+            string[] header = { "Anlage", "Bezeichnung", "Bereich", "Inventarnr.", "Kostenstelle", "Aktivierung", "Anschaffungswert", "Restbuchwert" };
+            List<string[]> rows = new List<string[]>();
+            List<Attribute> groups = report.ReportFilter.GroupTotal;
+            decimal[][] sums = new decimal[groups.Count][];
+            for (int g = 0; g < groups.Count; g++)
+                sums[g] = new decimal[2];
+            decimal acquisition = 0, residual = 0;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                AssetLine line = lines[i];
+                decimal acq = line.Amount("ACQUISITIONVALUE"), res = line.Amount("RESIDUALVALUE");
+                rows.Add(new[] { line.Asset.Code, line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
+                    reg.WithCostCentres ? line.Value("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
+                if (reg.PrintAssetNotes && line.Value("TEXT").Length > 0)
+                    rows.Add(new[] { "", "  " + line.Value("TEXT"), "", "", "", "", "", "" });
+                if (reg.PrintTransactions)
+                {
+                    foreach (TransactionRecord t in AssetStore.Transactions.FindAll(t => t.OidAsset == line.Asset.ObjectID && t.OidArea == line.AreaShort.ObjectID))
+                        rows.Add(new[] { "", "  " + t.Text, "", "", "", t.Date.ToString("dd.MM.yyyy"), Money(t.Amount), "" });
+                }
+                acquisition += acq;
+                residual += res;
+                foreach (decimal[] sum in sums)
+                {
+                    sum[0] += acq;
+                    sum[1] += res;
+                }
+                GroupTotals(rows, groups, line, i + 1 < lines.Count ? lines[i + 1] : null, sums, header.Length, 6);
+            }
+            rows.Add(new[] { "Gesamt", lines.Count + " Anlagen", "", "", "", "", Money(acquisition), Money(residual) });
+            return new VPrintCallback("Anlagenverzeichnis", "Anlagenverzeichnis " + CompanyName(report.OidCompany) + " - " + report.Name + " (" + time + ")", header, rows);
+        }
+    }
+}
