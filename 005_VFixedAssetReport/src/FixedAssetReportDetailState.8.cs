@@ -46,6 +46,8 @@ namespace VFixedAssetReport
                     mFilter.Dispose();
                 mFilter = new FixedAssetReportFilter(mBo.ReportFilter);
                 FillLists();
+                List<string> categories = FixedAssetReport.GetAnalysisCodeCategories(mStateHelper.GetCompanyShort());
+                mFrame.VExtendedAnalysisCodeSelectionPanel1.InitCodeTables(mStateHelper.GetCompanyShort(), AnalysisCodeCategoryEnum.FASTFixedAsset, categories.Count > 0 ? AC_ATTR_CODE + FixedAssetReport.GetAnalysisCodeCategoryCodes(mStateHelper.GetCompanyShort())[0] : AC_ATTR_CODE);
                 InitFields();
                 mFrame.ReportNameEdit.Text = mBo.Name;
                 mFrame.NoteMemo.Text = mBo.Note;

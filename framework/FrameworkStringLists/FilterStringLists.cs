@@ -59,15 +59,6 @@ namespace FrameworkStringLists
         }
     }
 
-    public class CurrencyStringList : VNewObjectStringList<VCurrency>
-    {
-        public CurrencyStringList()
-        {
-            foreach (string code in new[] { "EUR", "USD", "PLN" })
-                Add(code, new VCurrency(new CurrencyShort(code, 2)));
-        }
-    }
-
     public class QuantityUnitStringList : VNewObjectStringList<QuantityUnit>
     {
         public QuantityUnitStringList(bool withEmpty) : base(u => u.ObjectID)

@@ -97,6 +97,17 @@ namespace NomledgerStringLists
         {
             return index < 0 || index >= Count ? new DocumentType() : (DocumentType)Objects[index];
         }
+
+        /// <summary>
+        /// The document type with that code; an unknown code throws.
+        /// </summary>
+        public DocumentType GetObject(string code)
+        {
+            int index = IndexOf(code.Trim());
+            if (index < 0 || code.Trim().Length == 0)
+                throw new VException("NomledgerStringLists", "Die Belegart " + code + " existiert nicht.", 202);
+            return (DocumentType)Objects[index];
+        }
     }
 
     /// <summary>

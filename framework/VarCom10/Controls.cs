@@ -66,6 +66,7 @@ namespace VarCom10
         public char Delimiter { get; set; }
         public int DropDownColumns { get; set; }
         public string LicenseCode { get; set; }
+        public int OldIndex { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
 
@@ -101,19 +102,6 @@ namespace VarCom10
             int index = SelectedIndex;
             VItems = mVItems;
             SelectedIndex = index < Items.Count ? index : -1;
-        }
-
-        /// <summary>
-        /// The index before the last change (kept by OnSelectedIndexChanged).
-        /// </summary>
-        public int OldIndex { get; set; }
-        private int mLastIndex = -1;
-
-        protected override void OnSelectedIndexChanged(System.EventArgs e)
-        {
-            OldIndex = mLastIndex;
-            mLastIndex = SelectedIndex;
-            base.OnSelectedIndexChanged(e);
         }
 
         public void Clear()

@@ -236,6 +236,7 @@ namespace VarCom10
         {
             if (!mFillingCompanies && mState != null && mCompanyComboBox.SelectedIndex >= 0)
             {
+                SetCurrentCompany(mCompanyComboBox.SelectedIndex);
                 mState.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
                 UpdateVActions();
             }
@@ -247,6 +248,14 @@ namespace VarCom10
         public void SetCurrentCompany(int index)
         {
             mCurrentCompany = Session.GetCompanies()[index];
+        }
+
+        /// <summary>
+        /// True while a guard holds the document's updates back, e.g. while a state fills its page.
+        /// </summary>
+        public bool IsInUpdate()
+        {
+            return mGuardCount > 0;
         }
 
         public void UpdateVActions()

@@ -177,6 +177,15 @@ namespace AssetAccountingWrapper
         }
 
         /// <summary>
+        /// The numbers of the company's analysis-code categories (attribute FA.AC + number).
+        /// </summary>
+        public static List<string> GetAnalysisCodeCategoryCodes(CompanyShort company)
+        {
+            AssetStore.EnsureLoaded();
+            return AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == company.ObjectID).ConvertAll(c => c.Code);
+        }
+
+        /// <summary>
         /// Whether asset accounting uses the account of the ledger as that kind (FA, BS, ADD, DISP).
         /// </summary>
         public static bool IsAccountOfKind(string oidLedger, string code, string kind)

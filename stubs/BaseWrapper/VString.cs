@@ -21,6 +21,11 @@ namespace BaseWrapper
             mText = text ?? "";
         }
 
+        public bool empty()
+        {
+            return mText.Length == 0;
+        }
+
         public string op_Implicit()
         {
             return mText;
