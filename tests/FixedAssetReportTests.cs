@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AssetAccountingWrapper;
 using BaseWrapper;
+using FrameworkWrapper;
 using VarCom10;
 using VFixedAssetReport;
 using Xunit;
@@ -41,14 +43,83 @@ namespace Tests
             return form.VFixedAssetRegisterDetailFrame1;
         }
 
-        /// <summary>
-        /// A new register definition with that name, saved.
-        /// </summary>
-        private static void CreateSaved(Ui ui, TVFixedAssetRegisterForm form, string name)
+        private static VStateGrid List(TVFixedAssetReportForm form)
         {
-            ui.Run("NewAction");
-            Detail(form).ReportNameEdit.Text = name;
-            ui.Run("SaveAction");
+            return form.VFixedAssetReportListFrame1.Grid;
+        }
+
+        private static List<FixedAssetReport> Stored(string oidCompany)
+        {
+            return FixedAssetReport.GetFixedAssetReports(CompanyShort.GetCompanyShort(oidCompany), FixedAssetReportEnum.FARegister);
+        }
+
+        /// <summary>
+        /// Picks an entry of a choice box as the user does (the change is committed).
+        /// </summary>
+        private static void Choose(ComboBox combo, int index)
+        {
+            combo.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types into a field and leaves it.
+        /// </summary>
+        private static void Enter(Control field, string text)
+        {
+            field.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the next search dialog by picking the entries that start with these codes.
+        /// </summary>
+        private static void AnswerPick(Ui ui, params string[] codes)
+        {
+            ui.Answer(form =>
+            {
+                ListBox list = form.Controls.OfType<ListBox>().Single();
+                list.ClearSelected();
+                for (int i = 0; i < list.Items.Count; i++)
+                {
+                    if (codes.Any(c => list.Items[i].ToString().StartsWith(c + " ")))
+                        list.SetSelected(i, true);
+                }
+                form.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>
+        /// Shows the page of the button and clicks it.
+        /// </summary>
+        private static void Click(Button button)
+        {
+            for (Control parent = button.Parent; parent != null; parent = parent.Parent)
+            {
+                TabPage page = parent as TabPage;
+                if (page != null)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            }
+            Application.DoEvents();
+            button.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Opens the context menu on the control, as a right click does.
+        /// </summary>
+        private static void ShowMenu(TVPopupMenu menu, Control control)
+        {
+            menu.Show(control, Point.Empty);
+            Application.DoEvents();
+        }
+
+        private static void Print(Ui ui)
+        {
+            ui.Answer(DialogResult.OK);
+            ui.Run("PrintAction");
         }
 
         private string LastReport()
@@ -56,21 +127,299 @@ namespace Tests
             return File.ReadAllText(Directory.GetFiles(mReports).OrderBy(f => File.GetLastWriteTimeUtc(f)).Last());
         }
 
+        /// <summary>
+        /// The asset numbers in the rows of the report, in their order.
+        /// </summary>
+        private List<string> ReportAssets()
+        {
+            return LastReport().Split('\n').Skip(3).Select(l => l.Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
+        }
+
         [Fact]
-        public void Smoke()
+        public void OpenListsTheSavedDefinitionsOfTheCompany()
         {
             using (Ui ui = new Ui())
             {
                 TVFixedAssetRegisterForm form = OpenRegister(ui);
-                Assert.Equal(0, form.VFixedAssetReportListFrame1.Grid.RowCount);
-                CreateSaved(ui, form, "Alle Anlagen");
+                Assert.Equal(new[] { "Anlagenverzeichnis gesamt", "Maschinen" }, Ui.Column(List(form), 0));
+                Assert.Equal("Nur Anlagenkonto 0400", List(form).GetCellValueAsString(2, 1));
+                Assert.True(ui.Enabled("NewAction"));
                 Assert.Empty(ui.Dialogs);
-                Assert.Single(FixedAssetReport.GetFixedAssetReports(CompanyShort.GetCompanyShort("1"), FixedAssetReportEnum.FARegister));
+            }
+        }
+
+        [Fact]
+        public void SwitchingTheCompanyListsItsDefinitionsAndACompanyWithoutSetupIsNotLoaded()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Anlagenverzeichnis Beispiel AG" }, Ui.Column(List(form), 0));
+                form.FirmaComboBox.SelectedIndex = 2;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Anlagenverzeichnis Beispiel AG" }, Ui.Column(List(form), 0));
+            }
+        }
+
+        [Fact]
+        public void NewDefinitionIsSavedWithItsNameNoteAndOptions()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("NewAction");
+                Assert.Equal(1, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.True(ui.Enabled("SaveAction"));
+                Detail(form).ReportNameEdit.Text = "Mit Bewegungen";
+                Detail(form).NoteMemo.Text = "Prüfung";
+                Detail(form).TransactionsARCheckBox.Checked = true;
+                ui.Run("SaveAction");
+                FixedAssetReport saved = Stored("1").Single(r => r.Name == "Mit Bewegungen");
+                Assert.Equal("Prüfung", saved.Note);
+                Assert.True(saved.ReportFilter.AssetRegisterFilter.PrintTransactions);
+                Assert.Equal("HB", saved.ReportFilter.DepreciationAreasShortObject.Single().Code);
+                Assert.False(ui.Enabled("SaveAction"));
+                Assert.Empty(ui.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void OpeningADefinitionShowsItAndNextMovesToTheNextOne()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                Assert.Equal("Anlagenverzeichnis gesamt", Detail(form).ReportNameEdit.Text);
+                Assert.True(ui.Enabled("NextAction"));
+                ui.Run("NextAction");
+                Assert.Equal("Maschinen", Detail(form).ReportNameEdit.Text);
+                Assert.Equal("0400", Detail(form).AssetAccountEditPanel.Text);
+                Assert.False(ui.Enabled("SaveAction"));
+                ui.Run("BackAction");
+                Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+            }
+        }
+
+        [Fact]
+        public void UntickingTheLastAreaShowsTheMessageAndTicksItAgain()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                VGrid areas = Detail(form).DepreciationAreasGrid;
+                areas.ClickCheckBox(1, 1);
+                Assert.True(areas.GetCellValueAsBool(1, 1));
+                areas.ClickCheckBox(1, 1);
+                Assert.Empty(ui.Dialogs);
                 ui.Answer(DialogResult.OK);
-                ui.Run("PrintAction");
-                Assert.Contains("Der Bericht wurde erstellt", ui.Dialogs.Last());
+                areas.ClickCheckBox(1, 0);
+                Application.DoEvents();
+                Assert.Equal("There must be at least one row active", ui.Dialogs.Single());
+                Assert.True(areas.GetCellValueAsBool(1, 0));
+            }
+        }
+
+        [Fact]
+        public void ToDateBelowFromDateShowsTheMessageAndClearsTheToDate()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                Detail(form).FromAcquDateField.Text = "01.01.2023";
+                ui.Answer(DialogResult.OK);
+                Enter(Detail(form).ToAcquDateField, "31.12.2022");
+                Assert.Contains("must be greater/equal", ui.Dialogs.Single());
+                Assert.Equal("", Detail(form).ToAcquDateField.Text);
+                Enter(Detail(form).ToAcquDateField, "31.12.2024");
+                ui.Run("SaveAction");
+                Print(ui);
+                Assert.Equal(new[] { "2100", "3000" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void PickedObjectsFilterTheReportAndCanBeRemovedOrCleared()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                TVFixedAssetRegisterDetailFrame detail = Detail(form);
+                AnswerPick(ui, "1000", "2000");
+                Click(detail.CostCentreEditPanel.Button);
+                Assert.Equal("1000,2000", detail.CostCentreEditPanel.Text);
+                AnswerPick(ui, "200", "300");
+                Click(detail.FolderEditPanel.Button);
+                Assert.Equal("200,300", detail.FolderEditPanel.Text);
+                detail.FolderEditPanel.Edit.SelectionStart = 5;
+                ShowMenu(detail.FieldPopupMenu, detail.FolderEditPanel);
+                detail.RemoveCodeAction.DoExecute();
+                detail.FieldPopupMenu.Close();
+                Assert.Equal("200", detail.FolderEditPanel.Text);
+                Print(ui);
+                Assert.Equal(new[] { "2000", "2100", "900" }, ReportAssets());
+                ShowMenu(detail.FieldPopupMenu, detail.FolderEditPanel);
+                detail.ClearFieldAction.DoExecute();
+                detail.FieldPopupMenu.Close();
+                Assert.Equal("", detail.FolderEditPanel.Text);
+                Print(ui);
+                Assert.Equal(new[] { "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void SingleAssetsChosenAreTheOnlyOnesPrinted()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                AnswerPick(ui, "2100", "3000");
+                Click(Detail(form).VSelectFixedAssetShortsListPanel_1.AddButton);
+                Assert.Equal(2, Detail(form).VSelectFixedAssetShortsListPanel_1.AssetListBox.Items.Count);
+                Assert.True(ui.Enabled("SaveAction"));
+                ui.Run("SaveAction");
+                Assert.Equal(new[] { "FA3", "FA4" }, Stored("1")[0].ReportFilter.FixedAssetsShortObject.Select(a => a.ObjectID));
+                Print(ui);
+                Assert.Equal(new[] { "2100", "3000" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void AnalysisCodesFilterTheReport()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                Detail(form).VExtendedAnalysisCodeSelectionPanel1.CodeList.SetItemChecked(1, true);
+                Print(ui);
+                Assert.Equal(new[] { "2100", "3000" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void SortAndGroupTotalsOrderTheReport()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                VFrameworkComponents.VReportSortListPanel sort = Detail(form).VReportSortListPanel1;
+                int account = sort.SortList.Items.IndexOf("Anlagenkonto");
+                sort.SortList.SetItemChecked(account, true);
+                sort.TotalsList.SetItemChecked(account, true);
+                Print(ui);
+                Assert.Equal(new[] { "900", "1000", "2000", "2100", "3000", "3100" }, ReportAssets());
                 string report = LastReport();
-                Assert.Contains("CNC-Fräsmaschine", report);
+                Assert.Contains("Summe Anlagenkonto", report);
+                Assert.Contains("156.000,00", report);
+                Assert.Contains("1.128.000,00", report);
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheDefinition()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Answer(DialogResult.Yes);
+                ui.Run("DeleteAction");
+                Assert.Equal(new[] { "Maschinen" }, Ui.Column(List(form), 0));
+                Assert.Equal(new[] { "Maschinen" }, Stored("1").Select(r => r.Name));
+            }
+        }
+
+        [Fact]
+        public void ReloadShowsTheStoredDefinitionAgain()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                Detail(form).ReportNameEdit.Text = "Geändert";
+                Assert.True(ui.Enabled("SaveAction"));
+                ui.Run("ReloadAction");
+                Assert.Equal("Anlagenverzeichnis gesamt", Detail(form).ReportNameEdit.Text);
+                Assert.Equal("Anlagenverzeichnis gesamt", Stored("1")[0].Name);
+            }
+        }
+
+        [Fact]
+        public void PrintListsTheAssetsTheFilterSelectsWithTheirTotal()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                List(form).CurrentCell = List(form).Rows[1].Cells[0];
+                Print(ui);
+                Assert.Contains("Der Bericht wurde erstellt", ui.Dialogs.Last());
+                Assert.Equal(new[] { "2000", "2100" }, ReportAssets());
+                Assert.Contains("156.000,00", LastReport());
+                Assert.Contains("2 Anlagen", LastReport());
+            }
+        }
+
+        [Fact]
+        public void CsvExportIsHiddenForTheRegisterAndWritesTheFileAsked()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                Assert.False(form.AsciiAction.Visible);
+                string file = Path.Combine(mReports, "register.csv");
+                ui.Answer(f => { f.Controls.OfType<TextBox>().Single().Text = file; f.DialogResult = DialogResult.OK; });
+                ui.Answer(DialogResult.OK);
+                form.AsciiAction.DoExecute();
+                Application.DoEvents();
+                Assert.StartsWith("Anlage;Bezeichnung", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void ArchiveStaysDisabledWithoutLicence()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                Assert.True(form.ArchiveAction.Visible);
+                Assert.False(form.ArchiveAction.Enabled);
+            }
+        }
+
+        [Fact]
+        public void PrintServiceWritesTheReport()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                Assert.False(form.PrintServiceAction.Visible);
+                ui.Answer(DialogResult.OK);
+                form.PrintServiceAction.DoExecute();
+                Application.DoEvents();
+                Assert.Contains("Der Druckauftrag wurde erstellt", ui.Dialogs.Last());
+                Assert.Equal(6, ReportAssets().Count);
+            }
+        }
+
+        [Fact]
+        public void AMessageOfAnotherWindowOpensADefinitionForOneAsset()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.VFixedAssetReportListFrame1.SlaveToPrintFixedAssetObjectDetails.Send(ObjectDetailsMsg.ODMSG_USER + 1, "1;FA2");
+                Application.DoEvents();
+                Assert.Equal(1, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal(1, Detail(form).VSelectFixedAssetShortsListPanel_1.AssetListBox.Items.Count);
+                Print(ui);
+                Assert.Equal(new[] { "2000" }, ReportAssets());
             }
         }
     }

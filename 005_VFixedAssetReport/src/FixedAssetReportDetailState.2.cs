@@ -23,7 +23,7 @@ namespace VFixedAssetReport
             mBo.Reload();
             BaseWrapper.CompanyShort newCompanyShort;
 
-            newCompanyShort = new BaseWrapper.CompanyShort();
+            newCompanyShort = new BaseWrapper.CompanyShort(mDocumentController.GetCurrentCompany());
             mStateHelper.SetCompanyShort(newCompanyShort);
             mFrame.LanguageComboBox.Reload();
             mFrame.CurrencyComboBox.Reload();

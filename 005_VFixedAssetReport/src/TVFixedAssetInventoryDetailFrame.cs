@@ -61,7 +61,8 @@ namespace VFixedAssetReport
             FormFeedComboBox.SelectionChangeCommitted += delegate { Changed(); };
             y += 26;
             PrintAnalysisCodesLabel = Label("Analysecodes drucken", y);
-            PrintAnalysisCodesGrid = new VGrid { Name = "PrintAnalysisCodesGrid", RowHeadersVisible = false, ContextMenuStrip = SelectPopupMenu };
+            PrintAnalysisCodesGrid = new VGrid { Name = "PrintAnalysisCodesGrid", RowHeadersVisible = false };
+            SelectPopupMenu.Attach(PrintAnalysisCodesGrid, PrintAnalysisCodesGrid);
             PrintAnalysisCodesGrid.Columns.Add(new VDataGridEditColumn { HeaderText = "Analysecode", Width = 150, ReadOnly = true });
             PrintAnalysisCodesGrid.Columns.Add(new VDataGridEditColumn { HeaderText = "Drucken", Width = 60 });
             PrintAnalysisCodesGrid.SetBounds(160, y, 240, 100);

@@ -22,8 +22,8 @@ namespace VFixedAssetReport
         public TVTranslator DetailTranslator;
         public TTntActionList ActionList1;
         public TTntActionList SortingActionList;
-        public ContextMenuStrip SelectPopupMenu;
-        public ContextMenuStrip FieldPopupMenu;
+        public TVPopupMenu SelectPopupMenu;
+        public TVPopupMenu FieldPopupMenu;
         public TTntAction SelectAllAction;
         public TTntAction DeSelectAllAction;
         public TTntAction RemoveCodeAction;
@@ -189,7 +189,7 @@ namespace VFixedAssetReport
             mState = state;
         }
 
-        private TTntAction NewAction(ContextMenuStrip menu, string id, string text)
+        private TTntAction NewAction(TVPopupMenu menu, string id, string text)
         {
             TTntAction action = new TTntAction { ID = id, Text = text };
             ActionList1.Actions.Add(action);
@@ -212,8 +212,8 @@ namespace VFixedAssetReport
             DetailTranslator = new TVTranslator { Module = "FixedAssetReport" };
             ActionList1 = new TTntActionList(components);
             SortingActionList = new TTntActionList(components);
-            SelectPopupMenu = new ContextMenuStrip(components);
-            FieldPopupMenu = new ContextMenuStrip(components);
+            SelectPopupMenu = new TVPopupMenu(components);
+            FieldPopupMenu = new TVPopupMenu(components);
             SuspendLayout();
             PageControl1 = new TVPageControl();
             PageControl1.Name = "PageControl1";
@@ -900,8 +900,8 @@ namespace VFixedAssetReport
             ClearFieldAction = NewAction(FieldPopupMenu, "ClearFieldAction", "Feld leeren");
             AddCheckGrid(DepreciationAreasGrid, "Bereich");
             AddCheckGrid(StatusGrid, "Status");
-            DepreciationAreasGrid.ContextMenuStrip = SelectPopupMenu;
-            StatusGrid.ContextMenuStrip = SelectPopupMenu;
+            SelectPopupMenu.Attach(DepreciationAreasGrid, DepreciationAreasGrid);
+            SelectPopupMenu.Attach(StatusGrid, StatusGrid);
             Controls.Add(DetailTranslator);
             Controls.Add(ActionList1);
             Controls.Add(SortingActionList);
@@ -941,40 +941,40 @@ namespace VFixedAssetReport
             ToSerialNoEdit.Leave += delegate { if (mState != null) mState.ToSerialNoEditExit(); };
             FolderComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             FolderEditPanel.OnButtonClick += delegate { if (mState != null) mState.FolderEditPanelButtonClick(); };
-            FolderEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(FolderEditPanel, FolderEditPanel.Edit);
             AssetGroupComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             AssetGroupEditPanel.OnButtonClick += delegate { if (mState != null) mState.AssetGroupEditPanelButtonClick(); };
-            AssetGroupEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(AssetGroupEditPanel, AssetGroupEditPanel.Edit);
             AssetAccountComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             AssetAccountEditPanel.OnButtonClick += delegate { if (mState != null) mState.AssetAccountEditPanelButtonClick(); };
-            AssetAccountEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(AssetAccountEditPanel, AssetAccountEditPanel.Edit);
             ValuationDeprAccountComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             ValuationDeprAccountEditPanel.OnButtonClick += delegate { if (mState != null) mState.ValuationDeprAccountEditPanelButtonClick(); };
-            ValuationDeprAccountEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(ValuationDeprAccountEditPanel, ValuationDeprAccountEditPanel.Edit);
             CostCentreComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             CostCentreEditPanel.OnButtonClick += delegate { if (mState != null) mState.CostCentreEditPanelButtonClick(); };
-            CostCentreEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(CostCentreEditPanel, CostCentreEditPanel.Edit);
             CostUnitComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             CostUnitEditPanel.OnButtonClick += delegate { if (mState != null) mState.CostUnitEditPanelButtonClick(); };
-            CostUnitEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(CostUnitEditPanel, CostUnitEditPanel.Edit);
             SupplierComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             SupplierEditPanel.OnButtonClick += delegate { if (mState != null) mState.SupplierEditPanelButtonClick(); };
-            SupplierEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(SupplierEditPanel, SupplierEditPanel.Edit);
             LocationComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             LocationEditPanel.OnButtonClick += delegate { if (mState != null) mState.LocationEditPanelButtonClick(); };
-            LocationEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(LocationEditPanel, LocationEditPanel.Edit);
             ProjectComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             ProjectEditPanel.OnButtonClick += delegate { if (mState != null) mState.ProjectEditPanelButtonClick(); };
-            ProjectEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(ProjectEditPanel, ProjectEditPanel.Edit);
             PersonComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             PersonEditPanel.OnButtonClick += delegate { if (mState != null) mState.PersonEditPanelButtonClick(); };
-            PersonEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(PersonEditPanel, PersonEditPanel.Edit);
             InsuranceComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             InsuranceEditPanel.OnButtonClick += delegate { if (mState != null) mState.InsuranceEditPanelButtonClick(); };
-            InsuranceEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(InsuranceEditPanel, InsuranceEditPanel.Edit);
             SpecReserveComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             SpecReserveEditPanel.OnButtonClick += delegate { if (mState != null) mState.SpecReserveTypeEditPanelButtonClick(); };
-            SpecReserveEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(SpecReserveEditPanel, SpecReserveEditPanel.Edit);
             FromDeprDateField.TextChanged += delegate { if (mState != null) mState.FieldChange(); };
             ToDeprDateField.Leave += delegate { if (mState != null) mState.ToDeprDateFieldExit(); };
             FromLastDeprDateField.TextChanged += delegate { if (mState != null) mState.FieldChange(); };
@@ -999,16 +999,16 @@ namespace VFixedAssetReport
             ToResValueNumberField.Leave += delegate { if (mState != null) mState.ToResValueNumberFieldExit(); };
             AccountGroupComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             AccountGroupEditPanel.OnButtonClick += delegate { if (mState != null) mState.AccountGroupEditPanelButtonClick(); };
-            AccountGroupEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(AccountGroupEditPanel, AccountGroupEditPanel.Edit);
             DeprMethodComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             DeprMethodEditPanel.OnButtonClick += delegate { if (mState != null) mState.DeprMethodEditPanelButtonClick(); };
-            DeprMethodEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(DeprMethodEditPanel, DeprMethodEditPanel.Edit);
             SpecDeprMethodComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             SpecDeprMethodEditPanel.OnButtonClick += delegate { if (mState != null) mState.SpecDeprMethodEditPanelButtonClick(); };
-            SpecDeprMethodEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(SpecDeprMethodEditPanel, SpecDeprMethodEditPanel.Edit);
             InterestMethodComboBox.SelectionChangeCommitted += delegate (object sender, EventArgs e) { if (mState != null) mState.ObjectComboBoxChange(sender); };
             InterestMethodEditPanel.OnButtonClick += delegate { if (mState != null) mState.InterestMethodEditPanelButtonClick(); };
-            InterestMethodEditPanel.ContextMenuStrip = FieldPopupMenu;
+            FieldPopupMenu.Attach(InterestMethodEditPanel, InterestMethodEditPanel.Edit);
             NoteMemo.TextChanged += delegate { if (mState != null) mState.FieldChange(); };
             SelectPopupMenu.Opening += delegate { if (mState != null) mState.SelectPopupMenuPopup(); };
             FieldPopupMenu.Opening += delegate { if (mState != null) mState.FieldPopupMenuPopup(); };

@@ -243,13 +243,10 @@ namespace VFixedAssetReport
 					AsciiAction.Visible = flag2;
 					AsciiAction.Enabled = mFixedAssetReportController.IsPrintable();
 					bool flag3;
-					if (itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.FIXEDASSETSLIST && 
-						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW)
+					if (itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS || 
+						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW || 
+						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW || 
+						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.FIXEDASSETSLIST)
 					{
 						flag3 = false;
 					}

@@ -96,6 +96,42 @@ namespace VarCom10
         }
     }
 
+    /// <summary>
+    /// A context menu that knows the control it was opened on (also where the platform does
+    /// not tell it).
+    /// </summary>
+    public class TVPopupMenu : ContextMenuStrip
+    {
+        private Control mSource;
+
+        public TVPopupMenu(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public new Control SourceControl
+        {
+            get { return mSource ?? base.SourceControl; }
+        }
+
+        public new void Show(Control control, Point position)
+        {
+            mSource = control;
+            base.Show(control, position);
+        }
+
+        /// <summary>
+        /// A right click on the control (or on a control inside it) opens the menu on it.
+        /// </summary>
+        public void Attach(Control control, Control clicked)
+        {
+            clicked.MouseUp += delegate (object sender, MouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Right)
+                    Show(control, e.Location);
+            };
+        }
+    }
+
     public class VBoolCellFormatter : VCellFormatter
     {
     }

@@ -189,6 +189,18 @@ namespace AssetAccountingWrapper
                     case "INDEX": IndexSeries.Add(Obj<IndexSeries>(f)); break;
                     case "COSTUNIT": CostUnits.Add(Obj<FAObject>(f)); break;
                     case "ANALYSISCODE": AnalysisCodes.Add(Obj<FAObject>(f)); break;
+                    case "REPORT":
+                        FixedAssetReport report = FixedAssetReport.FromSeed(f[1], f[2], (FixedAssetReportEnum)int.Parse(f[3]), f[4], f[5], f[6]);
+                        report.ReportFilter.DepreciationAreasShortObject.Add(Areas.Find(a => a.ObjectID == f[7]));
+                        Reports.Add(report);
+                        break;
+                    case "CRITERION":
+                        FrameworkWrapper.ExtendedFilter criterion = new FrameworkWrapper.ExtendedFilter();
+                        criterion.SetAttributeCode(f[2]);
+                        criterion.SetOperation((FrameworkWrapper.AttributeOperationEnum)int.Parse(f[3]));
+                        criterion.SetStringValue(f[4]);
+                        Reports.Find(r => r.ObjectID == f[1]).ReportFilter.ReportFilters.Add(criterion);
+                        break;
                     case "FAACCOUNT":
                         AccountKinds.Add(new[] { f[1], f[2], f[3] });
                         break;

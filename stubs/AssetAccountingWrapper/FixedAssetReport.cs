@@ -51,6 +51,11 @@ namespace AssetAccountingWrapper
             mFilter = new FixedAssetReportFilter(o.mFilter);
         }
 
+        internal static FixedAssetReport FromSeed(string oid, string oidCompany, FixedAssetReportEnum type, string name, string note, string creator)
+        {
+            return new FixedAssetReport { ObjectID = oid, OidCompany = oidCompany, ReportType = type, Name = name, Note = note, Creator = creator };
+        }
+
         public override string GetObjectID() { return ObjectID; }
         public override bool IsNew() { return ObjectID == null; }
         public override void Save() { Commit(); }
