@@ -26,10 +26,11 @@ namespace VWE.Framework.Base.Classes
         public bool IsEXCELenabled { get; set; }
         public bool IsCSVenabled { get; set; }
         public bool IsDatabaseEnabled { get; set; }
+        public bool IsPresetCSV { get; set; }
 
         public void Run()
         {
-            ReportExportFormatEnum format = IsPDFenabled || !(IsEXCELenabled || IsCSVenabled) ? ReportExportFormatEnum.PDF : ReportExportFormatEnum.CSV;
+            ReportExportFormatEnum format = !IsPresetCSV && (IsPDFenabled || !(IsEXCELenabled || IsCSVenabled)) ? ReportExportFormatEnum.PDF : ReportExportFormatEnum.CSV;
             SchedulePrintEventArgs e = new SchedulePrintEventArgs { PrintJob = new PrintJob(format) };
             if (SchedulePrint != null)
                 SchedulePrint(this, e);

@@ -175,7 +175,7 @@ namespace VarCom10
         /// <summary>
         /// Marks the selected row as changed.
         /// </summary>
-        public void EnableSave()
+        public override void EnableSave()
         {
             mChanged = true;
             mDocumentController.UpdateVActions();

@@ -62,7 +62,7 @@ namespace BaseWrapper
 
         public static implicit operator DateTime(VDate date)
         {
-            return date.mValue;
+            return ReferenceEquals(date, null) ? DateTime.MinValue : date.mValue;
         }
 
         public static VDate FromDateTime(DateTime value)
@@ -164,6 +164,28 @@ namespace BaseWrapper
         public static bool operator >=(VDate a, VDate b)
         {
             return a.CompareTo(b) >= 0;
+        }
+
+        public VDate(DateTime value)
+        {
+            mValue = value.Date;
+        }
+
+        public VDate SetYear(int year) { return new VDate(new DateTime(year, mValue.Month, Math.Min(mValue.Day, DateTime.DaysInMonth(year, mValue.Month)))); }
+        public VDate AddYear(int years) { return new VDate(mValue.AddYears(years)); }
+        public VDate SubMonth(int months) { return new VDate(mValue.AddMonths(-months)); }
+        public VDate GetFirstDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, 1)); }
+        public VDate GetLastDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, DateTime.DaysInMonth(mValue.Year, mValue.Month))); }
+
+        /// <summary>
+        /// The date as the kernel's interface writes it (yyyyMMdd).
+        /// </summary>
+        public string ToIdl() { return mValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture); }
+
+        public static VDate FromIdl(string text)
+        {
+            DateTime value;
+            return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? new VDate(value) : null;
         }
 
         public void Dispose()

@@ -18,6 +18,23 @@ namespace FrameworkWrapper
             Name = name;
         }
 
+        /// <summary>
+        /// The kind of value of the attribute (the quick change edits by it).
+        /// </summary>
+        public AttributeTypeEnum Type { get; private set; }
+
+        public Attribute(string code, string name, AttributeTypeEnum type) : this(code, name)
+        {
+            Type = type;
+        }
+
+        public Attribute(Attribute other) : this(other.Code, other.Name, other.Type)
+        {
+        }
+
+        public string GetAttributeCode() { return Code; }
+        public string GetLocalizedAttributeName() { return Name; }
+
         public override string ToString()
         {
             return Name;
@@ -47,7 +64,8 @@ namespace FrameworkWrapper
         NOMINALLEDGERLINK = 0,
         AnalysisCode = 1,
         ACC_NLT = 1,
-        N = 1
+        N = 1,
+        FASTFixedAsset = 2
     }
 
     /// <summary>
