@@ -621,7 +621,7 @@ namespace VEEVarPayment {
         }
 
         public override Boolean IsDeleteable() {
-            if (mController.IsFromEntry || mFrame.VPageControl1.ActivePageIndex == 1) {
+            if (mController.IsFromEntry || mFrame.VPageControl1.ActivePageIndex != 0) {
                 return false;
             }
             return base.IsDeleteable();
@@ -899,7 +899,7 @@ namespace VEEVarPayment {
                     }
                 }
                 if (col == COL_EDIT_PCOSTUNIT) {
-                    SearchCostUnit(mustShow, mGrid.GetCellValueAsString(col, row));
+                    SearchCostUnit(mustShow, s);
                     if (mController.GetCostUnitSearchForm().DialogResult == DialogResult.OK) {
                         s = mController.GetCostUnitSearchForm().GetSelected().GetRoot().GetPCostUnit();
                         lVarPaymentTP.SetOidCostUnit(mController.GetCostUnitSearchForm().GetSelected().GetObjectID());
@@ -913,7 +913,7 @@ namespace VEEVarPayment {
                     }
                 }
                 if (col == COL_EDIT_COSTCENTER) {
-                    SearchCostCenter(mustShow, mGrid.GetCellValueAsString(col, row));
+                    SearchCostCenter(mustShow, s);
                     if (mController.GetCostCenterSearchForm().DialogResult == DialogResult.OK) {
                         s = mController.GetCostCenterSearchForm().GetSelected().GetRoot().GetCostCenter();
                         lVarPaymentTP.SetOidCostCenter(mController.GetCostCenterSearchForm().GetSelected().GetObjectID());
@@ -1043,7 +1043,14 @@ namespace VEEVarPayment {
                     // point at the matching row before the call.
                     mPos = mGrid.CellToDataRowIndex(i);
                     if (lDeleteBos[j].GetObjectid() == mBos[mPos].GetObjectid()) {
+                        int count = mBos.Count;
                         base.Delete();
+                        // A "No" to the question deletes nothing, and the rest is not deleted
+                        // either.
+                        if (mBos.Count == count) {
+                            j = lDeleteBos.Count;
+                            break;
+                        }
                         // Only the first delete of a batch asks for confirmation; later rows go
                         // without a prompt, and the flag is set back to true once the loop ends.
                         mAskDelete = false;

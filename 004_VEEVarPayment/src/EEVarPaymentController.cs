@@ -13,7 +13,7 @@ namespace VEEVarPayment
 	/// <summary>
 	/// Controller for the variable payment document
 	/// </summary>
-	public class EEVarPaymentController : VPWfDocumentController
+	public partial class EEVarPaymentController : VPWfDocumentController
 	{
 		TVValueTypeUserSearchForm mTVValueTypeUserSearchForm = null;
 		TVEmployeeSearchForm mTVEmployeeSearchForm = null;

@@ -14,7 +14,7 @@ namespace VEEVarPayment
 {
 	#region EEVarPayment
 
-   public class EEVarPaymentEvaListState : VPListState<VarPayment>
+   public partial class EEVarPaymentEvaListState : VPListState<VarPayment>
    {
 
 	   // Controller

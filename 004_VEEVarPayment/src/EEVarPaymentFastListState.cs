@@ -15,7 +15,7 @@ using PersonnelStringLists;
 
 namespace VEEVarPayment
 {
-	public class EEVarPaymentFastListState: VPListState<VarPayment>
+	public partial class EEVarPaymentFastListState: VPListState<VarPayment>
 	{
 		internal EEVarPaymentController mController;
 		private TVEEVarPaymentFastListFrame mFrame;
@@ -1103,14 +1103,12 @@ namespace VEEVarPayment
 					
 					// Builds one start date per month. The first entry is the entered valid-from,
 					// later entries are the first day of each following month. Example: from 15.01
-					// to 10.03 gives 15.01, 01.02, 01.03. The do-while always adds a second month,
-					// even when the range ends inside the first one.
-					do 
+					// to 10.03 gives 15.01, 01.02, 01.03.
+					while (date1.GetLastDayOfMonth().op_LessThan(vDate3))
 					{
 						date1 = new VDate(date1.AddMonth(1).GetFirstDayOfMonth());
 						vmdate.Add(date1);
 					}
-					while (date1.GetLastDayOfMonth().op_LessThan(vDate3));
 					
 					// Outer loop over months, inner over employees, so rows are grouped by month.
 					// SetPreValues reads GetValidFromMoreMonths while each row is created, which
@@ -1129,6 +1127,7 @@ namespace VEEVarPayment
 					// Cleared afterwards so that later single-row creates do not pick up the last
 					// generated month.
 					mController.SetValidFromMoreMonths(null);
+					mController.SetCreateMoreMonths(false);
 				}
 				else
 				{

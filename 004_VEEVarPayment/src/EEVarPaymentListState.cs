@@ -15,7 +15,7 @@ namespace VEEVarPayment
   /// List state for one employee's variable payments; the grid is read-only and records cannot be
   /// added, edited or deleted from it.
   /// </summary>
-  public class EEVarPaymentListState : VPListState<VarPayment>
+  public partial class EEVarPaymentListState : VPListState<VarPayment>
 	{
 		internal EEVarPaymentController mController;
 		

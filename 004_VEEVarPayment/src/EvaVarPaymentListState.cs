@@ -17,7 +17,7 @@ namespace VEEVarPayment
 	/// rows can be expanded to show the positions that caused them, and creating, deleting and cell
 	/// editing are disabled.
 	/// </summary>
-	public class EvaVarPaymentListState : VarCom10.VListState<EEValuePosition, VarCom10.EmptyData>
+	public partial class EvaVarPaymentListState : VarCom10.VListState<EEValuePosition, VarCom10.EmptyData>
 	{
 		private TVEvaVarPaymentListFrame mFrame;
 		private EEVarPaymentController mController;

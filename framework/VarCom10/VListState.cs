@@ -295,6 +295,19 @@ namespace VarCom10
             FillGrid();
         }
 
+        /// <summary>
+        /// A list prints or exports the rows of its grid.
+        /// </summary>
+        public override bool IsPrintable()
+        {
+            return mGrid.RowCount > 0;
+        }
+
+        public override VPrintCallback GetPrintCallback()
+        {
+            return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
+        }
+
         public virtual VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using BaseWrapper;
@@ -10,7 +11,7 @@ namespace VarCom10
     /// and how (cell formatters), and hears of every row change, edit and detail pick.
     /// Cells hold their text; dates are shown as dd.mm.yyyy.
     /// </summary>
-    public class VStateGrid : DataGridView
+    public partial class VStateGrid : DataGridView
     {
         private IGridState mState;
         private int mFilling;
@@ -89,6 +90,31 @@ namespace VarCom10
         {
             VDate date;
             return VDate.TryParse(GetCellValueAsString(col, row), out date) ? date : null;
+        }
+
+        /// <summary>
+        /// A report of the rows as the grid shows them: one column a visible grid column.
+        /// </summary>
+        public VPrintCallback GetRowsPrintCallback(string name, string title)
+        {
+            List<string> header = new List<string>();
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (column.Visible)
+                    header.Add(column.HeaderText);
+            }
+            List<string[]> rows = new List<string[]>();
+            for (int row = 0; row < RowCount; row++)
+            {
+                List<string> cells = new List<string>();
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column.Visible)
+                        cells.Add(GetCellValueAsString(column.Index, row));
+                }
+                rows.Add(cells.ToArray());
+            }
+            return new VPrintCallback(name, title, header.ToArray(), rows);
         }
 
         public void HideInplaceEdit()
