@@ -58,7 +58,7 @@ namespace VarCom10
         /// </summary>
         public virtual void ReloadImpl() { }
 
-        public virtual void Reload()
+        public override void Reload()
         {
             ReloadImpl();
             Initialize();
