@@ -9,6 +9,7 @@ using PersonnelGlobalWrapper;
 using PersonnelStringLists;
 using System.Collections.Generic;
 using PersonnelGui;
+using BWBoInterface = BaseWrapper.IBo;
 
 namespace VEEVarPayment
 {

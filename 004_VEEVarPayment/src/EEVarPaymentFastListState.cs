@@ -3,7 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using VarCom10;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using BaseWrapper;
 using PersonnelWrapper;

@@ -844,6 +844,7 @@ namespace VEEVarPayment
 
         SetDetail(false);
         SetSave(mEEVarPaymentController.IsSaveable());
+        SetPrint(mEEVarPaymentController.IsPrintable());
         SetNew(mEEVarPaymentController.IsCreateable());
 
         // Properties page of the current list. Multi-select disables history, effective and all

@@ -38,6 +38,23 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public VDate GetDateOfWithDrawal() { return mRecord.DateOfWithdrawal; }
 
+        /// <summary>
+        /// The date the employee's payroll is journalized until (seed data/varpayment.txt), or
+        /// the empty date.
+        /// </summary>
+        public VDate GetJournalizedUntil() { return VarPayment.JournalizedUntil(mRecord.Oid); }
+
+        public void Assign(EmployeeShort other) { mRecord = other.mRecord; }
+
+        /// <summary>
+        /// The company an employee not yet picked is looked for in.
+        /// </summary>
+        public void SetOidPCompany(string oid)
+        {
+            if (mRecord.Oid.Length == 0)
+                mRecord = new EmployeeRecord { OidCompany = oid ?? "" };
+        }
+
         public virtual void Dispose()
         {
         }
