@@ -78,6 +78,14 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>
+        /// The gross positions of the employee (see EEValuePosition).
+        /// </summary>
+        public static List<EEValuePosition> GetGrossInformation(string oidEmployee, VDate ausSicht, VDate gueltigFuer)
+        {
+            return EEValuePosition.GetGrossInformation(oidEmployee, ausSicht, gueltigFuer);
+        }
+
+        /// <summary>
         /// The employees in the filter's range of personnel numbers.
         /// </summary>
         public static List<EmployeeShort> GetEmployeesFromReportThird(ReportThirdFilter filter)

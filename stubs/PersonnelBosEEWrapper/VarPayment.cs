@@ -355,7 +355,7 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>
-        /// New payments copied from the current ones of the employee with that personnel number
+        /// New payments copied from the current ones of the employee (personnel number or oid)
         /// that are still valid at validFrom; they start at validFrom at the earliest.
         /// </summary>
         public static List<VarPayment> GetVarPaymentsForEmployeeCopy(string employeeNumber, DateTime validFrom)
@@ -365,7 +365,7 @@ namespace PersonnelBosEEWrapper
             foreach (VarPaymentRecord r in Records)
             {
                 EmployeeShort e = FindEmployee(r.OidEmployee);
-                if (r.EffectiveUntil != null || e == null || e.GetPersonnelNumber().ToString() != employeeNumber || r.ValidUntil < from)
+                if (r.EffectiveUntil != null || e == null || (e.GetPersonnelNumber().ToString() != employeeNumber && r.OidEmployee != employeeNumber) || r.ValidUntil < from)
                     continue;
                 VarPayment copy = new VarPayment();
                 copy.mRoot.SetEmployeeShort(e);
