@@ -13,7 +13,7 @@ namespace BaseWrapper
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
         public static readonly VDate EMPTYDATE = new VDate((VDate)null);
 
-        private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy" };
+        private static readonly string[] mFormats = { "d.M.yyyy", "dd.MM.yyyy", "d.M.yy", "ddMMyyyy" };
 
         private DateTime mValue;
 
