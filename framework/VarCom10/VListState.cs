@@ -15,6 +15,7 @@ namespace VarCom10
         void GridDetailInvoked(int col, int row, ref string s, bool mustShow);
         void GridRowSelected(int row);
         void GridCellChanged(int col, int row);
+        DataGridViewContentAlignment GridGetAlignment(int col, int row);
     }
 
     /// <summary>
@@ -376,7 +377,23 @@ namespace VarCom10
         {
             if (row != mPos)
                 SelectPos(row);
+            GridDataChanged(col, row);
             EnableSave();
+        }
+
+        /// <summary>
+        /// Hears of every edit of a cell, before the row counts as changed.
+        /// </summary>
+        public virtual void GridDataChanged(int col, int row)
+        {
+        }
+
+        /// <summary>
+        /// How a cell's text is aligned; NotSet keeps the column's own alignment.
+        /// </summary>
+        public virtual DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return DataGridViewContentAlignment.NotSet;
         }
     }
 }

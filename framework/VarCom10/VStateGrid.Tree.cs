@@ -76,6 +76,17 @@ namespace VarCom10
             }
         }
 
+        protected override void OnCellFormatting(System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (mState != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                System.Windows.Forms.DataGridViewContentAlignment alignment = mState.GridGetAlignment(e.ColumnIndex, e.RowIndex);
+                if (alignment != System.Windows.Forms.DataGridViewContentAlignment.NotSet)
+                    e.CellStyle.Alignment = alignment;
+            }
+        }
+
         /// <summary>
         /// The grid row of an object of the list; the rows keep the list's order.
         /// </summary>
