@@ -38,6 +38,7 @@ namespace Enterprise
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
+            new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

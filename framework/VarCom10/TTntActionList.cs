@@ -13,7 +13,7 @@ namespace VarCom10
     /// item runs its action when clicked and follows the action's Enabled state, text and image.
     /// Each item is bound to one action at a time; binding it again replaces the binding.
     /// </summary>
-    public class TTntActionList : Control, ISupportInitialize
+    public class TTntActionList : Control, ISupportInitialize, ActionListProvider
     {
         private static readonly Dictionary<object, TTntAction> sBindings = new Dictionary<object, TTntAction>();
         private static readonly Dictionary<TTntAction, TTntActionList> sOwners = new Dictionary<TTntAction, TTntActionList>();
@@ -68,17 +68,11 @@ namespace VarCom10
             if (!known)
             {
                 ToolStripItem toolItem = item as ToolStripItem;
-                ToolStripSplitButton splitButton = item as ToolStripSplitButton;
-                if (splitButton != null)
+                if (toolItem != null)
                 {
                     // The drop-down part of a print split button picks the export format.
-                    splitButton.ButtonClick += ItemClick;
-                    splitButton.Disposed += ItemDisposed;
-                    if (action.ID == "PrintAction")
-                        TDocumentPrintHelper.AddExportFormatItems(splitButton, action);
-                }
-                else if (toolItem != null)
-                {
+                    if (toolItem is ToolStripSplitButton && action.ID == "PrintAction")
+                        TDocumentPrintHelper.AddExportFormatItems((ToolStripSplitButton)toolItem, action);
                     toolItem.Click += ItemClick;
                     toolItem.Disposed += ItemDisposed;
                 }
@@ -93,6 +87,9 @@ namespace VarCom10
 
         private static void ItemClick(object sender, EventArgs e)
         {
+            ToolStripSplitButton splitButton = sender as ToolStripSplitButton;
+            if (splitButton != null && splitButton.DropDownButtonPressed)
+                return;
             TTntAction action;
             lock (sBindings)
                 sBindings.TryGetValue(sender, out action);
@@ -139,6 +136,9 @@ namespace VarCom10
                     toolItem.ToolTipText = action.ToolTipText;
                 if (owner != null && owner.ActionImages != null && action.ImageIndex >= 0 && action.ImageIndex < owner.ActionImages.Images.Count)
                     toolItem.Image = owner.ActionImages.Images[action.ImageIndex];
+                // An image-only button whose art is missing shows its text instead of nothing.
+                if (toolItem.Image == null && toolItem.DisplayStyle == ToolStripItemDisplayStyle.Image)
+                    toolItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
                 ToolStripMenuItem menuItem = item as ToolStripMenuItem;
                 if (menuItem != null)
                     menuItem.ShortcutKeys = action.ShortcutKeys;

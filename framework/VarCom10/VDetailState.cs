@@ -260,16 +260,36 @@ namespace VarCom10
     /// </summary>
     public class VPrintServiceHelper
     {
+        private readonly PrintInterface mState;
+        private string mFileName = "";
+        private int mServiceType;
+
         public VPrintServiceHelper(VState state, VDocumentController controller)
         {
+            mState = state as PrintInterface;
+        }
+
+        public VPrintServiceHelper(PrintInterface state, VDocumentController controller)
+        {
+            mState = state;
         }
 
         /// <summary>
-        /// No print service file is set: the report goes to the report folder.
+        /// The file a print-service job writes to; empty: the report folder.
         /// </summary>
         public string GetFileName()
         {
-            return "";
+            return mFileName;
+        }
+
+        public void SetFileName(string fileName)
+        {
+            mFileName = fileName ?? "";
+        }
+
+        public int GetServiceType()
+        {
+            return mServiceType;
         }
 
         /// <summary>
@@ -278,6 +298,19 @@ namespace VarCom10
         public static string GetProgramID(VDocumentController controller)
         {
             return controller.GetDocument().ID;
+        }
+
+        /// <summary>
+        /// Runs the state's print-service report and shows the file written.
+        /// </summary>
+        public string PrintService()
+        {
+            VPrintServiceCallback callback = mState == null ? null : mState.GetPrintServiceCallback();
+            if (callback == null)
+                return null;
+            string path = callback.Run();
+            TVMessageDialog.Show("Der Druckauftrag wurde erstellt:\n" + path, "Druckservice", MessageBoxButtons.OK);
+            return path;
         }
     }
 }

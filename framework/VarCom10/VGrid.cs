@@ -28,7 +28,7 @@ namespace VarCom10
     /// how it is edited (OnCanEditCell, OnGetEditorType); a combo cell offers ComboItems and reports
     /// the value taken (OnComboChange); arrow down from a filled last row adds a row (OnAutoAddRow).
     /// </summary>
-    public class VGrid : DataGridView
+    public partial class VGrid : VDataGridEdit
     {
         private int mFilling;
         private TEditorType mEditor = TEditorType.Edit;
@@ -74,15 +74,13 @@ namespace VarCom10
         }
 
         public int GetRowCount() { return RowCount; }
-        public int CellToDataColumnIndex(int col) { return col; }
-        public int CellToDataRowIndex(int row) { return row; }
 
         public int GetSelectedRowIndex()
         {
             return CurrentCell == null ? -1 : CurrentCell.RowIndex;
         }
 
-        public void SetCellValue(int col, int row, object value)
+        public virtual void SetCellValue(int col, int row, object value)
         {
             mFilling++;
             try
@@ -95,7 +93,7 @@ namespace VarCom10
             }
         }
 
-        public string GetCellValueAsString(int col, int row)
+        public virtual string GetCellValueAsString(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
             return value == null ? "" : value.ToString();
@@ -158,7 +156,7 @@ namespace VarCom10
             mEditor = TEditorType.Edit;
             if (OnGetEditorType != null)
                 OnGetEditorType(e.ColumnIndex, e.RowIndex, ref mEditor);
-            e.Cancel = !canEdit || mEditor == TEditorType.None;
+            e.Cancel = e.Cancel || !canEdit || mEditor == TEditorType.None;
             EditorMode = !e.Cancel;
             base.OnCellBeginEdit(e);
         }
@@ -192,7 +190,7 @@ namespace VarCom10
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Down && CurrentCell != null && CurrentCell.RowIndex == RowCount - 1
+            if (AutoAddsRows && e.KeyCode == Keys.Down && CurrentCell != null && CurrentCell.RowIndex == RowCount - 1
                 && GetCellValueAsString(0, RowCount - 1).Trim().Length > 0)
             {
                 AppendRow();

@@ -15,6 +15,7 @@ namespace VarCom10
         void GridDetailInvoked(int col, int row, ref string s, bool mustShow);
         void GridRowSelected(int row);
         void GridCellChanged(int col, int row);
+        DataGridViewContentAlignment GridGetAlignment(int col, int row);
     }
 
     /// <summary>
@@ -175,7 +176,7 @@ namespace VarCom10
         /// <summary>
         /// Marks the selected row as changed.
         /// </summary>
-        public void EnableSave()
+        public override void EnableSave()
         {
             mChanged = true;
             mDocumentController.UpdateVActions();
@@ -339,6 +340,19 @@ namespace VarCom10
             FillGrid();
         }
 
+        /// <summary>
+        /// A list prints or exports the rows of its grid.
+        /// </summary>
+        public override bool IsPrintable()
+        {
+            return mGrid.RowCount > 0;
+        }
+
+        public override VPrintCallback GetPrintCallback()
+        {
+            return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
+        }
+
         public virtual VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;
@@ -363,7 +377,23 @@ namespace VarCom10
         {
             if (row != mPos)
                 SelectPos(row);
+            GridDataChanged(col, row);
             EnableSave();
+        }
+
+        /// <summary>
+        /// Hears of every edit of a cell, before the row counts as changed.
+        /// </summary>
+        public virtual void GridDataChanged(int col, int row)
+        {
+        }
+
+        /// <summary>
+        /// How a cell's text is aligned; NotSet keeps the column's own alignment.
+        /// </summary>
+        public virtual DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return DataGridViewContentAlignment.NotSet;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace VarCom10
     /// One state of a document: a page of the document, the states it leads to, and what the
     /// main window's commands do while it is current.
     /// </summary>
-    public abstract class VState : IDisposable
+    public abstract partial class VState : IDisposable
     {
         protected VDocumentController mDocumentController;
         protected TDocumentPrintHelper mPrintHelper;
