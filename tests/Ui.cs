@@ -92,6 +92,8 @@ namespace Tests
                 if (form.IsDisposed || !form.Visible || !form.Modal || mAnswered.Contains(form))
                     continue;
                 mAnswered.Add(form);
+                // A dialog shown again soon after (the same form) is answered again.
+                form.VisibleChanged += Forget;
                 TVMessageDialog message = form as TVMessageDialog;
                 Dialogs.Add(message != null ? message.MessageLabel.Text : form.Text);
                 if (mAnswers.Count == 0)
@@ -104,6 +106,16 @@ namespace Tests
                 mAnswers.RemoveAt(0);
                 answer(form);
                 return;
+            }
+        }
+
+        private void Forget(object sender, EventArgs e)
+        {
+            Form form = (Form)sender;
+            if (!form.Visible)
+            {
+                mAnswered.Remove(form);
+                form.VisibleChanged -= Forget;
             }
         }
 
