@@ -9,12 +9,13 @@ using PersonnelGlobalWrapper;
 using PersonnelStringLists;
 using System.Collections.Generic;
 using PersonnelGui;
+using BWBoInterface = BaseWrapper.IBo;
 
 namespace VEEVarPayment
 {
 	#region EEVarPayment
 
-   public class EEVarPaymentEvaListState : VPListState<VarPayment>
+   public partial class EEVarPaymentEvaListState : VPListState<VarPayment>
    {
 
 	   // Controller

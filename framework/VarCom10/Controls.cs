@@ -104,16 +104,18 @@ namespace VarCom10
             VItems = mVItems;
             SelectedIndex = index < Items.Count ? index : -1;
         }
+
+        public void Clear()
+        {
+            Items.Clear();
+        }
     }
 
     /// <summary>
     /// A date edit: takes dates as d.m.yyyy.
     /// </summary>
-    public class TVDateField : TextBox
+    public class TVDateField : TVEdit
     {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-
         /// <summary>
         /// The date typed, or null when the field is blank or holds no date.
         /// </summary>
@@ -136,6 +138,28 @@ namespace VarCom10
         public void SetDate(VDate date)
         {
             SetVDate(date);
+        }
+
+        /// <summary>
+        /// Shows the date; DateTime.MinValue (no date) leaves the field blank.
+        /// </summary>
+        public void SetDate(DateTime date)
+        {
+            Text = date == DateTime.MinValue ? "" : new VDate(date).ToString();
+        }
+
+        /// <summary>
+        /// Shows a date given as text; the kernel's form yyyyMMdd is shown as a date.
+        /// </summary>
+        public void SetDate(string text)
+        {
+            VDate date = VDate.FromIdl(text);
+            Text = date != null ? date.ToString() : text ?? "";
+        }
+
+        public void SetFocus()
+        {
+            Focus();
         }
 
         /// <summary>
@@ -197,6 +221,23 @@ namespace VarCom10
             return (int)GetDecimal();
         }
 
+        private decimal? mMaxValue;
+
+        /// <summary>
+        /// A larger number typed is replaced by the maximum when the field is left.
+        /// </summary>
+        public void SetMaxValue(VFixed max)
+        {
+            mMaxValue = max.ToDecimal();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (mMaxValue.HasValue && GetDecimal() > mMaxValue.Value)
+                SetDecimal(mMaxValue.Value);
+            base.OnLeave(e);
+        }
+
         public void SetInt(int value)
         {
             SetDecimal(value);
@@ -219,6 +260,16 @@ namespace VarCom10
     {
         public readonly TVEdit Edit = new TVEdit();
         public readonly Button Button = new Button();
+
+        public TVEdit EditControl
+        {
+            get { return Edit; }
+        }
+
+        public Button ButtonControl
+        {
+            get { return Button; }
+        }
 
         public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
@@ -274,6 +325,39 @@ namespace VarCom10
 
     public class TVPageControl : TabControl
     {
+        private readonly List<TabPage> mOriginalPages = new List<TabPage>();
+
+        /// <summary>
+        /// Notes the pages in their order; HidePage and ShowPage keep that order.
+        /// </summary>
+        public void InitializeOriginalState()
+        {
+            mOriginalPages.Clear();
+            foreach (TabPage page in TabPages)
+                mOriginalPages.Add(page);
+        }
+
+        public void HidePage(TabPage page)
+        {
+            if (TabPages.Contains(page))
+                TabPages.Remove(page);
+        }
+
+        public void ShowPage(TabPage page)
+        {
+            if (TabPages.Contains(page))
+                return;
+            int index = 0;
+            foreach (TabPage original in mOriginalPages)
+            {
+                if (original == page)
+                    break;
+                if (TabPages.Contains(original))
+                    index++;
+            }
+            TabPages.Insert(Math.Min(index, TabPages.Count), page);
+        }
+
         public TabPage ActivePage
         {
             get { return SelectedTab; }

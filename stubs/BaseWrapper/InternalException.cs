@@ -13,5 +13,9 @@ namespace BaseWrapper
         public InternalException(string source, string message, int code) : base(source, message, code)
         {
         }
+
+        public InternalException(string message) : base("Internal", message, 0)
+        {
+        }
     }
 }
