@@ -34,7 +34,7 @@ namespace VBescheinigung303
         {
             ActionList1 = new TTntActionList(components);
             StopAction = new Burkovsky.Controls.TTntAction { Text = "Stopp", ToolTipText = "Suche anhalten" };
-            StopAction.Execute += delegate { if (mListState != null) mListState.Stop(); };
+            StopAction.Execute += delegate { if (mListState != null) mListState.StopCallback(); };
             ActionList1.Actions.Add(StopAction);
             ClientToolBar = new TVToolBar { Name = "ClientToolBar" };
             FirmaComboBox = new TVCompanyComboBox { Name = "FirmaComboBox", Width = 160 };
@@ -84,9 +84,8 @@ namespace VBescheinigung303
             mDetailState.AddState(StateNavigation.PREVIOUS_STATE, mListState);
             mListState.SetPageIndex(0);
             mDetailState.SetPageIndex(1);
-            mController.SetState(mListState);
-            mController.InitCompanyComboBox(FirmaComboBox);
-            UpdateVActions();
+            // The list loads when it first becomes current; its filter combos must exist by then.
+            mListState.FillFilterComboBoxes();
         }
 
         public override void UpdateVActions()
@@ -105,7 +104,7 @@ namespace VBescheinigung303
             SetPrevious(false);
             SetNext(false);
             SetLast(false);
-            StopAction.Enabled = mController.GetState() == mListState && mListState.IsPrintStopActionEnabled();
+            StopAction.Enabled = mController.GetState() == mListState && mListState.IsStopActionEnabled();
         }
 
         public override void SetActivePageIndex(int index)
@@ -122,6 +121,11 @@ namespace VBescheinigung303
             main.SetAction(DetailToolButton, NetHelpers.FindActionByName(MdiParent, "DetailAction"));
             main.SetAction(BackToolButton, NetHelpers.FindActionByName(MdiParent, "BackAction"));
             main.SetAction(PrintButton, NetHelpers.FindActionByName(MdiParent, "PrintAction"));
+            // The end of the list's load is handed to the window, so the list state is set once
+            // the window exists.
+            mController.SetState(mListState);
+            mController.InitCompanyComboBox(FirmaComboBox);
+            UpdateVActions();
         }
 
         protected override void Dispose(bool disposing)

@@ -11,6 +11,7 @@ namespace BaseWrapper
     {
         private readonly Queue<T> mRows;
         private bool mStopped;
+        private bool mFinished;
 
         public VCallback(IEnumerable<T> rows)
         {
@@ -22,7 +23,10 @@ namespace BaseWrapper
         /// </summary>
         public T PopFront()
         {
-            return mStopped || mRows.Count == 0 ? null : mRows.Dequeue();
+            if (!mStopped && mRows.Count > 0)
+                return mRows.Dequeue();
+            Finish();
+            return null;
         }
 
         public bool IsRunning()
@@ -33,6 +37,23 @@ namespace BaseWrapper
         public void Stop()
         {
             mStopped = true;
+            Finish();
+        }
+
+        private void Finish()
+        {
+            if (!mFinished)
+            {
+                mFinished = true;
+                OnFinished();
+            }
+        }
+
+        /// <summary>
+        /// Runs once when the query has ended: all rows handed over, or stopped.
+        /// </summary>
+        protected virtual void OnFinished()
+        {
         }
     }
 }
