@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class FixedAssetReportTests : IDisposable
     {
-        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests");
+        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
         public FixedAssetReportTests()
         {
