@@ -92,11 +92,8 @@ namespace Tests
                 if (form.IsDisposed || !form.Visible || !form.Modal || mAnswered.Contains(form))
                     continue;
                 mAnswered.Add(form);
-                // A dialog shown again (the same form) is answered again.
-                Form shown = form;
-                EventHandler hidden = null;
-                hidden = delegate { if (!shown.Visible) { mAnswered.Remove(shown); shown.VisibleChanged -= hidden; } };
-                form.VisibleChanged += hidden;
+                // A dialog shown again soon after (the same form) is answered again.
+                form.VisibleChanged += Forget;
                 TVMessageDialog message = form as TVMessageDialog;
                 Dialogs.Add(message != null ? message.MessageLabel.Text : form.Text);
                 if (mAnswers.Count == 0)
@@ -109,6 +106,16 @@ namespace Tests
                 mAnswers.RemoveAt(0);
                 answer(form);
                 return;
+            }
+        }
+
+        private void Forget(object sender, EventArgs e)
+        {
+            Form form = (Form)sender;
+            if (!form.Visible)
+            {
+                mAnswered.Remove(form);
+                form.VisibleChanged -= Forget;
             }
         }
 
@@ -129,7 +136,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks a control (a check box ticks or unticks) as a user does.
+        /// Clicks a control as the mouse does (a check box toggles first).
         /// </summary>
         public static void Click(Control control)
         {

@@ -1,4 +1,8 @@
+using System.Drawing;
+using System.Windows.Forms;
 using BaseWrapper;
+using PersonnelBosEEWrapper;
+using VarCom10;
 
 namespace PersonnelGui
 {
@@ -16,12 +20,20 @@ namespace PersonnelGui
         }
 
         /// <summary>
-        /// Paints the cell of an employee who has left (withdrawal before today) in red.
+        /// Marks the cell of an employee who has left (date of withdrawal up to today): red text
+        /// and the date of withdrawal as the cell's tool tip.
         /// </summary>
-        public static void MarkWithDrawalEE(System.Windows.Forms.DataGridViewCellPaintingEventArgs e, PersonnelBosEEWrapper.EmployeeShort employee, VarCom10.VStateGrid grid)
+        public static void MarkWithDrawalEE(DataGridViewCellPaintingEventArgs e, EmployeeShort employee, VStateGrid grid)
         {
-            if (e.CellStyle != null && !employee.GetDateOfWithDrawal().IsEmpty() && employee.GetDateOfWithDrawal() < new VDate())
-                e.CellStyle.ForeColor = System.Drawing.Color.Red;
+            VDate withDrawal = employee.GetDateOfWithDrawal();
+            if (withDrawal == null || withDrawal.IsEmpty() || withDrawal > Store.Today)
+                return;
+            e.CellStyle.ForeColor = Color.Red;
+            e.CellStyle.SelectionForeColor = Color.Red;
+            DataGridViewCell cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            string text = "Ausgetreten zum " + withDrawal;
+            if (cell.ToolTipText != text)
+                cell.ToolTipText = text;
         }
     }
 }

@@ -69,6 +69,7 @@ namespace VFrameworkComponents
         /// </summary>
         public void InitCodeTables(CompanyShort company, FrameworkWrapper.AnalysisCodeCategoryEnum category, string attributeCode)
         {
+            mAttributeCode = attributeCode;
             mCodes = NLObjectShort.GetAnalysisCodes(company.ObjectID, attributeCode);
             mFilling++;
             CodeList.Items.Clear();
@@ -83,6 +84,33 @@ namespace VFrameworkComponents
             for (int i = 0; i < mCodes.Count; i++)
                 CodeList.SetItemChecked(i, codes.Contains(mCodes[i].GetObjectID()));
             mFilling--;
+        }
+
+        private string mAttributeCode;
+
+        /// <summary>
+        /// The ticked codes as a report-filter condition on the panel's attribute.
+        /// </summary>
+        public void FillAnalysisCodesFilter(List<FrameworkWrapper.ExtendedFilter> filters)
+        {
+            List<string> codes = GetAnalysisCodes();
+            if (codes.Count == 0 || mAttributeCode == null)
+                return;
+            FrameworkWrapper.ExtendedFilter filter = new FrameworkWrapper.ExtendedFilter();
+            filter.SetAttributeCode(mAttributeCode);
+            filter.SetOperation(FrameworkWrapper.AttributeOperationEnum.Including);
+            filter.SetStringValue(string.Join(",", codes));
+            filter.SetJoin(FrameworkWrapper.ExtendedFilterJoinEnum.EFJ_AND);
+            filters.Add(filter);
+        }
+
+        /// <summary>
+        /// Ticks the codes of a stored condition on the panel's attribute.
+        /// </summary>
+        public void SetAnalysisCode(ref string attributeCode, string value, FrameworkWrapper.AttributeOperationEnum operation, FrameworkWrapper.ExtendedFilterJoinEnum join)
+        {
+            if (attributeCode == mAttributeCode)
+                SetAnalysisCodes(new List<string>(value.Split(',')));
         }
 
         public List<string> GetAnalysisCodes()
@@ -174,6 +202,23 @@ namespace VFrameworkComponents
                 TotalsList.Items.Add(attribute.Name, totals.Contains(attribute));
             }
             mFilling--;
+        }
+
+        /// <summary>
+        /// The attributes with these codes are not offered.
+        /// </summary>
+        public void SetAttributesToIgnore(TTntStringList codes)
+        {
+            mAttributes = mAttributes.FindAll(a => !codes.Strings.Contains(a.Code));
+            Fill(new List<Attribute>(), new List<Attribute>());
+        }
+
+        /// <summary>
+        /// Whether group totals can be chosen.
+        /// </summary>
+        public void SetTotalsVisible(bool visible)
+        {
+            TotalsList.Visible = visible;
         }
 
         public List<Attribute> GetSelected()

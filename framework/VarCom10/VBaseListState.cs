@@ -26,6 +26,7 @@ namespace VarCom10
         public abstract void GridDetailInvoked(int col, int row, ref string s, bool mustShow);
         public abstract void GridRowSelected(int row);
         public abstract void GridCellChanged(int col, int row);
+        public abstract System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row);
 
         /// <summary>
         /// Runs when the editor of a cell is left with value; valid = false keeps the editor open.
@@ -82,76 +83,5 @@ namespace VarCom10
         }
     }
 
-    public delegate void MasterMessageEvent(int message, object param);
     public delegate void ChangeEventHandler(object sender);
-
-    public enum EnumModuleType
-    {
-        NONE = 0,
-        PERSONNEL = 1,
-        PERSONNEL_WORKFLOW = 2
-    }
-
-    /// <summary>
-    /// The link of a document to the programs that send it objects (the workflow program): a
-    /// message sent to the module type is raised by every link of that type as OnReceiveMessage.
-    /// Hidden at run time.
-    /// </summary>
-    public class TVObjectDetails : UserControl
-    {
-        private static readonly List<TVObjectDetails> sLinks = new List<TVObjectDetails>();
-
-        public string FormClassName { get; set; }
-        public string ListStateGridName { get; set; }
-        public EnumModuleType ModuleType { get; set; }
-        public string ObjectID { get; set; }
-        public string OIDCompany { get; set; }
-        public string PackageName { get; set; }
-        public string Parameter { get; set; }
-        public string SlaveComponentName { get; set; }
-        public bool SwitchToDetail { get; set; }
-        public bool UseExisting { get; set; }
-
-        public event MasterMessageEvent OnReceiveMessage;
-
-        public TVObjectDetails()
-        {
-            Visible = false;
-            sLinks.Add(this);
-        }
-
-        /// <summary>
-        /// Delivers a message to the links of that module type; false when none took it.
-        /// </summary>
-        public static bool SendMessage(EnumModuleType moduleType, int message, object param)
-        {
-            bool delivered = false;
-            foreach (TVObjectDetails link in sLinks.ToArray())
-            {
-                if (link.ModuleType == moduleType && !link.IsDisposed && link.OnReceiveMessage != null)
-                {
-                    link.OnReceiveMessage(message, param);
-                    delivered = true;
-                }
-            }
-            return delivered;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            sLinks.Remove(this);
-            base.Dispose(disposing);
-        }
-    }
-
-    /// <summary>
-    /// Shows a business-layer error.
-    /// </summary>
-    public static class TVMessageForm
-    {
-        public static void ShowException(VException e)
-        {
-            TVMessageDialog.ShowError(e.Message);
-        }
-    }
 }

@@ -98,6 +98,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The object shown can be printed (the state's GetPrintCallback makes the report).
+        /// </summary>
+        public override bool IsPrintable()
+        {
+            return mBo != null;
+        }
+
+        /// <summary>
         /// Checks the required fields of the page, takes its values into the object and stores it;
         /// the navigator's list is loaded again with the object selected.
         /// </summary>
@@ -264,16 +272,36 @@ namespace VarCom10
     /// </summary>
     public class VPrintServiceHelper
     {
+        private readonly PrintInterface mState;
+        private string mFileName = "";
+        private int mServiceType;
+
         public VPrintServiceHelper(VState state, VDocumentController controller)
         {
+            mState = state as PrintInterface;
+        }
+
+        public VPrintServiceHelper(PrintInterface state, VDocumentController controller)
+        {
+            mState = state;
         }
 
         /// <summary>
-        /// No print service file is set: the report goes to the report folder.
+        /// The file a print-service job writes to; empty: the report folder.
         /// </summary>
         public string GetFileName()
         {
-            return "";
+            return mFileName;
+        }
+
+        public void SetFileName(string fileName)
+        {
+            mFileName = fileName ?? "";
+        }
+
+        public int GetServiceType()
+        {
+            return mServiceType;
         }
 
         /// <summary>
@@ -282,6 +310,19 @@ namespace VarCom10
         public static string GetProgramID(VDocumentController controller)
         {
             return controller.GetDocument().ID;
+        }
+
+        /// <summary>
+        /// Runs the state's print-service report and shows the file written.
+        /// </summary>
+        public string PrintService()
+        {
+            VPrintServiceCallback callback = mState == null ? null : mState.GetPrintServiceCallback();
+            if (callback == null)
+                return null;
+            string path = callback.Run();
+            TVMessageDialog.Show("Der Druckauftrag wurde erstellt:\n" + path, "Druckservice", MessageBoxButtons.OK);
+            return path;
         }
     }
 }

@@ -21,6 +21,15 @@ namespace VarCom10
             mKey = key;
         }
 
+        /// <summary>
+        /// The objects the business call gives (method names the call).
+        /// </summary>
+        public VNewObjectStringList(Func<List<T>> getObjects, string method) : this((Func<T, string>)null)
+        {
+            foreach (T item in getObjects())
+                Add(item == null ? "" : item.ToString(), item);
+        }
+
         public void Add(string text, T item)
         {
             AddObject(text, item);

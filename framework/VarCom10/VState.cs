@@ -9,7 +9,7 @@ namespace VarCom10
     /// One state of a document: a page of the document, the states it leads to, and what the
     /// main window's commands do while it is current.
     /// </summary>
-    public abstract class VState : IDisposable
+    public abstract partial class VState : IDisposable
     {
         protected VDocumentController mDocumentController;
         protected TDocumentPrintHelper mPrintHelper;
@@ -107,7 +107,6 @@ namespace VarCom10
         public virtual bool IsPrintStopActionEnabled() { return false; }
         public virtual bool ShouldSave() { return IsChanged(); }
         public virtual void SetChanged(bool changed) { }
-        public virtual void EnableSave() { }
         public virtual void NotifyState(int stateEvent) { }
         public virtual void CheckAndSetState() { }
 

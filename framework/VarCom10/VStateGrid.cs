@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using BaseWrapper;
@@ -10,7 +11,7 @@ namespace VarCom10
     /// and how (cell formatters), and hears of every row change, edit and detail pick.
     /// Cells hold their text; dates are shown as dd.mm.yyyy.
     /// </summary>
-    public class VStateGrid : DataGridView
+    public partial class VStateGrid : VGrid
     {
         private IGridState mState;
         private int mFilling;
@@ -41,6 +42,14 @@ namespace VarCom10
         public void SetState(IGridState state)
         {
             mState = state;
+        }
+
+        /// <summary>
+        /// A state grid has the rows of its state's objects.
+        /// </summary>
+        protected override bool AutoAddsRows
+        {
+            get { return false; }
         }
 
         public void BeginInit()
@@ -116,7 +125,7 @@ namespace VarCom10
             }
         }
 
-        public void SetCellValue(int col, int row, object value)
+        public override void SetCellValue(int col, int row, object value)
         {
             VDate date = value as VDate;
             if (value is DateTime)
@@ -128,6 +137,9 @@ namespace VarCom10
                 mFilling++;
                 try
                 {
+                    // An edit in progress in the cell would write its old value back.
+                    if (CurrentCell == Rows[row].Cells[col] && IsCurrentCellInEditMode)
+                        CancelEdit();
                     Rows[row].Cells[col].Value = value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase);
                 }
                 finally
@@ -163,7 +175,7 @@ namespace VarCom10
             }
         }
 
-        public bool GetCellValueAsBool(int col, int row)
+        public override bool GetCellValueAsBool(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
             return value is bool ? (bool)value : string.Equals(value as string, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(value as string, "X", StringComparison.OrdinalIgnoreCase);
@@ -205,22 +217,6 @@ namespace VarCom10
             return col;
         }
 
-        /// <summary>
-        /// Removes the row of a deleted object; the rows below move up.
-        /// </summary>
-        public void RemoveRow(int row)
-        {
-            mFilling++;
-            try
-            {
-                Rows.RemoveAt(row);
-            }
-            finally
-            {
-                mFilling--;
-            }
-        }
-
         public int GetRowCount()
         {
             return RowCount;
@@ -234,7 +230,7 @@ namespace VarCom10
             CurrentCell = Rows[row].Cells[col];
         }
 
-        public string GetCellValueAsString(int col, int row)
+        public override string GetCellValueAsString(int col, int row)
         {
             object value = Rows[row].Cells[col].Value;
             return value == null ? "" : value.ToString();
@@ -246,11 +242,32 @@ namespace VarCom10
         public VDate GetCellValueAsVDate(int col, int row)
         {
             VDate date;
-            DateTime value;
-            string text = GetCellValueAsString(col, row).Trim();
-            if (DateTime.TryParseExact(text, "ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value))
-                return VDate.FromDateTime(value);
-            return VDate.TryParse(text, out date) ? date : null;
+            return VDate.TryParse(GetCellValueAsString(col, row), out date) ? date : null;
+        }
+
+        /// <summary>
+        /// A report of the rows as the grid shows them: one column a visible grid column.
+        /// </summary>
+        public VPrintCallback GetRowsPrintCallback(string name, string title)
+        {
+            List<string> header = new List<string>();
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (column.Visible)
+                    header.Add(column.HeaderText);
+            }
+            List<string[]> rows = new List<string[]>();
+            for (int row = 0; row < RowCount; row++)
+            {
+                List<string> cells = new List<string>();
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column.Visible)
+                        cells.Add(GetCellValueAsString(column.Index, row));
+                }
+                rows.Add(cells.ToArray());
+            }
+            return new VPrintCallback(name, title, header.ToArray(), rows);
         }
 
         public void HideInplaceEdit()
@@ -349,11 +366,26 @@ namespace VarCom10
                 mState.GridCellChanged(col, row);
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>
+        /// A click or Space on a check box takes the new value at once.
+        /// </summary>
+        protected override void OnCellMouseUp(DataGridViewCellMouseEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellMouseUp(e);
+            CommitCheckBox();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (e.KeyCode == Keys.Space)
+                CommitCheckBox();
+        }
+
+        private void CommitCheckBox()
+        {
+            if (CurrentCell is DataGridViewCheckBoxCell && IsCurrentCellInEditMode)
+                EndEdit();
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

@@ -6,14 +6,15 @@ namespace BaseWrapper
     /// </summary>
     public class InternalException : VException
     {
+        public InternalException() : base("Internal", "Interner Fehler", 0)
+        {
+        }
+
         public InternalException(string source, string message, int code) : base(source, message, code)
         {
         }
 
-        /// <summary>
-        /// An action the user broke off (e.g. cancelled a question): nothing to show.
-        /// </summary>
-        public InternalException() : base("", "", 0)
+        public InternalException(string message) : base("Internal", message, 0)
         {
         }
     }

@@ -41,8 +41,7 @@ namespace PersonnelBosEEWrapper
     /// The absence data of the stand-in, seeded from data/absences.txt:
     /// ABSTYPE|oid|key|deuvKey|short|long|halfDayAllowed|print|eau|validFrom|validUntil
     /// COSTUNIT|oid|oidCompany|code|long
-    /// JOURNALIZED|oidEmployee|journalizedUntil
-    /// RELATIVE|oidEmployee|name
+    /// RELATIVE|oidEmployee|name   (journalised-until dates: data/varpayment.txt)
     /// ABSENCE|oid|oidEmployee|oidAbsType|deleted
     /// ABSSLICE|oid|oidAbsence|validFrom|validUntil|effFrom|effUntil|print|comparisonNet|sickPay|halfDay|dueDate|hours|workingHours|typeOfBirth|childName|waitingDay|abandonment|oidPredecessor|oidCostUnit|oidCostCenter
     /// (flags 0/1, amounts as 12,50, an empty valid-until is open).
@@ -54,7 +53,6 @@ namespace PersonnelBosEEWrapper
         private static List<AbsenceTypeRecord> mTypes;
         private static List<CostUnitRecord> mCostUnits;
         private static List<string[]> mRelatives;
-        private static Dictionary<string, VDate> mJournalized;
         private static List<AbsenceRecord> mAbsences;
         private static List<AbsenceSliceRecord> mSlices;
 
@@ -63,13 +61,6 @@ namespace PersonnelBosEEWrapper
         public static List<string[]> Relatives { get { Load(); return mRelatives; } }
         public static List<AbsenceRecord> Absences { get { Load(); return mAbsences; } }
         public static List<AbsenceSliceRecord> Slices { get { Load(); return mSlices; } }
-
-        public static VDate JournalizedUntil(string oidEmployee)
-        {
-            Load();
-            VDate date;
-            return oidEmployee != null && mJournalized.TryGetValue(oidEmployee, out date) ? new VDate(date) : null;
-        }
 
         /// <summary>
         /// The stored employee with that id, or null.
@@ -95,7 +86,6 @@ namespace PersonnelBosEEWrapper
             mTypes = new List<AbsenceTypeRecord>();
             mCostUnits = new List<CostUnitRecord>();
             mRelatives = new List<string[]>();
-            mJournalized = new Dictionary<string, VDate>();
             mAbsences = new List<AbsenceRecord>();
             mSlices = new List<AbsenceSliceRecord>();
             foreach (string[] f in Store.ReadRecords("absences.txt"))
@@ -107,9 +97,6 @@ namespace PersonnelBosEEWrapper
                         break;
                     case "COSTUNIT":
                         mCostUnits.Add(new CostUnitRecord { Oid = f[1], OidCompany = f[2], Code = f[3], LongText = f[4] });
-                        break;
-                    case "JOURNALIZED":
-                        mJournalized[f[1]] = Store.ParseDate(f[2]);
                         break;
                     case "RELATIVE":
                         mRelatives.Add(new[] { f[1], f[2] });

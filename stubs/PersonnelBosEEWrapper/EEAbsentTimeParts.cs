@@ -164,20 +164,6 @@ namespace PersonnelBosEEWrapper
         public void SetListDisplayOfEmployeeEnum(ListDisplayOfEmployeeEnum v) { mListDisplay = v; }
     }
 
-    /// <summary>
-    /// The extended employee filter: a range of personnel numbers (0 = open).
-    /// </summary>
-    public class EmployeeExtendedFilter
-    {
-        public int PnrFrom;
-        public int PnrUntil;
-
-        public bool Matches(int pnr)
-        {
-            return (PnrFrom <= 0 || pnr >= PnrFrom) && (PnrUntil <= 0 || pnr <= PnrUntil);
-        }
-    }
-
     public class EEAbsentTimeCallback : VCallback<EEAbsentTime>
     {
         public EEAbsentTimeCallback(IEnumerable<EEAbsentTime> items) : base(items)

@@ -39,30 +39,25 @@ namespace PersonnelBosEEWrapper
         public VDate GetDateOfWithDrawal() { return mRecord.DateOfWithdrawal; }
 
         /// <summary>
-        /// The last day whose payroll is journalised (absences: data/absences.txt), or null.
+        /// The date the employee's payroll is journalized until (seed data/varpayment.txt), or
+        /// the empty date.
         /// </summary>
-        public VDate GetJournalizedUntil() { return AbsenceStore.JournalizedUntil(mRecord.Oid); }
+        public VDate GetJournalizedUntil() { return VarPayment.JournalizedUntil(mRecord.Oid); }
+
+        public void Assign(EmployeeShort other) { mRecord = other.mRecord; }
 
         /// <summary>
         /// An employee as a search picks it: its data are itself.
         /// </summary>
         public EmployeeShort GetRoot() { return this; }
 
-        public void Assign(EmployeeShort other)
-        {
-            mRecord = other.mRecord;
-        }
-
         /// <summary>
-        /// Ties the employee object (not the stored employee) to a company.
+        /// The company an employee not yet picked is looked for in.
         /// </summary>
-        public void SetOidPCompany(string oidCompany)
+        public void SetOidPCompany(string oid)
         {
-            if (mRecord.OidCompany == oidCompany)
-                return;
-            EmployeeRecord record = mRecord.MemberwiseCopy();
-            record.OidCompany = oidCompany;
-            mRecord = record;
+            if (mRecord.Oid.Length == 0)
+                mRecord = new EmployeeRecord { OidCompany = oid ?? "" };
         }
 
         public virtual void Dispose()
