@@ -39,6 +39,14 @@ namespace Enterprise
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
             new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
+            new DocumentInfo("VFixedAssetAdditionDisposalForm", "VFixedAssetAdditionDisposal", () => new VFixedAssetReport.TVFixedAssetAdditionDisposalForm()),
+            new DocumentInfo("VFixedAssetAllTransactionForm", "VFixedAssetAllTransaction", () => new VFixedAssetReport.TVFixedAssetAllTransactionForm()),
+            new DocumentInfo("VFixedAssetAnalysisForm", "VFixedAssetAnalysis", () => new VFixedAssetReport.TVFixedAssetAnalysisForm()),
+            new DocumentInfo("VFixedAssetSpecialReserveForm", "VFixedAssetSpecialReserve", () => new VFixedAssetReport.TVFixedAssetSpecialReserveForm()),
+            new DocumentInfo("VFixedAssetProfitLossForm", "VFixedAssetProfitLoss", () => new VFixedAssetReport.TVFixedAssetProfitLossForm()),
+            new DocumentInfo("VFixedAssetQuantityForm", "VFixedAssetQuantity", () => new VFixedAssetReport.TVFixedAssetQuantityForm()),
+            new DocumentInfo("Change Fixed Assets", "VFixedAssetChange", () => new VFixedAssetReport.TVFixedAssetChangeForm()),
+            new DocumentInfo("VFixedAssetQuickChangeForm", "VFixedAssetQuickChange", () => new VFixedAssetReport.TVFixedAssetQuickChangeForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

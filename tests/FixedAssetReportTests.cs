@@ -116,15 +116,22 @@ namespace Tests
             Application.DoEvents();
         }
 
-        private static void Print(Ui ui)
+        private Ui mUi;
+
+        private void Print(Ui ui)
         {
+            mUi = ui;
             ui.Answer(DialogResult.OK);
             ui.Run("PrintAction");
         }
 
+        /// <summary>
+        /// The file the last print named in its message.
+        /// </summary>
         private string LastReport()
         {
-            return File.ReadAllText(Directory.GetFiles(mReports).OrderBy(f => File.GetLastWriteTimeUtc(f)).Last());
+            string message = mUi.Dialogs.Last(d => d.Contains(" wurde erstellt:"));
+            return File.ReadAllText(message.Substring(message.IndexOf('\n') + 1));
         }
 
         /// <summary>
@@ -132,7 +139,9 @@ namespace Tests
         /// </summary>
         private List<string> ReportAssets()
         {
-            return LastReport().Split('\n').Skip(3).Select(l => l.Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
+            string[] lines = LastReport().Split('\n');
+            int column = lines[2].IndexOf("Anlage");
+            return lines.Skip(3).Where(l => l.Length > column).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
         }
 
         [Fact]
@@ -400,6 +409,7 @@ namespace Tests
             {
                 TVFixedAssetRegisterForm form = OpenRegister(ui);
                 Assert.False(form.PrintServiceAction.Visible);
+                mUi = ui;
                 ui.Answer(DialogResult.OK);
                 form.PrintServiceAction.DoExecute();
                 Application.DoEvents();
@@ -420,6 +430,194 @@ namespace Tests
                 Assert.Equal(1, Detail(form).VSelectFixedAssetShortsListPanel_1.AssetListBox.Items.Count);
                 Print(ui);
                 Assert.Equal(new[] { "2000" }, ReportAssets());
+            }
+        }
+    
+        private static TVFixedAssetReportForm OpenNew(Ui ui, string caption)
+        {
+            TVFixedAssetReportForm form = (TVFixedAssetReportForm)ui.Open(caption);
+            ui.Run("NewAction");
+            Frame(form).ReportNameEdit.Text = "Test";
+            return form;
+        }
+
+        private static TVFixedAssetReportDetailFrame Frame(TVFixedAssetReportForm form)
+        {
+            return form.mFixedAssetReportDetailState.GetFrame();
+        }
+
+        /// <summary>
+        /// Types a value into a grid cell as the user does.
+        /// </summary>
+        private static void TypeCell(VGrid grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            if (!grid.IsCurrentCellInEditMode)
+                grid.BeginEdit(true);
+            if (grid.EditingControl != null)
+            {
+                grid.EditingControl.Text = text;
+                grid.NotifyCurrentCellDirty(true);
+            }
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        private static void Click(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static bool InCompany(string oidAsset, string oidCompany)
+        {
+            return MasterData.GetFixedAssets(new FixedAssetFilter { Company = CompanyShort.GetCompanyShort(oidCompany), Type = FolderEnum.NonFolder_Criteria }).Exists(a => a.ObjectID == oidAsset);
+        }
+
+        [Fact]
+        public void AdditionDisposalListsTheTransactionsOfTheYear()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAdditionDisposalDetailFrame detail = (TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAdditionDisposalForm"));
+                Assert.Equal("2026", detail.FinancialYearADComboBox.Text);
+                detail.WithSingleADCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "3100", "900" }, ReportAssets());
+                Assert.Contains("-5.416,67", LastReport());
+                Assert.Contains("9.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void JournalListsAllTransactionsOfTheDates()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAdditionDisposalDetailFrame detail = (TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAllTransactionForm"));
+                Choose(detail.FinancialYearADComboBox, 0);
+                detail.FromProcessingADDateField.Text = "01.01.2025";
+                Enter(detail.ToProcessingADDateField, "31.12.2025");
+                Print(ui);
+                Assert.Equal(new[] { "1000", "2000", "2100", "3000" }, ReportAssets());
+                Assert.Contains("-41.500,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void AnalysisShowsTheDevelopmentAndRefusesTheSameAreaForComparison()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAnalysisDetailFrame detail = (TVFixedAssetAnalysisDetailFrame)Frame(OpenNew(ui, "VFixedAssetAnalysisForm"));
+                Print(ui);
+                Assert.Contains("Anlagenspiegel", LastReport());
+                Assert.Contains("9.000,00", LastReport());
+                Click(detail.CompareDepreciationAreaCheckBox);
+                ui.Answer(DialogResult.OK);
+                Choose(detail.DepreciationAreaComboBoxComp, detail.DepreciationAreaComboBox.SelectedIndex);
+                Assert.Equal("The depreciation area for comparison must differ from the selected report Area", ui.Dialogs.Last());
+                Choose(detail.DepreciationAreaComboBoxComp, 1);
+                Print(ui);
+                Assert.Contains("Restbuchwert StB", LastReport());
+                Assert.Contains("21.750,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void SpecialReserveReportIsPrinted()
+        {
+            using (Ui ui = new Ui())
+            {
+                OpenNew(ui, "VFixedAssetSpecialReserveForm");
+                Print(ui);
+                Assert.Contains("Sonderposten", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+            }
+        }
+
+        [Fact]
+        public void ProfitAndLossListsDepreciationAndDisposalsWithoutNullPositions()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetProfitLossDetailFrame detail = (TVFixedAssetProfitLossDetailFrame)Frame(OpenNew(ui, "VFixedAssetProfitLossForm"));
+                detail.NullPositionsPLCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "3100" }, ReportAssets());
+                Assert.Contains("-5.416,67", LastReport());
+            }
+        }
+
+        [Fact]
+        public void QuantityReportSumsTheQuantities()
+        {
+            using (Ui ui = new Ui())
+            {
+                OpenNew(ui, "VFixedAssetQuantityForm");
+                Print(ui);
+                Assert.Equal(6, ReportAssets().Count);
+                Assert.Contains("7,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void RegisterOfAPolishCompanyOffersThePrintTypes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                ui.Run("DetailAction");
+                Assert.True(Detail(form).PrintTypeARComboBox.Visible);
+                Choose(Detail(form).PrintTypeARComboBox, 1);
+                Assert.False(Detail(form).TransactionsARCheckBox.Enabled);
+                Print(ui);
+                Assert.Equal(new[] { "100" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void TransferMovesTheRetiredAssetsAndRefusesADateOutsideTheYear()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetChangeDetailFrame detail = (TVFixedAssetChangeDetailFrame)Frame(OpenNew(ui, "Change Fixed Assets"));
+                Choose(detail.ToCompanyComboBox, 0);
+                Assert.Equal("BIL", detail.AssignAreasGrid.GetCellValueAsString(1, 0));
+                ui.Answer(DialogResult.OK);
+                Enter(detail.ToRetirementDateField, "31.01.2027");
+                Assert.Equal("Daten müssen innerhalb des ausgewählten Geschäftsjahres liegen !", ui.Dialogs.Last());
+                Enter(detail.ToRetirementDateField, "31.12.2026");
+                TypeCell(detail.AssignAreasGrid, 0, 0, "HB");
+                Print(ui);
+                Assert.Equal(new[] { "3100" }, ReportAssets());
+                Assert.True(InCompany("FA5", "2"));
+                Assert.False(InCompany("FA5", "1"));
+            }
+        }
+
+        [Fact]
+        public void QuickChangeDryRunChangesNothingARunChangesAndAPercentageAbove100IsRefused()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetQuickChangeDetailFrame detail = (TVFixedAssetQuickChangeDetailFrame)Frame(OpenNew(ui, "VFixedAssetQuickChangeForm"));
+                TypeCell(detail.FieldsGrid, 0, 0, "AfA-Prozentsatz");
+                TypeCell(detail.FieldsGrid, 3, 0, "150");
+                Assert.Equal("", detail.FieldsGrid.GetCellValueAsString(3, 0));
+                TypeCell(detail.FieldsGrid, 0, 0, "Inventarnummer");
+                TypeCell(detail.FieldsGrid, 3, 0, "INV-NEU");
+                detail.PreviewCheckBox.Checked = true;
+                Print(ui);
+                Assert.Contains("Testlauf", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+                detail.PreviewCheckBox.Checked = false;
+                Print(ui);
+                Assert.Equal(6, ReportAssets().Count);
+                Print(ui);
+                Assert.Empty(ReportAssets());
             }
         }
     }

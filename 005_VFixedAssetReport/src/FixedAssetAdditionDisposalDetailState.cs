@@ -19,6 +19,7 @@ namespace VFixedAssetReport
             : base(frame, controller, dataSource)
         {
             mFrame = frame;
+            mFrame.DescriptionADComboBox.VItems = mAssetNameEnumStringList;
             mController = controller;
             bool succeeded = false;
             try

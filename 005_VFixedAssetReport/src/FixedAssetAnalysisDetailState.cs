@@ -30,6 +30,7 @@ namespace VFixedAssetReport
 		public FixedAssetAnalysisDetailState(TVFixedAssetAnalysisDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> dataSource) : base(frame, controller, dataSource)
 		{
 			mFrame = frame;
+			mFrame.DescriptionAAComboBox.VItems = mAssetNameEnumStringList;
 			mController = controller;
 			
 			
@@ -40,6 +41,7 @@ namespace VFixedAssetReport
 			  
 			  mFormFeedEnumStringList = new FormFeedEnumStringList();
 			  GetTranslator().Register(mFormFeedEnumStringList,"FormFeedEnumStringList");
+			  mFrame.FormFeedComboBox.VItems = mFormFeedEnumStringList;
 			
 			  // create an instance of the consolidation companies state and register
 			  mConsolidationCompaniesListState = new FixedAssetConsolidationCompaniesListState(
@@ -295,9 +297,9 @@ namespace VFixedAssetReport
 					financialPeriod = null;
 					int tempSelectedFromFinancialPeriod = mFrame.FromPeriodAAComboBox.SelectedIndex;
 					financialPeriod = mFinancialYearPeriodStringList.GetObject(ref tempSelectedFromFinancialPeriod);
-					// Both bounds use the period EndDate, so choosing periods 1 to 3 stores the
-					// end of period 1 as the from-date and the end of period 3 as the to-date.
-					DateTime tempFromDate = financialPeriod.EndDate;
+					// The from-date is the start of the from-period, the to-date the end of the
+					// to-period.
+					DateTime tempFromDate = financialPeriod.StartDate;
 					mFilter.AssetsAnalysisFilter.FromProcessingDate = tempFromDate;
 				
 					int tempSelectedToFinancialPeriod = mFrame.ToPeriodAAComboBox.SelectedIndex;

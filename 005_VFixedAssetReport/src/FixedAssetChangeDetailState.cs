@@ -428,7 +428,7 @@ namespace VFixedAssetReport
 		/// </summary>
 		public TEditorType AssignAreasGridGetEditorType(int col, int row)
 		{
-			if (col != 0)
+			if (col != 0 || mDepreciationAreaStringList == null)
 				return TEditorType.None;
 			mFrame.AssignAreasGrid.ComboItems.Clear();
 			mFrame.AssignAreasGrid.ComboItems.AddRange(mDepreciationAreaStringList.Strings);

@@ -45,6 +45,9 @@ namespace VFixedAssetReport
         GetTranslator().Register(mCopyTypeEnumStringList, "CopyTypeEnumStringList");
         GetTranslator().Register(mCopyAssetDataEnumStringList, "CopyAssetDataEnumStringList");
         GetTranslator().Register(mStatusOfDepreciationEnumStringList, "StatusOfDepreciationEnumStringList");
+        mFrame.CopyTypeComboBox.VItems = mCopyTypeEnumStringList;
+        mFrame.AssetDataComboBox.VItems = mCopyAssetDataEnumStringList;
+        mFrame.DepreciationStatusComboBox.VItems = mStatusOfDepreciationEnumStringList;
 
         InitDepreciationArea();
 
@@ -493,7 +496,7 @@ namespace VFixedAssetReport
     /// </summary>
     public TEditorType AssignAreasGridGetEditorType(int col, int row)
     {
-      if (col != 0)
+      if (col != 0 || mDepreciationAreaStringList == null)
         return TEditorType.None;
       mFrame.AssignAreasGrid.ComboItems.Clear();
       mFrame.AssignAreasGrid.ComboItems.AddRange(mDepreciationAreaStringList.Strings);

@@ -21,6 +21,7 @@ namespace VFixedAssetReport
 		public FixedAssetDepreciationDetailState(TVFixedAssetDepreciationDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> source) : base(frame, controller, source)
         {
 			mFrame = frame;
+			mFrame.DescriptionDEComboBox.VItems = mAssetNameEnumStringList;
             mController = controller;
             // If the frame refuses the state, the base is disposed before rethrowing, because the
             // caller never receives the half-built object and so can never dispose it.

@@ -20,6 +20,7 @@ namespace VFixedAssetReport
             DataSource<AssetAccountingWrapper.FixedAssetReport, EmptyData> source) : base(frame, controller, source)
         {
             mFrame = frame;
+            mFrame.DescriptionISComboBox.VItems = mAssetNameEnumStringList;
             mController = controller;
 
             // If attaching to the frame fails, dispose so the frame is detached again, then

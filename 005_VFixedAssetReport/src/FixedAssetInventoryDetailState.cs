@@ -26,6 +26,7 @@ namespace VFixedAssetReport
 		public FixedAssetInventoryDetailState(TVFixedAssetInventoryDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> __unnamed002) : base(frame, controller, __unnamed002)
 		{
 			this.mFrame = frame;
+			this.mFrame.DescriptionINComboBox.VItems = mAssetNameEnumStringList;
 			this.mController = controller;
 			// Set only once every step below has succeeded; if any step throws, the finally block
 			// disposes the base part so a half-built state is not left holding resources.
@@ -35,6 +36,7 @@ namespace VFixedAssetReport
 				mFrame.SetState(this);
 				mFormFeedEnumStringList = new FormFeedEnumStringList();
 				GetTranslator().Register(mFormFeedEnumStringList, "FormFeedEnumStringList");
+				mFrame.FormFeedComboBox.VItems = mFormFeedEnumStringList;
 				_fin_initPassed = true;
 			}
 			finally

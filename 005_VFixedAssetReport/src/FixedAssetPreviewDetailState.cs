@@ -47,6 +47,9 @@ namespace VFixedAssetReport
             DataSource<FixedAssetReport, EmptyData> dataSource) : base(frame, controller, dataSource)
         {
             mFrame = frame;
+            mFrame.DescriptionDPComboBox.VItems = mAssetNameEnumStringList;
+            mFrame.SortDPComboBox.VItems = mSortEnumStringList;
+            mFrame.VersionDPComboBox.VItems = mPreviewVersionEnumStringList;
             mController = controller;
             bool __ok = false;
             try

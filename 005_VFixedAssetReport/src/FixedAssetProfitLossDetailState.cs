@@ -19,6 +19,7 @@ public class FixedAssetProfitLossDetailState : FixedAssetReportDetailState
 	    base (frame, controller, dataSource)
 	{
 		mFrame =frame;
+		mFrame.DescriptionPLComboBox.VItems = mAssetNameEnumStringList;
 		mController = controller;
     	
 		// If binding the frame throws, the base is disposed here because the caller never receives

@@ -25,6 +25,7 @@ namespace VFixedAssetReport {
         public FixedAssetQuantityDetailState(TVFixedAssetQuantityDetailFrame frame, FixedAssetReportController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAssetReport, VarCom10.EmptyData> dataSource) : 
                 base(frame, controller, dataSource) {
             this.mFrame = frame;
+            this.mFrame.DescriptionQUComboBox.VItems = this.mAssetNameEnumStringList;
             this.mController = controller;
             // The flag is set only after every step succeeds. If any step throws, the finally
             // block disposes the base part, so a half-built state does not keep its resources.

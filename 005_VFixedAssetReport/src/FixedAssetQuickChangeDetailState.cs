@@ -1244,6 +1244,8 @@ namespace VFixedAssetReport
 		public TEditorType FieldsGridGetEditorType(int col, int row)
 		{
 			mFrame.FieldsGrid.ComboItems.Clear();
+			if (mQuickChangeAttributeStringList == null)
+				return TEditorType.None;
 			if (col == 0)
 			{
 				mFrame.FieldsGrid.ComboItems.AddRange(mQuickChangeAttributeStringList.Strings);

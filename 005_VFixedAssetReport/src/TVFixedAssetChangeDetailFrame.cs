@@ -439,7 +439,7 @@ namespace VFixedAssetReport
       this.RetirementDateLabel.Name = "RetirementDateLabel";
       this.RetirementDateLabel.Size = new System.Drawing.Size(73, 13);
       this.RetirementDateLabel.TabIndex = 15;
-      this.RetirementDateLabel.Text = "Abgansdatum";
+      this.RetirementDateLabel.Text = "Abgangsdatum";
       this.RetirementDateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
       // 
       // tvLabel2

@@ -145,8 +145,12 @@ namespace VarCom10
 
         public void HideInplaceEdit()
         {
-            EndEdit();
+            // While a combo change is reported the edit is ending already.
+            if (mComboChanging == 0)
+                EndEdit();
         }
+
+        private int mComboChanging;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
@@ -183,7 +187,15 @@ namespace VarCom10
                 return;
             string value = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             string old = value;
-            OnComboChange(this, e.ColumnIndex, e.RowIndex, ComboItems.IndexOf(value), ref value);
+            mComboChanging++;
+            try
+            {
+                OnComboChange(this, e.ColumnIndex, e.RowIndex, ComboItems.IndexOf(value), ref value);
+            }
+            finally
+            {
+                mComboChanging--;
+            }
             if (value != old)
                 SetCellValue(e.ColumnIndex, e.RowIndex, value);
         }

@@ -140,7 +140,7 @@ namespace AssetAccountingWrapper
 
     public class QuickChangeValue : IDisposable
     {
-        public Attribute Attrib;
+        public Attribute Attrib = new Attribute("", "", AttributeTypeEnum.String);
         public bool Replace, OldBooleanValue, NewBooleanValue;
         public string OldStringValue = "", NewStringValue = "";
         public QuickChangeValue() { }
@@ -174,7 +174,11 @@ namespace AssetAccountingWrapper
         public List<Attribute> GroupTotal { get; set; }
         public MainSubCompactedEnum SubsCompacted { get; set; }
         public List<FixedAssetShort> FixedAssetsShortObject { get; set; }
-        private FAFinancialYearShort mFinancialYear;
+        /// <summary>
+        /// A new filter has an empty year (one that is new), which the states replace by a
+        /// year of the company.
+        /// </summary>
+        private FAFinancialYearShort mFinancialYear = new FAFinancialYearShort();
 
         public AssetAdditionDisposalReportFilter AssetAdditionDisposalFilter { get { return mAD ?? (mAD = new AssetAdditionDisposalReportFilter()); } set { mAD = value; } }
         public AssetsAnalysisReportFilter AssetsAnalysisFilter { get { return mAn ?? (mAn = new AssetsAnalysisReportFilter()); } set { mAn = value; } }

@@ -36,7 +36,7 @@ namespace AssetAccountingWrapper
     /// <summary>
     /// Computes the reports from the stored assets and the definition's filter.
     /// </summary>
-    internal static class ReportBuilder
+    internal static partial class ReportBuilder
     {
         private static readonly CultureInfo sGerman = CultureInfo.GetCultureInfo("de-DE");
 
@@ -50,9 +50,29 @@ namespace AssetAccountingWrapper
             AssetStore.EnsureLoaded();
             FixedAssetReportFilter filter = report.ReportFilter;
             List<AssetLine> lines = Select(report.OidCompany ?? (filter.Company == null ? null : filter.Company.ObjectID), filter);
+            if ((type == FixedAssetReportEnum.AssetsAnalysis || type == FixedAssetReportEnum.FAValuation) && filter.AssetsAnalysisFilter.Consolidation)
+            {
+                lines = new List<AssetLine>();
+                foreach (CompanyShort company in filter.AssetsAnalysisFilter.CompanyShortsObject)
+                    lines.AddRange(Select(company.ObjectID, filter, true));
+            }
             switch (type)
             {
-                case FixedAssetReportEnum.FARegister:
+                case FixedAssetReportEnum.AdditionDisposal:
+                    return AdditionDisposal(report, lines, false);
+                case FixedAssetReportEnum.FixedAssetAdditionDisposalAndRalationship:
+                    return AdditionDisposal(report, lines, true);
+                case FixedAssetReportEnum.AssetsAnalysis:
+                case FixedAssetReportEnum.FAValuation:
+                    return Analysis(report, lines, type == FixedAssetReportEnum.FAValuation);
+                case FixedAssetReportEnum.ProfitLoss:
+                    return ProfitLoss(report, lines);
+                case FixedAssetReportEnum.Quantity:
+                    return Quantity(report, lines);
+                case FixedAssetReportEnum.ChangeFixedAssets:
+                    return Transfer(report, lines);
+                case FixedAssetReportEnum.QuickChange:
+                    return QuickChange(report, lines);
                 default:
                     return Register(report, lines, time);
             }
@@ -64,9 +84,19 @@ namespace AssetAccountingWrapper
         /// </summary>
         public static List<AssetLine> Select(string oidCompany, FixedAssetReportFilter filter)
         {
+            return Select(oidCompany, filter, false);
+        }
+
+        /// <summary>
+        /// As Select; byBalanceSheet takes the company's balance-sheet area (consolidation).
+        /// </summary>
+        public static List<AssetLine> Select(string oidCompany, FixedAssetReportFilter filter, bool byBalanceSheet)
+        {
             List<DepreciationAreaShort> areas = new List<DepreciationAreaShort>();
             foreach (DepreciationAreaShort area in filter.DepreciationAreasShortObject)
                 areas.Add(AssetStore.Areas.Find(a => a.ObjectID == area.ObjectID) ?? area);
+            if (byBalanceSheet)
+                areas = AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany && a.BalanceSheet);
             if (areas.Count == 0)
                 areas = AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).GetRange(0, Math.Min(1, AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).Count));
             List<AssetLine> lines = new List<AssetLine>();
@@ -127,9 +157,14 @@ namespace AssetAccountingWrapper
             return date == null ? DateTime.MinValue : date.ToDateTime();
         }
 
+        /// <summary>
+        /// Whether the asset line passes the conditions; those on transactions (FAT.*) are the
+        /// report kind's to apply.
+        /// </summary>
         public static bool Matches(AssetLine line, List<ExtendedFilter> filters)
         {
             bool result = true;
+            filters = filters.FindAll(f => !f.GetAttributeCode().StartsWith("FAT."));
             for (int i = 0; i < filters.Count; i++)
             {
                 bool match = Matches(line, filters[i]);
