@@ -47,6 +47,11 @@ namespace Enterprise
             new DocumentInfo("VFixedAssetQuantityForm", "VFixedAssetQuantity", () => new VFixedAssetReport.TVFixedAssetQuantityForm()),
             new DocumentInfo("Change Fixed Assets", "VFixedAssetChange", () => new VFixedAssetReport.TVFixedAssetChangeForm()),
             new DocumentInfo("VFixedAssetQuickChangeForm", "VFixedAssetQuickChange", () => new VFixedAssetReport.TVFixedAssetQuickChangeForm()),
+            new DocumentInfo("VFixedAssetDepreciationForm", "VFixedAssetDepreciation", () => new VFixedAssetReport.TVFixedAssetDepreciationForm()),
+            new DocumentInfo("VFixedAssetInsuranceForm", "VFixedAssetInsurance", () => new VFixedAssetReport.TVFixedAssetInsuranceForm()),
+            new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
+            new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
+            new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

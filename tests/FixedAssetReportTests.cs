@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class FixedAssetReportTests : IDisposable
     {
-        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests");
+        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests_" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
         public FixedAssetReportTests()
         {
@@ -31,6 +31,8 @@ namespace Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("ENTERPRISE_REPORTS", null);
+            if (Directory.Exists(mReports))
+                Directory.Delete(mReports, true);
         }
 
         private static TVFixedAssetRegisterForm OpenRegister(Ui ui)
@@ -620,5 +622,82 @@ namespace Tests
                 Assert.Empty(ReportAssets());
             }
         }
-    }
+    
+        [Fact]
+        public void DepreciationReportListsTheDepreciationOfTheDates()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetDepreciationDetailFrame detail = (TVFixedAssetDepreciationDetailFrame)Frame(OpenNew(ui, "VFixedAssetDepreciationForm"));
+                Choose(detail.FinancialYearDEComboBox, 1);
+                Print(ui);
+                Assert.Contains("Abschreibungsliste", LastReport());
+                Assert.Contains("-41.500,00", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+            }
+        }
+
+        [Fact]
+        public void InsuranceReportShowsReplacementValues()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetInsuranceDetailFrame detail = (TVFixedAssetInsuranceDetailFrame)Frame(OpenNew(ui, "VFixedAssetInsuranceForm"));
+                detail.CalculateRepValueCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "1000", "2000", "3000", "3100" }, ReportAssets());
+                Assert.Contains("1.190.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void InventoryListPrintsTheChosenAnalysisCodes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetInventoryDetailFrame detail = (TVFixedAssetInventoryDetailFrame)Frame(OpenNew(ui, "VFixedAssetInventoryForm"));
+                Assert.Equal("Region", detail.PrintAnalysisCodesGrid.GetCellValueAsString(0, 0));
+                detail.PrintAnalysisCodesGrid.ClickCheckBox(1, 0);
+                Print(ui);
+                Assert.Contains("Region", LastReport().Split('\n')[2]);
+                Assert.Contains("SUED", LastReport());
+            }
+        }
+
+        [Fact]
+        public void PreviewOverYearsAndAToDateBeyondTheLimitIsReplaced()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetPreviewDetailFrame detail = (TVFixedAssetPreviewDetailFrame)Frame(OpenNew(ui, "VFixedAssetPreviewForm"));
+                detail.FromPreviewDPDateField.Text = "01.01.2027";
+                ui.Answer(DialogResult.OK);
+                Enter(detail.ToPreviewDPDateField, "31.12.2099");
+                Assert.Equal("Date is invalid", ui.Dialogs.Last());
+                Assert.NotEqual("31.12.2099", detail.ToPreviewDPDateField.Text);
+                Print(ui);
+                Assert.Contains("AfA-Vorschau 2027", LastReport());
+                Assert.Contains("-17.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void CopyOfCompanyFieldsNeedsOneTickedAndCopiesThem()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetCopyDataDetailFrame detail = (TVFixedAssetCopyDataDetailFrame)Frame(OpenNew(ui, "VFixedAssetCopyDataForm"));
+                Choose(detail.ToCompanyComboBox, 0);
+                Choose(detail.CopyTypeComboBox, 0);
+                ui.Answer(DialogResult.OK);
+                ui.Run("SaveAction");
+                Assert.StartsWith("Bitte mindestens eines der Firmenfelder", ui.Dialogs.Last());
+                Assert.Empty(FixedAssetReport.GetFixedAssetReports(CompanyShort.GetCompanyShort("1"), FixedAssetReportEnum.CopyData));
+                detail.LocationsCheckBox.Checked = true;
+                Print(ui);
+                Assert.Contains("Werk Nord", LastReport());
+                Assert.Equal(2, MasterData.GetLocations(CompanyShort.GetCompanyShort("2")).Count);
+            }
+        }
+}
 }

@@ -464,7 +464,8 @@ namespace VFixedAssetReport
         this.HistoricTransactionsCBox.Name = "HistoricTransactionsCBox";
         this.HistoricTransactionsCBox.Size = new System.Drawing.Size(25, 17);
         this.HistoricTransactionsCBox.TabIndex = 16;
-        this.HistoricTransactionsCBox.VLabel = this.FullDisposalsLabel;
+        this.HistoricTransactionsCBox.VLabel = this.HistTransLabel;
+        this.HistoricTransactionsCBox.Click += new System.EventHandler(this.FieldChange);
         // 
         // FullDisposalsCheckBox
         // 
@@ -664,6 +665,7 @@ namespace VFixedAssetReport
         this.FinancialYearComboBox.LicenseCode = null;
         this.FinancialYearComboBox.Location = new System.Drawing.Point(184, 30);
         this.FinancialYearComboBox.Name = "FinancialYearComboBox";
+        this.FinancialYearComboBox.SelectionChangeCommitted += new System.EventHandler(this.FieldChange);
         this.FinancialYearComboBox.OldIndex = 0;
         this.FinancialYearComboBox.Required = false;
         this.FinancialYearComboBox.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
@@ -692,7 +694,7 @@ namespace VFixedAssetReport
         this.HistTransLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
         this.HistTransLabel.AutoTruncate = false;
         this.HistTransLabel.BackColor = System.Drawing.Color.Transparent;
-        this.HistTransLabel.CheckBox = null;
+        this.HistTransLabel.CheckBox = this.HistoricTransactionsCBox;
         this.HistTransLabel.FocusControl = null;
         this.HistTransLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.HistTransLabel.Location = new System.Drawing.Point(50, 57);

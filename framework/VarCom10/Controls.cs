@@ -129,9 +129,13 @@ namespace VarCom10
             Text = date == null ? "" : date.ToString();
         }
 
-        public VDate GetDate()
+        /// <summary>
+        /// The date typed; DateTime.MinValue (no date) when the field is blank.
+        /// </summary>
+        public DateTime GetDate()
         {
-            return GetVDate();
+            VDate date = GetVDate();
+            return date == null ? DateTime.MinValue : date.ToDateTime();
         }
 
         public void SetDate(VDate date)

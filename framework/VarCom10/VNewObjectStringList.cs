@@ -24,7 +24,7 @@ namespace VarCom10
         /// <summary>
         /// The objects the business call gives (method names the call).
         /// </summary>
-        public VNewObjectStringList(Func<List<T>> getObjects, string method) : this((Func<T, string>)null)
+        public VNewObjectStringList(Func<List<T>> getObjects, string method) : this(item => item == null ? null : item.ToString())
         {
             foreach (T item in getObjects())
                 Add(item == null ? "" : item.ToString(), item);

@@ -67,6 +67,7 @@ namespace AssetAccountingWrapper
         public static List<FAObject> AnalysisCodes;
         public static List<FixedAssetReport> Reports;
         public static List<string[]> AccountKinds;
+        public static List<string[]> IndexValues;
 
         public static readonly string[] AssetFields =
         {
@@ -144,6 +145,7 @@ namespace AssetAccountingWrapper
             AnalysisCodes = new List<FAObject>();
             Reports = new List<FixedAssetReport>();
             AccountKinds = new List<string[]>();
+            IndexValues = new List<string[]>();
             mNextId = 1000;
             foreach (string[] f in Store.ReadRecords("assetaccounting.txt"))
             {
@@ -200,6 +202,9 @@ namespace AssetAccountingWrapper
                         criterion.SetOperation((FrameworkWrapper.AttributeOperationEnum)int.Parse(f[3]));
                         criterion.SetStringValue(f[4]);
                         Reports.Find(r => r.ObjectID == f[1]).ReportFilter.ReportFilters.Add(criterion);
+                        break;
+                    case "INDEXVALUE":
+                        IndexValues.Add(new[] { f[1], f[2], f[3] });
                         break;
                     case "FAACCOUNT":
                         AccountKinds.Add(new[] { f[1], f[2], f[3] });

@@ -75,7 +75,7 @@ namespace AssetAccountingWrapper
                 last[i] = i >= firstAmount ? Money(total[i - firstAmount]) : "";
             last[0] = "Gesamt";
             rows.Add(last);
-            return new VPrintCallback(name, title + " " + CompanyName(report.OidCompany) + " - " + report.Name, header, rows);
+            return new VPrintCallback(name, title + " " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows);
         }
 
         private static decimal ParseMoney(string text)
@@ -144,7 +144,7 @@ namespace AssetAccountingWrapper
                 decimal mine = line.Amount("RESIDUALVALUE"), theirs = data == null ? 0 : AssetStore.ParseDecimal(data.Fields["RESIDUALVALUE"]);
                 rows.Add(new[] { line.Asset.Code, line.Asset.Name, Money(mine), Money(theirs), Money(mine - theirs) });
             }
-            return new VPrintCallback("Bereichsvergleich", "Bereichsvergleich " + CompanyName(report.OidCompany) + " - " + report.Name, header, rows);
+            return new VPrintCallback("Bereichsvergleich", "Bereichsvergleich " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows);
         }
 
         /// <summary>
@@ -249,7 +249,159 @@ namespace AssetAccountingWrapper
                     rows.Add(new[] { line.Asset.Code, line.AreaShort.Code, change.Attrib.Name, old, wanted });
                 }
             }
-            return new VPrintCallback("Schnellaenderung", (f.Preview ? "Testlauf " : "") + "Schnelländerung gültig ab " + f.ValidFromDate.ToString("dd.MM.yyyy") + " " + CompanyName(report.OidCompany), header, rows);
+            return new VPrintCallback("Schnellaenderung", (f.Preview ? "Testlauf " : "") + "Schnelländerung gültig ab " + f.ValidFromDate.ToString("dd.MM.yyyy") + " " + CompanyName(CompanyOf(report)), header, rows);
+        }
+    }
+}
+
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// The report kinds that no window of the first commit opened, and the copy of asset data.
+    /// </summary>
+    internal static partial class ReportBuilder
+    {
+        /// <summary>
+        /// Depreciation of the period and the value at its end per asset.
+        /// </summary>
+        private static VPrintCallback Depreciation(FixedAssetReport report, List<AssetLine> lines)
+        {
+            DepreciationReportFilter f = report.ReportFilter.DepreciationFilter;
+            string[] header = { "Anlage", "Bezeichnung", "AfA-Methode", "Abschreibung", "Restbuchwert" };
+            return Table("Abschreibungen", "Abschreibungsliste", report, header, lines, line =>
+            {
+                decimal depreciation = TransactionsOf(line).Where(t => t.Type == TransactionTypeEnum.TT_DEPRECIATION && InPeriod(t.Date, f.FromProcessingDate, f.ToProcessingDate)).Sum(t => t.Amount);
+                CalculationMethodShort method = AssetStore.Methods.Find(m => m.ObjectID == line.Value("FAA.OIDDEPRECMETHOD"));
+                return new List<string[]> { new[] { line.Asset.Code, Name(line, f.AssetNameType), method == null ? "" : method.Code, Money(depreciation), Money(line.Amount("RESIDUALVALUE")) } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The insured assets by insurance with acquisition value and, when asked, the
+        /// replacement value (acquisition value moved by the asset's index series to the year).
+        /// </summary>
+        private static VPrintCallback InsuranceList(FixedAssetReport report, List<AssetLine> lines)
+        {
+            InsuranceReportFilter f = report.ReportFilter.InsuranceFilter;
+            int year = report.ReportFilter.FinancialYear == null || report.ReportFilter.FinancialYear.IsNew() ? Store.Today.GetYear() : report.ReportFilter.FinancialYear.EndDate.Year;
+            lines = lines.FindAll(l => l.Value("FAI.OIDINSURANCE").Length > 0);
+            lines.Sort((a, b) => string.CompareOrdinal(a.Value("FAI.OIDINSURANCE"), b.Value("FAI.OIDINSURANCE")));
+            string[] header = { "Versicherung", "Anlage", "Bezeichnung", "Anschaffungswert", "Wiederbeschaffungswert" };
+            return Table("Versicherungen", "Versicherungsliste", report, header, lines, line =>
+            {
+                decimal acquisition = line.Amount("ACQUISITIONVALUE");
+                decimal replacement = acquisition;
+                string[] from = AssetStore.IndexValues.Find(v => v[0] == line.Value("FAA.OIDREPLACEINDEX") && v[1] == AssetStore.ParseDate(line.Value("FA.ACQUISITIONDATE")).Year.ToString());
+                string[] to = AssetStore.IndexValues.Find(v => v[0] == line.Value("FAA.OIDREPLACEINDEX") && v[1] == year.ToString());
+                if (f.IsCalculateRepValue && from != null && to != null)
+                    replacement = Math.Round(acquisition * AssetStore.ParseDecimal(to[2]) / AssetStore.ParseDecimal(from[2]), 2);
+                Insurance insurance = AssetStore.Insurances.Find(i => i.ObjectID == line.Value("FAI.OIDINSURANCE"));
+                return new List<string[]> { new[] { insurance == null ? "" : insurance.Code, line.Asset.Code, Name(line, f.AssetNameType), Money(acquisition), f.IsCalculateRepValue ? Money(replacement) : "" } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The assets on hand at the date (with full disposals when asked): inventory number,
+        /// location, the chosen analysis codes and, when asked, the value.
+        /// </summary>
+        private static VPrintCallback InventoryList(FixedAssetReport report, List<AssetLine> lines)
+        {
+            InventoryReportFilter f = report.ReportFilter.InventoryFilter;
+            List<FAObject> categories = AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == CompanyOf(report));
+            List<FAObject> printed = categories.Where((c, i) => i < f.PrintAnalysisCodesObject.Count && f.PrintAnalysisCodesObject[i]).ToList();
+            lines = lines.FindAll(l => f.WithFullDisposal || AssetStore.ParseDate(l.Value("FA.RETIREMENTDATE")) == DateTime.MinValue || AssetStore.ParseDate(l.Value("FA.RETIREMENTDATE")) > f.ToProcessingDate);
+            List<string> header = new List<string> { "Anlage", "Bezeichnung", "Inventarnr.", "Standort" };
+            header.AddRange(printed.Select(c => c.Name));
+            header.Add("Restbuchwert");
+            return Table("Inventurliste", "Inventurliste zum " + f.ToProcessingDate.ToString("dd.MM.yyyy"), report, header.ToArray(), lines, line =>
+            {
+                FALocation location = AssetStore.Locations.Find(l => l.ObjectID == line.Value("FA.OIDLOCATION"));
+                List<string> row = new List<string> { line.Asset.Code, Name(line, f.AssetNameType), line.Value("FA.INVENTORYNUMBER"), location == null ? "" : location.Code };
+                row.AddRange(printed.Select(c => line.Value("FA.AC" + c.Code)));
+                row.Add(f.WithValues ? Money(line.Amount("RESIDUALVALUE")) : "");
+                return new List<string[]> { row.ToArray() };
+            }, header.Count - 1, false);
+        }
+
+        /// <summary>
+        /// The planned depreciation per asset and year (linear by the area's percentage, not
+        /// below zero) over the number of years or the dates.
+        /// </summary>
+        private static VPrintCallback Preview(FixedAssetReport report, List<AssetLine> lines)
+        {
+            DepreciationPreviewReportFilter f = report.ReportFilter.DepreciationPreviewFilter;
+            int first = f.FromDate != DateTime.MinValue ? f.FromDate.Year : Store.Today.GetYear();
+            int last = f.NumberOfYears > 0 ? first + f.NumberOfYears - 1 : f.ToDate != DateTime.MinValue ? f.ToDate.Year : first;
+            string[] header = { "Anlage", "Bezeichnung", "Jahr", "Abschreibung", "Restbuchwert" };
+            return Table("AfA-Vorschau", (f.Version == PreviewVersionEnum.ecafiComparison ? "AfA-Vergleich" : "AfA-Vorschau") + " " + first + " bis " + last, report, header, lines, line =>
+            {
+                List<string[]> rows = new List<string[]>();
+                decimal rest = line.Amount("RESIDUALVALUE");
+                decimal yearly = Math.Round(line.Amount("ACQUISITIONVALUE") * line.Amount("FAA.DEPRECPERCENT") / 100, 2);
+                for (int year = first; year <= last && rest > 0; year++)
+                {
+                    decimal amount = Math.Min(yearly, rest);
+                    rest -= amount;
+                    rows.Add(new[] { line.Asset.Code, Name(line, f.AssetNameType), year.ToString(), Money(-amount), Money(rest) });
+                }
+                return rows;
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// Copies the company fields (locations, projects, persons, insurances) or the selected
+        /// assets with the data of the mapped areas into the target company; lists what was made.
+        /// </summary>
+        private static VPrintCallback CopyAssetData(FixedAssetReport report, List<AssetLine> lines)
+        {
+            CopyData f = report.ReportFilter.CopyDataObject;
+            string[] header = { "Art", "Code", "Bezeichnung", "Bereich" };
+            List<string[]> rows = new List<string[]>();
+            if (f.CopyType == CopyTypeEnum.CompanyFields)
+            {
+                CopyObjects(AssetStore.Locations, f.CopyLocations, "Standort", CompanyOf(report), f.OidToCompany, o => new FALocation(o), rows);
+                CopyObjects(AssetStore.Projects, f.CopyProjects, "Projekt", CompanyOf(report), f.OidToCompany, o => new FAProject(o), rows);
+                CopyObjects(AssetStore.Persons, f.CopyPersons, "Person", CompanyOf(report), f.OidToCompany, o => new FAPerson(o), rows);
+                CopyObjects(AssetStore.Insurances, f.CopyInsurances, "Versicherung", CompanyOf(report), f.OidToCompany, o => new Insurance(o), rows);
+            }
+            else
+            {
+                foreach (AssetRecord asset in lines.Select(l => l.Asset).Distinct().ToList())
+                {
+                    if (!f.WithFullDisposals && AssetStore.ParseDate(asset["FA.RETIREMENTDATE"]) != DateTime.MinValue)
+                        continue;
+                    AssetRecord copy = new AssetRecord { ObjectID = AssetStore.NewOid("FA"), OidCompany = f.OidToCompany, Code = asset.Code, Name = asset.Name };
+                    foreach (KeyValuePair<string, string> field in asset.Fields)
+                        copy[field.Key] = field.Value;
+                    foreach (CopyDepreciationArea map in f.CopyAreasSeq.FindAll(m => !string.IsNullOrEmpty(m.OidFromArea)))
+                    {
+                        AssetAreaRecord data = asset.Areas.Find(a => a.OidArea == map.OidFromArea);
+                        if (data == null)
+                            continue;
+                        AssetAreaRecord target = new AssetAreaRecord { OidArea = map.OidToArea, Fields = new Dictionary<string, string>(data.Fields) };
+                        if (f.AssetData != CopyAssetDataEnum.AcquisitionValue)
+                            target.Fields["ACQUISITIONVALUE"] = target.Fields["RESIDUALVALUE"] = "0";
+                        copy.Areas.Add(target);
+                        rows.Add(new[] { "Anlage", copy.Code, copy.Name, AreaCode(map.OidToArea) });
+                    }
+                    AssetStore.Assets.Add(copy);
+                }
+            }
+            return new VPrintCallback("Datenkopie", "Kopie von Anlagendaten nach " + CompanyName(f.OidToCompany), header, rows);
+        }
+
+        private static void CopyObjects<T>(List<T> list, bool wanted, string kind, string from, string to, Func<T, T> copy, List<string[]> rows) where T : FAObject
+        {
+            if (!wanted)
+                return;
+            foreach (T item in list.FindAll(o => o.OidCompany == from && !list.Exists(t => t.OidCompany == to && t.Code == o.Code)))
+            {
+                T made = copy(item);
+                made.ObjectID = AssetStore.NewOid(kind.Substring(0, 2).ToUpperInvariant());
+                made.OidCompany = to;
+                list.Add(made);
+                rows.Add(new[] { kind, made.Code, made.Name, "" });
+            }
         }
     }
 }

@@ -49,7 +49,7 @@ namespace AssetAccountingWrapper
         {
             AssetStore.EnsureLoaded();
             FixedAssetReportFilter filter = report.ReportFilter;
-            List<AssetLine> lines = Select(report.OidCompany ?? (filter.Company == null ? null : filter.Company.ObjectID), filter);
+            List<AssetLine> lines = Select(CompanyOf(report), filter);
             if ((type == FixedAssetReportEnum.AssetsAnalysis || type == FixedAssetReportEnum.FAValuation) && filter.AssetsAnalysisFilter.Consolidation)
             {
                 lines = new List<AssetLine>();
@@ -73,6 +73,16 @@ namespace AssetAccountingWrapper
                     return Transfer(report, lines);
                 case FixedAssetReportEnum.QuickChange:
                     return QuickChange(report, lines);
+                case FixedAssetReportEnum.Depreciation:
+                    return Depreciation(report, lines);
+                case FixedAssetReportEnum.Insurance:
+                    return InsuranceList(report, lines);
+                case FixedAssetReportEnum.Inventory:
+                    return InventoryList(report, lines);
+                case FixedAssetReportEnum.Preview:
+                    return Preview(report, lines);
+                case FixedAssetReportEnum.CopyData:
+                    return CopyAssetData(report, lines);
                 default:
                     return Register(report, lines, time);
             }
@@ -199,6 +209,14 @@ namespace AssetAccountingWrapper
             }
         }
 
+        /// <summary>
+        /// The company of the definition; a new one's is the company of its filter.
+        /// </summary>
+        private static string CompanyOf(FixedAssetReport report)
+        {
+            return report.OidCompany ?? (report.ReportFilter.Company == null ? null : report.ReportFilter.Company.ObjectID);
+        }
+
         private static string CompanyName(string oidCompany)
         {
             CompanyShort company = CompanyShort.GetCompanyShort(oidCompany);
@@ -268,7 +286,7 @@ namespace AssetAccountingWrapper
                 GroupTotals(rows, groups, line, i + 1 < lines.Count ? lines[i + 1] : null, sums, header.Length, 6);
             }
             rows.Add(new[] { "Gesamt", lines.Count + " Anlagen", "", "", "", "", Money(acquisition), Money(residual) });
-            return new VPrintCallback("Anlagenverzeichnis", "Anlagenverzeichnis " + CompanyName(report.OidCompany) + " - " + report.Name + " (" + time + ")", header, rows);
+            return new VPrintCallback("Anlagenverzeichnis", "Anlagenverzeichnis " + CompanyName(CompanyOf(report)) + " - " + report.Name + " (" + time + ")", header, rows);
         }
     }
 }
