@@ -36,7 +36,7 @@ namespace AssetAccountingWrapper
     /// <summary>
     /// Computes the reports from the stored assets and the definition's filter.
     /// </summary>
-    internal static class ReportBuilder
+    internal static partial class ReportBuilder
     {
         private static readonly CultureInfo sGerman = CultureInfo.GetCultureInfo("de-DE");
 
@@ -49,10 +49,40 @@ namespace AssetAccountingWrapper
         {
             AssetStore.EnsureLoaded();
             FixedAssetReportFilter filter = report.ReportFilter;
-            List<AssetLine> lines = Select(report.OidCompany ?? (filter.Company == null ? null : filter.Company.ObjectID), filter);
+            List<AssetLine> lines = Select(CompanyOf(report), filter);
+            if ((type == FixedAssetReportEnum.AssetsAnalysis || type == FixedAssetReportEnum.FAValuation) && filter.AssetsAnalysisFilter.Consolidation)
+            {
+                lines = new List<AssetLine>();
+                foreach (CompanyShort company in filter.AssetsAnalysisFilter.CompanyShortsObject)
+                    lines.AddRange(Select(company.ObjectID, filter, true));
+            }
             switch (type)
             {
-                case FixedAssetReportEnum.FARegister:
+                case FixedAssetReportEnum.AdditionDisposal:
+                    return AdditionDisposal(report, lines, false);
+                case FixedAssetReportEnum.FixedAssetAdditionDisposalAndRalationship:
+                    return AdditionDisposal(report, lines, true);
+                case FixedAssetReportEnum.AssetsAnalysis:
+                case FixedAssetReportEnum.FAValuation:
+                    return Analysis(report, lines, type == FixedAssetReportEnum.FAValuation);
+                case FixedAssetReportEnum.ProfitLoss:
+                    return ProfitLoss(report, lines);
+                case FixedAssetReportEnum.Quantity:
+                    return Quantity(report, lines);
+                case FixedAssetReportEnum.ChangeFixedAssets:
+                    return Transfer(report, lines);
+                case FixedAssetReportEnum.QuickChange:
+                    return QuickChange(report, lines);
+                case FixedAssetReportEnum.Depreciation:
+                    return Depreciation(report, lines);
+                case FixedAssetReportEnum.Insurance:
+                    return InsuranceList(report, lines);
+                case FixedAssetReportEnum.Inventory:
+                    return InventoryList(report, lines);
+                case FixedAssetReportEnum.Preview:
+                    return Preview(report, lines);
+                case FixedAssetReportEnum.CopyData:
+                    return CopyAssetData(report, lines);
                 default:
                     return Register(report, lines, time);
             }
@@ -64,9 +94,19 @@ namespace AssetAccountingWrapper
         /// </summary>
         public static List<AssetLine> Select(string oidCompany, FixedAssetReportFilter filter)
         {
+            return Select(oidCompany, filter, false);
+        }
+
+        /// <summary>
+        /// As Select; byBalanceSheet takes the company's balance-sheet area (consolidation).
+        /// </summary>
+        public static List<AssetLine> Select(string oidCompany, FixedAssetReportFilter filter, bool byBalanceSheet)
+        {
             List<DepreciationAreaShort> areas = new List<DepreciationAreaShort>();
             foreach (DepreciationAreaShort area in filter.DepreciationAreasShortObject)
                 areas.Add(AssetStore.Areas.Find(a => a.ObjectID == area.ObjectID) ?? area);
+            if (byBalanceSheet)
+                areas = AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany && a.BalanceSheet);
             if (areas.Count == 0)
                 areas = AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).GetRange(0, Math.Min(1, AssetStore.Areas.FindAll(a => a.OidCompany == oidCompany).Count));
             List<AssetLine> lines = new List<AssetLine>();
@@ -127,9 +167,14 @@ namespace AssetAccountingWrapper
             return date == null ? DateTime.MinValue : date.ToDateTime();
         }
 
+        /// <summary>
+        /// Whether the asset line passes the conditions; those on transactions (FAT.*) are the
+        /// report kind's to apply.
+        /// </summary>
         public static bool Matches(AssetLine line, List<ExtendedFilter> filters)
         {
             bool result = true;
+            filters = filters.FindAll(f => !f.GetAttributeCode().StartsWith("FAT."));
             for (int i = 0; i < filters.Count; i++)
             {
                 bool match = Matches(line, filters[i]);
@@ -162,6 +207,14 @@ namespace AssetAccountingWrapper
                 default:
                     return list.Contains(value);
             }
+        }
+
+        /// <summary>
+        /// The company of the definition; a new one's is the company of its filter.
+        /// </summary>
+        private static string CompanyOf(FixedAssetReport report)
+        {
+            return report.OidCompany ?? (report.ReportFilter.Company == null ? null : report.ReportFilter.Company.ObjectID);
         }
 
         private static string CompanyName(string oidCompany)
@@ -233,7 +286,7 @@ namespace AssetAccountingWrapper
                 GroupTotals(rows, groups, line, i + 1 < lines.Count ? lines[i + 1] : null, sums, header.Length, 6);
             }
             rows.Add(new[] { "Gesamt", lines.Count + " Anlagen", "", "", "", "", Money(acquisition), Money(residual) });
-            return new VPrintCallback("Anlagenverzeichnis", "Anlagenverzeichnis " + CompanyName(report.OidCompany) + " - " + report.Name + " (" + time + ")", header, rows);
+            return new VPrintCallback("Anlagenverzeichnis", "Anlagenverzeichnis " + CompanyName(CompanyOf(report)) + " - " + report.Name + " (" + time + ")", header, rows);
         }
     }
 }

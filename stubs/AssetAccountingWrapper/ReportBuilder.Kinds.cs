@@ -1,0 +1,407 @@
+// Part of the in-memory stand-in for the business kernel and its database.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+using FrameworkWrapper;
+
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// The report kinds besides the register, and the batch jobs run through printing.
+    /// </summary>
+    internal static partial class ReportBuilder
+    {
+        private static readonly string[] sTransactionNames = { "Zugang", "Abgang", "Abschreibung", "Zuschreibung", "Freie Buchung", "Umbuchung Abgang", "Umbuchung Zugang" };
+
+        private static bool InPeriod(DateTime date, DateTime from, DateTime to)
+        {
+            return (from == DateTime.MinValue || date >= from) && (to == DateTime.MinValue || date <= to);
+        }
+
+        private static List<TransactionRecord> TransactionsOf(AssetLine line)
+        {
+            return AssetStore.Transactions.FindAll(t => t.OidAsset == line.Asset.ObjectID && t.OidArea == line.AreaShort.ObjectID);
+        }
+
+        /// <summary>
+        /// The transaction types the filter's FAT.TRANSACTENUM condition lists; all without one.
+        /// </summary>
+        private static List<TransactionTypeEnum> TransactionTypes(FixedAssetReportFilter filter)
+        {
+            ExtendedFilter types = filter.ReportFilters.Find(f => f.GetAttributeCode() == "FAT.TRANSACTENUM");
+            if (types == null)
+                return Enum.GetValues(typeof(TransactionTypeEnum)).Cast<TransactionTypeEnum>().ToList();
+            return types.GetStringValue().Split(',').Select(v => (TransactionTypeEnum)int.Parse(v)).ToList();
+        }
+
+        private static string Name(AssetLine line, AssetNameEnum type)
+        {
+            string shortName = line.Value("TEXT");
+            return type == AssetNameEnum.ShortName && shortName.Length > 0 ? shortName : type == AssetNameEnum.NameAndShortName && shortName.Length > 0 ? line.Asset.Name + " / " + shortName : line.Asset.Name;
+        }
+
+        /// <summary>
+        /// Rows per asset (unless only group totals are asked), group totals and the total over
+        /// the amount columns from firstAmount on.
+        /// </summary>
+        private static VPrintCallback Table(string name, string title, FixedAssetReport report, string[] header, List<AssetLine> lines, Func<AssetLine, List<string[]>> rowsOf, int firstAmount, bool groupTotalOnly)
+        {
+            List<string[]> rows = new List<string[]>();
+            List<FrameworkWrapper.Attribute> groups = report.ReportFilter.GroupTotal;
+            int amounts = header.Length - firstAmount;
+            decimal[][] sums = new decimal[groups.Count][];
+            for (int g = 0; g < groups.Count; g++)
+                sums[g] = new decimal[amounts];
+            decimal[] total = new decimal[amounts];
+            for (int i = 0; i < lines.Count; i++)
+            {
+                foreach (string[] row in rowsOf(lines[i]))
+                {
+                    if (!groupTotalOnly)
+                        rows.Add(row);
+                    for (int a = 0; a < amounts; a++)
+                    {
+                        decimal value = ParseMoney(row[firstAmount + a]);
+                        total[a] += value;
+                        foreach (decimal[] sum in sums)
+                            sum[a] += value;
+                    }
+                }
+                GroupTotals(rows, groups, lines[i], i + 1 < lines.Count ? lines[i + 1] : null, sums, header.Length, firstAmount);
+            }
+            string[] last = new string[header.Length];
+            for (int i = 0; i < last.Length; i++)
+                last[i] = i >= firstAmount ? Money(total[i - firstAmount]) : "";
+            last[0] = "Gesamt";
+            rows.Add(last);
+            return new VPrintCallback(name, title + " " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows);
+        }
+
+        private static decimal ParseMoney(string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, System.Globalization.NumberStyles.Number, sGerman, out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// Additions and disposals (or, for the journal, all transactions) of the period by the
+        /// chosen transaction types; by processing or document date.
+        /// </summary>
+        private static VPrintCallback AdditionDisposal(FixedAssetReport report, List<AssetLine> lines, bool journal)
+        {
+            AssetAdditionDisposalReportFilter f = report.ReportFilter.AssetAdditionDisposalFilter;
+            List<TransactionTypeEnum> types = TransactionTypes(report.ReportFilter);
+            string[] header = { "Anlage", "Bezeichnung", "Datum", "Bewegungsart", "Betrag" };
+            return Table(journal ? "Bewegungsjournal" : "ZugangAbgang", journal ? "Bewegungsjournal" : "Zugangs-/Abgangsliste", report, header, lines, line =>
+            {
+                List<string[]> rows = new List<string[]>();
+                List<TransactionRecord> transactions = TransactionsOf(line).FindAll(t => types.Contains(t.Type) && InPeriod(f.IsSelectDocDate ? t.DocDate : t.Date, f.FromProcessingDate, f.ToProcessingDate));
+                if (!journal && !f.WithSingleTransactions && transactions.Count > 0)
+                    rows.Add(new[] { line.Asset.Code, Name(line, f.AssetNameType), "", "Summe", Money(transactions.Sum(t => t.Amount)) });
+                else
+                {
+                    foreach (TransactionRecord t in transactions)
+                        rows.Add(new[] { line.Asset.Code, Name(line, f.AssetNameType), t.Date.ToString("dd.MM.yyyy"), sTransactionNames[(int)t.Type], Money(t.Amount) });
+                }
+                return rows;
+            }, 4, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The development of each asset in the period: value at the start, additions,
+        /// disposals, depreciation, value at the end (also over several companies).
+        /// </summary>
+        private static VPrintCallback Analysis(FixedAssetReport report, List<AssetLine> lines, bool specialReserve)
+        {
+            AssetsAnalysisReportFilter f = report.ReportFilter.AssetsAnalysisFilter;
+            if (f.CompareDepreciationArea && !string.IsNullOrEmpty(f.DepreciationAreaComp))
+                return Comparison(report, lines, f.DepreciationAreaComp);
+            string[] header = { "Firma", "Anlage", "Bezeichnung", "Stand Beginn", "Zugänge", "Abgänge", "Abschreibung", "Stand Ende" };
+            return Table(specialReserve ? "Sonderposten" : "Anlagenspiegel", specialReserve ? "Sonderposten" : "Anlagenspiegel", report, header, lines, line =>
+            {
+                List<TransactionRecord> all = TransactionsOf(line);
+                decimal start = all.Where(t => f.FromProcessingDate != DateTime.MinValue && t.Date < f.FromProcessingDate).Sum(t => t.Amount);
+                List<TransactionRecord> period = all.FindAll(t => InPeriod(t.Date, f.FromProcessingDate, f.ToProcessingDate));
+                decimal additions = period.Where(t => t.Type == TransactionTypeEnum.TT_ADDITION || t.Type == TransactionTypeEnum.TT_TRANSFERON).Sum(t => t.Amount);
+                decimal disposals = period.Where(t => t.Type == TransactionTypeEnum.TT_DISPOSAL || t.Type == TransactionTypeEnum.TT_TRANSFEROFF).Sum(t => t.Amount);
+                decimal depreciation = period.Where(t => t.Type == TransactionTypeEnum.TT_DEPRECIATION || t.Type == TransactionTypeEnum.TT_WRITEUP).Sum(t => t.Amount);
+                return new List<string[]> { new[] { CompanyName(line.Asset.OidCompany), line.Asset.Code, Name(line, f.AssetNameType), Money(start), Money(additions), Money(disposals), Money(depreciation), Money(start + additions + disposals + depreciation) } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The values of each asset in the report area beside those in the comparison area.
+        /// </summary>
+        private static VPrintCallback Comparison(FixedAssetReport report, List<AssetLine> lines, string oidCompareArea)
+        {
+            DepreciationAreaShort other = AssetStore.Areas.Find(a => a.ObjectID == oidCompareArea);
+            string[] header = { "Anlage", "Bezeichnung", "Restbuchwert " + lines.Select(l => l.AreaShort.Code).FirstOrDefault(), "Restbuchwert " + other.Code, "Differenz" };
+            List<string[]> rows = new List<string[]>();
+            foreach (AssetLine line in lines)
+            {
+                AssetAreaRecord data = line.Asset.Areas.Find(a => a.OidArea == oidCompareArea);
+                decimal mine = line.Amount("RESIDUALVALUE"), theirs = data == null ? 0 : AssetStore.ParseDecimal(data.Fields["RESIDUALVALUE"]);
+                rows.Add(new[] { line.Asset.Code, line.Asset.Name, Money(mine), Money(theirs), Money(mine - theirs) });
+            }
+            return new VPrintCallback("Bereichsvergleich", "Bereichsvergleich " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows);
+        }
+
+        /// <summary>
+        /// The expenses of the period per asset: depreciation and the book value of disposals.
+        /// </summary>
+        private static VPrintCallback ProfitLoss(FixedAssetReport report, List<AssetLine> lines)
+        {
+            ProfitLossReportFilter f = report.ReportFilter.ProfitLossFilter;
+            string[] header = { "Anlage", "Bezeichnung", "Abschreibung", "Buchwert Abgang", "Ergebnis" };
+            return Table("GuV", "GuV-Liste", report, header, lines, line =>
+            {
+                List<TransactionRecord> period = TransactionsOf(line).FindAll(t => InPeriod(t.Date, f.FromProcessingDate, f.ToProcessingDate));
+                decimal depreciation = period.Where(t => t.Type == TransactionTypeEnum.TT_DEPRECIATION).Sum(t => t.Amount);
+                decimal disposal = period.Where(t => t.Type == TransactionTypeEnum.TT_DISPOSAL).Sum(t => t.Amount);
+                if (f.WithoutNullPositions && depreciation == 0 && disposal == 0)
+                    return new List<string[]>();
+                return new List<string[]> { new[] { line.Asset.Code, Name(line, f.AssetNameType), Money(depreciation), Money(disposal), Money(depreciation + disposal) } };
+            }, 2, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The quantities of the assets (of the chosen unit) with their acquisition values.
+        /// </summary>
+        private static VPrintCallback Quantity(FixedAssetReport report, List<AssetLine> lines)
+        {
+            QuantityReportFilter f = report.ReportFilter.QuantityFilter;
+            if (f.QuantityUnitObject != null)
+                lines = lines.FindAll(l => l.Value("FA.OIDQUANTITYUNIT") == f.QuantityUnitObject.ObjectID);
+            string[] header = { "Anlage", "Bezeichnung", "Einheit", "Menge", "Anschaffungswert" };
+            return Table("Mengen", "Mengenliste", report, header, lines, line =>
+            {
+                QuantityUnit unit = AssetStore.QuantityUnits.Find(u => u.ObjectID == line.Value("FA.OIDQUANTITYUNIT"));
+                return new List<string[]> { new[] { line.Asset.Code, Name(line, f.AssetNameType), unit == null ? "" : unit.Code, Money(line.Amount("FA.QUANTITY")), Money(line.Amount("ACQUISITIONVALUE")) } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// Moves the selected assets retired in the range to the target company on the transfer
+        /// date, their area data into the mapped target areas, and lists what was moved.
+        /// </summary>
+        private static VPrintCallback Transfer(FixedAssetReport report, List<AssetLine> lines)
+        {
+            InterchangeAsset f = report.ReportFilter.InterchangeAssetObject;
+            string[] header = { "Anlage", "Bezeichnung", "Abgang", "Von Bereich", "Nach Bereich", "Restbuchwert" };
+            List<string[]> rows = new List<string[]>();
+            foreach (AssetRecord asset in lines.Select(l => l.Asset).Distinct().ToList())
+            {
+                DateTime retired = AssetStore.ParseDate(asset["FA.RETIREMENTDATE"]);
+                if (retired == DateTime.MinValue || !InPeriod(retired, f.FromRetirementDate, f.ToRetirementDate))
+                    continue;
+                foreach (CopyDepreciationArea map in f.CopyAreasSeq.FindAll(m => !string.IsNullOrEmpty(m.OidFromArea)))
+                {
+                    AssetAreaRecord data = asset.Areas.Find(a => a.OidArea == map.OidFromArea);
+                    if (data == null)
+                        continue;
+                    string value = data.Fields["RESIDUALVALUE"];
+                    AssetStore.Transactions.Add(new TransactionRecord { OidAsset = asset.ObjectID, OidArea = map.OidFromArea, Type = TransactionTypeEnum.TT_TRANSFEROFF, Date = f.InterchangeDate, DocDate = f.InterchangeDate, Amount = -AssetStore.ParseDecimal(value), Text = "Übertragung an " + CompanyName(f.OidToCompany) });
+                    AssetStore.Transactions.Add(new TransactionRecord { OidAsset = asset.ObjectID, OidArea = map.OidToArea, Type = TransactionTypeEnum.TT_TRANSFERON, Date = f.InterchangeDate, DocDate = f.InterchangeDate, Amount = AssetStore.ParseDecimal(value), Text = "Übernahme von " + CompanyName(asset.OidCompany) });
+                    data.OidArea = map.OidToArea;
+                    rows.Add(new[] { asset.Code, asset.Name, retired.ToString("dd.MM.yyyy"), AreaCode(map.OidFromArea), AreaCode(map.OidToArea), Money(AssetStore.ParseDecimal(value)) });
+                }
+                asset.Areas.RemoveAll(a => !f.CopyAreasSeq.Exists(m => m.OidToArea == a.OidArea));
+                asset.OidCompany = f.OidToCompany;
+            }
+            return new VPrintCallback("Anlagenuebertragung", "Übertragung an " + CompanyName(f.OidToCompany) + " zum " + f.InterchangeDate.ToString("dd.MM.yyyy"), header, rows);
+        }
+
+        private static string AreaCode(string oid)
+        {
+            DepreciationAreaShort area = AssetStore.Areas.Find(a => a.ObjectID == oid);
+            return area == null ? "" : area.Code;
+        }
+
+        /// <summary>
+        /// Sets the attributes of the selected assets as the change rows say (with replace only
+        /// where the old value matches); a dry run only lists the changes.
+        /// </summary>
+        private static VPrintCallback QuickChange(FixedAssetReport report, List<AssetLine> lines)
+        {
+            QuickChangeTopic f = report.ReportFilter.QuickChangeTopicObject;
+            string[] header = { "Anlage", "Bereich", "Attribut", "Alter Wert", "Neuer Wert" };
+            List<string[]> rows = new List<string[]>();
+            foreach (AssetLine line in lines)
+            {
+                foreach (QuickChangeValue change in f.ChangeSeq.FindAll(c => c.Attrib != null && c.Attrib.Code.Length > 0))
+                {
+                    string code = change.Attrib.Code;
+                    bool boolean = change.Attrib.Type == AttributeTypeEnum.BOOLEAN;
+                    string old = line.Value(code);
+                    string wanted = boolean ? (change.NewBooleanValue ? "1" : "0") : change.NewStringValue;
+                    if (change.Replace && old != (boolean ? (change.OldBooleanValue ? "1" : "0") : change.OldStringValue))
+                        continue;
+                    if (old == wanted)
+                        continue;
+                    if (!f.Preview)
+                    {
+                        if (code.StartsWith("FAA.") || code == "ACQUISITIONVALUE" || code == "RESIDUALVALUE")
+                            line.Area.Fields[code] = wanted;
+                        else
+                            line.Asset[code] = wanted;
+                    }
+                    rows.Add(new[] { line.Asset.Code, line.AreaShort.Code, change.Attrib.Name, old, wanted });
+                }
+            }
+            return new VPrintCallback("Schnellaenderung", (f.Preview ? "Testlauf " : "") + "Schnelländerung gültig ab " + f.ValidFromDate.ToString("dd.MM.yyyy") + " " + CompanyName(CompanyOf(report)), header, rows);
+        }
+    }
+}
+
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// The report kinds that no window of the first commit opened, and the copy of asset data.
+    /// </summary>
+    internal static partial class ReportBuilder
+    {
+        /// <summary>
+        /// Depreciation of the period and the value at its end per asset.
+        /// </summary>
+        private static VPrintCallback Depreciation(FixedAssetReport report, List<AssetLine> lines)
+        {
+            DepreciationReportFilter f = report.ReportFilter.DepreciationFilter;
+            string[] header = { "Anlage", "Bezeichnung", "AfA-Methode", "Abschreibung", "Restbuchwert" };
+            return Table("Abschreibungen", "Abschreibungsliste", report, header, lines, line =>
+            {
+                decimal depreciation = TransactionsOf(line).Where(t => t.Type == TransactionTypeEnum.TT_DEPRECIATION && InPeriod(t.Date, f.FromProcessingDate, f.ToProcessingDate)).Sum(t => t.Amount);
+                CalculationMethodShort method = AssetStore.Methods.Find(m => m.ObjectID == line.Value("FAA.OIDDEPRECMETHOD"));
+                return new List<string[]> { new[] { line.Asset.Code, Name(line, f.AssetNameType), method == null ? "" : method.Code, Money(depreciation), Money(line.Amount("RESIDUALVALUE")) } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The insured assets by insurance with acquisition value and, when asked, the
+        /// replacement value (acquisition value moved by the asset's index series to the year).
+        /// </summary>
+        private static VPrintCallback InsuranceList(FixedAssetReport report, List<AssetLine> lines)
+        {
+            InsuranceReportFilter f = report.ReportFilter.InsuranceFilter;
+            int year = report.ReportFilter.FinancialYear == null || report.ReportFilter.FinancialYear.IsNew() ? Store.Today.GetYear() : report.ReportFilter.FinancialYear.EndDate.Year;
+            lines = lines.FindAll(l => l.Value("FAI.OIDINSURANCE").Length > 0);
+            lines.Sort((a, b) => string.CompareOrdinal(a.Value("FAI.OIDINSURANCE"), b.Value("FAI.OIDINSURANCE")));
+            string[] header = { "Versicherung", "Anlage", "Bezeichnung", "Anschaffungswert", "Wiederbeschaffungswert" };
+            return Table("Versicherungen", "Versicherungsliste", report, header, lines, line =>
+            {
+                decimal acquisition = line.Amount("ACQUISITIONVALUE");
+                decimal replacement = acquisition;
+                string[] from = AssetStore.IndexValues.Find(v => v[0] == line.Value("FAA.OIDREPLACEINDEX") && v[1] == AssetStore.ParseDate(line.Value("FA.ACQUISITIONDATE")).Year.ToString());
+                string[] to = AssetStore.IndexValues.Find(v => v[0] == line.Value("FAA.OIDREPLACEINDEX") && v[1] == year.ToString());
+                if (f.IsCalculateRepValue && from != null && to != null)
+                    replacement = Math.Round(acquisition * AssetStore.ParseDecimal(to[2]) / AssetStore.ParseDecimal(from[2]), 2);
+                Insurance insurance = AssetStore.Insurances.Find(i => i.ObjectID == line.Value("FAI.OIDINSURANCE"));
+                return new List<string[]> { new[] { insurance == null ? "" : insurance.Code, line.Asset.Code, Name(line, f.AssetNameType), Money(acquisition), f.IsCalculateRepValue ? Money(replacement) : "" } };
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// The assets on hand at the date (with full disposals when asked): inventory number,
+        /// location, the chosen analysis codes and, when asked, the value.
+        /// </summary>
+        private static VPrintCallback InventoryList(FixedAssetReport report, List<AssetLine> lines)
+        {
+            InventoryReportFilter f = report.ReportFilter.InventoryFilter;
+            List<FAObject> categories = AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == CompanyOf(report));
+            List<FAObject> printed = categories.Where((c, i) => i < f.PrintAnalysisCodesObject.Count && f.PrintAnalysisCodesObject[i]).ToList();
+            lines = lines.FindAll(l => f.WithFullDisposal || AssetStore.ParseDate(l.Value("FA.RETIREMENTDATE")) == DateTime.MinValue || AssetStore.ParseDate(l.Value("FA.RETIREMENTDATE")) > f.ToProcessingDate);
+            List<string> header = new List<string> { "Anlage", "Bezeichnung", "Inventarnr.", "Standort" };
+            header.AddRange(printed.Select(c => c.Name));
+            header.Add("Restbuchwert");
+            return Table("Inventurliste", "Inventurliste zum " + f.ToProcessingDate.ToString("dd.MM.yyyy"), report, header.ToArray(), lines, line =>
+            {
+                FALocation location = AssetStore.Locations.Find(l => l.ObjectID == line.Value("FA.OIDLOCATION"));
+                List<string> row = new List<string> { line.Asset.Code, Name(line, f.AssetNameType), line.Value("FA.INVENTORYNUMBER"), location == null ? "" : location.Code };
+                row.AddRange(printed.Select(c => line.Value("FA.AC" + c.Code)));
+                row.Add(f.WithValues ? Money(line.Amount("RESIDUALVALUE")) : "");
+                return new List<string[]> { row.ToArray() };
+            }, header.Count - 1, false);
+        }
+
+        /// <summary>
+        /// The planned depreciation per asset and year (linear by the area's percentage, not
+        /// below zero) over the number of years or the dates.
+        /// </summary>
+        private static VPrintCallback Preview(FixedAssetReport report, List<AssetLine> lines)
+        {
+            DepreciationPreviewReportFilter f = report.ReportFilter.DepreciationPreviewFilter;
+            int first = f.FromDate != DateTime.MinValue ? f.FromDate.Year : Store.Today.GetYear();
+            int last = f.NumberOfYears > 0 ? first + f.NumberOfYears - 1 : f.ToDate != DateTime.MinValue ? f.ToDate.Year : first;
+            string[] header = { "Anlage", "Bezeichnung", "Jahr", "Abschreibung", "Restbuchwert" };
+            return Table("AfA-Vorschau", (f.Version == PreviewVersionEnum.ecafiComparison ? "AfA-Vergleich" : "AfA-Vorschau") + " " + first + " bis " + last, report, header, lines, line =>
+            {
+                List<string[]> rows = new List<string[]>();
+                decimal rest = line.Amount("RESIDUALVALUE");
+                decimal yearly = Math.Round(line.Amount("ACQUISITIONVALUE") * line.Amount("FAA.DEPRECPERCENT") / 100, 2);
+                for (int year = first; year <= last && rest > 0; year++)
+                {
+                    decimal amount = Math.Min(yearly, rest);
+                    rest -= amount;
+                    rows.Add(new[] { line.Asset.Code, Name(line, f.AssetNameType), year.ToString(), Money(-amount), Money(rest) });
+                }
+                return rows;
+            }, 3, f.PrintGroupTotalOnly);
+        }
+
+        /// <summary>
+        /// Copies the company fields (locations, projects, persons, insurances) or the selected
+        /// assets with the data of the mapped areas into the target company; lists what was made.
+        /// </summary>
+        private static VPrintCallback CopyAssetData(FixedAssetReport report, List<AssetLine> lines)
+        {
+            CopyData f = report.ReportFilter.CopyDataObject;
+            string[] header = { "Art", "Code", "Bezeichnung", "Bereich" };
+            List<string[]> rows = new List<string[]>();
+            if (f.CopyType == CopyTypeEnum.CompanyFields)
+            {
+                CopyObjects(AssetStore.Locations, f.CopyLocations, "Standort", CompanyOf(report), f.OidToCompany, o => new FALocation(o), rows);
+                CopyObjects(AssetStore.Projects, f.CopyProjects, "Projekt", CompanyOf(report), f.OidToCompany, o => new FAProject(o), rows);
+                CopyObjects(AssetStore.Persons, f.CopyPersons, "Person", CompanyOf(report), f.OidToCompany, o => new FAPerson(o), rows);
+                CopyObjects(AssetStore.Insurances, f.CopyInsurances, "Versicherung", CompanyOf(report), f.OidToCompany, o => new Insurance(o), rows);
+            }
+            else
+            {
+                foreach (AssetRecord asset in lines.Select(l => l.Asset).Distinct().ToList())
+                {
+                    if (!f.WithFullDisposals && AssetStore.ParseDate(asset["FA.RETIREMENTDATE"]) != DateTime.MinValue)
+                        continue;
+                    AssetRecord copy = new AssetRecord { ObjectID = AssetStore.NewOid("FA"), OidCompany = f.OidToCompany, Code = asset.Code, Name = asset.Name };
+                    foreach (KeyValuePair<string, string> field in asset.Fields)
+                        copy[field.Key] = field.Value;
+                    foreach (CopyDepreciationArea map in f.CopyAreasSeq.FindAll(m => !string.IsNullOrEmpty(m.OidFromArea)))
+                    {
+                        AssetAreaRecord data = asset.Areas.Find(a => a.OidArea == map.OidFromArea);
+                        if (data == null)
+                            continue;
+                        AssetAreaRecord target = new AssetAreaRecord { OidArea = map.OidToArea, Fields = new Dictionary<string, string>(data.Fields) };
+                        if (f.AssetData != CopyAssetDataEnum.AcquisitionValue)
+                            target.Fields["ACQUISITIONVALUE"] = target.Fields["RESIDUALVALUE"] = "0";
+                        copy.Areas.Add(target);
+                        rows.Add(new[] { "Anlage", copy.Code, copy.Name, AreaCode(map.OidToArea) });
+                    }
+                    AssetStore.Assets.Add(copy);
+                }
+            }
+            return new VPrintCallback("Datenkopie", "Kopie von Anlagendaten nach " + CompanyName(f.OidToCompany), header, rows);
+        }
+
+        private static void CopyObjects<T>(List<T> list, bool wanted, string kind, string from, string to, Func<T, T> copy, List<string[]> rows) where T : FAObject
+        {
+            if (!wanted)
+                return;
+            foreach (T item in list.FindAll(o => o.OidCompany == from && !list.Exists(t => t.OidCompany == to && t.Code == o.Code)))
+            {
+                T made = copy(item);
+                made.ObjectID = AssetStore.NewOid(kind.Substring(0, 2).ToUpperInvariant());
+                made.OidCompany = to;
+                list.Add(made);
+                rows.Add(new[] { kind, made.Code, made.Name, "" });
+            }
+        }
+    }
+}
