@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class FixedAssetReportTests : IDisposable
     {
-        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests_" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
         public FixedAssetReportTests()
         {
@@ -31,6 +31,8 @@ namespace Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("ENTERPRISE_REPORTS", null);
+            if (Directory.Exists(mReports))
+                Directory.Delete(mReports, true);
         }
 
         private static TVFixedAssetRegisterForm OpenRegister(Ui ui)
@@ -116,15 +118,22 @@ namespace Tests
             Application.DoEvents();
         }
 
-        private static void Print(Ui ui)
+        private Ui mUi;
+
+        private void Print(Ui ui)
         {
+            mUi = ui;
             ui.Answer(DialogResult.OK);
             ui.Run("PrintAction");
         }
 
+        /// <summary>
+        /// The file the last print named in its message.
+        /// </summary>
         private string LastReport()
         {
-            return File.ReadAllText(Directory.GetFiles(mReports).OrderBy(f => File.GetLastWriteTimeUtc(f)).Last());
+            string message = mUi.Dialogs.Last(d => d.Contains(" wurde erstellt:"));
+            return File.ReadAllText(message.Substring(message.IndexOf('\n') + 1));
         }
 
         /// <summary>
@@ -132,7 +141,9 @@ namespace Tests
         /// </summary>
         private List<string> ReportAssets()
         {
-            return LastReport().Split('\n').Skip(3).Select(l => l.Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
+            string[] lines = LastReport().Split('\n');
+            int column = lines[2].IndexOf("Anlage");
+            return lines.Skip(3).Where(l => l.Length > column).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
         }
 
         [Fact]
@@ -400,6 +411,7 @@ namespace Tests
             {
                 TVFixedAssetRegisterForm form = OpenRegister(ui);
                 Assert.False(form.PrintServiceAction.Visible);
+                mUi = ui;
                 ui.Answer(DialogResult.OK);
                 form.PrintServiceAction.DoExecute();
                 Application.DoEvents();
@@ -422,5 +434,270 @@ namespace Tests
                 Assert.Equal(new[] { "2000" }, ReportAssets());
             }
         }
-    }
+    
+        private static TVFixedAssetReportForm OpenNew(Ui ui, string caption)
+        {
+            TVFixedAssetReportForm form = (TVFixedAssetReportForm)ui.Open(caption);
+            ui.Run("NewAction");
+            Frame(form).ReportNameEdit.Text = "Test";
+            return form;
+        }
+
+        private static TVFixedAssetReportDetailFrame Frame(TVFixedAssetReportForm form)
+        {
+            return form.mFixedAssetReportDetailState.GetFrame();
+        }
+
+        /// <summary>
+        /// Types a value into a grid cell as the user does.
+        /// </summary>
+        private static void TypeCell(VGrid grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            if (!grid.IsCurrentCellInEditMode)
+                grid.BeginEdit(true);
+            if (grid.EditingControl != null)
+            {
+                grid.EditingControl.Text = text;
+                grid.NotifyCurrentCellDirty(true);
+            }
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        private static void Click(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static bool InCompany(string oidAsset, string oidCompany)
+        {
+            return MasterData.GetFixedAssets(new FixedAssetFilter { Company = CompanyShort.GetCompanyShort(oidCompany), Type = FolderEnum.NonFolder_Criteria }).Exists(a => a.ObjectID == oidAsset);
+        }
+
+        [Fact]
+        public void AdditionDisposalListsTheTransactionsOfTheYear()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAdditionDisposalDetailFrame detail = (TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAdditionDisposalForm"));
+                Assert.Equal("2026", detail.FinancialYearADComboBox.Text);
+                detail.WithSingleADCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "3100", "900" }, ReportAssets());
+                Assert.Contains("-5.416,67", LastReport());
+                Assert.Contains("9.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void JournalListsAllTransactionsOfTheDates()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAdditionDisposalDetailFrame detail = (TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAllTransactionForm"));
+                Choose(detail.FinancialYearADComboBox, 0);
+                detail.FromProcessingADDateField.Text = "01.01.2025";
+                Enter(detail.ToProcessingADDateField, "31.12.2025");
+                Print(ui);
+                Assert.Equal(new[] { "1000", "2000", "2100", "3000" }, ReportAssets());
+                Assert.Contains("-41.500,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void AnalysisShowsTheDevelopmentAndRefusesTheSameAreaForComparison()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAnalysisDetailFrame detail = (TVFixedAssetAnalysisDetailFrame)Frame(OpenNew(ui, "VFixedAssetAnalysisForm"));
+                Print(ui);
+                Assert.Contains("Anlagenspiegel", LastReport());
+                Assert.Contains("9.000,00", LastReport());
+                Click(detail.CompareDepreciationAreaCheckBox);
+                ui.Answer(DialogResult.OK);
+                Choose(detail.DepreciationAreaComboBoxComp, detail.DepreciationAreaComboBox.SelectedIndex);
+                Assert.Equal("The depreciation area for comparison must differ from the selected report Area", ui.Dialogs.Last());
+                Choose(detail.DepreciationAreaComboBoxComp, 1);
+                Print(ui);
+                Assert.Contains("Restbuchwert StB", LastReport());
+                Assert.Contains("21.750,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void SpecialReserveReportIsPrinted()
+        {
+            using (Ui ui = new Ui())
+            {
+                OpenNew(ui, "VFixedAssetSpecialReserveForm");
+                Print(ui);
+                Assert.Contains("Sonderposten", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+            }
+        }
+
+        [Fact]
+        public void ProfitAndLossListsDepreciationAndDisposalsWithoutNullPositions()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetProfitLossDetailFrame detail = (TVFixedAssetProfitLossDetailFrame)Frame(OpenNew(ui, "VFixedAssetProfitLossForm"));
+                detail.NullPositionsPLCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "3100" }, ReportAssets());
+                Assert.Contains("-5.416,67", LastReport());
+            }
+        }
+
+        [Fact]
+        public void QuantityReportSumsTheQuantities()
+        {
+            using (Ui ui = new Ui())
+            {
+                OpenNew(ui, "VFixedAssetQuantityForm");
+                Print(ui);
+                Assert.Equal(6, ReportAssets().Count);
+                Assert.Contains("7,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void RegisterOfAPolishCompanyOffersThePrintTypes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                ui.Run("DetailAction");
+                Assert.True(Detail(form).PrintTypeARComboBox.Visible);
+                Choose(Detail(form).PrintTypeARComboBox, 1);
+                Assert.False(Detail(form).TransactionsARCheckBox.Enabled);
+                Print(ui);
+                Assert.Equal(new[] { "100" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void TransferMovesTheRetiredAssetsAndRefusesADateOutsideTheYear()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetChangeDetailFrame detail = (TVFixedAssetChangeDetailFrame)Frame(OpenNew(ui, "Change Fixed Assets"));
+                Choose(detail.ToCompanyComboBox, 0);
+                Assert.Equal("BIL", detail.AssignAreasGrid.GetCellValueAsString(1, 0));
+                ui.Answer(DialogResult.OK);
+                Enter(detail.ToRetirementDateField, "31.01.2027");
+                Assert.Equal("Daten müssen innerhalb des ausgewählten Geschäftsjahres liegen !", ui.Dialogs.Last());
+                Enter(detail.ToRetirementDateField, "31.12.2026");
+                TypeCell(detail.AssignAreasGrid, 0, 0, "HB");
+                Print(ui);
+                Assert.Equal(new[] { "3100" }, ReportAssets());
+                Assert.True(InCompany("FA5", "2"));
+                Assert.False(InCompany("FA5", "1"));
+            }
+        }
+
+        [Fact]
+        public void QuickChangeDryRunChangesNothingARunChangesAndAPercentageAbove100IsRefused()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetQuickChangeDetailFrame detail = (TVFixedAssetQuickChangeDetailFrame)Frame(OpenNew(ui, "VFixedAssetQuickChangeForm"));
+                TypeCell(detail.FieldsGrid, 0, 0, "AfA-Prozentsatz");
+                TypeCell(detail.FieldsGrid, 3, 0, "150");
+                Assert.Equal("", detail.FieldsGrid.GetCellValueAsString(3, 0));
+                TypeCell(detail.FieldsGrid, 0, 0, "Inventarnummer");
+                TypeCell(detail.FieldsGrid, 3, 0, "INV-NEU");
+                detail.PreviewCheckBox.Checked = true;
+                Print(ui);
+                Assert.Contains("Testlauf", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+                detail.PreviewCheckBox.Checked = false;
+                Print(ui);
+                Assert.Equal(6, ReportAssets().Count);
+                Print(ui);
+                Assert.Empty(ReportAssets());
+            }
+        }
+    
+        [Fact]
+        public void DepreciationReportListsTheDepreciationOfTheDates()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetDepreciationDetailFrame detail = (TVFixedAssetDepreciationDetailFrame)Frame(OpenNew(ui, "VFixedAssetDepreciationForm"));
+                Choose(detail.FinancialYearDEComboBox, 1);
+                Print(ui);
+                Assert.Contains("Abschreibungsliste", LastReport());
+                Assert.Contains("-41.500,00", LastReport());
+                Assert.Equal(6, ReportAssets().Count);
+            }
+        }
+
+        [Fact]
+        public void InsuranceReportShowsReplacementValues()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetInsuranceDetailFrame detail = (TVFixedAssetInsuranceDetailFrame)Frame(OpenNew(ui, "VFixedAssetInsuranceForm"));
+                detail.CalculateRepValueCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "1000", "2000", "3000", "3100" }, ReportAssets());
+                Assert.Contains("1.190.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void InventoryListPrintsTheChosenAnalysisCodes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetInventoryDetailFrame detail = (TVFixedAssetInventoryDetailFrame)Frame(OpenNew(ui, "VFixedAssetInventoryForm"));
+                Assert.Equal("Region", detail.PrintAnalysisCodesGrid.GetCellValueAsString(0, 0));
+                detail.PrintAnalysisCodesGrid.ClickCheckBox(1, 0);
+                Print(ui);
+                Assert.Contains("Region", LastReport().Split('\n')[2]);
+                Assert.Contains("SUED", LastReport());
+            }
+        }
+
+        [Fact]
+        public void PreviewOverYearsAndAToDateBeyondTheLimitIsReplaced()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetPreviewDetailFrame detail = (TVFixedAssetPreviewDetailFrame)Frame(OpenNew(ui, "VFixedAssetPreviewForm"));
+                detail.FromPreviewDPDateField.Text = "01.01.2027";
+                ui.Answer(DialogResult.OK);
+                Enter(detail.ToPreviewDPDateField, "31.12.2099");
+                Assert.Equal("Date is invalid", ui.Dialogs.Last());
+                Assert.NotEqual("31.12.2099", detail.ToPreviewDPDateField.Text);
+                Print(ui);
+                Assert.Contains("AfA-Vorschau 2027", LastReport());
+                Assert.Contains("-17.000,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void CopyOfCompanyFieldsNeedsOneTickedAndCopiesThem()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetCopyDataDetailFrame detail = (TVFixedAssetCopyDataDetailFrame)Frame(OpenNew(ui, "VFixedAssetCopyDataForm"));
+                Choose(detail.ToCompanyComboBox, 0);
+                Choose(detail.CopyTypeComboBox, 0);
+                ui.Answer(DialogResult.OK);
+                ui.Run("SaveAction");
+                Assert.StartsWith("Bitte mindestens eines der Firmenfelder", ui.Dialogs.Last());
+                Assert.Empty(FixedAssetReport.GetFixedAssetReports(CompanyShort.GetCompanyShort("1"), FixedAssetReportEnum.CopyData));
+                detail.LocationsCheckBox.Checked = true;
+                Print(ui);
+                Assert.Contains("Werk Nord", LastReport());
+                Assert.Equal(2, MasterData.GetLocations(CompanyShort.GetCompanyShort("2")).Count);
+            }
+        }
+}
 }
