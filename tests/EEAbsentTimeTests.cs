@@ -370,6 +370,34 @@ namespace Tests
         }
 
         [Fact]
+        public void MassRowsAreMadeForTheEmployeesOfTheSelection()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEAbsentTimeForm form = Open(ui);
+                TVEEAbsentTimeCBListFrame frame = form.VEEAbsentTimeCBListFrame1;
+                frame.VPageControl1.SelectedTab = frame.FastEntryTabSheet;
+                Application.DoEvents();
+                ui.Answer(dialog =>
+                {
+                    TVPreValuesForm preValues = (TVPreValuesForm)dialog;
+                    preValues.ValidFromVDateField.Text = "02.08.2027";
+                    Ui.Enter(preValues.AbsentTimeKeyVEditPanel, "U");
+                    preValues.tvPageControl1.SelectedIndex = 1;
+                    Ui.Click(preValues.OKButton);
+                });
+                frame.PreValuesAction.DoExecute();
+                VStateGrid fast = FastGrid(form);
+                // The employees still employed: all of company 1 but Keller (left).
+                Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1005" }, Ui.Column(fast, 1));
+                Assert.Equal("31.08.2027", fast.GetCellValueAsString(6, 2));
+                ui.Run("SaveAction");
+                foreach (int pnr in new[] { 1001, 1002, 1003, 1004, 1005 })
+                    Assert.Contains(Absences(pnr, false), a => a.GetValidFrom() == new VDate(2, 7, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
+            }
+        }
+
+        [Fact]
         public void AnEmptiedPresetKeyDropsTheAbsenceType()
         {
             using (Ui ui = new Ui())
