@@ -53,6 +53,7 @@ namespace Enterprise
             new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
             new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
             new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
+            new DocumentInfo("Bescheinigung 303", "VBescheinigung303", () => new VBescheinigung303.TVBescheinigung303Form()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

@@ -110,6 +110,13 @@ namespace PersonnelGui
             return cb.PopFront();
         }
 
+        /// <summary>
+        /// Runs when the callback's query has ended (a callback that tells its end calls it).
+        /// </summary>
+        public virtual void Finished()
+        {
+        }
+
         public override void GetActiveBos()
         {
             mCallback = GetCallback();

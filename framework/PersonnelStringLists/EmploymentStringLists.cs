@@ -61,6 +61,17 @@ namespace PersonnelStringLists
     }
 
     /// <summary>
+    /// The cost units of a company, by code.
+    /// </summary>
+    public class CostUnitStringList : ObjectStringList<PCostUnit>
+    {
+        public CostUnitStringList(string oidCompany, VDate effectiveFrom, VDate validFrom, bool withEmpty)
+        {
+            Fill(PCostUnit.GetCostUnits(oidCompany, ""), c => c.GetRoot().GetPCostUnit(), withEmpty);
+        }
+    }
+
+    /// <summary>
     /// The designations of a type that belong to a company ("": those of all companies).
     /// </summary>
     public class DesignationStringList : ObjectStringList<Designation>

@@ -122,7 +122,9 @@ namespace PersonnelWrapper
     {
         ALL = 0,
         ONLY_ACTIVE = 1,
-        ONLY_INACTIVE = 2
+        ONLY_INACTIVE = 2,
+        All = 0,
+        AllActive = 1
     }
 
     public enum ReasonOfInterruptEnum
