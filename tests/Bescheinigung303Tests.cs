@@ -124,6 +124,7 @@ namespace Tests
                 Assert.Equal(0, List(form).Grid.RowCount);
                 Assert.Equal(new[] { "", "Köln" }, List(form).PlantVComboBox.Items.Cast<string>());
                 Assert.Equal(new[] { "", "1000", "3100" }, List(form).CostCenterVComboBox.Items.Cast<string>());
+                Assert.Equal(new[] { "" }, List(form).CostUnitVComboBox.Items.Cast<string>());
                 Assert.Equal(new[] { "", "Montage Köln" }, List(form).OrgUnitVComboBox.Items.Cast<string>());
                 List(form).OrgUnitVComboBox.SelectedIndex = 1;
                 ui.Run("ReloadAction");
