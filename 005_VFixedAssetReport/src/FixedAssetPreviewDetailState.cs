@@ -277,10 +277,10 @@ namespace VFixedAssetReport
         /// </summary>
         public void FromPreviewDPDateFieldExit()
         {
-            if (mFrame.FromPreviewDPDateField.GetVDate().IsEmpty()) return;
+            if (new VDate(mFrame.FromPreviewDPDateField.GetVDate()).IsEmpty()) return;
             // The check runs only when both dates are present. An empty to date lets any from date
             // through.
-            if (!mFrame.ToPreviewDPDateField.GetVDate().IsEmpty() && 
+            if (!new VDate(mFrame.ToPreviewDPDateField.GetVDate()).IsEmpty() && 
                 mFrame.ToPreviewDPDateField.GetVDate().op_LessThan(mFrame.FromPreviewDPDateField.GetVDate()))
             {
                 TVMessageDialog.ShowMessage(mMessages.Strings[3]);
@@ -301,7 +301,7 @@ namespace VFixedAssetReport
         {
             FAFinancialYearShort finYear = null;
             VException exception = null;
-            if (mFrame.ToPreviewDPDateField.GetVDate().IsEmpty()) return;
+            if (new VDate(mFrame.ToPreviewDPDateField.GetVDate()).IsEmpty()) return;
             using (var toDate = new VDate(mFrame.ToPreviewDPDateField.GetVDate()))
             using (VDate maximumToDate = new VDate())
             {
