@@ -218,6 +218,21 @@ namespace Tests
         }
 
         [Fact]
+        public void BackReturnsToTheListWithItsRows()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVBescheinigung303Form form = Open(ui);
+                OpenCertificate(ui, form, "1002", dialog => Defaults(dialog, "01.03.2026"));
+                Assert.True(ui.Enabled("BackAction"));
+                ui.Run("BackAction");
+                Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal(new[] { "1002" }, Column(form, eGridColumn.ColPersNr));
+                Assert.True(ui.Enabled("DetailAction"));
+            }
+        }
+
+        [Fact]
         public void CorrectedValuesArePrintedAndKept()
         {
             string folder = Path.Combine(Path.GetTempPath(), "Enterprise303Test");
@@ -244,10 +259,6 @@ namespace Tests
                     Bescheinigung303 kept = EECertificate303.GetBescheinigung303("1", "E1");
                     Assert.Equal(2, kept.GetStkl());
                     Assert.Equal(11, kept.GetStpflBrutto().Count);
-
-                    ui.Run("BackAction");
-                    Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
-                    Assert.Equal(new[] { "1001" }, Column(form, eGridColumn.ColPersNr));
                 }
             }
             finally
