@@ -19,20 +19,25 @@ namespace VEEVarPayment {
             mController = controller;
             mDataSource = dataSource;
             mStringList = new TTntStringList();
+            ClearFilterFields();
         }
 
         /// <summary>
         /// The row's valid-from, or MAXDATE while it is empty: the date the lookups of a row use.
         /// </summary>
         private VDate RowDate() {
-            return mGrid.GetCellValueAsVDate(COL_EDIT_INTERNALVALIDFROM, mPos) ?? new VDate(VDate.MAXDATE);
+            return OrMaxDate(mGrid.GetCellValueAsVDate(COL_EDIT_INTERNALVALIDFROM, mPos));
+        }
+
+        internal static VDate OrMaxDate(VDate date) {
+            return date == null || date.IsEmpty() ? new VDate(VDate.MAXDATE) : date;
         }
 
         /// <summary>
         /// The filter's from date, or MAXDATE while it is empty: the date the filter lookups use.
         /// </summary>
         private VDate FilterDate() {
-            return mFrame.FromVDateField.GetVDate() ?? new VDate(VDate.MAXDATE);
+            return OrMaxDate(mFrame.FromVDateField.GetVDate());
         }
 
         public void SearchValueTypeForFilter(bool mustShow, string key) {

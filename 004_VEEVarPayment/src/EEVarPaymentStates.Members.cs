@@ -59,7 +59,7 @@ namespace VEEVarPayment
 
 		private VDate RowDate()
 		{
-			return mGrid.GetCellValueAsVDate(6, mPos) ?? new VDate(VDate.MAXDATE);
+			return EEVarPaymentCBListState.OrMaxDate(mGrid.GetCellValueAsVDate(6, mPos));
 		}
 
 		private void SearchValueType(bool mustShow, int key)

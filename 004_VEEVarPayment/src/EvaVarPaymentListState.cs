@@ -353,7 +353,7 @@ namespace VEEVarPayment
 		base.NextState(id);
 
 		// Going back drops the loaded positions, so returning to this list loads them again.
-		if (id==StateNavigation.PREVIOUS_STATE)
+		if (id==(int)StateNavigation.PREVIOUS_STATE)
 		{
 			ClearBos();
 		}

@@ -30,7 +30,7 @@ namespace VEEVarPayment
 			mTVCostUnitSearchForm = new PForms.TVCostUnitSearchForm();
 			mTVCostCenterSearchForm = new PForms.TVCostCenterSearchForm();
 			InitializeComponent();
-			mPReportFilterListState = new PComponents.PReportFilterListState(PReportFilterPanel1);
+			mPReportFilterListState = new PComponents.PReportFilterListState(PReportFilterPanel1, controller, null);
 			InitializeFields();
 			ClearForm();
 			FillForm();
@@ -61,7 +61,7 @@ namespace VEEVarPayment
 		void FormShow(object sender, EventArgs e)
 		{
 			FillForm();
-			PReportFilterPanel1.InitializePReportFilterPanel(ValidFromVDateField.GetVDate() ?? VDate.MAXDATE, ValidUntilVDateField.GetVDate() ?? VDate.MAXDATE);
+			PReportFilterPanel1.InitializePReportFilterPanel(EEVarPaymentCBListState.OrMaxDate(ValidFromVDateField.GetVDate()), EEVarPaymentCBListState.OrMaxDate(ValidUntilVDateField.GetVDate()));
 			ActiveControl = PnrVEditPanel;
 		}
 
@@ -106,7 +106,7 @@ namespace VEEVarPayment
 		{
 			int number;
 			int.TryParse(key, out number);
-			mTVValueTypeUserSearchForm.ShowValueTypes(mustShow, mOidPCompany, number, ValidFromVDateField.GetVDate() ?? VDate.MAXDATE);
+			mTVValueTypeUserSearchForm.ShowValueTypes(mustShow, mOidPCompany, number, EEVarPaymentCBListState.OrMaxDate(ValidFromVDateField.GetVDate()));
 			if (mTVValueTypeUserSearchForm.DialogResult == DialogResult.OK)
 			{
 				PersonnelWrapper.ValueTypeShort selected = mTVValueTypeUserSearchForm.GetSelected();

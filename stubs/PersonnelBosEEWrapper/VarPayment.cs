@@ -161,16 +161,16 @@ namespace PersonnelBosEEWrapper
             if (valueType == null)
                 throw new VException("VarPayment", "Die Wertart muss angegeben werden.", 2);
             VDate from = mValidFrom;
-            if (from == null)
+            if (IsEmpty(from))
                 throw new VException("VarPayment", "Das Datum 'gültig ab' muss angegeben werden.", 3);
-            if (mValidUntil != null && mValidUntil < from)
+            if (!IsEmpty(mValidUntil) && mValidUntil < from)
                 throw new VException("VarPayment", "Das Datum 'gültig bis' liegt vor 'gültig ab'.", 4);
             if (from < valueType.ValidFrom)
                 throw new VException("VarPayment", "Die Wertart " + valueType.Key + " ist am " + from + " nicht gültig.", 5);
             if ((!valueType.Factor1 && mTP.Factor1.ToDecimal() != 0) || (!valueType.Factor2 && mTP.Factor2.ToDecimal() != 0) || (!valueType.Result && mTP.Result.ToDecimal() != 0))
                 throw new VException("VarPayment", "Die Wertart " + valueType.Key + " lässt nicht alle erfassten Beträge zu.", 6);
             VDate journalized = employee.GetJournalizedUntil();
-            if (afterJournalized && journalized != null && !journalized.IsEmpty() && from <= journalized)
+            if (afterJournalized && !IsEmpty(journalized) && from <= journalized)
                 throw new VException("VarPayment", "Der Mitarbeiter ist bis " + journalized + " journalisiert.", 7);
         }
 
@@ -183,7 +183,7 @@ namespace PersonnelBosEEWrapper
                 OidEmployee = OidEmployee(),
                 OidValueType = mRoot.GetOidValueType(),
                 ValidFrom = new VDate(mValidFrom),
-                ValidUntil = Copy(mValidUntil) ?? new VDate(VDate.MAXDATE),
+                ValidUntil = IsEmpty(mValidUntil) ? new VDate(VDate.MAXDATE) : new VDate(mValidUntil),
                 EffectiveFrom = today,
                 TP = new VarPaymentTP(mTP)
             };

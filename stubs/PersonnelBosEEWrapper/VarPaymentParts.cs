@@ -138,13 +138,13 @@ namespace PersonnelBosEEWrapper
         public void SetOidPCompany(string value) { OidPCompany = value ?? ""; }
         public void SetPersonnelNumber(int value) { PersonnelNumber = value; }
         public void SetSurname(string value) { Surname = value ?? ""; }
-        public void SetFixedDateOfWithDrawal(VDate value) { FixedDateOfWithDrawal = value == null ? null : new VDate(value); }
+        public void SetFixedDateOfWithDrawal(VDate value) { FixedDateOfWithDrawal = VarPayment.IsEmpty(value) ? null : new VDate(value); }
         public void SetValueTypeKey(string value) { ValueTypeKey = (value ?? "").Trim(); }
         public void SetOidCostCenter(string value) { OidCostCenter = value ?? ""; }
         public void SetOidCostUnit(string value) { OidCostUnit = value ?? ""; }
         public void SetAfterJournalized(bool value) { AfterJournalized = value; }
-        public void SetFrom(VDate value) { From = value == null ? null : new VDate(value); }
-        public void SetUntil(VDate value) { Until = value == null ? null : new VDate(value); }
+        public void SetFrom(VDate value) { From = VarPayment.IsEmpty(value) ? null : new VDate(value); }
+        public void SetUntil(VDate value) { Until = VarPayment.IsEmpty(value) ? null : new VDate(value); }
         public void SetExtendedFilter(PersonnelWrapper.EmployeeExtendedFilter value) { ExtendedFilter = value; }
 
         public void Dispose()

@@ -102,7 +102,7 @@ namespace PersonnelWrapper
             List<ValueTypeShort> result = new List<ValueTypeShort>();
             foreach (ValueType v in ValueType.All)
             {
-                if (v.OidCompany == oidCompany && (valid == null || v.ValidFrom <= valid)
+                if (v.OidCompany == oidCompany && (valid == null || valid.IsEmpty() || v.ValidFrom <= valid)
                     && v.Key.ToString().StartsWith(key ?? "") && v.LongDescription.IndexOf(text ?? "", StringComparison.OrdinalIgnoreCase) >= 0)
                     result.Add(new ValueTypeShort(v));
             }
