@@ -33,12 +33,14 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("Lohnerfassung", "VEEVarPayment", () => new VEEVarPayment.TVEEVarPaymentForm()),
             new DocumentInfo("Prüfung KV-JAE-Grenze", "VHIYearLimitReport", () => new VHIYearLimitReport.TVHIYearLimitReportForm()),
             new DocumentInfo("TaxConfirmation", "VTaxConfirmation", () => new VTaxConfirmation.TVTaxConfirmationForm()),
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
             new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
+            new DocumentInfo("Mitarbeiter - Fehlzeiten", "VEEAbsentTime", () => new VEEAbsentTime.TVEEAbsentTimeForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();
@@ -103,8 +105,15 @@ namespace Enterprise
             action.Execute += delegate
             {
                 VDocumentController controller = ActiveController();
-                if (controller != null)
-                    run(controller);
+                try
+                {
+                    if (controller != null)
+                        run(controller);
+                }
+                catch (BaseWrapper.InternalException)
+                {
+                    // The user broke the command off (e.g. cancelled a question).
+                }
             };
             MainActionList.Actions.Add(action);
         }

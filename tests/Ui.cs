@@ -141,6 +141,18 @@ namespace Tests
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types text into an edit and leaves it, as a user does.
+        /// </summary>
+        public static void Enter(TVEditPanel panel, string text)
+        {
+            panel.Text = text;
+            panel.Edit.Modified = true;
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { EventArgs.Empty });
+            Application.DoEvents();
         }
 
         public static List<string> Column(VStateGrid grid, int col)

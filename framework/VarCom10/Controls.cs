@@ -53,6 +53,18 @@ namespace VarCom10
         public bool AutoTruncate { get; set; }
         public CheckBox CheckBox { get; set; }
         public Control FocusControl { get; set; }
+
+        /// <summary>
+        /// A click on the label ticks its check box, or else goes to its control.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (CheckBox != null && CheckBox.Enabled)
+                CheckBox.Checked = !CheckBox.Checked;
+            else if (FocusControl != null)
+                FocusControl.Focus();
+        }
     }
 
     public class TVEdit : TextBox
@@ -116,6 +128,10 @@ namespace VarCom10
     /// </summary>
     public class TVDateField : TVEdit
     {
+        public bool VShowMinMaxDate { get; set; }
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+
         /// <summary>
         /// The date typed, or null when the field is blank or holds no date.
         /// </summary>
@@ -184,6 +200,7 @@ namespace VarCom10
         public int MinDigits { get; set; }
         public bool ShowThousandSeparator { get; set; }
         public bool ShowZero { get; set; }
+        public bool PositiveValuesOnly { get; set; }
 
         public TVNumberField()
         {
@@ -273,7 +290,7 @@ namespace VarCom10
 
         public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
-        public event EventHandler OnEditChange;
+        public event ChangeEventHandler OnEditChange;
 
         public Bitmap Bitmap { get; set; }
         public bool Required { get; set; }
@@ -291,7 +308,7 @@ namespace VarCom10
             Height = 21;
             Button.Click += delegate { if (OnButtonClick != null) OnButtonClick(this); };
             Edit.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.F4 && OnButtonClick != null) OnButtonClick(this); };
-            Edit.TextChanged += delegate (object sender, EventArgs e) { if (OnEditChange != null) OnEditChange(this, e); };
+            Edit.TextChanged += delegate (object sender, EventArgs e) { if (OnEditChange != null) OnEditChange(this); };
         }
 
         [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]

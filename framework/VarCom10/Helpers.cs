@@ -132,31 +132,15 @@ namespace VarCom10
         }
     }
 
-    public class VBoolCellFormatter : VCellFormatter
-    {
-    }
-
-    public class VFixedCellFormatter : VCellFormatter
-    {
-        private int mDecimals = 2;
-        private bool mShowZero;
-        private string mSuffix = "";
-
-        public void SetShowZero(bool showZero) { mShowZero = showZero; }
-        public void SetDecimalPlaces(int decimals) { mDecimals = decimals; }
-        public void SetSuffix(ref string suffix) { mSuffix = suffix; }
-
-        public override bool IsValidText(string text)
-        {
-            decimal value;
-            return text.Trim().Length == 0 || decimal.TryParse(text.Replace(mSuffix, ""), NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
-        }
-    }
 
     public enum EnumModuleType
     {
         Accounting,
-        Payroll
+        Payroll,
+        PERSONNEL_WORKFLOW = 2,
+        BaseWorkflows = 3,
+        NONE = 4,
+        PERSONNEL = 5
     }
 
     public delegate void MasterMessageEvent(int message, object parameter);
@@ -184,15 +168,47 @@ namespace VarCom10
         public bool UseExisting { get; set; }
         public event MasterMessageEvent OnReceiveMessage;
 
+        private static readonly List<TVObjectDetails> sLinks = new List<TVObjectDetails>();
+
         public TVObjectDetails()
         {
             Visible = false;
+            sLinks.Add(this);
         }
 
         public void Send(int message, object parameter)
         {
             if (OnReceiveMessage != null)
                 OnReceiveMessage(message, parameter);
+        }
+
+        /// <summary>
+        /// Delivers a message to the links of that module type (of that name, if one is given);
+        /// false when none took it.
+        /// </summary>
+        public static bool SendMessage(EnumModuleType moduleType, int message, object param)
+        {
+            return SendMessage(moduleType, null, message, param);
+        }
+
+        public static bool SendMessage(EnumModuleType moduleType, string linkName, int message, object param)
+        {
+            bool delivered = false;
+            foreach (TVObjectDetails link in sLinks.ToArray())
+            {
+                if (link.ModuleType == moduleType && (linkName == null || link.Name == linkName) && !link.IsDisposed && link.OnReceiveMessage != null)
+                {
+                    link.Send(message, param);
+                    delivered = true;
+                }
+            }
+            return delivered;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            sLinks.Remove(this);
+            base.Dispose(disposing);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace VarCom10
     /// taken into its object by RetrieveData when the row is left or saved, and Save writes the
     /// changed objects.
     /// </summary>
-    public class VListState<T, D> : VState, DataSource<T, D>, IGridState where T : class
+    public class VListState<T, D> : VBaseListState, DataSource<T, D> where T : class
     {
         protected VStateGrid mGrid;
         protected int mPos = -1;
@@ -50,6 +50,15 @@ namespace VarCom10
         public T GetSelected()
         {
             return IsValid() ? mBos[mPos] : null;
+        }
+
+        /// <summary>
+        /// True when the selected object was never saved.
+        /// </summary>
+        public bool IsNew()
+        {
+            BWObject bo = GetSelected() as BWObject;
+            return bo != null && bo.IsNew();
         }
 
         public T GetPos(int row)
@@ -91,15 +100,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// True when the selected object was never saved.
-        /// </summary>
-        public bool IsNew()
-        {
-            BWObject bo = GetSelected() as BWObject;
-            return bo != null && bo.IsNew();
-        }
-
-        /// <summary>
         /// Selects the row of the object with the same id as bo.
         /// </summary>
         public void SelectObject(T bo)
@@ -121,10 +121,13 @@ namespace VarCom10
                 try
                 {
                     ClearBos();
-                    CheckValues();
+                    CheckLoadValues();
                     LoadBos();
                     mPos = oldPos;
+                    SetmPos();
                     FillGrid();
+                    SetGridFormat();
+                    mLoaded = true;
                 }
                 catch (VException e)
                 {
@@ -197,12 +200,51 @@ namespace VarCom10
 
         public override bool IsFirstItem()
         {
-            return mPos <= 0;
+            return mNavigator != null ? mNavigator.IsFirstItem() : mPos <= 0;
         }
 
         public override bool IsLastItem()
         {
-            return mBos == null || mPos >= mBos.Count - 1;
+            return mNavigator != null ? mNavigator.IsLastItem() : mBos == null || mPos >= mBos.Count - 1;
+        }
+
+        private VState mNavigator;
+        private bool mLoaded = true;
+
+        /// <summary>
+        /// A list that shows what belongs to the row of another list: the moves step through
+        /// that list, and this list is set up again for its new row.
+        /// </summary>
+        public void SetNavigator(VState navigator)
+        {
+            mNavigator = navigator;
+        }
+
+        /// <summary>
+        /// False makes the list load again when it is entered next.
+        /// </summary>
+        public void SetLoaded(bool loaded)
+        {
+            mLoaded = loaded;
+        }
+
+        public bool IsLoaded()
+        {
+            return mLoaded;
+        }
+
+        public override void Enter()
+        {
+            base.Enter();
+            if (!mLoaded)
+                Load();
+        }
+
+        private void Navigate(Action move)
+        {
+            move();
+            Initialize();
+            mDocumentController.UpdateVActions();
         }
 
         public override bool IsDeleteable()
@@ -215,10 +257,10 @@ namespace VarCom10
             return true;
         }
 
-        public override void First() { SelectPos(0); }
-        public override void Previous() { SelectPos(mPos - 1); }
-        public override void Next() { SelectPos(mPos + 1); }
-        public override void Last() { SelectPos(mBos == null ? -1 : mBos.Count - 1); }
+        public override void First() { if (mNavigator != null) Navigate(mNavigator.First); else SelectPos(0); }
+        public override void Previous() { if (mNavigator != null) Navigate(mNavigator.Previous); else SelectPos(mPos - 1); }
+        public override void Next() { if (mNavigator != null) Navigate(mNavigator.Next); else SelectPos(mPos + 1); }
+        public override void Last() { if (mNavigator != null) Navigate(mNavigator.Last); else SelectPos(mBos == null ? -1 : mBos.Count - 1); }
 
         /// <summary>
         /// Moves the selection to row, taking the edits of the row left.
@@ -280,6 +322,8 @@ namespace VarCom10
                 if (!CheckRequiredCells(row))
                     return false;
             }
+            if (mChanged && IsValid())
+                CheckSaveValues();
             CommitRow();
             try
             {
@@ -296,6 +340,21 @@ namespace VarCom10
             }
             Load();
             return true;
+        }
+
+        /// <summary>
+        /// Checks before a load: a plain list checks its filter (CheckValues).
+        /// </summary>
+        protected virtual void CheckLoadValues()
+        {
+            CheckValues();
+        }
+
+        /// <summary>
+        /// Checks the current row before it is saved; a plain list checks nothing here.
+        /// </summary>
+        protected virtual void CheckSaveValues()
+        {
         }
 
         private bool CheckRequiredCells(int row)
@@ -328,8 +387,25 @@ namespace VarCom10
         /// </summary>
         public override void Delete()
         {
-            if (!IsValid())
+            DoDelete();
+        }
+
+        /// <summary>
+        /// Asks (unless asking is off) and deletes the selected object.
+        /// </summary>
+        public virtual void DoDelete()
+        {
+            if (!IsValid() || (mAskDelete && !ShouldDelete()))
                 return;
+            DeleteSelected();
+            FillGrid();
+        }
+
+        /// <summary>
+        /// Deletes the selected object and drops its row; a new one that was never saved is only dropped.
+        /// </summary>
+        protected void DeleteSelected()
+        {
             T bo = mBos[mPos];
             try
             {
@@ -345,7 +421,9 @@ namespace VarCom10
             mChanged = false;
             mChangedBos.Remove(bo);
             mBos.RemoveAt(mPos);
-            FillGrid();
+            mGrid.RemoveRow(mPos);
+            if (mPos >= mBos.Count)
+                mPos = mBos.Count - 1;
         }
 
         /// <summary>
@@ -361,47 +439,61 @@ namespace VarCom10
             return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
         }
 
-        public virtual VCellFormatter GridGetCellFormatter(int col, int row)
+        public override void SetChanged(bool changed)
+        {
+            mChanged = changed;
+            if (!changed)
+                mChangedBos.Clear();
+            mDocumentController.UpdateVActions();
+        }
+
+        /// <summary>
+        /// Marks an object of mBos as one to be saved.
+        /// </summary>
+        protected void AddChangedBo(T bo)
+        {
+            if (!mChangedBos.Contains(bo))
+                mChangedBos.Add(bo);
+        }
+
+        /// <summary>
+        /// Shows mBos in the grid and selects the last row (a row just added).
+        /// </summary>
+        public void FillAndSelect()
+        {
+            mPos = mBos == null ? -1 : mBos.Count - 1;
+            FillGrid();
+            SetGridFormat();
+            mDocumentController.UpdateVActions();
+        }
+
+        public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;
         }
 
-        public virtual bool GridIsCellEditable(int col, int row)
+        public override bool GridIsCellEditable(int col, int row)
         {
             return false;
         }
 
-        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        public override void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
         {
         }
 
-        public void GridRowSelected(int row)
+        public override void GridRowSelected(int row)
         {
             if (row != mPos)
-                SelectPos(row);
+                SetSelected(row);
         }
 
-        public void GridCellChanged(int col, int row)
+        public override void GridCellChanged(int col, int row)
         {
             if (row != mPos)
-                SelectPos(row);
+                SetSelected(row);
             GridDataChanged(col, row);
             EnableSave();
         }
 
-        /// <summary>
-        /// Hears of every edit of a cell, before the row counts as changed.
-        /// </summary>
-        public virtual void GridDataChanged(int col, int row)
-        {
-        }
-
-        /// <summary>
-        /// How a cell's text is aligned; NotSet keeps the column's own alignment.
-        /// </summary>
-        public virtual DataGridViewContentAlignment GridGetAlignment(int col, int row)
-        {
-            return DataGridViewContentAlignment.NotSet;
-        }
     }
 }

@@ -7,7 +7,7 @@ namespace BaseWrapper
     /// <summary>
     /// Date value without time; months are zero-based in the constructor and in GetMonth.
     /// </summary>
-    public class VDate : IDisposable, IComparable<VDate>
+    public class VDate : VObject, IComparable<VDate>
     {
         public static readonly VDate MAXDATE = new VDate(31, 11, 9999);
         public static readonly VDate MINDATE = new VDate(1, 0, 1900);
@@ -35,10 +35,6 @@ namespace BaseWrapper
             mValue = ReferenceEquals(other, null) ? DateTime.MinValue : other.mValue;
         }
 
-        public bool IsEmpty()
-        {
-            return mValue == DateTime.MinValue;
-        }
 
         public int GetDay()
         {
@@ -72,12 +68,41 @@ namespace BaseWrapper
 
         public void op_Assign(VDate other)
         {
-            mValue = other.mValue;
+            mValue = other == null ? DateTime.MinValue : other.mValue;
         }
 
         public VDate AddDays(int days)
         {
+            // No date stays no date.
+            if (this.IsEmpty())
+                return new VDate(this);
             return FromDateTime(mValue.AddDays(days));
+        }
+
+        public VDate AddDay(int days)
+        {
+            return AddDays(days);
+        }
+
+        public VDate AddMonth(int months)
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return FromDateTime(mValue.AddMonths(months));
+        }
+
+        public VDate GetFirstDayOfMonth()
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return new VDate(1, GetMonth(), GetYear());
+        }
+
+        public VDate GetLastDayOfMonth()
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return new VDate(DateTime.DaysInMonth(GetYear(), mValue.Month), GetMonth(), GetYear());
         }
 
         public static bool TryParse(string text, out VDate date)
@@ -94,7 +119,7 @@ namespace BaseWrapper
 
         public override string ToString()
         {
-            if (IsEmpty())
+            if (this.IsEmpty())
                 return "";
             return mValue.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
@@ -132,6 +157,11 @@ namespace BaseWrapper
         public bool op_Equality(VDate other)
         {
             return this == other;
+        }
+
+        public bool op_Inequality(VDate other)
+        {
+            return this != other;
         }
 
         public static bool operator ==(VDate a, VDate b)
@@ -174,8 +204,6 @@ namespace BaseWrapper
         public VDate SetYear(int year) { return new VDate(new DateTime(year, mValue.Month, Math.Min(mValue.Day, DateTime.DaysInMonth(year, mValue.Month)))); }
         public VDate AddYear(int years) { return new VDate(mValue.AddYears(years)); }
         public VDate SubMonth(int months) { return new VDate(mValue.AddMonths(-months)); }
-        public VDate GetFirstDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, 1)); }
-        public VDate GetLastDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, DateTime.DaysInMonth(mValue.Year, mValue.Month))); }
 
         /// <summary>
         /// The date as the kernel's interface writes it (yyyyMMdd).
@@ -190,6 +218,17 @@ namespace BaseWrapper
 
         public void Dispose()
         {
+        }
+    }
+
+    public static class VDateExtensions
+    {
+        /// <summary>
+        /// True for the empty date and for no date at all.
+        /// </summary>
+        public static bool IsEmpty(this VDate date)
+        {
+            return ReferenceEquals(date, null) || date == VDate.EMPTYDATE;
         }
     }
 }

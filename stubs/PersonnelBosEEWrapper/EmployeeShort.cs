@@ -39,20 +39,32 @@ namespace PersonnelBosEEWrapper
         public VDate GetDateOfWithDrawal() { return mRecord.DateOfWithdrawal; }
 
         /// <summary>
-        /// The date the employee's payroll is journalized until (seed data/varpayment.txt), or
-        /// the empty date.
+        /// The last day whose payroll is journalised (absences: data/absences.txt), or null.
         /// </summary>
-        public VDate GetJournalizedUntil() { return VarPayment.JournalizedUntil(mRecord.Oid); }
-
-        public void Assign(EmployeeShort other) { mRecord = other.mRecord; }
+        public VDate GetJournalizedUntil() { return AbsenceStore.JournalizedUntil(mRecord.Oid); }
 
         /// <summary>
-        /// The company an employee not yet picked is looked for in.
+        /// An employee as a search picks it: its data are itself.
         /// </summary>
-        public void SetOidPCompany(string oid)
+        public EmployeeShort GetRoot() { return this; }
+        public EmployeeShort GetHistory() { return this; }
+        public string GetOidEmployee() { return mRecord.Oid; }
+
+        public void Assign(EmployeeShort other)
         {
-            if (mRecord.Oid.Length == 0)
-                mRecord = new EmployeeRecord { OidCompany = oid ?? "" };
+            mRecord = other.mRecord;
+        }
+
+        /// <summary>
+        /// Ties the employee object (not the stored employee) to a company.
+        /// </summary>
+        public void SetOidPCompany(string oidCompany)
+        {
+            if (mRecord.OidCompany == oidCompany)
+                return;
+            EmployeeRecord record = mRecord.MemberwiseCopy();
+            record.OidCompany = oidCompany;
+            mRecord = record;
         }
 
         public virtual void Dispose()
@@ -83,6 +95,11 @@ namespace PersonnelBosEEWrapper
 
     internal class EmployeeRecord
     {
+        public EmployeeRecord MemberwiseCopy()
+        {
+            return (EmployeeRecord)MemberwiseClone();
+        }
+
         public string Oid = "";
         public string OidCompany = "";
         public int PersonnelNumber;

@@ -133,7 +133,7 @@ namespace PersonnelBosEEWrapper
         public bool AfterJournalized;
         public VDate From;
         public VDate Until;
-        public PersonnelWrapper.EmployeeExtendedFilter ExtendedFilter;
+        public EmployeeExtendedFilter ExtendedFilter;
 
         public void SetOidPCompany(string value) { OidPCompany = value ?? ""; }
         public void SetPersonnelNumber(int value) { PersonnelNumber = value; }
@@ -145,7 +145,7 @@ namespace PersonnelBosEEWrapper
         public void SetAfterJournalized(bool value) { AfterJournalized = value; }
         public void SetFrom(VDate value) { From = VarPayment.IsEmpty(value) ? null : new VDate(value); }
         public void SetUntil(VDate value) { Until = VarPayment.IsEmpty(value) ? null : new VDate(value); }
-        public void SetExtendedFilter(PersonnelWrapper.EmployeeExtendedFilter value) { ExtendedFilter = value; }
+        public void SetExtendedFilter(EmployeeExtendedFilter value) { ExtendedFilter = value; }
 
         public void Dispose()
         {
