@@ -217,6 +217,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ATypedCostCenterIsLookedUpByWhatWasTyped()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Load(ui, form);
+                int row = Row(form, "1004", "100");
+                Assert.Equal("1000", Grid(form).GetCellValueAsString(13, row));
+                Assert.True(Ui.Type(Grid(form), 13, row, "2000"));
+                Assert.Equal("2000", Grid(form).GetCellValueAsString(13, row));
+                ui.Run("SaveAction");
+                Assert.Equal("CC2", Payment("VP8").GetVarPaymentTP().GetOidCostCenter());
+            }
+        }
+
+        [Fact]
         public void DeleteAPaymentAfterTheQuestion()
         {
             using (Ui ui = new Ui())
