@@ -14,7 +14,7 @@ namespace PersonnelGui
     {
         public static bool StartEntry(EmployeeShort employee, VDate validFrom)
         {
-            return TVObjectDetails.SendMessage(EnumModuleType.PERSONNEL_WORKFLOW, 0, new PWorkflow { Employment = new WfEmployment(employee, validFrom) });
+            return TVObjectDetails.SendMessage(EnumModuleType.PayrollWorkflow, 0, new PWorkflow { Employment = new WfEmployment(employee, validFrom) });
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace PersonnelGui
 
         public static bool StartEmployeeCopy(EmployeeShort source, EmployeeShort target, VDate from)
         {
-            return TVObjectDetails.SendMessage(EnumModuleType.PERSONNEL_WORKFLOW, 0, new PWorkflow { Employment = new WfEmployment(target, from), IsEmployeeCopy = true, OidSourceEmployee = source.GetObjectID(), CopyFrom = from.ToDateTime() });
+            return TVObjectDetails.SendMessage(EnumModuleType.PayrollWorkflow, 0, new PWorkflow { Employment = new WfEmployment(target, from), IsEmployeeCopy = true, OidSourceEmployee = source.GetObjectID(), CopyFrom = from.ToDateTime() });
         }
     }
 }

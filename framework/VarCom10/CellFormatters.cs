@@ -64,55 +64,6 @@ namespace VarCom10
     }
 
     /// <summary>
-    /// An amount cell: takes numbers as the German locale writes them, shown with its decimal places.
-    /// </summary>
-    public class VFixedCellFormatter : VCellFormatter
-    {
-        private int mDecimalPlaces = 2;
-
-        public void SetDecimalPlaces(int places)
-        {
-            mDecimalPlaces = places;
-        }
-
-        public int GetDecimalPlaces()
-        {
-            return mDecimalPlaces;
-        }
-
-        private bool mShowZero = true;
-
-        /// <summary>
-        /// False shows a zero as a blank cell.
-        /// </summary>
-        public void SetShowZero(bool showZero)
-        {
-            mShowZero = showZero;
-        }
-
-        public bool GetShowZero()
-        {
-            return mShowZero;
-        }
-
-        private string mSuffix = "";
-
-        /// <summary>
-        /// A unit written after the number (e.g. " %").
-        /// </summary>
-        public void SetSuffix(ref string suffix)
-        {
-            mSuffix = suffix;
-        }
-
-        public override bool IsValidText(string text)
-        {
-            decimal value;
-            return text.Trim().Length == 0 || decimal.TryParse(mSuffix.Length > 0 ? text.Replace(mSuffix, "") : text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.GetCultureInfo("de-DE"), out value);
-        }
-    }
-
-    /// <summary>
     /// A number cell whose value is picked in a search.
     /// </summary>
     public class VIntDetailCellFormatter : VDetailCellFormatter
@@ -121,18 +72,6 @@ namespace VarCom10
         {
             int value;
             return text.Trim().Length == 0 || int.TryParse(text, out value);
-        }
-    }
-
-    /// <summary>
-    /// A check cell: X is ticked, blank is not; a double click toggles it.
-    /// </summary>
-    public class VBoolCellFormatter : VCellFormatter
-    {
-        public override bool IsValidText(string text)
-        {
-            text = text.Trim();
-            return text.Length == 0 || text == "X" || text == "x";
         }
     }
 }

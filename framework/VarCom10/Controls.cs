@@ -129,8 +129,6 @@ namespace VarCom10
     public class TVDateField : TVEdit
     {
         public bool VShowMinMaxDate { get; set; }
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
 
         /// <summary>
         /// The date typed, or null when the field is blank or holds no date.
@@ -146,9 +144,13 @@ namespace VarCom10
             Text = date == null ? "" : date.ToString();
         }
 
-        public VDate GetDate()
+        /// <summary>
+        /// The date typed; DateTime.MinValue (no date) when the field is blank.
+        /// </summary>
+        public DateTime GetDate()
         {
-            return GetVDate();
+            VDate date = GetVDate();
+            return date == null ? DateTime.MinValue : date.ToDateTime();
         }
 
         public void SetDate(VDate date)

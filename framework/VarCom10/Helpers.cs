@@ -132,15 +132,44 @@ namespace VarCom10
         }
     }
 
+    /// <summary>
+    /// A check cell: X is ticked, blank is not; a double click toggles it.
+    /// </summary>
+    public class VBoolCellFormatter : VCellFormatter
+    {
+        public override bool IsValidText(string text)
+        {
+            text = text.Trim();
+            return text.Length == 0 || text == "X" || text == "x";
+        }
+    }
+
+    public class VFixedCellFormatter : VCellFormatter
+    {
+        private int mDecimals = 2;
+        private bool mShowZero;
+        private string mSuffix = "";
+
+        public void SetShowZero(bool showZero) { mShowZero = showZero; }
+        public void SetDecimalPlaces(int decimals) { mDecimals = decimals; }
+        public int GetDecimalPlaces() { return mDecimals; }
+        public void SetSuffix(ref string suffix) { mSuffix = suffix; }
+
+        public override bool IsValidText(string text)
+        {
+            decimal value;
+            return text.Trim().Length == 0 || decimal.TryParse(mSuffix.Length > 0 ? text.Replace(mSuffix, "") : text, NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
+        }
+    }
 
     public enum EnumModuleType
     {
         Accounting,
         Payroll,
-        PERSONNEL_WORKFLOW = 2,
-        BaseWorkflows = 3,
-        NONE = 4,
-        PERSONNEL = 5
+        // The link of a payroll document to the workflow program.
+        PayrollWorkflow,
+        // The links of the documents of the base workflows (Lohnerfassung), told apart by name.
+        BaseWorkflows
     }
 
     public delegate void MasterMessageEvent(int message, object parameter);
@@ -175,6 +204,7 @@ namespace VarCom10
             Visible = false;
             sLinks.Add(this);
         }
+
 
         public void Send(int message, object parameter)
         {

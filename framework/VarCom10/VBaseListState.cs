@@ -26,21 +26,7 @@ namespace VarCom10
         public abstract void GridDetailInvoked(int col, int row, ref string s, bool mustShow);
         public abstract void GridRowSelected(int row);
         public abstract void GridCellChanged(int col, int row);
-
-        /// <summary>
-        /// Hears of every edit of a cell, before the row counts as changed.
-        /// </summary>
-        public virtual void GridDataChanged(int col, int row)
-        {
-        }
-
-        /// <summary>
-        /// How a cell's text is aligned; NotSet keeps the column's own alignment.
-        /// </summary>
-        public virtual DataGridViewContentAlignment GridGetAlignment(int col, int row)
-        {
-            return DataGridViewContentAlignment.NotSet;
-        }
+        public abstract System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row);
 
         /// <summary>
         /// Runs when the editor of a cell is left with value; valid = false keeps the editor open.

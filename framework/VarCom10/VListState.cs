@@ -467,6 +467,7 @@ namespace VarCom10
             mDocumentController.UpdateVActions();
         }
 
+
         public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;
@@ -495,5 +496,19 @@ namespace VarCom10
             EnableSave();
         }
 
+        /// <summary>
+        /// Hears of every edit of a cell, before the row counts as changed.
+        /// </summary>
+        public virtual void GridDataChanged(int col, int row)
+        {
+        }
+
+        /// <summary>
+        /// How a cell's text is aligned; NotSet keeps the column's own alignment.
+        /// </summary>
+        public override DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return DataGridViewContentAlignment.NotSet;
+        }
     }
 }

@@ -218,22 +218,6 @@ namespace VarCom10
             return col;
         }
 
-        /// <summary>
-        /// Removes the row of a deleted object; the rows below move up.
-        /// </summary>
-        public void RemoveRow(int row)
-        {
-            mFilling++;
-            try
-            {
-                Rows.RemoveAt(row);
-            }
-            finally
-            {
-                mFilling--;
-            }
-        }
-
         public int GetRowCount()
         {
             return RowCount;

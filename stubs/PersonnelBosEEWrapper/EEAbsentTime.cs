@@ -222,7 +222,7 @@ namespace PersonnelBosEEWrapper
                 return false;
             if (!employee.GetSurname().StartsWith(f.mSurname, StringComparison.OrdinalIgnoreCase))
                 return false;
-            if (f.mExtendedFilter != null && !f.mExtendedFilter.Matches(employee.GetPersonnelNumber()))
+            if (f.mExtendedFilter != null && !f.mExtendedFilter.Matches(employee))
                 return false;
             VDate withdrawal = employee.GetDateOfWithDrawal();
             if (f.mFixedDateOfWithDrawal != null && !withdrawal.IsEmpty() && withdrawal < f.mFixedDateOfWithDrawal)

@@ -33,6 +33,8 @@ namespace PersonnelBosEEWrapper
         private static List<VarPaymentRecord> sRecords;
         private static int sGeneration;
         private static int sNextId;
+        private static Dictionary<string, VDate> sJournalized;
+        private static int sJournalizedGeneration;
 
         private string mObjectID = "";
         private VarPaymentRecord mRecord;
@@ -248,7 +250,7 @@ namespace PersonnelBosEEWrapper
                     || (f.AfterJournalized && !IsEmpty(journalized) && r.ValidUntil <= journalized)
                     || (!f.AfterJournalized && f.From != null && r.ValidUntil < f.From)
                     || (!f.AfterJournalized && f.Until != null && r.ValidFrom > f.Until)
-                    || (f.ExtendedFilter != null && !f.ExtendedFilter.Matches(e.GetPersonnelNumber())))
+                    || (f.ExtendedFilter != null && !f.ExtendedFilter.Matches(e)))
                     continue;
                 result.Add(new VarPayment(r));
             }
@@ -380,6 +382,25 @@ namespace PersonnelBosEEWrapper
         {
             EmployeeRecord record = Employee.Records.Find(r => r.Oid == oid);
             return record == null ? null : new EmployeeShort(record);
+        }
+
+        /// <summary>
+        /// The date the employee's payroll is journalized until, or the empty date.
+        /// </summary>
+        internal static VDate JournalizedUntil(string oidEmployee)
+        {
+            if (sJournalized == null || sJournalizedGeneration != Store.Generation)
+            {
+                sJournalizedGeneration = Store.Generation;
+                sJournalized = new Dictionary<string, VDate>();
+                foreach (string[] f in Store.ReadRecords("varpayment.txt"))
+                {
+                    if (f[0] == "JOURNALIZED")
+                        sJournalized[f[1]] = Store.ParseDate(f[2]);
+                }
+            }
+            VDate date;
+            return new VDate(sJournalized.TryGetValue(oidEmployee ?? "", out date) ? date : null);
         }
 
         internal static bool IsEmpty(VDate date)
