@@ -33,6 +33,7 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("Lohnerfassung", "VEEVarPayment", () => new VEEVarPayment.TVEEVarPaymentForm()),
             new DocumentInfo("Prüfung KV-JAE-Grenze", "VHIYearLimitReport", () => new VHIYearLimitReport.TVHIYearLimitReportForm()),
             new DocumentInfo("TaxConfirmation", "VTaxConfirmation", () => new VTaxConfirmation.TVTaxConfirmationForm()),
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),

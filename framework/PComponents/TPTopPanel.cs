@@ -7,7 +7,8 @@ namespace PComponents
     public enum TopPanelValues
     {
         HistoryValuesEmployee,
-        TP_WITHOUT_DATE_AND_KEYLABEL
+        TP_WITHOUT_DATE_AND_KEYLABEL,
+        ptpv_EINP_EP
     }
 
     /// <summary>

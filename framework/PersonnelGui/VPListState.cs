@@ -18,7 +18,21 @@ namespace PersonnelGui
         CURRENT_STATE = 0,
         // The document view of the current records: its fields can be edited.
         VIEW_DOCUMENT = 0,
-        STAMMDATEN = 4
+        STAMMDATEN = 4,
+        CURRENTLIST = 0,
+        HISTORYLIST = 2,
+        EFFECTIVELIST = 3,
+        // The fast entry list of new objects.
+        STATETYPE_CREATELIST = 5
+    }
+
+    /// <summary>
+    /// The inner pages of a current list: single entry and fast entry.
+    /// </summary>
+    public enum STATEPAGES
+    {
+        PROPERTIES = 0,
+        COLLECTIVESETTINGS = 1
     }
 
     /// <summary>
@@ -116,6 +130,7 @@ namespace PersonnelGui
         }
 
         public virtual void SetTopPanelFormat(StateType stateType) { }
+        public virtual void SetGridFormat(StateType stateType) { }
 
         public void HistoryList()
         {

@@ -202,6 +202,7 @@ namespace VarCom10
         public int MinDigits { get; set; }
         public bool ShowThousandSeparator { get; set; }
         public bool ShowZero { get; set; }
+        public bool PositiveValuesOnly { get; set; }
 
         public TVNumberField()
         {

@@ -48,13 +48,37 @@ namespace VarCom10
         {
             if (state == null || state == mState)
                 return;
+            bool first = mState == null;
             mState = state;
             mDocument.SetActivePageIndex(state.GetPageIndex());
             if (!state.IsInitialized())
                 state.Initialize();
             else
                 state.Enter();
+            if (first)
+                InitializeEmbeddedStates(state);
             UpdateVActions();
+        }
+
+        /// <summary>
+        /// The states that sit in the frame of the first state shown (same page) and that no
+        /// navigation leads to are set up with it.
+        /// </summary>
+        private void InitializeEmbeddedStates(VState first)
+        {
+            foreach (VState state in mStates.ToArray())
+            {
+                if (state.IsInitialized() || state.GetPageIndex() != first.GetPageIndex())
+                    continue;
+                bool target = false;
+                foreach (VState other in mStates)
+                {
+                    foreach (StateNavigation nav in Enum.GetValues(typeof(StateNavigation)))
+                        target |= other.GetState(nav) == state;
+                }
+                if (!target)
+                    state.Initialize();
+            }
         }
 
         /// <summary>

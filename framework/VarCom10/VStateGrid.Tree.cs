@@ -63,19 +63,6 @@ namespace VarCom10
             }
         }
 
-        public void RemoveRow(int row)
-        {
-            mFilling++;
-            try
-            {
-                Rows.RemoveAt(row);
-            }
-            finally
-            {
-                mFilling--;
-            }
-        }
-
         protected override void OnCellFormatting(System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);

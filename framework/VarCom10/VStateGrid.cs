@@ -202,7 +202,8 @@ namespace VarCom10
         public int CellToDataColumnIndex(int col) { return col; }
         public int CellToDataRowIndex(int row) { return row; }
         public bool IsRowIndexValid(int row) { return row >= 0 && row < RowCount; }
-        public void Empty() { RowsCount = 0; }
+        public void Empty() { RowsCount = 0; RowsCount = 1; }
+        public new void AppendRow() { RowsCount = RowCount + 1; }
 
         /// <summary>
         /// The column shown at that place (columns may be reordered on screen).

@@ -73,12 +73,36 @@ namespace BaseWrapper
 
         public VDate AddDays(int days)
         {
+            // No date stays no date.
+            if (this.IsEmpty())
+                return new VDate(this);
             return FromDateTime(mValue.AddDays(days));
         }
 
         public VDate AddDay(int days)
         {
             return AddDays(days);
+        }
+
+        public VDate AddMonth(int months)
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return FromDateTime(mValue.AddMonths(months));
+        }
+
+        public VDate GetFirstDayOfMonth()
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return new VDate(1, GetMonth(), GetYear());
+        }
+
+        public VDate GetLastDayOfMonth()
+        {
+            if (this.IsEmpty())
+                return new VDate(this);
+            return new VDate(DateTime.DaysInMonth(GetYear(), mValue.Month), GetMonth(), GetYear());
         }
 
         public static bool TryParse(string text, out VDate date)
@@ -180,8 +204,6 @@ namespace BaseWrapper
         public VDate SetYear(int year) { return new VDate(new DateTime(year, mValue.Month, Math.Min(mValue.Day, DateTime.DaysInMonth(year, mValue.Month)))); }
         public VDate AddYear(int years) { return new VDate(mValue.AddYears(years)); }
         public VDate SubMonth(int months) { return new VDate(mValue.AddMonths(-months)); }
-        public VDate GetFirstDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, 1)); }
-        public VDate GetLastDayOfMonth() { return new VDate(new DateTime(mValue.Year, mValue.Month, DateTime.DaysInMonth(mValue.Year, mValue.Month))); }
 
         /// <summary>
         /// The date as the kernel's interface writes it (yyyyMMdd).

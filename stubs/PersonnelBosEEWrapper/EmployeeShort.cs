@@ -50,6 +50,8 @@ namespace PersonnelBosEEWrapper
         /// An employee as a search picks it: its data are itself.
         /// </summary>
         public EmployeeShort GetRoot() { return this; }
+        public EmployeeShort GetHistory() { return this; }
+        public string GetOidEmployee() { return mRecord.Oid; }
 
         /// <summary>
         /// The company an employee not yet picked is looked for in.

@@ -25,6 +25,19 @@ namespace PersonnelWrapper
         {
         }
 
+        public CostCenter(CostCenter other)
+        {
+            mObjectID = other.mObjectID;
+            mIsNew = other.mIsNew;
+            mRoot = new CostCenterRoot(other.mRoot);
+            mHistory = new CostCenterTP(other.mHistory);
+            mInternalValidFrom = Copy(other.mInternalValidFrom);
+            mValidFrom = Copy(other.mValidFrom);
+            mValidUntil = Copy(other.mValidUntil);
+            mEffectiveFrom = Copy(other.mEffectiveFrom);
+            mEffectiveUntil = Copy(other.mEffectiveUntil);
+        }
+
         private CostCenter(CostCenterRecord costCenter, CostCenterSliceRecord slice)
         {
             Fill(costCenter, slice);

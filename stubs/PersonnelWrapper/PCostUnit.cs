@@ -33,6 +33,11 @@ namespace PersonnelWrapper
         {
         }
 
+        public PCostUnit(PCostUnit other)
+        {
+            Assign(other);
+        }
+
         public void Assign(PCostUnit other)
         {
             mRoot.mRecord = other.mRoot.mRecord;
