@@ -1,3 +1,4 @@
+// Part of the in-memory stand-in: the archive viewer that the jump opens is not part of the program.
 using VarCom10;
 
 namespace PersonnelGui

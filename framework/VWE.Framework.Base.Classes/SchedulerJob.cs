@@ -1,3 +1,4 @@
+// Part of the in-memory stand-in: the print scheduler, which runs a job at once.
 using System;
 using System.Windows.Forms;
 using BaseWrapper;
