@@ -33,6 +33,7 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("Lohnerfassung", "VEEVarPayment", () => new VEEVarPayment.TVEEVarPaymentForm()),
             new DocumentInfo("Prüfung KV-JAE-Grenze", "VHIYearLimitReport", () => new VHIYearLimitReport.TVHIYearLimitReportForm()),
             new DocumentInfo("TaxConfirmation", "VTaxConfirmation", () => new VTaxConfirmation.TVTaxConfirmationForm()),
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
@@ -53,6 +54,7 @@ namespace Enterprise
             new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
             new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
             new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
+            new DocumentInfo("Bescheinigung 303", "VBescheinigung303", () => new VBescheinigung303.TVBescheinigung303Form()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

@@ -86,6 +86,16 @@ namespace PersonnelGui
         public void SetOid(string oid) { mOid = oid ?? ""; }
         public string GetOid() { return mOid; }
         public void SetmVDate(VDate date) { mVDate = new VDate(date); }
+
+        /// <summary>
+        /// Warns when data start on or before the date the employee's payroll is journalized
+        /// until: the payroll of those months must run again.
+        /// </summary>
+        public void GetWarning(VDate validFrom, VDate journalizedUntil)
+        {
+            if (validFrom != null && !validFrom.IsEmpty() && journalizedUntil != null && !journalizedUntil.IsEmpty() && validFrom <= journalizedUntil)
+                TVMessageDialog.Show("Die Abrechnung ist bis " + journalizedUntil + " journalisiert; die Eingabe ab " + validFrom + " wirkt rückwirkend.", mDocument.Text, MessageBoxButtons.OK);
+        }
     }
 
     /// <summary>
@@ -105,9 +115,29 @@ namespace PersonnelGui
             return null;
         }
 
+        /// <summary>
+        /// A callback list checks its current row before it is saved (CheckValues), not before a
+        /// load.
+        /// </summary>
+        protected override void CheckLoadValues()
+        {
+        }
+
+        protected override void CheckSaveValues()
+        {
+            CheckValues();
+        }
+
         public virtual T PopFront(C cb)
         {
             return cb.PopFront();
+        }
+
+        /// <summary>
+        /// Runs when the callback's query has ended (a callback that tells its end calls it).
+        /// </summary>
+        public virtual void Finished()
+        {
         }
 
         public override void GetActiveBos()
@@ -186,6 +216,17 @@ namespace PersonnelGui
 
         public virtual void CreateFromWorkflow() { }
 
+        /// <summary>
+        /// Shows the objects of the employee with that personnel number (sent by another module).
+        /// </summary>
+        public virtual void LoadPnr(int pnr) { }
+
+        /// <summary>
+        /// The question whether, after saving an entry of a workflow, one more is entered; empty
+        /// asks nothing.
+        /// </summary>
+        protected virtual string GetFurtherDataQuestion() { return ""; }
+
         protected virtual List<T> GetEmployeeCopyData(string oidEmployee, DateTime date)
         {
             return new List<T>();
@@ -194,8 +235,19 @@ namespace PersonnelGui
         public override bool Save()
         {
             bool saved = base.Save();
-            if (saved && Controller().IsFromEntry)
-                Controller().EndWorkflow();
+            if (saved && Controller().IsFromEntry && !Controller().IsWorkflowEnd)
+            {
+                string question = GetFurtherDataQuestion();
+                if (question.Length > 0 && !Controller().IsEmployeeCopy && TVMessageDialog.Show(question, mDocumentController.GetDocument().Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    CreateFromWorkflow();
+                    if (IsValid())
+                        AddChangedBo(mBos[mPos]);
+                    EnableSave();
+                }
+                else
+                    Controller().EndWorkflow();
+            }
             return saved;
         }
     }

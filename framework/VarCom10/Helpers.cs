@@ -167,7 +167,9 @@ namespace VarCom10
         Accounting,
         Payroll,
         // The link of a payroll document to the workflow program.
-        PayrollWorkflow
+        PayrollWorkflow,
+        // The links of the documents of the base workflows (Lohnerfassung), told apart by name.
+        BaseWorkflows
     }
 
     public delegate void MasterMessageEvent(int message, object parameter);
@@ -203,15 +205,28 @@ namespace VarCom10
             sLinks.Add(this);
         }
 
+
+        public void Send(int message, object parameter)
+        {
+            if (OnReceiveMessage != null)
+                OnReceiveMessage(message, parameter);
+        }
+
         /// <summary>
-        /// Delivers a message to the links of that module type; false when none took it.
+        /// Delivers a message to the links of that module type (of that name, if one is given);
+        /// false when none took it.
         /// </summary>
         public static bool SendMessage(EnumModuleType moduleType, int message, object param)
+        {
+            return SendMessage(moduleType, null, message, param);
+        }
+
+        public static bool SendMessage(EnumModuleType moduleType, string linkName, int message, object param)
         {
             bool delivered = false;
             foreach (TVObjectDetails link in sLinks.ToArray())
             {
-                if (link.ModuleType == moduleType && !link.IsDisposed && link.OnReceiveMessage != null)
+                if (link.ModuleType == moduleType && (linkName == null || link.Name == linkName) && !link.IsDisposed && link.OnReceiveMessage != null)
                 {
                     link.Send(message, param);
                     delivered = true;
@@ -224,12 +239,6 @@ namespace VarCom10
         {
             sLinks.Remove(this);
             base.Dispose(disposing);
-        }
-
-        public void Send(int message, object parameter)
-        {
-            if (OnReceiveMessage != null)
-                OnReceiveMessage(message, parameter);
         }
     }
 }

@@ -121,12 +121,13 @@ namespace VarCom10
                 try
                 {
                     ClearBos();
-                    CheckValues();
+                    CheckLoadValues();
                     LoadBos();
                     mPos = oldPos;
                     SetmPos();
                     FillGrid();
                     SetGridFormat();
+                    mLoaded = true;
                 }
                 catch (VException e)
                 {
@@ -199,12 +200,51 @@ namespace VarCom10
 
         public override bool IsFirstItem()
         {
-            return mPos <= 0;
+            return mNavigator != null ? mNavigator.IsFirstItem() : mPos <= 0;
         }
 
         public override bool IsLastItem()
         {
-            return mBos == null || mPos >= mBos.Count - 1;
+            return mNavigator != null ? mNavigator.IsLastItem() : mBos == null || mPos >= mBos.Count - 1;
+        }
+
+        private VState mNavigator;
+        private bool mLoaded = true;
+
+        /// <summary>
+        /// A list that shows what belongs to the row of another list: the moves step through
+        /// that list, and this list is set up again for its new row.
+        /// </summary>
+        public void SetNavigator(VState navigator)
+        {
+            mNavigator = navigator;
+        }
+
+        /// <summary>
+        /// False makes the list load again when it is entered next.
+        /// </summary>
+        public void SetLoaded(bool loaded)
+        {
+            mLoaded = loaded;
+        }
+
+        public bool IsLoaded()
+        {
+            return mLoaded;
+        }
+
+        public override void Enter()
+        {
+            base.Enter();
+            if (!mLoaded)
+                Load();
+        }
+
+        private void Navigate(Action move)
+        {
+            move();
+            Initialize();
+            mDocumentController.UpdateVActions();
         }
 
         public override bool IsDeleteable()
@@ -217,10 +257,10 @@ namespace VarCom10
             return true;
         }
 
-        public override void First() { SelectPos(0); }
-        public override void Previous() { SelectPos(mPos - 1); }
-        public override void Next() { SelectPos(mPos + 1); }
-        public override void Last() { SelectPos(mBos == null ? -1 : mBos.Count - 1); }
+        public override void First() { if (mNavigator != null) Navigate(mNavigator.First); else SelectPos(0); }
+        public override void Previous() { if (mNavigator != null) Navigate(mNavigator.Previous); else SelectPos(mPos - 1); }
+        public override void Next() { if (mNavigator != null) Navigate(mNavigator.Next); else SelectPos(mPos + 1); }
+        public override void Last() { if (mNavigator != null) Navigate(mNavigator.Last); else SelectPos(mBos == null ? -1 : mBos.Count - 1); }
 
         /// <summary>
         /// Moves the selection to row, taking the edits of the row left.
@@ -282,6 +322,8 @@ namespace VarCom10
                 if (!CheckRequiredCells(row))
                     return false;
             }
+            if (mChanged && IsValid())
+                CheckSaveValues();
             CommitRow();
             try
             {
@@ -298,6 +340,21 @@ namespace VarCom10
             }
             Load();
             return true;
+        }
+
+        /// <summary>
+        /// Checks before a load: a plain list checks its filter (CheckValues).
+        /// </summary>
+        protected virtual void CheckLoadValues()
+        {
+            CheckValues();
+        }
+
+        /// <summary>
+        /// Checks the current row before it is saved; a plain list checks nothing here.
+        /// </summary>
+        protected virtual void CheckSaveValues()
+        {
         }
 
         private bool CheckRequiredCells(int row)
@@ -369,6 +426,19 @@ namespace VarCom10
                 mPos = mBos.Count - 1;
         }
 
+        /// <summary>
+        /// A list prints or exports the rows of its grid.
+        /// </summary>
+        public override bool IsPrintable()
+        {
+            return mGrid.RowCount > 0;
+        }
+
+        public override VPrintCallback GetPrintCallback()
+        {
+            return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
+        }
+
         public override void SetChanged(bool changed)
         {
             mChanged = changed;
@@ -397,18 +467,6 @@ namespace VarCom10
             mDocumentController.UpdateVActions();
         }
 
-        /// <summary>
-        /// A list prints or exports the rows of its grid.
-        /// </summary>
-        public override bool IsPrintable()
-        {
-            return mGrid.RowCount > 0;
-        }
-
-        public override VPrintCallback GetPrintCallback()
-        {
-            return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
-        }
 
         public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
