@@ -773,6 +773,7 @@ namespace VTaxConfirmation
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size( 940, 600 );
 			this.BackColor = System.Drawing.SystemColors.Control;
 			this.Controls.Add( this.VPageControlWithoutTabs1 );
 			this.Controls.Add( this.BoStatusBar );
