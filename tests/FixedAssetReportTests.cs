@@ -521,8 +521,24 @@ namespace Tests
                 Assert.Equal("The depreciation area for comparison must differ from the selected report Area", ui.Dialogs.Last());
                 Choose(detail.DepreciationAreaComboBoxComp, 1);
                 Print(ui);
-                Assert.Contains("Restbuchwert StB", LastReport());
-                Assert.Contains("21.750,00", LastReport());
+                Assert.StartsWith("\uFEFFAnlage;Bezeichnung;Restbuchwert HB;Restbuchwert StB", LastReport());
+                Assert.Contains("2000;CNC-Fräsmaschine;78.000,00;56.250,00;21.750,00", LastReport());
+            }
+        }
+
+        [Fact]
+        public void ConsolidatedAnalysisTakesTheTickedCompanies()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetAnalysisDetailFrame detail = (TVFixedAssetAnalysisDetailFrame)Frame(OpenNew(ui, "VFixedAssetAnalysisForm"));
+                Click(detail.ConsolidationCheckBox);
+                VStateGrid companies = detail.VFixedAssetConsolidationCompaniesListFrame1.Grid;
+                Assert.Equal(new[] { "True", "" }, Ui.Column(companies, 0).Select(v => v == "False" ? "" : v));
+                Assert.True(Ui.Type(companies, 0, 1, "True"));
+                Print(ui);
+                Assert.Equal(new[] { "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
+                Assert.Contains("Beispiel AG", LastReport());
             }
         }
 

@@ -504,7 +504,7 @@ namespace VFixedAssetReport
 			}
 			else
 			{
-				mFrame.DepreciationAreaComboBoxComp.SelectedIndex = 0;
+				mFrame.DepreciationAreaComboBoxComp.SelectedIndex = -1;
 				mFrame.DepreciationAreaComboBoxComp.Items.Clear();
 			}			
 		}		

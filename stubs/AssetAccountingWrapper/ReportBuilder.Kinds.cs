@@ -144,7 +144,7 @@ namespace AssetAccountingWrapper
                 decimal mine = line.Amount("RESIDUALVALUE"), theirs = data == null ? 0 : AssetStore.ParseDecimal(data.Fields["RESIDUALVALUE"]);
                 rows.Add(new[] { line.Asset.Code, line.Asset.Name, Money(mine), Money(theirs), Money(mine - theirs) });
             }
-            return new VPrintCallback("Bereichsvergleich", "Bereichsvergleich " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows);
+            return new VPrintCallback("Bereichsvergleich", "Bereichsvergleich " + CompanyName(CompanyOf(report)) + " - " + report.Name, header, rows) { CsvOnly = true };
         }
 
         /// <summary>

@@ -24,6 +24,11 @@ namespace BaseWrapper
         /// </summary>
         public string FileName = "";
 
+        /// <summary>
+        /// A report that exists only as CSV is written as CSV whatever format is asked.
+        /// </summary>
+        public bool CsvOnly;
+
         public VPrintCallback(string name, string title, string[] header, List<string[]> rows)
         {
             mName = name;
@@ -46,7 +51,7 @@ namespace BaseWrapper
         /// </summary>
         public string Run(ReportExportFormatEnum format)
         {
-            bool csv = format == ReportExportFormatEnum.CSV;
+            bool csv = format == ReportExportFormatEnum.CSV || CsvOnly;
             string path = Path.Combine(GetReportFolder(), mName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + (csv ? ".csv" : ".txt"));
             if (!string.IsNullOrEmpty(FileName))
                 path = Path.GetFullPath(FileName);
