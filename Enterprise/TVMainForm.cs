@@ -39,6 +39,11 @@ namespace Enterprise
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
             new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
+            new DocumentInfo("VFixedAssetDepreciationForm", "VFixedAssetDepreciation", () => new VFixedAssetReport.TVFixedAssetDepreciationForm()),
+            new DocumentInfo("VFixedAssetInsuranceForm", "VFixedAssetInsurance", () => new VFixedAssetReport.TVFixedAssetInsuranceForm()),
+            new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
+            new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
+            new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();

@@ -488,12 +488,12 @@ namespace VFixedAssetReport
     #endregion
   
     /// <summary>
-    /// The source area (column 0) is picked from the current company's areas; the target areas
-    /// (column 1) are given.
+    /// The source area (column 0) is picked from the current company's areas (once they are
+    /// loaded); the target areas (column 1) are given.
     /// </summary>
     public TEditorType AssignAreasGridGetEditorType(int col, int row)
     {
-      if (col != 0)
+      if (col != 0 || mDepreciationAreaStringList == null)
         return TEditorType.None;
       mFrame.AssignAreasGrid.ComboItems.Clear();
       mFrame.AssignAreasGrid.ComboItems.AddRange(mDepreciationAreaStringList.Strings);

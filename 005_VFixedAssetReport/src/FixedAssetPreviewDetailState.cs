@@ -190,8 +190,8 @@ namespace VFixedAssetReport
             // The year count is narrowed to short. The field maximum of 50 keeps it well inside
             // that range.
             filter.NumberOfYears = (short)mFrame.NumberOfYearsDPNumberField.GetInt();
-            filter.FromDate = (DateTime)(object)mFrame.FromPreviewDPDateField.GetDate();
-            filter.ToDate = (DateTime)(object)mFrame.ToPreviewDPDateField.GetDate();
+            filter.FromDate = (DateTime)mFrame.FromPreviewDPDateField.GetDate();
+            filter.ToDate = (DateTime)mFrame.ToPreviewDPDateField.GetDate();
             filter.PreviewSort = mSortEnumStringList.GetEnum(mFrame.SortDPComboBox.SelectedIndex);
             filter.PrintGroupTotalOnly = mFrame.GroupTotalDPCheckBox.Checked;
             filter.AssetNameType = mAssetNameEnumStringList.GetEnum(mFrame.DescriptionDPComboBox.SelectedIndex);
@@ -274,10 +274,10 @@ namespace VFixedAssetReport
         /// </summary>
         public void FromPreviewDPDateFieldExit()
         {
-            if (mFrame.FromPreviewDPDateField.GetVDate().IsEmpty()) return;
+            if (new VDate(mFrame.FromPreviewDPDateField.GetVDate()).IsEmpty()) return;
             // The check runs only when both dates are present. An empty to date lets any from date
             // through.
-            if (!mFrame.ToPreviewDPDateField.GetVDate().IsEmpty() && 
+            if (!new VDate(mFrame.ToPreviewDPDateField.GetVDate()).IsEmpty() && 
                 mFrame.ToPreviewDPDateField.GetVDate().op_LessThan(mFrame.FromPreviewDPDateField.GetVDate()))
             {
                 TVMessageDialog.ShowMessage(mMessages.Strings[3]);
@@ -298,7 +298,7 @@ namespace VFixedAssetReport
         {
             FAFinancialYearShort finYear = null;
             VException exception = null;
-            if (mFrame.ToPreviewDPDateField.GetVDate().IsEmpty()) return;
+            if (new VDate(mFrame.ToPreviewDPDateField.GetVDate()).IsEmpty()) return;
             using (var toDate = new VDate(mFrame.ToPreviewDPDateField.GetVDate()))
             using (VDate maximumToDate = new VDate())
             {

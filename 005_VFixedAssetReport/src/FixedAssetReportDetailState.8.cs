@@ -72,7 +72,8 @@ namespace VFixedAssetReport
         }
 
         /// <summary>
-        /// Gives the choice boxes and the status grid their entries (once).
+        /// Gives the choice boxes and the status grid their entries (once), also those of the
+        /// report kind.
         /// </summary>
         private void FillLists()
         {
@@ -87,6 +88,9 @@ namespace VFixedAssetReport
             mFrame.StatusGrid.RowCount = mStatusEnumStringList.Count;
             for (int i = 0; i < mStatusEnumStringList.Count; i++)
                 mFrame.StatusGrid.SetCellValue(0, i, mStatusEnumStringList.Strings[i]);
+            // The page is translated once when first shown: the report kinds fill their choice
+            // boxes from their lists there.
+            TranslationStarted();
         }
 
         private TVComboBox[] ObjectComboBoxes()

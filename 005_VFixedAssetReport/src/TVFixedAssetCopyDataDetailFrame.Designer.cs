@@ -464,7 +464,8 @@ namespace VFixedAssetReport
         this.HistoricTransactionsCBox.Name = "HistoricTransactionsCBox";
         this.HistoricTransactionsCBox.Size = new System.Drawing.Size(25, 17);
         this.HistoricTransactionsCBox.TabIndex = 16;
-        this.HistoricTransactionsCBox.VLabel = this.FullDisposalsLabel;
+        this.HistoricTransactionsCBox.VLabel = this.HistTransLabel;
+        this.HistoricTransactionsCBox.Click += new System.EventHandler(this.FieldChange);
         // 
         // FullDisposalsCheckBox
         // 
@@ -670,6 +671,7 @@ namespace VFixedAssetReport
         this.FinancialYearComboBox.Size = new System.Drawing.Size(145, 21);
         this.FinancialYearComboBox.TabIndex = 14;
         this.FinancialYearComboBox.VItems = null;
+        this.FinancialYearComboBox.SelectionChangeCommitted += new System.EventHandler(this.FieldChange);
         // 
         // FinancialYearLabel
         // 
@@ -692,7 +694,7 @@ namespace VFixedAssetReport
         this.HistTransLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
         this.HistTransLabel.AutoTruncate = false;
         this.HistTransLabel.BackColor = System.Drawing.Color.Transparent;
-        this.HistTransLabel.CheckBox = null;
+        this.HistTransLabel.CheckBox = this.HistoricTransactionsCBox;
         this.HistTransLabel.FocusControl = null;
         this.HistTransLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.HistTransLabel.Location = new System.Drawing.Point(50, 57);

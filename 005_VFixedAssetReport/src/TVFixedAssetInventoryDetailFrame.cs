@@ -67,7 +67,14 @@ namespace VFixedAssetReport
             PrintAnalysisCodesGrid.Columns.Add(new VDataGridEditColumn { HeaderText = "Drucken", Width = 60 });
             PrintAnalysisCodesGrid.SetBounds(160, y, 240, 100);
             MainPanel.Controls.Add(PrintAnalysisCodesGrid);
-            PrintAnalysisCodesGrid.OnGetFormatType += delegate (int col, int row, ref VFormatType format, ref int decimals) { if (mState != null) mState.PrintAnalysisCodesGridGetFormat(col, row, ref format, ref decimals); };
+            // Column 1 is a check-box column: the state leaves it in its own format.
+            PrintAnalysisCodesGrid.OnGetFormatType += delegate (int col, int row, ref VFormatType format, ref int decimals)
+            {
+                if (mState != null)
+                    mState.PrintAnalysisCodesGridGetFormat(col, row, ref format, ref decimals);
+                if (col == 1 && format == VFormatType.NoFormat)
+                    format = VFormatType.Boolean;
+            };
             PrintAnalysisCodesGrid.OnCanEditCell += delegate (object sender, int col, int row, ref bool canEdit) { if (mState != null) mState.PrintAnalysisCodesGridVOnCanEditCell(row, col, ref canEdit); };
             PrintAnalysisCodesGrid.OnCheckBoxClick += delegate { Changed(); };
         }

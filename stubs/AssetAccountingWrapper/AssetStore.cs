@@ -67,6 +67,7 @@ namespace AssetAccountingWrapper
         public static List<FAObject> AnalysisCodes;
         public static List<FixedAssetReport> Reports;
         public static List<string[]> AccountKinds;
+        public static List<string[]> IndexValues;
 
         public static readonly string[] AssetFields =
         {
@@ -144,6 +145,7 @@ namespace AssetAccountingWrapper
             AnalysisCodes = new List<FAObject>();
             Reports = new List<FixedAssetReport>();
             AccountKinds = new List<string[]>();
+            IndexValues = new List<string[]>();
             mNextId = 1000;
             foreach (string[] f in Store.ReadRecords("assetaccounting.txt"))
             {
@@ -209,6 +211,16 @@ namespace AssetAccountingWrapper
                         break;
                     case "METHOD":
                         Methods.Add(new CalculationMethodShort { ObjectID = f[1], OidCompany = f[2], OidArea = f[3], Kind = f[4], Code = f[5], Name = f[6] });
+                        break;
+                    case "INDEXVALUE":
+                        IndexValues.Add(new[] { f[1], f[2], f[3] });
+                        break;
+                    case "FIELD":
+                        AssetRecord owner = Assets.Find(a => a.ObjectID == f[1]);
+                        if (f[2].Length == 0)
+                            owner[f[3]] = f[4];
+                        else
+                            owner.Areas.Find(a => a.OidArea == f[2]).Fields[f[3]] = f[4];
                         break;
                     default:
                         throw new System.IO.InvalidDataException("Unknown record type in assetaccounting.txt: " + string.Join("|", f));

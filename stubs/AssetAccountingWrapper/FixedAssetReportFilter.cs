@@ -133,7 +133,11 @@ namespace AssetAccountingWrapper
         public bool CopyLocations, CopyProjects, CopyPersons, CopyInsurances, WithFullDisposals, HistoricTransactions;
         public CopyAssetDataEnum AssetData;
         public StatusOfDepreciationEnum DepreciationStatusType;
-        public List<CopyDepreciationArea> CopyAreasSeq = new List<CopyDepreciationArea>();
+        private List<CopyDepreciationArea> mCopyAreas = new List<CopyDepreciationArea>();
+        /// <summary>
+        /// The area mapping; set, it takes copies (the caller frees its list).
+        /// </summary>
+        public List<CopyDepreciationArea> CopyAreasSeq { get { return mCopyAreas; } set { mCopyAreas = value.ConvertAll(a => new CopyDepreciationArea(a)); } }
         public CopyData() { }
         public CopyData(CopyData o) { OidToCompany = o.OidToCompany; FAFinancialYear = o.FAFinancialYear; CopyType = o.CopyType; CopyLocations = o.CopyLocations; CopyProjects = o.CopyProjects; CopyPersons = o.CopyPersons; CopyInsurances = o.CopyInsurances; WithFullDisposals = o.WithFullDisposals; HistoricTransactions = o.HistoricTransactions; AssetData = o.AssetData; DepreciationStatusType = o.DepreciationStatusType; CopyAreasSeq = o.CopyAreasSeq.ConvertAll(a => new CopyDepreciationArea(a)); }
     }
@@ -225,6 +229,8 @@ namespace AssetAccountingWrapper
             Sort = new List<Attribute>();
             GroupTotal = new List<Attribute>();
             FixedAssetsShortObject = new List<FixedAssetShort>();
+            // A new filter holds a year not yet chosen: the pages then choose the default year.
+            mFinancialYear = new FAFinancialYearShort();
         }
 
         public FixedAssetReportFilter(FixedAssetReportFilter o)

@@ -52,6 +52,11 @@ namespace AssetAccountingWrapper
             List<AssetLine> lines = Select(report.OidCompany ?? (filter.Company == null ? null : filter.Company.ObjectID), filter);
             switch (type)
             {
+                case FixedAssetReportEnum.Depreciation: return ReportKinds.Depreciation(report, lines, time);
+                case FixedAssetReportEnum.Insurance: return ReportKinds.Insurance(report, lines, time);
+                case FixedAssetReportEnum.Inventory: return ReportKinds.Inventory(report, lines, time);
+                case FixedAssetReportEnum.Preview: return ReportKinds.Preview(report, lines, time);
+                case FixedAssetReportEnum.CopyData: return ReportKinds.CopyData(report, lines, time);
                 case FixedAssetReportEnum.FARegister:
                 default:
                     return Register(report, lines, time);
@@ -164,7 +169,7 @@ namespace AssetAccountingWrapper
             }
         }
 
-        private static string CompanyName(string oidCompany)
+        internal static string CompanyName(string oidCompany)
         {
             CompanyShort company = CompanyShort.GetCompanyShort(oidCompany);
             return company == null ? oidCompany : company.ShortName;
@@ -173,7 +178,7 @@ namespace AssetAccountingWrapper
         /// <summary>
         /// Adds the total rows of the groups that end before next (or of all groups at the end).
         /// </summary>
-        private static void GroupTotals(List<string[]> rows, List<Attribute> groups, AssetLine current, AssetLine next, decimal[][] sums, int width, int firstAmount)
+        internal static void GroupTotals(List<string[]> rows, List<Attribute> groups, AssetLine current, AssetLine next, decimal[][] sums, int width, int firstAmount)
         {
             for (int g = groups.Count - 1; g >= 0; g--)
             {
