@@ -45,6 +45,9 @@ namespace VFixedAssetReport
         GetTranslator().Register(mCopyTypeEnumStringList, "CopyTypeEnumStringList");
         GetTranslator().Register(mCopyAssetDataEnumStringList, "CopyAssetDataEnumStringList");
         GetTranslator().Register(mStatusOfDepreciationEnumStringList, "StatusOfDepreciationEnumStringList");
+        mFrame.CopyTypeComboBox.VItems = mCopyTypeEnumStringList;
+        mFrame.AssetDataComboBox.VItems = mCopyAssetDataEnumStringList;
+        mFrame.DepreciationStatusComboBox.VItems = mStatusOfDepreciationEnumStringList;
 
         InitDepreciationArea();
 

@@ -72,8 +72,7 @@ namespace VFixedAssetReport
         }
 
         /// <summary>
-        /// Gives the choice boxes and the status grid their entries (once), also those of the
-        /// report kind.
+        /// Gives the choice boxes and the status grid their entries (once).
         /// </summary>
         private void FillLists()
         {
@@ -88,9 +87,6 @@ namespace VFixedAssetReport
             mFrame.StatusGrid.RowCount = mStatusEnumStringList.Count;
             for (int i = 0; i < mStatusEnumStringList.Count; i++)
                 mFrame.StatusGrid.SetCellValue(0, i, mStatusEnumStringList.Strings[i]);
-            // The page is translated once when first shown: the report kinds fill their choice
-            // boxes from their lists there.
-            TranslationStarted();
         }
 
         private TVComboBox[] ObjectComboBoxes()

@@ -144,7 +144,7 @@ namespace AssetAccountingWrapper
 
     public class QuickChangeValue : IDisposable
     {
-        public Attribute Attrib;
+        public Attribute Attrib = new Attribute("", "", AttributeTypeEnum.String);
         public bool Replace, OldBooleanValue, NewBooleanValue;
         public string OldStringValue = "", NewStringValue = "";
         public QuickChangeValue() { }
@@ -178,7 +178,11 @@ namespace AssetAccountingWrapper
         public List<Attribute> GroupTotal { get; set; }
         public MainSubCompactedEnum SubsCompacted { get; set; }
         public List<FixedAssetShort> FixedAssetsShortObject { get; set; }
-        private FAFinancialYearShort mFinancialYear;
+        /// <summary>
+        /// A new filter has an empty year (one that is new), which the states replace by a
+        /// year of the company.
+        /// </summary>
+        private FAFinancialYearShort mFinancialYear = new FAFinancialYearShort();
 
         public AssetAdditionDisposalReportFilter AssetAdditionDisposalFilter { get { return mAD ?? (mAD = new AssetAdditionDisposalReportFilter()); } set { mAD = value; } }
         public AssetsAnalysisReportFilter AssetsAnalysisFilter { get { return mAn ?? (mAn = new AssetsAnalysisReportFilter()); } set { mAn = value; } }
@@ -229,8 +233,6 @@ namespace AssetAccountingWrapper
             Sort = new List<Attribute>();
             GroupTotal = new List<Attribute>();
             FixedAssetsShortObject = new List<FixedAssetShort>();
-            // A new filter holds a year not yet chosen: the pages then choose the default year.
-            mFinancialYear = new FAFinancialYearShort();
         }
 
         public FixedAssetReportFilter(FixedAssetReportFilter o)
