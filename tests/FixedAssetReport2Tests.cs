@@ -175,7 +175,7 @@ namespace Tests
                 Print(ui);
                 Assert.Equal(new[] { "1000", "Verwaltungsgebäude", "HB", "679.999,96", "17.000,04", "17.000,04", "645.999,88" }, Row("1000"));
                 Assert.Equal(new[] { "900", "Software-Lizenz", "HB", "6.250,00", "3.000,00", "3.000,00", "250,00" }, Row("900"));
-                Assert.Empty(ui.Dialogs.Take(ui.Dialogs.Count - 1));
+                Assert.Single(ui.Dialogs);
             }
         }
 
