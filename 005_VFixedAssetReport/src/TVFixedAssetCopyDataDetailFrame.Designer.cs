@@ -672,6 +672,7 @@ namespace VFixedAssetReport
         this.FinancialYearComboBox.Size = new System.Drawing.Size(145, 21);
         this.FinancialYearComboBox.TabIndex = 14;
         this.FinancialYearComboBox.VItems = null;
+        this.FinancialYearComboBox.SelectionChangeCommitted += new System.EventHandler(this.FieldChange);
         // 
         // FinancialYearLabel
         // 
