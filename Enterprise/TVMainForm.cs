@@ -33,11 +33,13 @@ namespace Enterprise
         public static readonly DocumentInfo[] Documents =
         {
             new DocumentInfo("Firmen - Kostenstellen", "VCompanyCostCenter", () => new VCompanyCostCenter.TVCompanyCostCenterForm()),
+            new DocumentInfo("Lohnerfassung", "VEEVarPayment", () => new VEEVarPayment.TVEEVarPaymentForm()),
             new DocumentInfo("Prüfung KV-JAE-Grenze", "VHIYearLimitReport", () => new VHIYearLimitReport.TVHIYearLimitReportForm()),
             new DocumentInfo("TaxConfirmation", "VTaxConfirmation", () => new VTaxConfirmation.TVTaxConfirmationForm()),
             new DocumentInfo("VNLAccountBalanceReportForm", "VNLAccountReport", () => new VNLAccountReport.TVNLAccountBalanceReportForm()),
             new DocumentInfo("VNLAccountOpenItemReportForm", "VNLAccountOpenItemReport", () => new VNLAccountReport.TVNLAccountOpenItemReportForm()),
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
+            new DocumentInfo("Mitarbeiter - Fehlzeiten", "VEEAbsentTime", () => new VEEAbsentTime.TVEEAbsentTimeForm()),
             new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
             new DocumentInfo("VFixedAssetDepreciationForm", "VFixedAssetDepreciation", () => new VFixedAssetReport.TVFixedAssetDepreciationForm()),
             new DocumentInfo("VFixedAssetInsuranceForm", "VFixedAssetInsurance", () => new VFixedAssetReport.TVFixedAssetInsuranceForm()),
@@ -52,6 +54,7 @@ namespace Enterprise
             new DocumentInfo("VFixedAssetQuantityForm", "VFixedAssetQuantity", () => new VFixedAssetReport.TVFixedAssetQuantityForm()),
             new DocumentInfo("Change Fixed Assets", "VFixedAssetChange", () => new VFixedAssetReport.TVFixedAssetChangeForm()),
             new DocumentInfo("VFixedAssetQuickChangeForm", "VFixedAssetQuickChange", () => new VFixedAssetReport.TVFixedAssetQuickChangeForm()),
+            new DocumentInfo("Bescheinigung 303", "VBescheinigung303", () => new VBescheinigung303.TVBescheinigung303Form()),
         };
 
         private readonly System.ComponentModel.Container components = new System.ComponentModel.Container();
@@ -116,8 +119,15 @@ namespace Enterprise
             action.Execute += delegate
             {
                 VDocumentController controller = ActiveController();
-                if (controller != null)
-                    run(controller);
+                try
+                {
+                    if (controller != null)
+                        run(controller);
+                }
+                catch (BaseWrapper.InternalException)
+                {
+                    // The user broke the command off (e.g. cancelled a question).
+                }
             };
             MainActionList.Actions.Add(action);
         }

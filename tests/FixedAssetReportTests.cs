@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class FixedAssetReportTests : IDisposable
     {
-        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        private readonly string mReports = Path.Combine(Path.GetTempPath(), "Enterprise005Tests_" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
         public FixedAssetReportTests()
         {
@@ -534,8 +534,8 @@ namespace Tests
                 TVFixedAssetAnalysisDetailFrame detail = (TVFixedAssetAnalysisDetailFrame)Frame(OpenNew(ui, "VFixedAssetAnalysisForm"));
                 Click(detail.ConsolidationCheckBox);
                 VStateGrid companies = detail.VFixedAssetConsolidationCompaniesListFrame1.Grid;
-                Assert.Equal(new[] { "True", "" }, Ui.Column(companies, 0).Select(v => v == "False" ? "" : v));
-                Assert.True(Ui.Type(companies, 0, 1, "True"));
+                Assert.Equal(new[] { true, false }, new[] { companies.GetCellValueAsBool(0, 0), companies.GetCellValueAsBool(0, 1) });
+                Assert.True(Ui.Type(companies, 0, 1, "X"));
                 Print(ui);
                 Assert.Equal(new[] { "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
                 Assert.Contains("Beispiel AG", LastReport());

@@ -62,4 +62,16 @@ namespace VarCom10
     public class VDetailCellFormatter : VCellFormatter
     {
     }
+
+    /// <summary>
+    /// A number cell whose value is picked in a search.
+    /// </summary>
+    public class VIntDetailCellFormatter : VDetailCellFormatter
+    {
+        public override bool IsValidText(string text)
+        {
+            int value;
+            return text.Trim().Length == 0 || int.TryParse(text, out value);
+        }
+    }
 }

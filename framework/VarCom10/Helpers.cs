@@ -132,8 +132,16 @@ namespace VarCom10
         }
     }
 
+    /// <summary>
+    /// A check cell: X is ticked, blank is not; a double click toggles it.
+    /// </summary>
     public class VBoolCellFormatter : VCellFormatter
     {
+        public override bool IsValidText(string text)
+        {
+            text = text.Trim();
+            return text.Length == 0 || text == "X" || text == "x";
+        }
     }
 
     public class VFixedCellFormatter : VCellFormatter
@@ -144,19 +152,24 @@ namespace VarCom10
 
         public void SetShowZero(bool showZero) { mShowZero = showZero; }
         public void SetDecimalPlaces(int decimals) { mDecimals = decimals; }
+        public int GetDecimalPlaces() { return mDecimals; }
         public void SetSuffix(ref string suffix) { mSuffix = suffix; }
 
         public override bool IsValidText(string text)
         {
             decimal value;
-            return text.Trim().Length == 0 || decimal.TryParse(text.Replace(mSuffix, ""), NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
+            return text.Trim().Length == 0 || decimal.TryParse(mSuffix.Length > 0 ? text.Replace(mSuffix, "") : text, NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
         }
     }
 
     public enum EnumModuleType
     {
         Accounting,
-        Payroll
+        Payroll,
+        // The link of a payroll document to the workflow program.
+        PayrollWorkflow,
+        // The links of the documents of the base workflows (Lohnerfassung), told apart by name.
+        BaseWorkflows
     }
 
     public delegate void MasterMessageEvent(int message, object parameter);
@@ -184,15 +197,48 @@ namespace VarCom10
         public bool UseExisting { get; set; }
         public event MasterMessageEvent OnReceiveMessage;
 
+        private static readonly List<TVObjectDetails> sLinks = new List<TVObjectDetails>();
+
         public TVObjectDetails()
         {
             Visible = false;
+            sLinks.Add(this);
         }
+
 
         public void Send(int message, object parameter)
         {
             if (OnReceiveMessage != null)
                 OnReceiveMessage(message, parameter);
+        }
+
+        /// <summary>
+        /// Delivers a message to the links of that module type (of that name, if one is given);
+        /// false when none took it.
+        /// </summary>
+        public static bool SendMessage(EnumModuleType moduleType, int message, object param)
+        {
+            return SendMessage(moduleType, null, message, param);
+        }
+
+        public static bool SendMessage(EnumModuleType moduleType, string linkName, int message, object param)
+        {
+            bool delivered = false;
+            foreach (TVObjectDetails link in sLinks.ToArray())
+            {
+                if (link.ModuleType == moduleType && (linkName == null || link.Name == linkName) && !link.IsDisposed && link.OnReceiveMessage != null)
+                {
+                    link.Send(message, param);
+                    delivered = true;
+                }
+            }
+            return delivered;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            sLinks.Remove(this);
+            base.Dispose(disposing);
         }
     }
 }

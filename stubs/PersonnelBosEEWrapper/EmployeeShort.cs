@@ -47,6 +47,13 @@ namespace PersonnelBosEEWrapper
         public void Assign(EmployeeShort other) { mRecord = other.mRecord; }
 
         /// <summary>
+        /// An employee as a search picks it: its data are itself.
+        /// </summary>
+        public EmployeeShort GetRoot() { return this; }
+        public EmployeeShort GetHistory() { return this; }
+        public string GetOidEmployee() { return mRecord.Oid; }
+
+        /// <summary>
         /// The company an employee not yet picked is looked for in.
         /// </summary>
         public void SetOidPCompany(string oid)
@@ -83,6 +90,11 @@ namespace PersonnelBosEEWrapper
 
     internal class EmployeeRecord
     {
+        public EmployeeRecord MemberwiseCopy()
+        {
+            return (EmployeeRecord)MemberwiseClone();
+        }
+
         public string Oid = "";
         public string OidCompany = "";
         public int PersonnelNumber;
