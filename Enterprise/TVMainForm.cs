@@ -41,6 +41,11 @@ namespace Enterprise
             new DocumentInfo("Output ReportFactory", "VEBalanceReport", () => new VNLAccountReport.TVEBalanceReportForm()),
             new DocumentInfo("Mitarbeiter - Fehlzeiten", "VEEAbsentTime", () => new VEEAbsentTime.TVEEAbsentTimeForm()),
             new DocumentInfo("VFixedAssetRegisterForm", "VFixedAssetRegister", () => new VFixedAssetReport.TVFixedAssetRegisterForm()),
+            new DocumentInfo("VFixedAssetDepreciationForm", "VFixedAssetDepreciation", () => new VFixedAssetReport.TVFixedAssetDepreciationForm()),
+            new DocumentInfo("VFixedAssetInsuranceForm", "VFixedAssetInsurance", () => new VFixedAssetReport.TVFixedAssetInsuranceForm()),
+            new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
+            new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
+            new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
             new DocumentInfo("VFixedAssetAdditionDisposalForm", "VFixedAssetAdditionDisposal", () => new VFixedAssetReport.TVFixedAssetAdditionDisposalForm()),
             new DocumentInfo("VFixedAssetAllTransactionForm", "VFixedAssetAllTransaction", () => new VFixedAssetReport.TVFixedAssetAllTransactionForm()),
             new DocumentInfo("VFixedAssetAnalysisForm", "VFixedAssetAnalysis", () => new VFixedAssetReport.TVFixedAssetAnalysisForm()),
@@ -49,11 +54,6 @@ namespace Enterprise
             new DocumentInfo("VFixedAssetQuantityForm", "VFixedAssetQuantity", () => new VFixedAssetReport.TVFixedAssetQuantityForm()),
             new DocumentInfo("Change Fixed Assets", "VFixedAssetChange", () => new VFixedAssetReport.TVFixedAssetChangeForm()),
             new DocumentInfo("VFixedAssetQuickChangeForm", "VFixedAssetQuickChange", () => new VFixedAssetReport.TVFixedAssetQuickChangeForm()),
-            new DocumentInfo("VFixedAssetDepreciationForm", "VFixedAssetDepreciation", () => new VFixedAssetReport.TVFixedAssetDepreciationForm()),
-            new DocumentInfo("VFixedAssetInsuranceForm", "VFixedAssetInsurance", () => new VFixedAssetReport.TVFixedAssetInsuranceForm()),
-            new DocumentInfo("VFixedAssetInventoryForm", "VFixedAssetInventory", () => new VFixedAssetReport.TVFixedAssetInventoryForm()),
-            new DocumentInfo("VFixedAssetPreviewForm", "VFixedAssetPreview", () => new VFixedAssetReport.TVFixedAssetPreviewForm()),
-            new DocumentInfo("VFixedAssetCopyDataForm", "VFixedAssetCopyData", () => new VFixedAssetReport.TVFixedAssetCopyDataForm()),
             new DocumentInfo("Bescheinigung 303", "VBescheinigung303", () => new VBescheinigung303.TVBescheinigung303Form()),
         };
 

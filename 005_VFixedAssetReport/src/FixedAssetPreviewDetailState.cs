@@ -193,8 +193,8 @@ namespace VFixedAssetReport
             // The year count is narrowed to short. The field maximum of 50 keeps it well inside
             // that range.
             filter.NumberOfYears = (short)mFrame.NumberOfYearsDPNumberField.GetInt();
-            filter.FromDate = (DateTime)(object)mFrame.FromPreviewDPDateField.GetDate();
-            filter.ToDate = (DateTime)(object)mFrame.ToPreviewDPDateField.GetDate();
+            filter.FromDate = (DateTime)mFrame.FromPreviewDPDateField.GetDate();
+            filter.ToDate = (DateTime)mFrame.ToPreviewDPDateField.GetDate();
             filter.PreviewSort = mSortEnumStringList.GetEnum(mFrame.SortDPComboBox.SelectedIndex);
             filter.PrintGroupTotalOnly = mFrame.GroupTotalDPCheckBox.Checked;
             filter.AssetNameType = mAssetNameEnumStringList.GetEnum(mFrame.DescriptionDPComboBox.SelectedIndex);

@@ -58,6 +58,11 @@ namespace AssetAccountingWrapper
             }
             switch (type)
             {
+                case FixedAssetReportEnum.Depreciation: return ReportKinds.Depreciation(report, lines, time);
+                case FixedAssetReportEnum.Insurance: return ReportKinds.Insurance(report, lines, time);
+                case FixedAssetReportEnum.Inventory: return ReportKinds.Inventory(report, lines, time);
+                case FixedAssetReportEnum.Preview: return ReportKinds.Preview(report, lines, time);
+                case FixedAssetReportEnum.CopyData: return ReportKinds.CopyData(report, lines, time);
                 case FixedAssetReportEnum.AdditionDisposal:
                     return AdditionDisposal(report, lines, false);
                 case FixedAssetReportEnum.FixedAssetAdditionDisposalAndRalationship:
@@ -73,16 +78,6 @@ namespace AssetAccountingWrapper
                     return Transfer(report, lines);
                 case FixedAssetReportEnum.QuickChange:
                     return QuickChange(report, lines);
-                case FixedAssetReportEnum.Depreciation:
-                    return Depreciation(report, lines);
-                case FixedAssetReportEnum.Insurance:
-                    return InsuranceList(report, lines);
-                case FixedAssetReportEnum.Inventory:
-                    return InventoryList(report, lines);
-                case FixedAssetReportEnum.Preview:
-                    return Preview(report, lines);
-                case FixedAssetReportEnum.CopyData:
-                    return CopyAssetData(report, lines);
                 default:
                     return Register(report, lines, time);
             }
@@ -217,7 +212,7 @@ namespace AssetAccountingWrapper
             return report.OidCompany ?? (report.ReportFilter.Company == null ? null : report.ReportFilter.Company.ObjectID);
         }
 
-        private static string CompanyName(string oidCompany)
+        internal static string CompanyName(string oidCompany)
         {
             CompanyShort company = CompanyShort.GetCompanyShort(oidCompany);
             return company == null ? oidCompany : company.ShortName;
@@ -226,7 +221,7 @@ namespace AssetAccountingWrapper
         /// <summary>
         /// Adds the total rows of the groups that end before next (or of all groups at the end).
         /// </summary>
-        private static void GroupTotals(List<string[]> rows, List<Attribute> groups, AssetLine current, AssetLine next, decimal[][] sums, int width, int firstAmount)
+        internal static void GroupTotals(List<string[]> rows, List<Attribute> groups, AssetLine current, AssetLine next, decimal[][] sums, int width, int firstAmount)
         {
             for (int g = groups.Count - 1; g >= 0; g--)
             {
