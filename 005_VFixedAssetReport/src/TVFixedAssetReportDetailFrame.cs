@@ -341,7 +341,7 @@ namespace VFixedAssetReport
             HistoryLabel = new TVLabel();
             HistoryLabel.Name = "HistoryLabel";
             HistoryLabel.Text = "Historie";
-            HistoryLabel.SetBounds(8, 5, 150, 18);
+            HistoryLabel.SetBounds(8, 5, 66, 18);
             MainPanel.Controls.Add(HistoryLabel);
             HistoryCheckBox = new TVCheckBox();
             HistoryCheckBox.Name = "HistoryCheckBox";
