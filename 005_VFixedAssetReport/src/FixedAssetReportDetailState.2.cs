@@ -760,7 +760,7 @@ namespace VFixedAssetReport
             mFrame.HistoryDateField.Enabled = mFrame.HistoryCheckBox.Checked;
             if (mFrame.HistoryDateField.Enabled)
             {
-                if (mFrame.HistoryDateField.GetVDate() == VDate.EMPTYDATE)
+                if (mFrame.HistoryDateField.GetVDate().IsEmpty())
                 {
                     mFrame.HistoryDateField.SetDate(new VDate());
                 }
