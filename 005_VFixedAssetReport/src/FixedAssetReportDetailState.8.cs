@@ -102,6 +102,9 @@ namespace VFixedAssetReport
         /// </summary>
         private void ShowAreas()
         {
+            // The register (the one type that reads the areas grid) shows the grid, the others the area box.
+            mFrame.DepreciationAreasPanel.Visible = mType == FixedAssetReportEnum.FixedAssetReportType;
+            mFrame.DepreciationAreaPanel.Visible = mType != FixedAssetReportEnum.FixedAssetReportType;
             mFrame.DepreciationAreasGrid.RowCount = mDepreciationAreaStringList.Count;
             for (int i = 0; i < mDepreciationAreaStringList.Count; i++)
             {
