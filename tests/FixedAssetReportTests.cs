@@ -186,9 +186,11 @@ namespace Tests
                 Detail(form).ReportNameEdit.Text = "Mit Bewegungen";
                 Detail(form).NoteMemo.Text = "Prüfung";
                 Detail(form).TransactionsARCheckBox.Checked = true;
+                Click(Detail(form).HistoryCheckBox);
                 ui.Run("SaveAction");
                 FixedAssetReport saved = Stored("1").Single(r => r.Name == "Mit Bewegungen");
                 Assert.Equal("Prüfung", saved.Note);
+                Assert.Equal(DateTime.Today, saved.ReportFilter.HistoryDate);
                 Assert.True(saved.ReportFilter.AssetRegisterFilter.PrintTransactions);
                 Assert.Equal("HB", saved.ReportFilter.DepreciationAreasShortObject.Single().Code);
                 Assert.False(ui.Enabled("SaveAction"));
