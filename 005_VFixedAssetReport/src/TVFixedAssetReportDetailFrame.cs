@@ -359,7 +359,7 @@ namespace VFixedAssetReport
             AdditionalTextLabel = new TVLabel();
             AdditionalTextLabel.Name = "AdditionalTextLabel";
             AdditionalTextLabel.Text = "Zusatztext";
-            AdditionalTextLabel.SetBounds(8, 31, 150, 18);
+            AdditionalTextLabel.SetBounds(8, 31, 104, 18);
             MainPanel.Controls.Add(AdditionalTextLabel);
             AdditionalTextCheckBox = new TVCheckBox();
             AdditionalTextCheckBox.Name = "AdditionalTextCheckBox";
