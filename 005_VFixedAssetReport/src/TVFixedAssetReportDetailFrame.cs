@@ -365,6 +365,8 @@ namespace VFixedAssetReport
             AdditionalTextCheckBox.Name = "AdditionalTextCheckBox";
             AdditionalTextCheckBox.SetBounds(184, 28, 20, 21);
             MainPanel.Controls.Add(AdditionalTextCheckBox);
+            // Hidden unless a report frame shows them (those that do set Visible = true where they place them).
+            foreach (Control c in new Control[] { HistoryLabel, HistoryCheckBox, HistoryDateLabel, HistoryDateField, AdditionalTextLabel, AdditionalTextCheckBox }) c.Visible = false;
             VPanel2 = new TVPanel();
             VPanel2.Name = "VPanel2";
             VPanel2.Dock = DockStyle.Fill;
