@@ -341,7 +341,7 @@ namespace VFixedAssetReport
             HistoryLabel = new TVLabel();
             HistoryLabel.Name = "HistoryLabel";
             HistoryLabel.Text = "Historie";
-            HistoryLabel.SetBounds(8, 5, 150, 18);
+            HistoryLabel.SetBounds(8, 5, 66, 18);
             MainPanel.Controls.Add(HistoryLabel);
             HistoryCheckBox = new TVCheckBox();
             HistoryCheckBox.Name = "HistoryCheckBox";
@@ -359,12 +359,14 @@ namespace VFixedAssetReport
             AdditionalTextLabel = new TVLabel();
             AdditionalTextLabel.Name = "AdditionalTextLabel";
             AdditionalTextLabel.Text = "Zusatztext";
-            AdditionalTextLabel.SetBounds(8, 31, 150, 18);
+            AdditionalTextLabel.SetBounds(8, 31, 104, 18);
             MainPanel.Controls.Add(AdditionalTextLabel);
             AdditionalTextCheckBox = new TVCheckBox();
             AdditionalTextCheckBox.Name = "AdditionalTextCheckBox";
             AdditionalTextCheckBox.SetBounds(184, 28, 20, 21);
             MainPanel.Controls.Add(AdditionalTextCheckBox);
+            // Hidden unless a report frame shows them (those that do set Visible = true where they place them).
+            foreach (Control c in new Control[] { HistoryLabel, HistoryCheckBox, HistoryDateLabel, HistoryDateField, AdditionalTextLabel, AdditionalTextCheckBox }) c.Visible = false;
             VPanel2 = new TVPanel();
             VPanel2.Name = "VPanel2";
             VPanel2.Dock = DockStyle.Fill;
