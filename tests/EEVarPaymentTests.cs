@@ -89,9 +89,12 @@ namespace Tests
                 Assert.Equal("Becker, Anna", Grid(form).GetCellValueAsString(1, 0));
                 Assert.Equal("Einmalprämie", Grid(form).GetCellValueAsString(3, 0));
 
-                Frame(form).AfterJournalizedVCheckBox.Checked = false;
+                Ui.Click(Frame(form).AfterJournalizedVCheckBox);
                 Frame(form).PersNumberVNumberField.Text = "1001";
                 Frame(form).FromVDateField.Text = "01.01.2026";
+                Frame(form).UntilVDateField.Focus();
+                Application.DoEvents();
+                Assert.Equal("31.01.2026", Frame(form).UntilVDateField.Text);
                 Frame(form).UntilVDateField.Text = "31.12.2026";
                 Load(ui, form);
                 Assert.Equal(new[] { "100", "1500", "2000" }, Ui.Column(Grid(form), 2));
