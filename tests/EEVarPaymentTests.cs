@@ -459,6 +459,7 @@ namespace Tests
                 Application.DoEvents();
                 Assert.Equal(1, form.mEvaVarPaymentListState.DblClickCell(1, 0));
                 Assert.Equal(new[] { "999999", "100", "100", "120000" }, Ui.Column(grid, 1).Take(4));
+                Assert.Equal("KT200", grid.GetCellValueAsString(11, 2));
                 ui.Run("BackAction");
                 Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
             }

@@ -129,7 +129,7 @@ namespace PersonnelBosEEWrapper
                     mShortDescription = v.ShortDescription,
                     mShortDescriptionGO = "Bewegung " + r.ValidFrom + " - " + r.ValidUntil,
                     mShortDescriptionCC = CostCenterText(r.TP.OidCostCenter),
-                    mShortDescriptionCU = r.TP.OidCostUnit,
+                    mShortDescriptionCU = AbsenceStore.CostUnits.Exists(c => c.Oid == r.TP.OidCostUnit) ? AbsenceStore.CostUnits.Find(c => c.Oid == r.TP.OidCostUnit).Code : r.TP.OidCostUnit,
                     mFactor1 = r.TP.Factor1.ToDecimal(),
                     mFactor2 = r.TP.Factor2.ToDecimal(),
                     mResult = VarPayment.Evaluate(r.TP),
