@@ -126,20 +126,20 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVEEVarPaymentForm form = Open(ui);
-                EEVarPaymentCBListState state = form.mEEVarPaymentCBListState;
-                state.SearchValueTypeForFilter(false, "1500");
+                Ui.Enter(Frame(form).ValueTypeVEditPanel, "1500");
                 Assert.Equal("Einmalprämie", Frame(form).ValueTypeVEdit.Text);
                 Load(ui, form);
                 Assert.Equal(new[] { "1500" }, Ui.Column(Grid(form), 2).Distinct());
 
-                Frame(form).ValueTypeVEditPanel.Text = "";
-                state.SearchCostCenterForFilter(false, "2000");
+                Ui.Enter(Frame(form).ValueTypeVEditPanel, "");
+                Assert.Equal("", Frame(form).ValueTypeVEdit.Text);
+                Ui.Enter(Frame(form).CostCenterVEditPanel, "2000");
                 Assert.Equal("2000", Frame(form).CostCenterVEditPanel.Text);
                 Load(ui, form);
                 Assert.Equal(new[] { "2000", "2000" }, Ui.Column(Grid(form), 2));
 
                 ui.Answer(DialogResult.Cancel);
-                state.SearchCostUnitForFilter(true, "");
+                Frame(form).CostUnitVEditPanel.Button.PerformClick();
                 Assert.Equal("", Frame(form).CostUnitVEditPanel.Text);
             }
         }
