@@ -89,9 +89,12 @@ namespace Tests
                 Assert.Equal("Becker, Anna", Grid(form).GetCellValueAsString(1, 0));
                 Assert.Equal("Einmalprämie", Grid(form).GetCellValueAsString(3, 0));
 
-                Frame(form).AfterJournalizedVCheckBox.Checked = false;
+                Ui.Click(Frame(form).AfterJournalizedVCheckBox);
                 Frame(form).PersNumberVNumberField.Text = "1001";
                 Frame(form).FromVDateField.Text = "01.01.2026";
+                Frame(form).UntilVDateField.Focus();
+                Application.DoEvents();
+                Assert.Equal("31.01.2026", Frame(form).UntilVDateField.Text);
                 Frame(form).UntilVDateField.Text = "31.12.2026";
                 Load(ui, form);
                 Assert.Equal(new[] { "100", "1500", "2000" }, Ui.Column(Grid(form), 2));
@@ -123,20 +126,20 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVEEVarPaymentForm form = Open(ui);
-                EEVarPaymentCBListState state = form.mEEVarPaymentCBListState;
-                state.SearchValueTypeForFilter(false, "1500");
+                Ui.Enter(Frame(form).ValueTypeVEditPanel, "1500");
                 Assert.Equal("Einmalprämie", Frame(form).ValueTypeVEdit.Text);
                 Load(ui, form);
                 Assert.Equal(new[] { "1500" }, Ui.Column(Grid(form), 2).Distinct());
 
-                Frame(form).ValueTypeVEditPanel.Text = "";
-                state.SearchCostCenterForFilter(false, "2000");
+                Ui.Enter(Frame(form).ValueTypeVEditPanel, "");
+                Assert.Equal("", Frame(form).ValueTypeVEdit.Text);
+                Ui.Enter(Frame(form).CostCenterVEditPanel, "2000");
                 Assert.Equal("2000", Frame(form).CostCenterVEditPanel.Text);
                 Load(ui, form);
                 Assert.Equal(new[] { "2000", "2000" }, Ui.Column(Grid(form), 2));
 
                 ui.Answer(DialogResult.Cancel);
-                state.SearchCostUnitForFilter(true, "");
+                Frame(form).CostUnitVEditPanel.Button.PerformClick();
                 Assert.Equal("", Frame(form).CostUnitVEditPanel.Text);
             }
         }
@@ -456,6 +459,7 @@ namespace Tests
                 Application.DoEvents();
                 Assert.Equal(1, form.mEvaVarPaymentListState.DblClickCell(1, 0));
                 Assert.Equal(new[] { "999999", "100", "100", "120000" }, Ui.Column(grid, 1).Take(4));
+                Assert.Equal("KT200", grid.GetCellValueAsString(11, 2));
                 ui.Run("BackAction");
                 Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
             }
