@@ -393,6 +393,10 @@ namespace Tests
             {
                 TVNLAccountReportForm form = Open(ui, OpenItems);
                 ui.Run("DetailAction");
+                // Showing the page with the grids changes nothing.
+                TabPage sheet = C<TabPage>(form, "OpenItemTabSheet");
+                ((TabControl)sheet.Parent).SelectedTab = sheet;
+                Application.DoEvents();
                 Assert.False(ui.Enabled("SaveAction"));
                 VGrid types = C<VGrid>(form, "DocumentTypeGrid");
                 VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");

@@ -86,6 +86,9 @@ namespace VarCom10
             try
             {
                 Rows[row].Cells[col].Value = value == null ? "" : value.ToString();
+                // The open editor of the cell shows the new value (else it writes its old text back).
+                if (IsCurrentCellInEditMode && CurrentCell == Rows[row].Cells[col])
+                    RefreshEdit();
             }
             finally
             {
@@ -151,6 +154,7 @@ namespace VarCom10
         }
 
         private int mComboChanging;
+        private string mEditStart;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
@@ -162,6 +166,7 @@ namespace VarCom10
                 OnGetEditorType(e.ColumnIndex, e.RowIndex, ref mEditor);
             e.Cancel = e.Cancel || !canEdit || mEditor == TEditorType.None;
             EditorMode = !e.Cancel;
+            mEditStart = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             base.OnCellBeginEdit(e);
         }
 
@@ -186,6 +191,11 @@ namespace VarCom10
             if (mFilling > 0 || e.RowIndex < 0 || mEditor != TEditorType.Combo || OnComboChange == null)
                 return;
             string value = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            // An edit that ends on the value it began with (Mono commits the editor of a grid
+            // that edits on enter when it is first shown) changes nothing.
+            if (value == mEditStart)
+                return;
+            mEditStart = value;
             string old = value;
             mComboChanging++;
             try
