@@ -128,6 +128,11 @@ namespace Enterprise
                 {
                     // The user broke the command off (e.g. cancelled a question).
                 }
+                catch (BaseWrapper.VException e)
+                {
+                    // A refusal of the business layer that the document did not handle.
+                    controller.ShowException(e);
+                }
             };
             MainActionList.Actions.Add(action);
         }

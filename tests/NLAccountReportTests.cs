@@ -119,6 +119,21 @@ namespace Tests
         }
 
         [Fact]
+        public void NewForACompanyWithoutFinancialYearShowsTheRefusal()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = Open(ui, Balance);
+                form.FirmaComboBox.SelectedIndex = 2;
+                Application.DoEvents();
+                Assert.Empty(Ui.Column(Grid(form), 0));
+                ui.Answer(DialogResult.OK);
+                ui.Run("NewAction");
+                Assert.Contains("kein Geschäftsjahr", Assert.Single(ui.Dialogs));
+            }
+        }
+
+        [Fact]
         public void CreateAndSaveADefinition()
         {
             using (Ui ui = NewUi())
