@@ -14,47 +14,15 @@ namespace PForms
     /// text that is the key of exactly one of them, or that fits only one, is taken without
     /// showing the form unless the caller must show it. DialogResult tells whether one was picked.
     /// </summary>
-    public abstract class TVSearchForm<T> : TVForm where T : class
+    public abstract class TVSearchForm<T> : TVListSearchForm<T> where T : class
     {
-        public TVEdit SearchVEdit;
-        public ListBox ResultListBox;
-        public Button OkButton;
-        public Button Cancel_Button;
-        private List<T> mFound = new List<T>();
         private T mSelected;
 
-        protected TVSearchForm(string id, string text)
+        protected TVSearchForm(string id, string text) : base(id, text, 396, 200)
         {
-            SearchVEdit = new TVEdit();
-            SearchVEdit.SetBounds(12, 12, 396, 21);
-            SearchVEdit.TextChanged += delegate { Search(); };
-            ResultListBox = new ListBox();
-            ResultListBox.SetBounds(12, 40, 396, 200);
-            ResultListBox.DoubleClick += delegate { if (ResultListBox.SelectedIndex >= 0) DialogResult = DialogResult.OK; };
-            OkButton = new Button();
-            OkButton.Text = "OK";
-            OkButton.DialogResult = DialogResult.OK;
-            OkButton.SetBounds(252, 250, 75, 25);
-            Cancel_Button = new Button();
-            Cancel_Button.Text = "Abbrechen";
-            Cancel_Button.DialogResult = DialogResult.Cancel;
-            Cancel_Button.SetBounds(333, 250, 75, 25);
-            Controls.AddRange(new Control[] { SearchVEdit, ResultListBox, OkButton, Cancel_Button });
-            AcceptButton = OkButton;
-            CancelButton = Cancel_Button;
-            ClientSize = new Size(420, 285);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ID = id;
-            Text = text;
         }
 
-        protected abstract List<T> Find(string text);
         protected abstract string GetKey(T item);
-        protected abstract string GetLine(T item);
 
         protected void ShowSearch(bool mustShow, string text)
         {
@@ -75,16 +43,6 @@ namespace PForms
                 mSelected = mFound[ResultListBox.SelectedIndex];
             else
                 DialogResult = DialogResult.Cancel;
-        }
-
-        private void Search()
-        {
-            mFound = Find(SearchVEdit.Text.Trim());
-            ResultListBox.Items.Clear();
-            foreach (T item in mFound)
-                ResultListBox.Items.Add(GetLine(item));
-            if (mFound.Count > 0)
-                ResultListBox.SelectedIndex = 0;
         }
 
         public T GetSelected()

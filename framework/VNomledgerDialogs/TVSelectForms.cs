@@ -12,44 +12,22 @@ namespace VNomledgerDialogs
     /// without showing the form, and one that fits none gives Cancel, unless the caller must
     /// show it; DialogResult tells whether one was picked.
     /// </summary>
-    public abstract class TVSelectForm<T> : TVForm where T : class
+    public abstract class TVSelectForm<T> : TVListSearchForm<T> where T : class
     {
-        public TVEdit SearchVEdit;
-        public ListBox ResultListBox;
-        public Button OkButton;
-        public Button Cancel_Button;
-        private List<T> mFound = new List<T>();
         private T mSelected;
         private bool mEnterLikeTab;
 
-        protected TVSelectForm(string id, string caption)
+        protected TVSelectForm(string id, string caption) : base(id, caption, 356, 160)
         {
-            SearchVEdit = new TVEdit();
-            SearchVEdit.SetBounds(12, 12, 356, 21);
-            SearchVEdit.TextChanged += delegate { Search(); };
             SearchVEdit.KeyDown += delegate (object sender, KeyEventArgs e) { if (mEnterLikeTab && e.KeyCode == Keys.Enter) ResultListBox.Focus(); };
-            ResultListBox = new ListBox();
-            ResultListBox.SetBounds(12, 40, 356, 160);
-            ResultListBox.DoubleClick += delegate { if (ResultListBox.SelectedIndex >= 0) DialogResult = DialogResult.OK; };
-            OkButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            OkButton.SetBounds(212, 210, 75, 25);
-            Cancel_Button = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel };
-            Cancel_Button.SetBounds(293, 210, 75, 25);
-            Controls.AddRange(new Control[] { SearchVEdit, ResultListBox, OkButton, Cancel_Button });
-            AcceptButton = OkButton;
-            CancelButton = Cancel_Button;
-            ClientSize = new Size(380, 245);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ID = id;
-            Text = caption;
         }
 
-        protected abstract List<T> Find(string codeStart);
         protected abstract string Describe(T item);
+
+        protected override string GetLine(T item)
+        {
+            return Describe(item);
+        }
 
         public void SetEnterLikeTab(bool enterLikeTab)
         {
@@ -105,16 +83,6 @@ namespace VNomledgerDialogs
                 return DialogResult.OK;
             }
             return DialogResult.Cancel;
-        }
-
-        private void Search()
-        {
-            mFound = Find(SearchVEdit.Text.Trim());
-            ResultListBox.Items.Clear();
-            foreach (T item in mFound)
-                ResultListBox.Items.Add(Describe(item));
-            if (mFound.Count > 0)
-                ResultListBox.SelectedIndex = 0;
         }
 
         protected T Selected()
