@@ -721,45 +721,41 @@ void InitializeComponent() {
 }
 namespace VFixedAssetReport
 {
-  using System.Drawing;
-
-
   using System.Windows.Forms;
 
-  using System.ComponentModel;
-
-  using VarCom10;
-  using ForwardSoftware.Windows.Forms;
 /// <summary>
-/// Depreciation report window. It puts its own detail frame into the shared list/detail layout
-/// and uses the "DepreciationReport" help page.
+/// Lays out the windows of the report kinds below as the designer lays out the ones above: the
+/// kind's detail frame fills the detail page of a window of 892 x 667.
 /// </summary>
-public class TVFixedAssetDepreciationForm : VFixedAssetReport.TVFixedAssetReportForm, ITVFixedAssetReportForm {
-  protected internal System.Windows.Forms.ImageList imageList1;
-  public VFixedAssetReport.TVFixedAssetDepreciationDetailFrame VFixedAssetDepreciationDetailFrame1;
-  private VarCom10.SharedImageList1 sharedImageList11;
-  private System.ComponentModel.IContainer components;
-  protected internal System.Windows.Forms.ImageList BaseImageListSmall;
-  public TVFixedAssetDepreciationForm() : base()
-  {
-    // The flag stays false if InitializeComponent throws, so the finally block can release what
-    // the base form built. The caller never receives a half-built form to dispose.
-    bool isFullyInitialized = false;
-    try {
-      this.InitializeComponent();
+internal static class ReportWindowLayout {
+  public static T AddDetailFrame<T>(TVFixedAssetReportForm form, T frame, string frameName, string helpPage, string id) where T : Control {
+    form.ListTabSheet.Size = new System.Drawing.Size(884, 589);
+    form.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
+    form.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
+    frame.Dock = DockStyle.Fill;
+    frame.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+    frame.Name = frameName;
+    form.DetailTabSheet.Controls.Add(frame);
+    form.VHelpInfo1.HelpPage = helpPage;
+    form.ClientSize = new System.Drawing.Size(892, 667);
+    form.ID = id;
+    form.Name = "T" + id;
+    form.Text = id;
+    return frame;
+  }
+}
 
-      isFullyInitialized = true;
-    }
-    finally {
-      if(!isFullyInitialized)
-        base.Dispose(true);
-    }
+/// <summary>
+/// Depreciation report window. It puts its own detail frame into the shared list/detail layout and uses the
+/// "DepreciationReport" help page.
+/// </summary>
+public class TVFixedAssetDepreciationForm : TVFixedAssetReportForm, ITVFixedAssetReportForm {
+  public TVFixedAssetDepreciationDetailFrame VFixedAssetDepreciationDetailFrame1;
+
+  public TVFixedAssetDepreciationForm() : base() {
+    VFixedAssetDepreciationDetailFrame1 = ReportWindowLayout.AddDetailFrame(this, new TVFixedAssetDepreciationDetailFrame(), "VFixedAssetDepreciationDetailFrame1", "DepreciationReport", "VFixedAssetDepreciationForm");
   }
 
-  /// <summary>
-  /// The base Initialize runs first so that showing the print action comes last and is not
-  /// overridden by the base setup.
-  /// </summary>
   public override void Initialize() {
     base.Initialize();
     PrintServiceAction.Visible = true;
@@ -772,146 +768,22 @@ public class TVFixedAssetDepreciationForm : VFixedAssetReport.TVFixedAssetReport
     return AssetAccountingWrapper.FixedAssetReportEnum.Depreciation;
   }
 
-  /// <summary>
-  /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
-  /// as the form, but the state does not.
-  /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetDepreciationDetailState(this.VFixedAssetDepreciationDetailFrame1, aController, theListState);
-    return res;
-  }
-
-	#region Windows Form Designer generated code
-  /// <summary>
-  /// components is null when InitializeComponent failed before its first line, so this guard lets
-  /// Dispose run on a partly built form.
-  /// </summary>
-  void DisposeComponents() {
-    if(components != null) {
-      components.Dispose();
-    }
-  }
-
-void InitializeComponent() {
-		this.components = new System.ComponentModel.Container();
-		this.VFixedAssetDepreciationDetailFrame1 = new VFixedAssetReport.TVFixedAssetDepreciationDetailFrame();
-		this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-		this.imageList1 = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
-		this.VPageControlWithoutTabs1.SuspendLayout();
-		this.ListTabSheet.SuspendLayout();
-		this.DetailTabSheet.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).BeginInit();
-		this.SuspendLayout();
-		// 
-		// ListTabSheet
-		// 
-		this.ActionList1.SetAction(this.ListTabSheet, null);
-		this.ListTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VFixedAssetReportListFrame1
-		// 
-		this.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
-		// 
-		// DetailTabSheet
-		// 
-		this.ActionList1.SetAction(this.DetailTabSheet, null);
-		this.DetailTabSheet.Controls.Add(this.VFixedAssetDepreciationDetailFrame1);
-		this.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VHelpInfo1
-		// 
-		this.VHelpInfo1.HelpPage = "DepreciationReport";
-		// 
-		// VFixedAssetDepreciationDetailFrame1
-		// 
-		this.VFixedAssetDepreciationDetailFrame1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.VFixedAssetDepreciationDetailFrame1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.VFixedAssetDepreciationDetailFrame1.Location = new System.Drawing.Point(0, 0);
-		this.VFixedAssetDepreciationDetailFrame1.Name = "VFixedAssetDepreciationDetailFrame1";
-		this.VFixedAssetDepreciationDetailFrame1.Size = new System.Drawing.Size(884, 589);
-		this.VFixedAssetDepreciationDetailFrame1.TabIndex = 0;
-		// 
-		// TVFixedAssetDepreciationForm
-		// 
-		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.ClientSize = new System.Drawing.Size(892, 667);
-		this.ID = "VFixedAssetDepreciationForm";
-		this.Location = new System.Drawing.Point(0, 0);
-		this.Name = "TVFixedAssetDepreciationForm";
-		this.Text = "VFixedAssetDepreciationForm";
-		this.VPageControlWithoutTabs1.ResumeLayout(false);
-		this.ListTabSheet.ResumeLayout(false);
-		this.DetailTabSheet.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).EndInit();
-		this.ResumeLayout(false);
-		this.PerformLayout();
-
-	}
-	#endregion
-  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool cppDisposing)
-  {
-    // Managed components are released only on an explicit dispose. The finally block makes sure
-    // the base form is still disposed if releasing the components throws.
-    if(cppDisposing) {
-      try {
-        this.DisposeComponents();
-      }
-      finally {
-        base.Dispose(true);
-      }
-    }
-    else
-      base.Dispose(false);
+    return new FixedAssetDepreciationDetailState(VFixedAssetDepreciationDetailFrame1, aController, theListState);
   }
 }
-}
-namespace VFixedAssetReport
-{
-  using System.Drawing;
 
-
-  using System.Windows.Forms;
-
-  using System.ComponentModel;
-
-  using VarCom10;
-  using ForwardSoftware.Windows.Forms;
 /// <summary>
-/// Insurance report window. It puts its own detail frame into the shared list/detail layout
-/// and uses the "InsuranceReport" help page.
+/// Insurance report window. It puts its own detail frame into the shared list/detail layout and uses the
+/// "InsuranceReport" help page.
 /// </summary>
-public class TVFixedAssetInsuranceForm : VFixedAssetReport.TVFixedAssetReportForm, ITVFixedAssetReportForm {
-  protected internal System.Windows.Forms.ImageList imageList1;
-  public VFixedAssetReport.TVFixedAssetInsuranceDetailFrame VFixedAssetInsuranceDetailFrame1;
-  private VarCom10.SharedImageList1 sharedImageList11;
-  private System.ComponentModel.IContainer components;
-  protected internal System.Windows.Forms.ImageList BaseImageListSmall;
-  public TVFixedAssetInsuranceForm() : base()
-  {
-    // The flag stays false if InitializeComponent throws, so the finally block can release what
-    // the base form built. The caller never receives a half-built form to dispose.
-    bool isFullyInitialized = false;
-    try {
-      this.InitializeComponent();
+public class TVFixedAssetInsuranceForm : TVFixedAssetReportForm, ITVFixedAssetReportForm {
+  public TVFixedAssetInsuranceDetailFrame VFixedAssetInsuranceDetailFrame1;
 
-      isFullyInitialized = true;
-    }
-    finally {
-      if(!isFullyInitialized)
-        base.Dispose(true);
-    }
+  public TVFixedAssetInsuranceForm() : base() {
+    VFixedAssetInsuranceDetailFrame1 = ReportWindowLayout.AddDetailFrame(this, new TVFixedAssetInsuranceDetailFrame(), "VFixedAssetInsuranceDetailFrame1", "InsuranceReport", "VFixedAssetInsuranceForm");
   }
 
-  /// <summary>
-  /// The base Initialize runs first so that showing the print action comes last and is not
-  /// overridden by the base setup.
-  /// </summary>
   public override void Initialize() {
     base.Initialize();
     PrintServiceAction.Visible = true;
@@ -924,146 +796,22 @@ public class TVFixedAssetInsuranceForm : VFixedAssetReport.TVFixedAssetReportFor
     return AssetAccountingWrapper.FixedAssetReportEnum.Insurance;
   }
 
-  /// <summary>
-  /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
-  /// as the form, but the state does not.
-  /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetInsuranceDetailState(this.VFixedAssetInsuranceDetailFrame1, aController, theListState);
-    return res;
-  }
-
-	#region Windows Form Designer generated code
-  /// <summary>
-  /// components is null when InitializeComponent failed before its first line, so this guard lets
-  /// Dispose run on a partly built form.
-  /// </summary>
-  void DisposeComponents() {
-    if(components != null) {
-      components.Dispose();
-    }
-  }
-
-void InitializeComponent() {
-		this.components = new System.ComponentModel.Container();
-		this.VFixedAssetInsuranceDetailFrame1 = new VFixedAssetReport.TVFixedAssetInsuranceDetailFrame();
-		this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-		this.imageList1 = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
-		this.VPageControlWithoutTabs1.SuspendLayout();
-		this.ListTabSheet.SuspendLayout();
-		this.DetailTabSheet.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).BeginInit();
-		this.SuspendLayout();
-		// 
-		// ListTabSheet
-		// 
-		this.ActionList1.SetAction(this.ListTabSheet, null);
-		this.ListTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VFixedAssetReportListFrame1
-		// 
-		this.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
-		// 
-		// DetailTabSheet
-		// 
-		this.ActionList1.SetAction(this.DetailTabSheet, null);
-		this.DetailTabSheet.Controls.Add(this.VFixedAssetInsuranceDetailFrame1);
-		this.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VHelpInfo1
-		// 
-		this.VHelpInfo1.HelpPage = "InsuranceReport";
-		// 
-		// VFixedAssetInsuranceDetailFrame1
-		// 
-		this.VFixedAssetInsuranceDetailFrame1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.VFixedAssetInsuranceDetailFrame1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.VFixedAssetInsuranceDetailFrame1.Location = new System.Drawing.Point(0, 0);
-		this.VFixedAssetInsuranceDetailFrame1.Name = "VFixedAssetInsuranceDetailFrame1";
-		this.VFixedAssetInsuranceDetailFrame1.Size = new System.Drawing.Size(884, 589);
-		this.VFixedAssetInsuranceDetailFrame1.TabIndex = 0;
-		// 
-		// TVFixedAssetInsuranceForm
-		// 
-		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.ClientSize = new System.Drawing.Size(892, 667);
-		this.ID = "VFixedAssetInsuranceForm";
-		this.Location = new System.Drawing.Point(0, 0);
-		this.Name = "TVFixedAssetInsuranceForm";
-		this.Text = "VFixedAssetInsuranceForm";
-		this.VPageControlWithoutTabs1.ResumeLayout(false);
-		this.ListTabSheet.ResumeLayout(false);
-		this.DetailTabSheet.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).EndInit();
-		this.ResumeLayout(false);
-		this.PerformLayout();
-
-	}
-	#endregion
-  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool cppDisposing)
-  {
-    // Managed components are released only on an explicit dispose. The finally block makes sure
-    // the base form is still disposed if releasing the components throws.
-    if(cppDisposing) {
-      try {
-        this.DisposeComponents();
-      }
-      finally {
-        base.Dispose(true);
-      }
-    }
-    else
-      base.Dispose(false);
+    return new FixedAssetInsuranceDetailState(VFixedAssetInsuranceDetailFrame1, aController, theListState);
   }
 }
-}
-namespace VFixedAssetReport
-{
-  using System.Drawing;
 
-
-  using System.Windows.Forms;
-
-  using System.ComponentModel;
-
-  using VarCom10;
-  using ForwardSoftware.Windows.Forms;
 /// <summary>
-/// Inventory list window. It puts its own detail frame into the shared list/detail layout
-/// and uses the "InventoryList" help page.
+/// Inventory list window. It puts its own detail frame into the shared list/detail layout and uses the
+/// "InventoryList" help page.
 /// </summary>
-public class TVFixedAssetInventoryForm : VFixedAssetReport.TVFixedAssetReportForm, ITVFixedAssetReportForm {
-  protected internal System.Windows.Forms.ImageList imageList1;
-  public VFixedAssetReport.TVFixedAssetInventoryDetailFrame VFixedAssetInventoryDetailFrame1;
-  private VarCom10.SharedImageList1 sharedImageList11;
-  private System.ComponentModel.IContainer components;
-  protected internal System.Windows.Forms.ImageList BaseImageListSmall;
-  public TVFixedAssetInventoryForm() : base()
-  {
-    // The flag stays false if InitializeComponent throws, so the finally block can release what
-    // the base form built. The caller never receives a half-built form to dispose.
-    bool isFullyInitialized = false;
-    try {
-      this.InitializeComponent();
+public class TVFixedAssetInventoryForm : TVFixedAssetReportForm, ITVFixedAssetReportForm {
+  public TVFixedAssetInventoryDetailFrame VFixedAssetInventoryDetailFrame1;
 
-      isFullyInitialized = true;
-    }
-    finally {
-      if(!isFullyInitialized)
-        base.Dispose(true);
-    }
+  public TVFixedAssetInventoryForm() : base() {
+    VFixedAssetInventoryDetailFrame1 = ReportWindowLayout.AddDetailFrame(this, new TVFixedAssetInventoryDetailFrame(), "VFixedAssetInventoryDetailFrame1", "InventoryList", "VFixedAssetInventoryForm");
   }
 
-  /// <summary>
-  /// The base Initialize runs first so that showing the print action comes last and is not
-  /// overridden by the base setup.
-  /// </summary>
   public override void Initialize() {
     base.Initialize();
     PrintServiceAction.Visible = true;
@@ -1076,146 +824,22 @@ public class TVFixedAssetInventoryForm : VFixedAssetReport.TVFixedAssetReportFor
     return AssetAccountingWrapper.FixedAssetReportEnum.Inventory;
   }
 
-  /// <summary>
-  /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
-  /// as the form, but the state does not.
-  /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetInventoryDetailState(this.VFixedAssetInventoryDetailFrame1, aController, theListState);
-    return res;
-  }
-
-	#region Windows Form Designer generated code
-  /// <summary>
-  /// components is null when InitializeComponent failed before its first line, so this guard lets
-  /// Dispose run on a partly built form.
-  /// </summary>
-  void DisposeComponents() {
-    if(components != null) {
-      components.Dispose();
-    }
-  }
-
-void InitializeComponent() {
-		this.components = new System.ComponentModel.Container();
-		this.VFixedAssetInventoryDetailFrame1 = new VFixedAssetReport.TVFixedAssetInventoryDetailFrame();
-		this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-		this.imageList1 = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
-		this.VPageControlWithoutTabs1.SuspendLayout();
-		this.ListTabSheet.SuspendLayout();
-		this.DetailTabSheet.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).BeginInit();
-		this.SuspendLayout();
-		// 
-		// ListTabSheet
-		// 
-		this.ActionList1.SetAction(this.ListTabSheet, null);
-		this.ListTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VFixedAssetReportListFrame1
-		// 
-		this.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
-		// 
-		// DetailTabSheet
-		// 
-		this.ActionList1.SetAction(this.DetailTabSheet, null);
-		this.DetailTabSheet.Controls.Add(this.VFixedAssetInventoryDetailFrame1);
-		this.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VHelpInfo1
-		// 
-		this.VHelpInfo1.HelpPage = "InventoryList";
-		// 
-		// VFixedAssetInventoryDetailFrame1
-		// 
-		this.VFixedAssetInventoryDetailFrame1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.VFixedAssetInventoryDetailFrame1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.VFixedAssetInventoryDetailFrame1.Location = new System.Drawing.Point(0, 0);
-		this.VFixedAssetInventoryDetailFrame1.Name = "VFixedAssetInventoryDetailFrame1";
-		this.VFixedAssetInventoryDetailFrame1.Size = new System.Drawing.Size(884, 589);
-		this.VFixedAssetInventoryDetailFrame1.TabIndex = 0;
-		// 
-		// TVFixedAssetInventoryForm
-		// 
-		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.ClientSize = new System.Drawing.Size(892, 667);
-		this.ID = "VFixedAssetInventoryForm";
-		this.Location = new System.Drawing.Point(0, 0);
-		this.Name = "TVFixedAssetInventoryForm";
-		this.Text = "VFixedAssetInventoryForm";
-		this.VPageControlWithoutTabs1.ResumeLayout(false);
-		this.ListTabSheet.ResumeLayout(false);
-		this.DetailTabSheet.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).EndInit();
-		this.ResumeLayout(false);
-		this.PerformLayout();
-
-	}
-	#endregion
-  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool cppDisposing)
-  {
-    // Managed components are released only on an explicit dispose. The finally block makes sure
-    // the base form is still disposed if releasing the components throws.
-    if(cppDisposing) {
-      try {
-        this.DisposeComponents();
-      }
-      finally {
-        base.Dispose(true);
-      }
-    }
-    else
-      base.Dispose(false);
+    return new FixedAssetInventoryDetailState(VFixedAssetInventoryDetailFrame1, aController, theListState);
   }
 }
-}
-namespace VFixedAssetReport
-{
-  using System.Drawing;
 
-
-  using System.Windows.Forms;
-
-  using System.ComponentModel;
-
-  using VarCom10;
-  using ForwardSoftware.Windows.Forms;
 /// <summary>
-/// Depreciation preview window. It puts its own detail frame into the shared list/detail layout
-/// and uses the "DepreciationPreview" help page.
+/// Depreciation preview window. It puts its own detail frame into the shared list/detail layout and uses the
+/// "DepreciationPreview" help page.
 /// </summary>
-public class TVFixedAssetPreviewForm : VFixedAssetReport.TVFixedAssetReportForm, ITVFixedAssetReportForm {
-  protected internal System.Windows.Forms.ImageList imageList1;
-  public VFixedAssetReport.TVFixedAssetPreviewDetailFrame VFixedAssetPreviewDetailFrame1;
-  private VarCom10.SharedImageList1 sharedImageList11;
-  private System.ComponentModel.IContainer components;
-  protected internal System.Windows.Forms.ImageList BaseImageListSmall;
-  public TVFixedAssetPreviewForm() : base()
-  {
-    // The flag stays false if InitializeComponent throws, so the finally block can release what
-    // the base form built. The caller never receives a half-built form to dispose.
-    bool isFullyInitialized = false;
-    try {
-      this.InitializeComponent();
+public class TVFixedAssetPreviewForm : TVFixedAssetReportForm, ITVFixedAssetReportForm {
+  public TVFixedAssetPreviewDetailFrame VFixedAssetPreviewDetailFrame1;
 
-      isFullyInitialized = true;
-    }
-    finally {
-      if(!isFullyInitialized)
-        base.Dispose(true);
-    }
+  public TVFixedAssetPreviewForm() : base() {
+    VFixedAssetPreviewDetailFrame1 = ReportWindowLayout.AddDetailFrame(this, new TVFixedAssetPreviewDetailFrame(), "VFixedAssetPreviewDetailFrame1", "DepreciationPreview", "VFixedAssetPreviewForm");
   }
 
-  /// <summary>
-  /// The base Initialize runs first so that showing the print action comes last and is not
-  /// overridden by the base setup.
-  /// </summary>
   public override void Initialize() {
     base.Initialize();
     PrintServiceAction.Visible = true;
@@ -1228,141 +852,27 @@ public class TVFixedAssetPreviewForm : VFixedAssetReport.TVFixedAssetReportForm,
     return AssetAccountingWrapper.FixedAssetReportEnum.Preview;
   }
 
-  /// <summary>
-  /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
-  /// as the form, but the state does not.
-  /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetPreviewDetailState(this.VFixedAssetPreviewDetailFrame1, aController, theListState);
-    return res;
-  }
-
-	#region Windows Form Designer generated code
-  /// <summary>
-  /// components is null when InitializeComponent failed before its first line, so this guard lets
-  /// Dispose run on a partly built form.
-  /// </summary>
-  void DisposeComponents() {
-    if(components != null) {
-      components.Dispose();
-    }
-  }
-
-void InitializeComponent() {
-		this.components = new System.ComponentModel.Container();
-		this.VFixedAssetPreviewDetailFrame1 = new VFixedAssetReport.TVFixedAssetPreviewDetailFrame();
-		this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-		this.imageList1 = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
-		this.VPageControlWithoutTabs1.SuspendLayout();
-		this.ListTabSheet.SuspendLayout();
-		this.DetailTabSheet.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).BeginInit();
-		this.SuspendLayout();
-		// 
-		// ListTabSheet
-		// 
-		this.ActionList1.SetAction(this.ListTabSheet, null);
-		this.ListTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VFixedAssetReportListFrame1
-		// 
-		this.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
-		// 
-		// DetailTabSheet
-		// 
-		this.ActionList1.SetAction(this.DetailTabSheet, null);
-		this.DetailTabSheet.Controls.Add(this.VFixedAssetPreviewDetailFrame1);
-		this.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VHelpInfo1
-		// 
-		this.VHelpInfo1.HelpPage = "DepreciationPreview";
-		// 
-		// VFixedAssetPreviewDetailFrame1
-		// 
-		this.VFixedAssetPreviewDetailFrame1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.VFixedAssetPreviewDetailFrame1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.VFixedAssetPreviewDetailFrame1.Location = new System.Drawing.Point(0, 0);
-		this.VFixedAssetPreviewDetailFrame1.Name = "VFixedAssetPreviewDetailFrame1";
-		this.VFixedAssetPreviewDetailFrame1.Size = new System.Drawing.Size(884, 589);
-		this.VFixedAssetPreviewDetailFrame1.TabIndex = 0;
-		// 
-		// TVFixedAssetPreviewForm
-		// 
-		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.ClientSize = new System.Drawing.Size(892, 667);
-		this.ID = "VFixedAssetPreviewForm";
-		this.Location = new System.Drawing.Point(0, 0);
-		this.Name = "TVFixedAssetPreviewForm";
-		this.Text = "VFixedAssetPreviewForm";
-		this.VPageControlWithoutTabs1.ResumeLayout(false);
-		this.ListTabSheet.ResumeLayout(false);
-		this.DetailTabSheet.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).EndInit();
-		this.ResumeLayout(false);
-		this.PerformLayout();
-
-	}
-	#endregion
-  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool cppDisposing)
-  {
-    // Managed components are released only on an explicit dispose. The finally block makes sure
-    // the base form is still disposed if releasing the components throws.
-    if(cppDisposing) {
-      try {
-        this.DisposeComponents();
-      }
-      finally {
-        base.Dispose(true);
-      }
-    }
-    else
-      base.Dispose(false);
+    return new FixedAssetPreviewDetailState(VFixedAssetPreviewDetailFrame1, aController, theListState);
   }
 }
-}
-namespace VFixedAssetReport
-{
-  using System.Drawing;
 
-
-  using System.Windows.Forms;
-
-  using System.ComponentModel;
-
-  using VarCom10;
-  using ForwardSoftware.Windows.Forms;
 /// <summary>
-/// Copy of asset data window. It puts its own detail frame into the shared list/detail layout
-/// and uses the "CopyAssetData" help page.
+/// Copy of asset data window. It puts its own detail frame into the shared list/detail layout and uses the
+/// "CopyAssetData" help page.
 /// </summary>
-public class TVFixedAssetCopyDataForm : VFixedAssetReport.TVFixedAssetReportForm, ITVFixedAssetReportForm {
-  protected internal System.Windows.Forms.ImageList imageList1;
-  public VFixedAssetReport.TVFixedAssetCopyDataDetailFrame VFixedAssetCopyDataDetailFrame1;
-  private VarCom10.SharedImageList1 sharedImageList11;
-  private System.ComponentModel.IContainer components;
-  protected internal System.Windows.Forms.ImageList BaseImageListSmall;
-  public TVFixedAssetCopyDataForm() : base()
-  {
-    // The flag stays false if InitializeComponent throws, so the finally block can release what
-    // the base form built. The caller never receives a half-built form to dispose.
-    bool isFullyInitialized = false;
-    try {
-      this.InitializeComponent();
-      // A batch run, as the transfer and the quick change: no Extra menu.
-      Extra1.Visible = false;
-      isFullyInitialized = true;
-    }
-    finally {
-      if(!isFullyInitialized)
-        base.Dispose(true);
-    }
+public class TVFixedAssetCopyDataForm : TVFixedAssetReportForm, ITVFixedAssetReportForm {
+  public TVFixedAssetCopyDataDetailFrame VFixedAssetCopyDataDetailFrame1;
+
+  public TVFixedAssetCopyDataForm() : base() {
+    VFixedAssetCopyDataDetailFrame1 = ReportWindowLayout.AddDetailFrame(this, new TVFixedAssetCopyDataDetailFrame(), "VFixedAssetCopyDataDetailFrame1", "CopyAssetData", "VFixedAssetCopyDataForm");
+    // A batch run, as the transfer and the quick change: no Extra menu.
+    Extra1.Visible = false;
+  }
+
+  public override void Initialize() {
+    base.Initialize();
+    PrintServiceAction.Visible = true;
   }
 
   /// <summary>
@@ -1372,102 +882,9 @@ public class TVFixedAssetCopyDataForm : VFixedAssetReport.TVFixedAssetReportForm
     return AssetAccountingWrapper.FixedAssetReportEnum.CopyData;
   }
 
-  /// <summary>
-  /// Each call builds a new detail state bound to this form's detail frame. The frame lives as long
-  /// as the form, but the state does not.
-  /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetCopyDataDetailState(this.VFixedAssetCopyDataDetailFrame1, aController, theListState);
-    return res;
-  }
-
-	#region Windows Form Designer generated code
-  /// <summary>
-  /// components is null when InitializeComponent failed before its first line, so this guard lets
-  /// Dispose run on a partly built form.
-  /// </summary>
-  void DisposeComponents() {
-    if(components != null) {
-      components.Dispose();
-    }
-  }
-
-void InitializeComponent() {
-		this.components = new System.ComponentModel.Container();
-		this.VFixedAssetCopyDataDetailFrame1 = new VFixedAssetReport.TVFixedAssetCopyDataDetailFrame();
-		this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-		this.imageList1 = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
-		this.VPageControlWithoutTabs1.SuspendLayout();
-		this.ListTabSheet.SuspendLayout();
-		this.DetailTabSheet.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).BeginInit();
-		this.SuspendLayout();
-		// 
-		// ListTabSheet
-		// 
-		this.ActionList1.SetAction(this.ListTabSheet, null);
-		this.ListTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VFixedAssetReportListFrame1
-		// 
-		this.VFixedAssetReportListFrame1.Size = new System.Drawing.Size(884, 589);
-		// 
-		// DetailTabSheet
-		// 
-		this.ActionList1.SetAction(this.DetailTabSheet, null);
-		this.DetailTabSheet.Controls.Add(this.VFixedAssetCopyDataDetailFrame1);
-		this.DetailTabSheet.Size = new System.Drawing.Size(884, 589);
-		// 
-		// VHelpInfo1
-		// 
-		this.VHelpInfo1.HelpPage = "CopyAssetData";
-		// 
-		// VFixedAssetCopyDataDetailFrame1
-		// 
-		this.VFixedAssetCopyDataDetailFrame1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.VFixedAssetCopyDataDetailFrame1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.VFixedAssetCopyDataDetailFrame1.Location = new System.Drawing.Point(0, 0);
-		this.VFixedAssetCopyDataDetailFrame1.Name = "VFixedAssetCopyDataDetailFrame1";
-		this.VFixedAssetCopyDataDetailFrame1.Size = new System.Drawing.Size(884, 589);
-		this.VFixedAssetCopyDataDetailFrame1.TabIndex = 0;
-		// 
-		// TVFixedAssetCopyDataForm
-		// 
-		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.ClientSize = new System.Drawing.Size(892, 667);
-		this.ID = "VFixedAssetCopyDataForm";
-		this.Location = new System.Drawing.Point(0, 0);
-		this.Name = "TVFixedAssetCopyDataForm";
-		this.Text = "VFixedAssetCopyDataForm";
-		this.VPageControlWithoutTabs1.ResumeLayout(false);
-		this.ListTabSheet.ResumeLayout(false);
-		this.DetailTabSheet.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.ActionList1)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.FormTranslator)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.ToolbarTranslator)).EndInit();
-		this.ResumeLayout(false);
-		this.PerformLayout();
-
-	}
-	#endregion
-  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool cppDisposing)
-  {
-    // Managed components are released only on an explicit dispose. The finally block makes sure
-    // the base form is still disposed if releasing the components throws.
-    if(cppDisposing) {
-      try {
-        this.DisposeComponents();
-      }
-      finally {
-        base.Dispose(true);
-      }
-    }
-    else
-      base.Dispose(false);
+    return new FixedAssetCopyDataDetailState(VFixedAssetCopyDataDetailFrame1, aController, theListState);
   }
 }
+
 }
