@@ -340,6 +340,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AQuarterSplitTotalsEachPeriod()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = Open(ui, Balance);
+                NewReport(ui, form, "Quartale");
+                Pick(C<TVComboBox>(form, "PeriodSplitComboBox"), 2);
+                C<TVNominalLedgerSelectionPanel>(form, "VNominalLedgerSelectionPanel1").AccountsEdit.Text = "1200,8400";
+                ui.Run("PrintAction");
+                Assert.Equal(new[]
+                {
+                    "Summe|01.2026|-8.000,00|30.000,00|30.000,00|-8.000,00", "Summe|04.2026|-8.000,00|0,00|12.000,00|-20.000,00",
+                    "Summe|07.2026|-20.000,00|0,00|4.000,00|-24.000,00", "Summe|10.2026|-24.000,00|0,00|0,00|-24.000,00"
+                }, ReportLines(ui).Where(l => l.StartsWith("Summe")).Select(l => string.Join("|", l.Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).Where(c => c.Length > 0))));
+            }
+        }
+
+        [Fact]
         public void PrintTheOpenItemsWithAging()
         {
             using (Ui ui = NewUi())

@@ -198,19 +198,27 @@ namespace NomledgerWrapper
             return ordered.ThenBy(i => key(i, "")).ToList();
         }
 
-        private static string[] TotalRow(string label, IEnumerable<Line> lines, bool split, bool comparison, bool absolute, int columns)
+        /// <summary>
+        /// The total of the lines; balances of different periods do not add up, so with a period
+        /// split there is one total per period.
+        /// </summary>
+        private static IEnumerable<string[]> TotalRows(string label, IEnumerable<Line> all, bool split, bool comparison, bool absolute, int columns)
         {
-            List<string> total = new List<string> { label };
-            if (split)
-                total.Add("");
-            total.AddRange(new[] { Money(lines.Sum(l => l.Opening)), Money(lines.Sum(l => l.Debit)), Money(lines.Sum(l => l.Credit)), Money(lines.Sum(l => l.Closing)) });
-            if (comparison)
-                total.Add(Money(lines.Sum(l => l.Comparison.Value)));
-            if (absolute)
-                total.Add(Money(lines.Sum(l => l.Closing - l.Comparison.Value)));
-            while (total.Count < columns)
-                total.Add("");
-            return total.ToArray();
+            foreach (string period in split ? all.Select(l => l.Period).Distinct() : new[] { "" })
+            {
+                IEnumerable<Line> lines = all.Where(l => l.Period == period);
+                List<string> total = new List<string> { label };
+                if (split)
+                    total.Add(period);
+                total.AddRange(new[] { Money(lines.Sum(l => l.Opening)), Money(lines.Sum(l => l.Debit)), Money(lines.Sum(l => l.Credit)), Money(lines.Sum(l => l.Closing)) });
+                if (comparison)
+                    total.Add(Money(lines.Sum(l => l.Comparison.Value)));
+                if (absolute)
+                    total.Add(Money(lines.Sum(l => l.Closing - l.Comparison.Value)));
+                while (total.Count < columns)
+                    total.Add("");
+                yield return total.ToArray();
+            }
         }
 
         private string AccountText(NLAccountRecord account)
@@ -265,9 +273,9 @@ namespace NomledgerWrapper
                     row.Add(Money(line.Factor == 0 ? 0 : line.Closing / line.Factor));
                 rows.Add(row.ToArray());
                 if (group != null && (i == lines.Count - 1 || group(lines[i + 1]) != group(line)))
-                    rows.Add(TotalRow("Summe " + group(line), lines.Where(l => group(l) == group(line)), split, comparison, absolute, header.Count));
+                    rows.AddRange(TotalRows("Summe " + group(line), lines.Where(l => group(l) == group(line)), split, comparison, absolute, header.Count));
             }
-            rows.Add(TotalRow("Summe", lines, split, comparison, absolute, header.Count));
+            rows.AddRange(TotalRows("Summe", lines, split, comparison, absolute, header.Count));
             if (mPrintProtocol && b.CheckAccounts && b.Link != null)
             {
                 foreach (NLAccountRecord account in Accounts(mCompany).Where(a => !b.Link.Accounts.Contains(a.Number)))
