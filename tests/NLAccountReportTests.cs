@@ -434,11 +434,13 @@ namespace Tests
                 VGrid types = C<VGrid>(form, "DocumentTypeGrid");
                 VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");
                 Assert.True(TypeCell(types, 0, "AR"));
-                Assert.Equal("doccat_Invoice", types.GetCellValueAsString(1, 0));
+                Assert.Equal("Rechnung", types.GetCellValueAsString(1, 0));
+                Assert.Equal(new[] { "", "Nicht verwendet", "Rechnung", "Gutschrift", "Umbuchung" }, C<TVComboBox>(form, "TransactionTypeComboBox").Items.Cast<string>());
                 ((TTntAction)Field(form, "AddDocumentTypeAction")).DoExecute();
                 Assert.True(TypeCell(types, 1, "XX"));
                 ((TTntAction)Field(form, "AddDocumentTypeAction")).DoExecute();
                 Assert.True(TypeCell(types, 2, "GS"));
+                Assert.Equal("Gutschrift", types.GetCellValueAsString(1, 2));
                 types.SelectCellAt(0, 1);
                 ((TTntAction)Field(form, "RemoveDocumentTypeAction")).DoExecute();
                 Assert.Equal(new[] { "AR", "GS" }, Enumerable.Range(0, types.RowCount).Select(r => types.GetCellValueAsString(0, r)));

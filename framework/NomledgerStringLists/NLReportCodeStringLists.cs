@@ -12,8 +12,10 @@ namespace NomledgerStringLists
         {
             if (withEmpty)
                 Add("", null);
-            foreach (DocumentCategoryEnum category in System.Enum.GetValues(typeof(DocumentCategoryEnum)))
-                Add(category.ToString(), category);
+            Add("Nicht verwendet", DocumentCategoryEnum.doccat_NotUsed);
+            Add("Rechnung", DocumentCategoryEnum.doccat_Invoice);
+            Add("Gutschrift", DocumentCategoryEnum.doccat_CreditNote);
+            Add("Umbuchung", DocumentCategoryEnum.doccat_Transfer);
         }
 
         public new DocumentCategoryEnum GetEnum(int index)
