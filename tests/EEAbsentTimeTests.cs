@@ -251,6 +251,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDetailPageSavesTheCorrectedDatesAfterARefusedSave()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEAbsentTimeForm form = Open(ui);
+                Select(Grid(form), Row(Grid(form), "1002", "EFK"));
+                ui.Run("DetailAction");
+                TVDateField until = form.VEEAbsentTimeDetailFrame1.AbsentTimeValidUntilVDateField;
+                until.Text = "01.12.2026";
+                ui.Answer(DialogResult.OK);
+                ui.Run("SaveAction");
+                Assert.Contains(ui.Dialogs, d => d.Contains("liegt vor 'gültig ab'"));
+                until.Text = "10.12.2026";
+                ui.Run("SaveAction");
+                Assert.Single(ui.Dialogs);
+                Assert.Equal(new VDate(10, 11, 2026), EEAbsentTime.GetActiveEffectiveEEAbsentTimesHistory("A3")[0].GetValidUntil());
+            }
+        }
+
+        [Fact]
         public void TheHistoryListsShowTheCurrentAndAllRecords()
         {
             using (Ui ui = new Ui())

@@ -18,6 +18,7 @@ namespace PersonnelBosEEWrapper
         private EEAbsentTimeTP mHistory = new EEAbsentTimeTP();
         private VDate mInternalValidFrom, mValidFrom, mValidUntil, mEffectiveFrom, mEffectiveUntil;
         private bool mIsNew = true;
+        private bool mDatesSet;
         private EEAbsentTime mLoaded;
 
         /// <summary>
@@ -42,6 +43,7 @@ namespace PersonnelBosEEWrapper
         private void Fill(AbsenceRecord absence, AbsenceSliceRecord slice)
         {
             mIsNew = false;
+            mDatesSet = false;
             mRoot = new EEAbsentTimeRoot();
             mRoot.mObjectID = absence.Oid;
             mRoot.SetEmployeeShort(AbsenceStore.FindEmployee(absence.OidEmployee));
@@ -56,13 +58,21 @@ namespace PersonnelBosEEWrapper
             mLoaded = new EEAbsentTime(this);
         }
 
+        /// <summary>
+        /// Takes over the other object. Validity dates written into this one (SetValidFrom,
+        /// SetValidUntil) since it was read stay: the detail page writes the typed dates before it
+        /// resets the object from its shadow copy after a refused save.
+        /// </summary>
         public void Assign(EEAbsentTime o)
         {
             mRoot = new EEAbsentTimeRoot(o.mRoot);
             mHistory = new EEAbsentTimeTP(o.mHistory);
             mInternalValidFrom = Copy(o.mInternalValidFrom);
-            mValidFrom = Copy(o.mValidFrom);
-            mValidUntil = Copy(o.mValidUntil);
+            if (!mDatesSet)
+            {
+                mValidFrom = Copy(o.mValidFrom);
+                mValidUntil = Copy(o.mValidUntil);
+            }
             mEffectiveFrom = Copy(o.mEffectiveFrom);
             mEffectiveUntil = Copy(o.mEffectiveUntil);
             mIsNew = o.mIsNew;
@@ -92,8 +102,8 @@ namespace PersonnelBosEEWrapper
                 mValidFrom = EEAbsentTimeTP.Copy(date);
         }
 
-        public void SetValidFrom(VDate date) { mValidFrom = EEAbsentTimeTP.Copy(date); }
-        public void SetValidUntil(VDate date) { mValidUntil = EEAbsentTimeTP.Copy(date); }
+        public void SetValidFrom(VDate date) { mValidFrom = EEAbsentTimeTP.Copy(date); mDatesSet = true; }
+        public void SetValidUntil(VDate date) { mValidUntil = EEAbsentTimeTP.Copy(date); mDatesSet = true; }
         public override bool IsNew() { return mIsNew; }
         public override string GetObjectID() { return mRoot.GetObjectID(); }
         public string GetObjectid() { return GetObjectID(); }
@@ -103,6 +113,7 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public void ResetBo()
         {
+            mDatesSet = false;
             if (mLoaded != null)
                 Assign(mLoaded);
             else
