@@ -313,8 +313,9 @@ namespace Tests
 
                 Assert.Contains(Absences(1002, false), a => a.GetValidFrom() == new VDate(1, 2, 2027) && a.GetValidUntil() == new VDate(31, 2, 2027));
                 Assert.DoesNotContain(Absences(1001, false), a => a.GetValidFrom() == new VDate(20, 11, 2026));
-                Assert.Equal("", fast.GetCellValueAsString(0, 0));
-                Assert.Contains("überschneidet", fast.GetCellValueAsString(0, 1));
+                // Only the refused row stays, with its message.
+                Assert.Equal(new[] { "1001" }, Ui.Column(fast, 1));
+                Assert.Contains("überschneidet", fast.GetCellValueAsString(0, 0));
             }
         }
 
@@ -414,6 +415,12 @@ namespace Tests
                 ui.Run("SaveAction");
                 foreach (int pnr in new[] { 1001, 1002, 1003, 1004, 1005 })
                     Assert.Contains(Absences(pnr, false), a => a.GetValidFrom() == new VDate(2, 7, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
+                // No row was refused: the page is empty and unchanged, "Einzelerfassung" can be chosen.
+                Assert.Equal(0, fast.RowCount);
+                Assert.False(ui.Enabled("SaveAction"));
+                frame.VPageControl1.SelectedTab = frame.SingleEntryTabSheet;
+                Application.DoEvents();
+                Assert.Equal(frame.SingleEntryTabSheet, frame.VPageControl1.SelectedTab);
             }
         }
 

@@ -322,12 +322,12 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>
-        /// Creates the new absences of a fast entry at once. A row that breaks a rule is not
-        /// stored and comes back with its error text; all rows come back in their order.
+        /// Creates the new absences of a fast entry at once. Only the rows not stored come back,
+        /// each with its error text, in their order.
         /// </summary>
         public static List<EEAbsentTime> CreateEEAbsentTimes(List<EEAbsentTime> bos, string oidCompany)
         {
-            List<EEAbsentTime> result = new List<EEAbsentTime>();
+            List<EEAbsentTime> refused = new List<EEAbsentTime>();
             foreach (EEAbsentTime bo in bos)
             {
                 EEAbsentTime row = new EEAbsentTime(bo);
@@ -341,11 +341,11 @@ namespace PersonnelBosEEWrapper
                     catch (VException e)
                     {
                         row.mHistory.mErrorMessage = e.Message;
+                        refused.Add(row);
                     }
                 }
-                result.Add(row);
             }
-            return result;
+            return refused;
         }
 
         /// <summary>
