@@ -128,18 +128,20 @@ namespace Tests
                 VStateGrid grid = Grid(form);
                 ui.Run("NewAction");
                 int row = grid.RowCount - 1;
-                Assert.True(Ui.Type(grid, 2, row, "1002"));
-                Assert.Equal("Schmidt, Jonas", grid.GetCellValueAsString(3, row));
-                Ui.Type(grid, 6, row, "01.02.2027");
-                Ui.Type(grid, 7, row, "05.02.2027");
+                Assert.True(Ui.Type(grid, 2, row, "1001"));
+                Assert.Equal("Becker, Anna", grid.GetCellValueAsString(3, row));
+                Ui.Type(grid, 6, row, "01.12.2026");
+                Ui.Type(grid, 7, row, "05.12.2026");
                 Ui.Type(grid, 8, row, "U");
                 Assert.Equal("Urlaub", grid.GetCellValueAsString(10, row));
                 ui.Run("SaveAction");
 
-                EEAbsentTime saved = Absences(1002, false).Find(a => a.GetValidFrom() == new VDate(1, 1, 2027));
+                EEAbsentTime saved = Absences(1001, false).Find(a => a.GetValidFrom() == new VDate(1, 11, 2026));
                 Assert.Equal("AT6", saved.GetRoot().GetOidAbsentTime());
-                Assert.Equal(new VDate(5, 1, 2027), saved.GetValidUntil());
-                Assert.Contains("01.02.2027", Ui.Column(grid, 6));
+                Assert.Equal(new VDate(5, 11, 2026), saved.GetValidUntil());
+                // The new absence is listed first; the cursor stays on it.
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Assert.Equal("01.12.2026", grid.GetCellValueAsString(6, 0));
             }
         }
 

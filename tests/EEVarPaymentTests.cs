@@ -166,8 +166,8 @@ namespace Tests
                 Load(ui, form);
                 ui.Run("NewAction");
                 int row = Grid(form).RowCount - 1;
-                Assert.True(Ui.Type(Grid(form), 0, row, "1004"));
-                Assert.Equal("Hoffmann, Paul", Grid(form).GetCellValueAsString(1, row));
+                Assert.True(Ui.Type(Grid(form), 0, row, "1002"));
+                Assert.Equal("Schmidt, Jonas", Grid(form).GetCellValueAsString(1, row));
                 Assert.True(Ui.Type(Grid(form), 2, row, "2000"));
                 Assert.Equal("Überstundenzuschlag", Grid(form).GetCellValueAsString(3, row));
                 Assert.False(Grid(form).GetCellValueAsBool(22, row));
@@ -176,8 +176,10 @@ namespace Tests
                 Assert.True(Ui.Type(Grid(form), 8, row, "5"));
                 Assert.True(Ui.Type(Grid(form), 9, row, "16"));
                 ui.Run("SaveAction");
-                Assert.Contains("1004/2000/15.12.2026", Stored("1"));
-                Assert.NotEqual(-1, Row(form, "1004", "2000"));
+                Assert.Contains("1002/2000/15.12.2026", Stored("1"));
+                // The new payment is not listed last; the cursor stays on it.
+                Assert.Equal(Row(form, "1002", "2000"), Grid(form).CurrentCell.RowIndex);
+                Assert.NotEqual(Grid(form).RowCount - 1, Grid(form).CurrentCell.RowIndex);
             }
         }
 

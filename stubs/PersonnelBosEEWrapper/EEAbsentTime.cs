@@ -26,8 +26,12 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public bool Exc;
 
+        /// <summary>
+        /// A new absence has its id from when it is made; Save keeps it.
+        /// </summary>
         public EEAbsentTime()
         {
+            mRoot.mObjectID = AbsenceStore.NewOid("A");
         }
 
         public EEAbsentTime(EEAbsentTime copy)
@@ -117,7 +121,7 @@ namespace PersonnelBosEEWrapper
             if (mLoaded != null)
                 Assign(mLoaded);
             else
-                Assign(new EEAbsentTime());
+                Assign(new EEAbsentTime { mRoot = { mObjectID = GetObjectID() } });
         }
 
         /// <summary>
@@ -132,7 +136,7 @@ namespace PersonnelBosEEWrapper
                 AbsenceRecord absence;
                 if (mIsNew)
                 {
-                    absence = new AbsenceRecord { Oid = AbsenceStore.NewOid("A"), OidEmployee = mRoot.GetEmployeeShort().GetObjectID(), OidAbsentTime = mRoot.GetOidAbsentTime() };
+                    absence = new AbsenceRecord { Oid = GetObjectID(), OidEmployee = mRoot.GetEmployeeShort().GetObjectID(), OidAbsentTime = mRoot.GetOidAbsentTime() };
                     AbsenceStore.Absences.Add(absence);
                 }
                 else
@@ -418,7 +422,7 @@ namespace PersonnelBosEEWrapper
                     EEAbsentTime copy = new EEAbsentTime(absence, slice);
                     copy.mIsNew = true;
                     copy.mLoaded = null;
-                    copy.mRoot.mObjectID = "";
+                    copy.mRoot.mObjectID = AbsenceStore.NewOid("A");
                     copy.mHistory.mObjectID = "";
                     copy.mEffectiveFrom = null;
                     copy.mEffectiveUntil = null;

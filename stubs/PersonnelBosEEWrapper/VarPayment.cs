@@ -46,8 +46,14 @@ namespace PersonnelBosEEWrapper
         private VDate mEffectiveFrom;
         private VDate mEffectiveUntil;
 
+        /// <summary>
+        /// A new payment has its id from when it is made (the seed is read first: it sets the
+        /// counter); Save keeps it.
+        /// </summary>
         public VarPayment()
         {
+            _ = Records;
+            mObjectID = "VP" + ++sNextId;
         }
 
         private VarPayment(VarPaymentRecord record)
@@ -190,8 +196,7 @@ namespace PersonnelBosEEWrapper
             r.TP.ErrorMessage = "";
             if (mRecord == null)
             {
-                sNextId++;
-                r.Oid = "VP" + sNextId;
+                r.Oid = mObjectID;
                 r.OidCompany = FindEmployee(r.OidEmployee).GetOidPCompany();
             }
             else
