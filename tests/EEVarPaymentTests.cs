@@ -402,6 +402,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ARowAddedAfterAMassCreationTakesThePresetValidUntil()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Frame(form).VPageControl1.ActivePageIndex = 1;
+                AnswerPreValues(ui, "01.01.2027", "31.03.2027", pre =>
+                {
+                    pre.PreValuesVPageControl.ActivePageIndex = 1;
+                    PComponents.TPReportFilterPanel panel = Find<PComponents.TPReportFilterPanel>(pre);
+                    panel.PageControl1.ActivePage = panel.TabSheet1;
+                    panel.CostCenterComboBox.SelectedItem = "2000";
+                });
+                Frame(form).PreValuesAction.DoExecute();
+                Assert.Equal(6, FastGrid(form).RowCount);
+                // "Neu" of the grid's context menu.
+                Frame(form).VEEVarPaymentFastListFrame1.Neu1.PerformClick();
+                Application.DoEvents();
+                Assert.Equal(7, FastGrid(form).RowCount);
+                Assert.Equal("01.01.2027", FastGrid(form).GetCellValueAsString(6, 6));
+                Assert.Equal("31.03.2027", FastGrid(form).GetCellValueAsString(7, 6));
+            }
+        }
+
+        [Fact]
         public void ResultsShowTheEvaluatedAmounts()
         {
             using (Ui ui = new Ui())

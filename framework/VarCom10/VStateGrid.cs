@@ -414,9 +414,12 @@ namespace VarCom10
             string text = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
             bool valid = true;
             IGridCellState cellState = mState as IGridCellState;
-            if (IsCurrentCellInEditMode && cellState != null && !(CurrentCell is DataGridViewCheckBoxCell))
+            // The grid edits on enter, so each cell passed through opens its editor: one left with
+            // the text of the cell is no edit, and the state hears of none.
+            bool edited = IsCurrentCellInEditMode && text != GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            if (edited && cellState != null && !(CurrentCell is DataGridViewCheckBoxCell))
                 cellState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref text, ref valid);
-            else if (IsCurrentCellInEditMode && mState is VBaseListState && (formatter == null || formatter.IsValidText(text)))
+            else if (edited && mState is VBaseListState && (formatter == null || formatter.IsValidText(text)))
                 ((VBaseListState)mState).GridEditorExit(e.ColumnIndex, e.RowIndex, ref text, ref valid);
             if (!valid || IsCurrentCellInEditMode && formatter != null && !formatter.IsValidText(text))
             {
