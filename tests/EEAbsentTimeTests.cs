@@ -128,18 +128,20 @@ namespace Tests
                 VStateGrid grid = Grid(form);
                 ui.Run("NewAction");
                 int row = grid.RowCount - 1;
-                Assert.True(Ui.Type(grid, 2, row, "1002"));
-                Assert.Equal("Schmidt, Jonas", grid.GetCellValueAsString(3, row));
-                Ui.Type(grid, 6, row, "01.02.2027");
-                Ui.Type(grid, 7, row, "05.02.2027");
+                Assert.True(Ui.Type(grid, 2, row, "1001"));
+                Assert.Equal("Becker, Anna", grid.GetCellValueAsString(3, row));
+                Ui.Type(grid, 6, row, "01.12.2026");
+                Ui.Type(grid, 7, row, "05.12.2026");
                 Ui.Type(grid, 8, row, "U");
                 Assert.Equal("Urlaub", grid.GetCellValueAsString(10, row));
                 ui.Run("SaveAction");
 
-                EEAbsentTime saved = Absences(1002, false).Find(a => a.GetValidFrom() == new VDate(1, 1, 2027));
+                EEAbsentTime saved = Absences(1001, false).Find(a => a.GetValidFrom() == new VDate(1, 11, 2026));
                 Assert.Equal("AT6", saved.GetRoot().GetOidAbsentTime());
-                Assert.Equal(new VDate(5, 1, 2027), saved.GetValidUntil());
-                Assert.Contains("01.02.2027", Ui.Column(grid, 6));
+                Assert.Equal(new VDate(5, 11, 2026), saved.GetValidUntil());
+                // The new absence is listed first; the cursor stays on it.
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Assert.Equal("01.12.2026", grid.GetCellValueAsString(6, 0));
             }
         }
 
@@ -251,6 +253,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDetailPageSavesTheCorrectedDatesAfterARefusedSave()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEAbsentTimeForm form = Open(ui);
+                Select(Grid(form), Row(Grid(form), "1002", "EFK"));
+                ui.Run("DetailAction");
+                TVDateField until = form.VEEAbsentTimeDetailFrame1.AbsentTimeValidUntilVDateField;
+                until.Text = "01.12.2026";
+                ui.Answer(DialogResult.OK);
+                ui.Run("SaveAction");
+                Assert.Contains(ui.Dialogs, d => d.Contains("liegt vor 'gültig ab'"));
+                until.Text = "10.12.2026";
+                ui.Run("SaveAction");
+                Assert.Single(ui.Dialogs);
+                Assert.Equal(new VDate(10, 11, 2026), EEAbsentTime.GetActiveEffectiveEEAbsentTimesHistory("A3")[0].GetValidUntil());
+            }
+        }
+
+        [Fact]
         public void TheHistoryListsShowTheCurrentAndAllRecords()
         {
             using (Ui ui = new Ui())
@@ -293,8 +315,9 @@ namespace Tests
 
                 Assert.Contains(Absences(1002, false), a => a.GetValidFrom() == new VDate(1, 2, 2027) && a.GetValidUntil() == new VDate(31, 2, 2027));
                 Assert.DoesNotContain(Absences(1001, false), a => a.GetValidFrom() == new VDate(20, 11, 2026));
-                Assert.Equal("", fast.GetCellValueAsString(0, 0));
-                Assert.Contains("überschneidet", fast.GetCellValueAsString(0, 1));
+                // Only the refused row stays, with its message.
+                Assert.Equal(new[] { "1001" }, Ui.Column(fast, 1));
+                Assert.Contains("überschneidet", fast.GetCellValueAsString(0, 0));
             }
         }
 
@@ -394,6 +417,12 @@ namespace Tests
                 ui.Run("SaveAction");
                 foreach (int pnr in new[] { 1001, 1002, 1003, 1004, 1005 })
                     Assert.Contains(Absences(pnr, false), a => a.GetValidFrom() == new VDate(2, 7, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
+                // No row was refused: the page is empty and unchanged, "Einzelerfassung" can be chosen.
+                Assert.Equal(0, fast.RowCount);
+                Assert.False(ui.Enabled("SaveAction"));
+                frame.VPageControl1.SelectedTab = frame.SingleEntryTabSheet;
+                Application.DoEvents();
+                Assert.Equal(frame.SingleEntryTabSheet, frame.VPageControl1.SelectedTab);
             }
         }
 

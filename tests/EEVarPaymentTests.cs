@@ -166,8 +166,8 @@ namespace Tests
                 Load(ui, form);
                 ui.Run("NewAction");
                 int row = Grid(form).RowCount - 1;
-                Assert.True(Ui.Type(Grid(form), 0, row, "1004"));
-                Assert.Equal("Hoffmann, Paul", Grid(form).GetCellValueAsString(1, row));
+                Assert.True(Ui.Type(Grid(form), 0, row, "1002"));
+                Assert.Equal("Schmidt, Jonas", Grid(form).GetCellValueAsString(1, row));
                 Assert.True(Ui.Type(Grid(form), 2, row, "2000"));
                 Assert.Equal("Überstundenzuschlag", Grid(form).GetCellValueAsString(3, row));
                 Assert.False(Grid(form).GetCellValueAsBool(22, row));
@@ -176,8 +176,10 @@ namespace Tests
                 Assert.True(Ui.Type(Grid(form), 8, row, "5"));
                 Assert.True(Ui.Type(Grid(form), 9, row, "16"));
                 ui.Run("SaveAction");
-                Assert.Contains("1004/2000/15.12.2026", Stored("1"));
-                Assert.NotEqual(-1, Row(form, "1004", "2000"));
+                Assert.Contains("1002/2000/15.12.2026", Stored("1"));
+                // The new payment is not listed last; the cursor stays on it.
+                Assert.Equal(Row(form, "1002", "2000"), Grid(form).CurrentCell.RowIndex);
+                Assert.NotEqual(Grid(form).RowCount - 1, Grid(form).CurrentCell.RowIndex);
             }
         }
 
@@ -396,6 +398,31 @@ namespace Tests
                 // The multi-month mode ends with the mass creation: a new row is a single month.
                 Frame(form).VEEVarPaymentFastListFrame1.NewAction.DoExecute();
                 Assert.Equal(1, FastGrid(form).RowCount);
+            }
+        }
+
+        [Fact]
+        public void ARowAddedAfterAMassCreationTakesThePresetValidUntil()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Frame(form).VPageControl1.ActivePageIndex = 1;
+                AnswerPreValues(ui, "01.01.2027", "31.03.2027", pre =>
+                {
+                    pre.PreValuesVPageControl.ActivePageIndex = 1;
+                    PComponents.TPReportFilterPanel panel = Find<PComponents.TPReportFilterPanel>(pre);
+                    panel.PageControl1.ActivePage = panel.TabSheet1;
+                    panel.CostCenterComboBox.SelectedItem = "2000";
+                });
+                Frame(form).PreValuesAction.DoExecute();
+                Assert.Equal(6, FastGrid(form).RowCount);
+                // "Neu" of the grid's context menu.
+                Frame(form).VEEVarPaymentFastListFrame1.Neu1.PerformClick();
+                Application.DoEvents();
+                Assert.Equal(7, FastGrid(form).RowCount);
+                Assert.Equal("01.01.2027", FastGrid(form).GetCellValueAsString(6, 6));
+                Assert.Equal("31.03.2027", FastGrid(form).GetCellValueAsString(7, 6));
             }
         }
 

@@ -18,6 +18,7 @@ namespace PersonnelBosEEWrapper
         private EEAbsentTimeTP mHistory = new EEAbsentTimeTP();
         private VDate mInternalValidFrom, mValidFrom, mValidUntil, mEffectiveFrom, mEffectiveUntil;
         private bool mIsNew = true;
+        private bool mDatesSet;
         private EEAbsentTime mLoaded;
 
         /// <summary>
@@ -25,8 +26,12 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public bool Exc;
 
+        /// <summary>
+        /// A new absence has its id from when it is made; Save keeps it.
+        /// </summary>
         public EEAbsentTime()
         {
+            mRoot.mObjectID = AbsenceStore.NewOid("A");
         }
 
         public EEAbsentTime(EEAbsentTime copy)
@@ -42,6 +47,7 @@ namespace PersonnelBosEEWrapper
         private void Fill(AbsenceRecord absence, AbsenceSliceRecord slice)
         {
             mIsNew = false;
+            mDatesSet = false;
             mRoot = new EEAbsentTimeRoot();
             mRoot.mObjectID = absence.Oid;
             mRoot.SetEmployeeShort(AbsenceStore.FindEmployee(absence.OidEmployee));
@@ -56,13 +62,21 @@ namespace PersonnelBosEEWrapper
             mLoaded = new EEAbsentTime(this);
         }
 
+        /// <summary>
+        /// Takes over the other object. Validity dates written into this one (SetValidFrom,
+        /// SetValidUntil) since it was read stay: the detail page writes the typed dates before it
+        /// resets the object from its shadow copy after a refused save.
+        /// </summary>
         public void Assign(EEAbsentTime o)
         {
             mRoot = new EEAbsentTimeRoot(o.mRoot);
             mHistory = new EEAbsentTimeTP(o.mHistory);
             mInternalValidFrom = Copy(o.mInternalValidFrom);
-            mValidFrom = Copy(o.mValidFrom);
-            mValidUntil = Copy(o.mValidUntil);
+            if (!mDatesSet)
+            {
+                mValidFrom = Copy(o.mValidFrom);
+                mValidUntil = Copy(o.mValidUntil);
+            }
             mEffectiveFrom = Copy(o.mEffectiveFrom);
             mEffectiveUntil = Copy(o.mEffectiveUntil);
             mIsNew = o.mIsNew;
@@ -92,8 +106,8 @@ namespace PersonnelBosEEWrapper
                 mValidFrom = EEAbsentTimeTP.Copy(date);
         }
 
-        public void SetValidFrom(VDate date) { mValidFrom = EEAbsentTimeTP.Copy(date); }
-        public void SetValidUntil(VDate date) { mValidUntil = EEAbsentTimeTP.Copy(date); }
+        public void SetValidFrom(VDate date) { mValidFrom = EEAbsentTimeTP.Copy(date); mDatesSet = true; }
+        public void SetValidUntil(VDate date) { mValidUntil = EEAbsentTimeTP.Copy(date); mDatesSet = true; }
         public override bool IsNew() { return mIsNew; }
         public override string GetObjectID() { return mRoot.GetObjectID(); }
         public string GetObjectid() { return GetObjectID(); }
@@ -103,10 +117,11 @@ namespace PersonnelBosEEWrapper
         /// </summary>
         public void ResetBo()
         {
+            mDatesSet = false;
             if (mLoaded != null)
                 Assign(mLoaded);
             else
-                Assign(new EEAbsentTime());
+                Assign(new EEAbsentTime { mRoot = { mObjectID = GetObjectID() } });
         }
 
         /// <summary>
@@ -121,7 +136,7 @@ namespace PersonnelBosEEWrapper
                 AbsenceRecord absence;
                 if (mIsNew)
                 {
-                    absence = new AbsenceRecord { Oid = AbsenceStore.NewOid("A"), OidEmployee = mRoot.GetEmployeeShort().GetObjectID(), OidAbsentTime = mRoot.GetOidAbsentTime() };
+                    absence = new AbsenceRecord { Oid = GetObjectID(), OidEmployee = mRoot.GetEmployeeShort().GetObjectID(), OidAbsentTime = mRoot.GetOidAbsentTime() };
                     AbsenceStore.Absences.Add(absence);
                 }
                 else
@@ -311,12 +326,12 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>
-        /// Creates the new absences of a fast entry at once. A row that breaks a rule is not
-        /// stored and comes back with its error text; all rows come back in their order.
+        /// Creates the new absences of a fast entry at once. Only the rows not stored come back,
+        /// each with its error text, in their order.
         /// </summary>
         public static List<EEAbsentTime> CreateEEAbsentTimes(List<EEAbsentTime> bos, string oidCompany)
         {
-            List<EEAbsentTime> result = new List<EEAbsentTime>();
+            List<EEAbsentTime> refused = new List<EEAbsentTime>();
             foreach (EEAbsentTime bo in bos)
             {
                 EEAbsentTime row = new EEAbsentTime(bo);
@@ -330,11 +345,11 @@ namespace PersonnelBosEEWrapper
                     catch (VException e)
                     {
                         row.mHistory.mErrorMessage = e.Message;
+                        refused.Add(row);
                     }
                 }
-                result.Add(row);
             }
-            return result;
+            return refused;
         }
 
         /// <summary>
@@ -407,7 +422,7 @@ namespace PersonnelBosEEWrapper
                     EEAbsentTime copy = new EEAbsentTime(absence, slice);
                     copy.mIsNew = true;
                     copy.mLoaded = null;
-                    copy.mRoot.mObjectID = "";
+                    copy.mRoot.mObjectID = AbsenceStore.NewOid("A");
                     copy.mHistory.mObjectID = "";
                     copy.mEffectiveFrom = null;
                     copy.mEffectiveUntil = null;
