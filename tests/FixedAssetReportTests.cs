@@ -494,6 +494,25 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedTransactionTypesComeBackWholeWhenTheDefinitionIsOpenedAgain()
+        {
+            using (Ui ui = new Ui())
+            {
+                VGrid types = ((TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAllTransactionForm"))).TransactionTypeADGrid;
+                // A new journal has every type ticked: the user unticks all but "Zugang" and "Abgang".
+                foreach (int row in new[] { 2, 3, 4, 5 })
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(types, new object[] { new DataGridViewCellEventArgs(1, row) });
+                ui.Run("SaveAction");
+                ui.Run("BackAction");
+                ui.Run("DetailAction");
+                Assert.Equal(new[] { true, true, false, false, false, false }, Enumerable.Range(0, 6).Select(r => types.GetCellValueAsBool(1, r)));
+                Print(ui);
+                Assert.Equal(new[] { "3100", "900" }, ReportAssets());
+                Assert.Contains("3.583,33", LastReport());
+            }
+        }
+
+        [Fact]
         public void JournalListsAllTransactionsOfTheDates()
         {
             using (Ui ui = new Ui())

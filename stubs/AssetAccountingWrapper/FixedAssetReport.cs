@@ -49,6 +49,10 @@ namespace AssetAccountingWrapper
             ReportType = o.ReportType;
             PrintProtocol = o.PrintProtocol;
             mFilter = new FixedAssetReportFilter(o.mFilter);
+            // Ticked types and statuses (AT_CONTAINSBIT) come back with each entry ended by the
+            // delimiter, the form the windows read them in.
+            foreach (ExtendedFilter f in mFilter.ReportFilters.FindAll(f => f.GetOperation() == AttributeOperationEnum.AT_CONTAINSBIT && !f.GetStringValue().EndsWith(",")))
+                f.SetStringValue(f.GetStringValue() + ",");
         }
 
         internal static FixedAssetReport FromSeed(string oid, string oidCompany, FixedAssetReportEnum type, string name, string note, string creator)

@@ -32,7 +32,7 @@ namespace AssetAccountingWrapper
             ExtendedFilter types = filter.ReportFilters.Find(f => f.GetAttributeCode() == "FAT.TRANSACTENUM");
             if (types == null)
                 return Enum.GetValues(typeof(TransactionTypeEnum)).Cast<TransactionTypeEnum>().ToList();
-            return types.GetStringValue().Split(',').Select(v => (TransactionTypeEnum)int.Parse(v)).ToList();
+            return types.GetStringValue().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => (TransactionTypeEnum)int.Parse(v)).ToList();
         }
 
         private static string Name(AssetLine line, AssetNameEnum type)

@@ -184,7 +184,7 @@ namespace AssetAccountingWrapper
             string value = line.Value(code);
             string wanted = filter.GetStringValue();
             AttributeTypeEnum type = TypeOf(code);
-            List<string> list = new List<string>(wanted.Split(','));
+            List<string> list = new List<string>(wanted.TrimEnd(',').Split(','));
             switch (filter.GetOperation())
             {
                 case AttributeOperationEnum.AT_GREATER_EQUAL:
