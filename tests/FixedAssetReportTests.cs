@@ -337,6 +337,24 @@ namespace Tests
         }
 
         [Fact]
+        public void FolderTotalsAndTheCostCentreColumnPrintTheCodes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                VFrameworkComponents.VReportSortListPanel sort = Detail(form).VReportSortListPanel1;
+                int folder = sort.SortList.Items.IndexOf("Ordner");
+                sort.SortList.SetItemChecked(folder, true);
+                sort.TotalsList.SetItemChecked(folder, true);
+                Ui.Click(Detail(form).CostCentresCheckBox);
+                Print(ui);
+                Assert.Matches(@"\nSumme Ordner +200 +165\.000,00 ", LastReport());
+                Assert.Matches(@"\n2000 +CNC-Fräsmaschine +HB +2000 +01\.07\.2022 ", LastReport());
+            }
+        }
+
+        [Fact]
         public void DeleteRemovesTheDefinition()
         {
             using (Ui ui = new Ui())

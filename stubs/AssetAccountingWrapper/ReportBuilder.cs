@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
 using Attribute = FrameworkWrapper.Attribute;
@@ -30,6 +31,23 @@ namespace AssetAccountingWrapper
         public decimal Amount(string code)
         {
             return AssetStore.ParseDecimal(Value(code));
+        }
+
+        /// <summary>
+        /// The value as the user knows it: of an attribute that refers to an object (folder,
+        /// cost centre, account, location ...), the object's code instead of its id.
+        /// </summary>
+        public string Code(string code)
+        {
+            string value = Value(code);
+            if (value.Length == 0 || ReportBuilder.TypeOf(code) != AttributeTypeEnum.INSTANCE)
+                return value;
+            // Accounts, cost centres and suppliers: company or ledger and code make the id.
+            if (value.Contains("/"))
+                return value.Substring(value.IndexOf('/') + 1);
+            FAObject found = new IEnumerable<FAObject>[] { AssetStore.Assets, AssetStore.Locations, AssetStore.Projects, AssetStore.Persons, AssetStore.Insurances, AssetStore.SpecialReserveTypes,
+                AssetStore.AccountGroups, AssetStore.Methods, AssetStore.QuantityUnits, AssetStore.IndexSeries, AssetStore.CostUnits }.SelectMany(l => l).FirstOrDefault(o => o.ObjectID == value);
+            return found == null ? value : found.Code;
         }
     }
 
@@ -137,7 +155,7 @@ namespace AssetAccountingWrapper
             return byCode != 0 ? byCode : string.CompareOrdinal(a.AreaShort.Code, b.AreaShort.Code);
         }
 
-        private static AttributeTypeEnum TypeOf(string code)
+        internal static AttributeTypeEnum TypeOf(string code)
         {
             Attribute attribute = ReportAttributes.All.Find(a => a.Code == code);
             return attribute == null ? AttributeTypeEnum.String : attribute.Type;
@@ -234,7 +252,7 @@ namespace AssetAccountingWrapper
                 for (int i = 0; i < width; i++)
                     row[i] = "";
                 row[0] = "Summe " + groups[g].Name;
-                row[1] = current.Value(groups[g].Code);
+                row[1] = current.Code(groups[g].Code);
                 for (int i = 0; i < sums[g].Length; i++)
                 {
                     row[firstAmount + i] = Money(sums[g][i]);
@@ -263,7 +281,7 @@ namespace AssetAccountingWrapper
                 AssetLine line = lines[i];
                 decimal acq = line.Amount("ACQUISITIONVALUE"), res = line.Amount("RESIDUALVALUE");
                 rows.Add(new[] { line.Asset.Code, line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
-                    reg.WithCostCentres ? line.Value("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
+                    reg.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
                 if (reg.PrintAssetNotes && line.Value("TEXT").Length > 0)
                     rows.Add(new[] { "", "  " + line.Value("TEXT"), "", "", "", "", "", "" });
                 if (reg.PrintTransactions)

@@ -104,7 +104,7 @@ namespace AssetAccountingWrapper
             DateTime from = f.FromProcessingDate, to = f.ToProcessingDate == DateTime.MinValue ? DateTime.MaxValue : f.ToProcessingDate;
             List<string> header = new List<string> { "Anlage", "Bezeichnung", "Bereich", "Kostenstelle", "Zuschuss", "Anschaffung", "Buchwert Beginn", "Zugänge", "Abgänge", "AfA", "Buchwert Ende" };
             List<string[]> rows = Table(report, lines, f.PrintGroupTotalOnly, header.Count, 6, line => new[] { line.Asset.Code, Description(line, f.AssetNameType), line.AreaShort.Code,
-                f.WithCostCentres ? line.Value("FA.OIDCOSTCENTRE") : "", f.WithGrants ? line.Value("FAS.OIDSPECRESTYPE") : "", f.WithTrunk ? line.Value("FA.ACQUISITIONDATE") : "", "", "", "", "", "" }, line =>
+                f.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "", f.WithGrants ? line.Code("FAS.OIDSPECRESTYPE") : "", f.WithTrunk ? line.Value("FA.ACQUISITIONDATE") : "", "", "", "", "", "" }, line =>
             {
                 decimal[] a = { BookValue(line, from == DateTime.MinValue ? from : from.AddDays(-1)), 0, 0, 0, 0 };
                 foreach (TransactionRecord t in Transactions(line))
@@ -195,7 +195,7 @@ namespace AssetAccountingWrapper
                 string location = line.Value("FA.OIDLOCATION");
                 row.Add(location.Length == 0 ? "" : AssetStore.Find(AssetStore.Locations, location).Name);
                 if (f.WithCostCentres)
-                    row.Add(line.Value("FA.OIDCOSTCENTRE"));
+                    row.Add(line.Code("FA.OIDCOSTCENTRE"));
                 row.AddRange(printed.ConvertAll(c => line.Value("FA.AC" + c.Code)));
                 row.AddRange(new string[header.Count - row.Count]);
                 return row.ToArray();
@@ -250,7 +250,7 @@ namespace AssetAccountingWrapper
             header.Add("Buchwert " + Date(to));
             if (comparison)
                 header.AddRange(new[] { "AfA Bilanzbereich", "Differenz" });
-            List<string[]> rows = Table(report, sorted, f.PrintGroupTotalOnly, header.Count, 4, line => new[] { line.Asset.Code, Description(line, f.AssetNameType), line.AreaShort.Code, f.WithCostCentres ? line.Value("FA.OIDCOSTCENTRE") : "" }.Widen(header.Count - 4), line =>
+            List<string[]> rows = Table(report, sorted, f.PrintGroupTotalOnly, header.Count, 4, line => new[] { line.Asset.Code, Description(line, f.AssetNameType), line.AreaShort.Code, f.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "" }.Widen(header.Count - 4), line =>
             {
                 List<decimal> a = new List<decimal> { line.Amount("RESIDUALVALUE") - Planned(line, DateTime.MinValue, from.AddDays(-1)) };
                 for (int year = from.Year; year <= to.Year; year++)
