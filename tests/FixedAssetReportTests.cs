@@ -143,7 +143,7 @@ namespace Tests
         {
             string[] lines = LastReport().Split('\n');
             int column = lines[2].IndexOf("Anlage");
-            return lines.Skip(3).Where(l => l.Length > column).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
+            return lines.Skip(3).Where(l => l.Length > column && !l.StartsWith("Summe ")).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
         }
 
         [Fact]
