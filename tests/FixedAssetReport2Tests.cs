@@ -255,7 +255,7 @@ namespace Tests
                 Assert.Equal(new[] { "Anlage", "2000", "CNC-Fräsmaschine", "kopiert" }, Row("Anlage"));
                 Assert.Contains("Abgang, nicht kopiert", LastReport());
                 List<FixedAssetShort> assets = MasterData.GetFixedAssets(new FixedAssetFilter { Company = CompanyShort.GetCompanyShort("2"), Type = FolderEnum.NonFolder_Criteria });
-                Assert.Equal(new[] { "100", "2000" }, assets.Select(a => a.Code));
+                Assert.Equal(new[] { "100", "100", "2000" }, assets.Select(a => a.Code));
                 CopyDepreciationArea map = Stored(FixedAssetReportEnum.CopyData).Single().ReportFilter.CopyDataObject.CopyAreasSeq.Single();
                 Assert.Equal(new[] { "A1", "A3" }, new[] { map.OidFromArea, map.OidToArea });
             }

@@ -576,7 +576,7 @@ namespace Tests
                 Assert.Equal(new[] { true, false }, new[] { companies.GetCellValueAsBool(0, 0), companies.GetCellValueAsBool(0, 1) });
                 Assert.True(Ui.Type(companies, 0, 1, "X"));
                 Print(ui);
-                Assert.Equal(new[] { "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
+                Assert.Equal(new[] { "100", "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
                 Assert.Contains("Beispiel AG", LastReport());
             }
         }
@@ -632,6 +632,30 @@ namespace Tests
                 Assert.False(Detail(form).TransactionsARCheckBox.Enabled);
                 Print(ui);
                 Assert.Equal(new[] { "100" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void RegisterPrintTypeAndPeriodOfAPolishCompanyChangeTheRegister()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                ui.Run("DetailAction");
+                Ui.Click(Detail(form).TransactionsARCheckBox);
+                Print(ui);
+                Assert.Matches(@"\n100 +Büromöbel +BIL .* 18\.000,00 +15\.500,00 ", LastReport());
+                Assert.Contains("Zugang Büromöbel", LastReport());
+                Choose(Detail(form).PrintTypeARComboBox, 1);
+                Print(ui);
+                Assert.DoesNotContain("Zugang Büromöbel", LastReport());
+                Assert.Contains("Zugang Regal", LastReport());
+                Choose(Detail(form).ToPeriodARComboBox, 5);
+                Print(ui);
+                Assert.Matches(@"\n100 +Büromöbel +BIL .* 17\.000,00 +14\.500,00 ", LastReport());
+                Assert.DoesNotContain("Zugang Regal", LastReport());
             }
         }
 

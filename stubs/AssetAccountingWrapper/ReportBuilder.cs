@@ -264,11 +264,23 @@ namespace AssetAccountingWrapper
 
         /// <summary>
         /// The asset register: one row per asset and area with acquisition and residual value,
-        /// its transactions when asked, group totals and the total.
+        /// the detail lines asked (notes, analysis codes, transactions), sub assets (which carry
+        /// their main asset's number) under their main asset when asked, group totals and the
+        /// total. The Polish print types other than Complete (whose window clears the detail
+        /// options) take the period: the values at its end and the period's additions (one line
+        /// per asset with summarized additions; Additions: only the assets with additions).
         /// </summary>
         private static VPrintCallback Register(FixedAssetReport report, List<AssetLine> lines, string time)
         {
             AssetRegisterReportFilter reg = report.ReportFilter.AssetRegisterFilter;
+            bool complete = reg.PrintType == PrintTypePLEnum.Complete;
+            // Complete chooses no period (its definition may keep the dates of another print type).
+            DateTime from = complete ? DateTime.MinValue : reg.FromProcessingDate, to = complete || reg.ToProcessingDate == DateTime.MinValue ? DateTime.MaxValue : reg.ToProcessingDate;
+            Func<TransactionRecord, bool> isAddition = t => t.Type == TransactionTypeEnum.TT_ADDITION || t.Type == TransactionTypeEnum.TT_TRANSFERON;
+            List<AssetLine> subs = lines.FindAll(l => l.Value("FA.MAINSUBASSET") == "1");
+            lines = lines.FindAll(l => !subs.Contains(l) && AssetStore.ParseDate(l.Value("FA.ACQUISITIONDATE")) <= to && (reg.PrintType != PrintTypePLEnum.Additions || TransactionsOf(l).Exists(t => isAddition(t) && InPeriod(t.Date, from, to))));
+            if (reg.WithSubAssets)
+                lines = lines.SelectMany(l => new[] { l }.Concat(subs.FindAll(s => s.Asset.Code == l.Asset.Code && s.AreaShort.ObjectID == l.AreaShort.ObjectID))).ToList();
             string[] header = { "Anlage", "Bezeichnung", "Bereich", "Inventarnr.", "Kostenstelle", "Aktivierung", "Anschaffungswert", "Restbuchwert" };
             List<string[]> rows = new List<string[]>();
             List<Attribute> groups = report.ReportFilter.GroupTotal;
@@ -279,14 +291,21 @@ namespace AssetAccountingWrapper
             for (int i = 0; i < lines.Count; i++)
             {
                 AssetLine line = lines[i];
-                decimal acq = line.Amount("ACQUISITIONVALUE"), res = line.Amount("RESIDUALVALUE");
-                rows.Add(new[] { line.Asset.Code, line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
+                List<TransactionRecord> after = TransactionsOf(line).FindAll(t => t.Date > to);
+                decimal acq = line.Amount("ACQUISITIONVALUE") - after.Where(isAddition).Sum(t => t.Amount), res = line.Amount("RESIDUALVALUE") - after.Sum(t => t.Amount);
+                rows.Add(new[] { line.Asset.Code, (subs.Contains(line) ? "  " : "") + line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
                     reg.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
                 if (reg.PrintAssetNotes && line.Value("TEXT").Length > 0)
                     rows.Add(new[] { "", "  " + line.Value("TEXT"), "", "", "", "", "", "" });
-                if (reg.PrintTransactions)
+                string codes = string.Join(", ", AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == line.Asset.OidCompany && line.Value("FA.AC" + c.Code).Length > 0).Select(c => c.Name + " " + line.Value("FA.AC" + c.Code)));
+                if (reg.PrintAnalysisCodes && codes.Length > 0)
+                    rows.Add(new[] { "", "  " + codes, "", "", "", "", "", "" });
+                List<TransactionRecord> shown = TransactionsOf(line).FindAll(t => complete ? reg.PrintTransactions : isAddition(t) && InPeriod(t.Date, from, to));
+                if (reg.PrintType == PrintTypePLEnum.Summarized && reg.WithSummarizedAdditions && shown.Count > 0)
+                    rows.Add(new[] { "", "  Zugänge", "", "", "", "", Money(shown.Sum(t => t.Amount)), "" });
+                else
                 {
-                    foreach (TransactionRecord t in AssetStore.Transactions.FindAll(t => t.OidAsset == line.Asset.ObjectID && t.OidArea == line.AreaShort.ObjectID))
+                    foreach (TransactionRecord t in shown)
                         rows.Add(new[] { "", "  " + t.Text, "", "", "", t.Date.ToString("dd.MM.yyyy"), Money(t.Amount), "" });
                 }
                 acquisition += acq;
