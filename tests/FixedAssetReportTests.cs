@@ -143,7 +143,7 @@ namespace Tests
         {
             string[] lines = LastReport().Split('\n');
             int column = lines[2].IndexOf("Anlage");
-            return lines.Skip(3).Where(l => l.Length > column).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
+            return lines.Skip(3).Where(l => l.Length > column && !l.StartsWith("Summe ")).Select(l => l.Substring(column).Split(' ')[0]).Where(c => c.Length > 0 && char.IsDigit(c[0])).ToList();
         }
 
         [Fact]
@@ -337,6 +337,24 @@ namespace Tests
         }
 
         [Fact]
+        public void FolderTotalsAndTheCostCentreColumnPrintTheCodes()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                ui.Run("DetailAction");
+                VFrameworkComponents.VReportSortListPanel sort = Detail(form).VReportSortListPanel1;
+                int folder = sort.SortList.Items.IndexOf("Ordner");
+                sort.SortList.SetItemChecked(folder, true);
+                sort.TotalsList.SetItemChecked(folder, true);
+                Ui.Click(Detail(form).CostCentresCheckBox);
+                Print(ui);
+                Assert.Matches(@"\nSumme Ordner +200 +165\.000,00 ", LastReport());
+                Assert.Matches(@"\n2000 +CNC-Fräsmaschine +HB +2000 +01\.07\.2022 ", LastReport());
+            }
+        }
+
+        [Fact]
         public void DeleteRemovesTheDefinition()
         {
             using (Ui ui = new Ui())
@@ -494,6 +512,25 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedTransactionTypesComeBackWholeWhenTheDefinitionIsOpenedAgain()
+        {
+            using (Ui ui = new Ui())
+            {
+                VGrid types = ((TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAllTransactionForm"))).TransactionTypeADGrid;
+                // A new journal has every type ticked: the user unticks all but "Zugang" and "Abgang".
+                foreach (int row in new[] { 2, 3, 4, 5 })
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(types, new object[] { new DataGridViewCellEventArgs(1, row) });
+                ui.Run("SaveAction");
+                ui.Run("BackAction");
+                ui.Run("DetailAction");
+                Assert.Equal(new[] { true, true, false, false, false, false }, Enumerable.Range(0, 6).Select(r => types.GetCellValueAsBool(1, r)));
+                Print(ui);
+                Assert.Equal(new[] { "3100", "900" }, ReportAssets());
+                Assert.Contains("3.583,33", LastReport());
+            }
+        }
+
+        [Fact]
         public void JournalListsAllTransactionsOfTheDates()
         {
             using (Ui ui = new Ui())
@@ -539,7 +576,7 @@ namespace Tests
                 Assert.Equal(new[] { true, false }, new[] { companies.GetCellValueAsBool(0, 0), companies.GetCellValueAsBool(0, 1) });
                 Assert.True(Ui.Type(companies, 0, 1, "X"));
                 Print(ui);
-                Assert.Equal(new[] { "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
+                Assert.Equal(new[] { "100", "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
                 Assert.Contains("Beispiel AG", LastReport());
             }
         }
@@ -595,6 +632,30 @@ namespace Tests
                 Assert.False(Detail(form).TransactionsARCheckBox.Enabled);
                 Print(ui);
                 Assert.Equal(new[] { "100" }, ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void RegisterPrintTypeAndPeriodOfAPolishCompanyChangeTheRegister()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetRegisterForm form = OpenRegister(ui);
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                ui.Run("DetailAction");
+                Ui.Click(Detail(form).TransactionsARCheckBox);
+                Print(ui);
+                Assert.Matches(@"\n100 +Büromöbel +BIL .* 18\.000,00 +15\.500,00 ", LastReport());
+                Assert.Contains("Zugang Büromöbel", LastReport());
+                Choose(Detail(form).PrintTypeARComboBox, 1);
+                Print(ui);
+                Assert.DoesNotContain("Zugang Büromöbel", LastReport());
+                Assert.Contains("Zugang Regal", LastReport());
+                Choose(Detail(form).ToPeriodARComboBox, 5);
+                Print(ui);
+                Assert.Matches(@"\n100 +Büromöbel +BIL .* 17\.000,00 +14\.500,00 ", LastReport());
+                Assert.DoesNotContain("Zugang Regal", LastReport());
             }
         }
 
