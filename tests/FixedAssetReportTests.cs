@@ -650,12 +650,14 @@ namespace Tests
                 Assert.Contains("Zugang Büromöbel", LastReport());
                 Choose(Detail(form).PrintTypeARComboBox, 1);
                 Print(ui);
-                Assert.DoesNotContain("Zugang Büromöbel", LastReport());
-                Assert.Contains("Zugang Regal", LastReport());
+                Assert.DoesNotContain("Zugang", LastReport());
+                Ui.Click(Detail(form).SummarizedAdditionsCheckBox);
+                Print(ui);
+                Assert.Matches(@"\n +Zugänge .* 3\.000,00 ", LastReport());
                 Choose(Detail(form).ToPeriodARComboBox, 5);
                 Print(ui);
                 Assert.Matches(@"\n100 +Büromöbel +BIL .* 17\.000,00 +14\.500,00 ", LastReport());
-                Assert.DoesNotContain("Zugang Regal", LastReport());
+                Assert.Matches(@"\n +Zugänge .* 2\.000,00 ", LastReport());
             }
         }
 

@@ -267,8 +267,9 @@ namespace AssetAccountingWrapper
         /// the detail lines asked (notes, analysis codes, transactions), sub assets (which carry
         /// their main asset's number) under their main asset when asked, group totals and the
         /// total. The Polish print types other than Complete (whose window clears the detail
-        /// options) take the period: the values at its end and the period's additions (one line
-        /// per asset with summarized additions; Additions: only the assets with additions).
+        /// options) take the period: the values at its end; Summarized prints no detail lines but
+        /// one line of the period's additions per asset with summarized additions, Additions only
+        /// the assets with additions in the period and these.
         /// </summary>
         private static VPrintCallback Register(FixedAssetReport report, List<AssetLine> lines, string time)
         {
@@ -301,8 +302,11 @@ namespace AssetAccountingWrapper
                 if (reg.PrintAnalysisCodes && codes.Length > 0)
                     rows.Add(new[] { "", "  " + codes, "", "", "", "", "", "" });
                 List<TransactionRecord> shown = TransactionsOf(line).FindAll(t => complete ? reg.PrintTransactions : isAddition(t) && InPeriod(t.Date, from, to));
-                if (reg.PrintType == PrintTypePLEnum.Summarized && reg.WithSummarizedAdditions && shown.Count > 0)
-                    rows.Add(new[] { "", "  Zugänge", "", "", "", "", Money(shown.Sum(t => t.Amount)), "" });
+                if (reg.PrintType == PrintTypePLEnum.Summarized)
+                {
+                    if (reg.WithSummarizedAdditions && shown.Count > 0)
+                        rows.Add(new[] { "", "  Zugänge", "", "", "", "", Money(shown.Sum(t => t.Amount)), "" });
+                }
                 else
                 {
                     foreach (TransactionRecord t in shown)
