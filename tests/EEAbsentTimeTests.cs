@@ -199,6 +199,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewRowWithARefusedDateIsDeletedAndTheWindowWorksOn()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEAbsentTimeForm form = Open(ui);
+                VStateGrid grid = Grid(form);
+                ui.Run("NewAction");
+                Assert.False(Ui.Type(grid, 6, 3, "32.13.2027"));
+                ui.Answer(DialogResult.Yes);
+                ui.Run("DeleteAction");
+                Assert.Equal(new[] { "1001", "1001", "1002" }, Ui.Column(grid, 2));
+                Ui.Mouse(grid, 2, 2);
+                form.VEEAbsentTimeCBListFrame1.PersNumberVNumberField.Focus();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Soll der ausgewählte Datensatz gelöscht werden?" }, ui.Dialogs);
+                ui.Answer(DialogResult.Yes);
+                ui.Run("DeleteAction");
+                Assert.Empty(Absences(1002, false));
+            }
+        }
+
+        [Fact]
         public void SeveralSelectedAbsencesAreDeletedAfterOneQuestion()
         {
             using (Ui ui = new Ui())

@@ -174,5 +174,34 @@ namespace Tests
             Main.Dispose();
             Assert.Empty(unused);
         }
+
+        /// <summary>
+        /// Clicks the middle of the area of the control with the left mouse button (clicks = 2: a
+        /// double click): each click goes to the control on top at that point (e.g. a cell's
+        /// editor), in the order of the window's messages: down, click, up.
+        /// </summary>
+        public static void Mouse(Control control, System.Drawing.Rectangle area, int clicks = 1)
+        {
+            for (int click = 1; click <= clicks; click++)
+            {
+                Control target = control;
+                System.Drawing.Point at = new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2);
+                for (Control child; (child = target.GetChildAtPoint(at)) != null && child.Visible; target = child)
+                    at.Offset(-child.Left, -child.Top);
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, click, at.X, at.Y, 0);
+                target.Focus();
+                foreach (string name in click == 1 ? new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" } : new[] { "OnMouseDown", "OnDoubleClick", "OnMouseDoubleClick", "OnMouseUp" })
+                    typeof(Control).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, new object[] { e });
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Clicks a grid cell with the mouse (clicks = 2: a double click).
+        /// </summary>
+        public static void Mouse(DataGridView grid, int col, int row, int clicks = 1)
+        {
+            Mouse(grid, grid.GetCellDisplayRectangle(col, row, false), clicks);
+        }
     }
 }

@@ -136,7 +136,9 @@ namespace VarCom10
         {
             if (row < 0 || row >= RowCount)
                 return;
-            EndEdit();
+            // An edit the cell refuses (e.g. an invalid date) is dropped with its row.
+            if (!EndEdit())
+                CancelEdit();
             if (RowCount == 1)
             {
                 for (int col = 0; col < ColumnCount; col++)
