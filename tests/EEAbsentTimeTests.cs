@@ -462,7 +462,7 @@ namespace Tests
                 Assert.Equal(new[] { "EFK", "EFK" }, Ui.Column(grid, 8));
                 Assert.False(ui.Enabled("PrintAction"));
                 Assert.False(ui.Enabled("NewAction"));
-                grid.ToggleCell(0, 1);
+                Ui.Mouse(grid, 0, 1, 2);
                 Assert.Equal("Arbeitsunfähigkeit", grid.GetCellValueAsString(1, 1));
                 Assert.True(ui.Enabled("PrintAction"));
                 string message = null;

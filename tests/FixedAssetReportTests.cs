@@ -217,22 +217,31 @@ namespace Tests
         }
 
         [Fact]
-        public void UntickingTheLastAreaShowsTheMessageAndTicksItAgain()
+        public void UntickingTheLastAreaOrStatusShowsTheMessageAndTicksItAgain()
         {
             using (Ui ui = new Ui())
             {
                 TVFixedAssetRegisterForm form = OpenRegister(ui);
-                ui.Run("DetailAction");
+                ui.Run("NewAction");
                 VGrid areas = Detail(form).DepreciationAreasGrid;
-                areas.ClickCheckBox(1, 1);
+                Ui.Mouse(areas, 1, 1);
                 Assert.True(areas.GetCellValueAsBool(1, 1));
-                areas.ClickCheckBox(1, 1);
+                Ui.Mouse(areas, 1, 1);
                 Assert.Empty(ui.Dialogs);
                 ui.Answer(DialogResult.OK);
-                areas.ClickCheckBox(1, 0);
+                Ui.Mouse(areas, 1, 0);
+                ui.Answer(DialogResult.OK);
+                Ui.Mouse(areas, 1, 0);
+                Detail(form).PageControl1.SelectedTab = Detail(form).DepreciationSelectionTabSheet;
+                Ui.Mouse(Detail(form).StatusGrid, 1, 0);
+                ui.Answer(DialogResult.OK);
+                Ui.Mouse(Detail(form).StatusGrid, 1, 0);
+                Detail(form).PageControl1.SelectedTab = Detail(form).DetailTabSheet;
+                Detail(form).ReportNameEdit.Focus();
                 Application.DoEvents();
-                Assert.Equal("There must be at least one row active", ui.Dialogs.Single());
+                Assert.Equal(Enumerable.Repeat("There must be at least one row active", 3), ui.Dialogs);
                 Assert.True(areas.GetCellValueAsBool(1, 0));
+                Assert.True(Detail(form).StatusGrid.GetCellValueAsBool(1, 0));
             }
         }
 
@@ -537,7 +546,11 @@ namespace Tests
                 Click(detail.ConsolidationCheckBox);
                 VStateGrid companies = detail.VFixedAssetConsolidationCompaniesListFrame1.Grid;
                 Assert.Equal(new[] { true, false }, new[] { companies.GetCellValueAsBool(0, 0), companies.GetCellValueAsBool(0, 1) });
-                Assert.True(Ui.Type(companies, 0, 1, "X"));
+                detail.PageControl1.SelectedTab = detail.ConsolidationTabSheet;
+                Ui.Mouse(companies, 0, 1);
+                Ui.Mouse(companies, 0, 1);
+                Assert.False(companies.GetCellValueAsBool(0, 1));
+                Ui.Mouse(companies, 0, 1);
                 Print(ui);
                 Assert.Equal(new[] { "100", "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets().OrderBy(a => a));
                 Assert.Contains("Beispiel AG", LastReport());

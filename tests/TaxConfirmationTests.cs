@@ -207,6 +207,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AClickRightAfterTheLoadTicksAndUnticksTheFirstRow()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVTaxConfirmationForm form = Open(ui);
+                Load(ui, form);
+                Ui.Mouse(Grid(form), 0, 0);
+                Assert.True(Grid(form).GetCellValueAsBool(0, 0));
+                Assert.Equal("05.01.2026", Grid(form).GetCellValueAsString(3, 0));
+                Ui.Mouse(Grid(form), 0, 0);
+                Assert.False(Grid(form).GetCellValueAsBool(0, 0));
+                Assert.False(Grid(form).IsCurrentCellInEditMode);
+            }
+        }
+
+        [Fact]
         public void GiveAnEntryANationalTaxCodeAndAccount()
         {
             using (Ui ui = new Ui())

@@ -166,7 +166,8 @@ namespace VarCom10
             mEditor = TEditorType.Edit;
             if (OnGetEditorType != null)
                 OnGetEditorType(e.ColumnIndex, e.RowIndex, ref mEditor);
-            e.Cancel = e.Cancel || !canEdit || mEditor == TEditorType.None;
+            // A tick cell is ticked by a click, never edited as text (its editor would write back "[X]").
+            e.Cancel = e.Cancel || !canEdit || mEditor == TEditorType.None || IsCheckBox(e.ColumnIndex, e.RowIndex);
             EditorMode = !e.Cancel;
             mEditStart = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             base.OnCellBeginEdit(e);

@@ -115,14 +115,28 @@ namespace VarCom10
                 int decimals = 0;
                 TTntStringList items;
                 if (Format(col, row, ref decimals) == VFormatType.Boolean)
-                    Rows[row].Cells[col] = new DataGridViewCheckBoxCell { Value = false };
+                    SetCellKind(row, col, new DataGridViewCheckBoxCell { Value = false });
                 else if (mComboItems.TryGetValue(col, out items))
                 {
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.Items.AddRange(items.Strings.ToArray());
-                    Rows[row].Cells[col] = cell;
+                    SetCellKind(row, col, cell);
                 }
             }
+        }
+
+        /// <summary>
+        /// Puts the cell in place. The first row added became current (and, editing on enter, was
+        /// edited as text) before its cells got their kinds: the cell put in place becomes current.
+        /// </summary>
+        private void SetCellKind(int row, int col, DataGridViewCell cell)
+        {
+            bool current = CurrentCell == Rows[row].Cells[col];
+            if (current)
+                CancelEdit();
+            Rows[row].Cells[col] = cell;
+            if (current)
+                CurrentCell = cell;
         }
 
         public override void SetCellValue(int col, int row, object value)
@@ -310,7 +324,8 @@ namespace VarCom10
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
+            // A tick cell is ticked by a click, not edited as text (its editor would take the clicks).
+            if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex) || Formatter(e.ColumnIndex, e.RowIndex) is VBoolCellFormatter)
                 e.Cancel = true;
             else
                 EditorMode = true;
@@ -455,7 +470,9 @@ namespace VarCom10
             if (formatter is VDetailCellFormatter && mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
                 DetailCell(e.ColumnIndex, e.RowIndex);
             else if (formatter is VBoolCellFormatter && mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex))
-                ToggleCell(e.ColumnIndex, e.RowIndex);
+            {
+                // The first click of the double click ticked or unticked the cell.
+            }
             else if (mState is VBaseListState)
                 ((VBaseListState)mState).GridDblClick();
         }
@@ -465,6 +482,15 @@ namespace VarCom10
             base.OnKeyDown(e);
             if (e.KeyCode == Keys.F4 && CurrentCell != null)
                 DetailCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+        }
+
+        /// <summary>
+        /// A click ticks or unticks a tick cell (text cell of a VBoolCellFormatter) that may be edited.
+        /// </summary>
+        public override void ClickCheckBox(int col, int row)
+        {
+            if (mState != null && Formatter(col, row) is VBoolCellFormatter && mState.GridIsCellEditable(col, row))
+                ToggleCell(col, row);
         }
 
         /// <summary>
