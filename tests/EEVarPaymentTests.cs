@@ -369,6 +369,31 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void LeavingFastEntryAsksWhetherTheRowsAreSaved()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                TVPageControl tabs = Frame(form).VPageControl1;
+                foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+                {
+                    Ui.Mouse(tabs, tabs.GetTabRect(1));
+                    Frame(form).VEEVarPaymentFastListFrame1.NewAction.DoExecute();
+                    Assert.True(Ui.Type(FastGrid(form), 1, 0, "1004"));
+                    Assert.True(Ui.Type(FastGrid(form), 3, 0, "1500"));
+                    Assert.True(Ui.Type(FastGrid(form), 6, 0, "01.12.2026"));
+                    Assert.True(Ui.Type(FastGrid(form), 10, 0, "75"));
+                    ui.Answer(answer);
+                    Ui.Mouse(tabs, tabs.GetTabRect(0));
+                    Assert.Equal("Sollen die Änderungen gespeichert werden?", ui.Dialogs.Last());
+                    Assert.Equal(0, tabs.ActivePageIndex);
+                    Assert.Equal(0, FastGrid(form).RowCount);
+                    Assert.Equal(answer == DialogResult.Yes, Stored("1").Contains("1004/1500/01.12.2026"));
+                }
+            }
+        }
+
         [Theory]
         [InlineData("01.12.2026", "31.12.2026", new[] { "01.12.2026", "01.12.2026" })]
         [InlineData("15.12.2026", "28.02.2027", new[] { "15.12.2026", "15.12.2026", "01.01.2027", "01.01.2027", "01.02.2027", "01.02.2027" })]

@@ -105,7 +105,7 @@ namespace VarCom10
         public virtual void Last() { }
         public virtual void UpdateActions() { }
         public virtual bool IsPrintStopActionEnabled() { return false; }
-        public virtual bool ShouldSave() { return IsChanged(); }
+        public virtual bool ShouldSave() { return IsChanged() && TVMessageDialog.Show("Sollen die Änderungen gespeichert werden?", mDocumentController.GetDocument().Text, MessageBoxButtons.YesNo) == DialogResult.Yes; }
         public virtual void SetChanged(bool changed) { }
         public virtual void NotifyState(int stateEvent) { }
         public virtual void CheckAndSetState() { }
