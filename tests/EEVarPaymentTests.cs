@@ -556,5 +556,24 @@ namespace Tests
                 Assert.Equal(2, text.Split('\n').Count(l => l.Contains("Schmidt, Jonas")));
             }
         }
+
+        [Fact]
+        public void PrintOnResultsWritesTheEvaluatedAmounts()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Frame(form).PersNumberVNumberField.Text = "1002";
+                Load(ui, form);
+                TVPageControl tabs = Frame(form).VPageControl1;
+                Ui.Mouse(tabs, tabs.GetTabRect(2));
+                Load(ui, form);
+                ui.Answer(DialogResult.OK);
+                ui.Run("PrintAction");
+                string text = File.ReadAllText(ui.Dialogs.Single().Split('\n').Last());
+                Assert.Contains("3.150,00", text);
+                Assert.Contains("660,00", text);
+            }
+        }
     }
 }

@@ -39,6 +39,11 @@ namespace VarCom10
         public virtual void GridDblClick() { }
 
         /// <summary>
+        /// True while the list's grid is shown (not on a tab in the background).
+        /// </summary>
+        public virtual bool IsGridShown() { return false; }
+
+        /// <summary>
         /// Runs after the grid was filled.
         /// </summary>
         public virtual void SetGridFormat() { }

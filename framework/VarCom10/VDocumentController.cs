@@ -40,6 +40,11 @@ namespace VarCom10
             return mState;
         }
 
+        public List<VState> GetStates()
+        {
+            return mStates;
+        }
+
         /// <summary>
         /// Makes state the current one and shows its page; a state is initialized (and so
         /// loaded) the first time, and entered again later.

@@ -427,16 +427,40 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// A list prints or exports the rows of its grid.
+        /// A list prints or exports the rows of its grid, or of the grid shown in its place.
         /// </summary>
         public override bool IsPrintable()
         {
-            return mGrid.RowCount > 0;
+            VBaseListState shown = ShownList();
+            return shown != this ? shown.IsPrintable() : mGrid.RowCount > 0;
         }
 
         public override VPrintCallback GetPrintCallback()
         {
-            return mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
+            VBaseListState shown = ShownList();
+            return shown != this ? shown.GetPrintCallback() : mGrid.GetRowsPrintCallback(GetId(), mDocumentController.GetDocument().Text);
+        }
+
+        public override bool IsGridShown()
+        {
+            return mGrid.Visible;
+        }
+
+        /// <summary>
+        /// This list, or, while its grid sits on a tab not shown, the list of the document whose
+        /// grid is shown (e.g. the fast entry or results beside a single-entry list).
+        /// </summary>
+        private VBaseListState ShownList()
+        {
+            if (mGrid.Visible)
+                return this;
+            foreach (VState state in mDocumentController.GetStates())
+            {
+                VBaseListState list = state as VBaseListState;
+                if (list != null && list.IsGridShown())
+                    return list;
+            }
+            return this;
         }
 
         public override void SetChanged(bool changed)
