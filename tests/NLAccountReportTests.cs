@@ -119,17 +119,27 @@ namespace Tests
         }
 
         [Fact]
-        public void NewForACompanyWithoutFinancialYearShowsTheRefusal()
+        public void NewForACompanyWithoutFinancialYearShowsTheRefusalAndStaysOnTheList()
         {
             using (Ui ui = NewUi())
             {
                 TVNLAccountReportForm form = Open(ui, Balance);
+                ui.Run("DetailAction");
+                ui.Run("BackAction");
                 form.FirmaComboBox.SelectedIndex = 2;
                 Application.DoEvents();
                 Assert.Empty(Ui.Column(Grid(form), 0));
                 ui.Answer(DialogResult.OK);
                 ui.Run("NewAction");
                 Assert.Contains("kein Geschäftsjahr", Assert.Single(ui.Dialogs));
+                Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.False(ui.Enabled("BackAction"));
+                Assert.False(ui.Enabled("SaveAction"));
+                Assert.Empty(Ui.Column(Grid(form), 0));
+                form.FirmaComboBox.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Bilanz Kurzform", "Saldenliste 2026" }, Ui.Column(Grid(form), 0));
+                Assert.False(ui.Enabled("SaveAction"));
             }
         }
 

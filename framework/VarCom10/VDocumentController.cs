@@ -53,13 +53,30 @@ namespace VarCom10
         {
             if (state == null || state == mState)
                 return;
+            VState old = mState;
             bool first = mState == null;
             mState = state;
             mDocument.SetActivePageIndex(state.GetPageIndex());
-            if (!state.IsInitialized())
-                state.Initialize();
-            else
-                state.Enter();
+            try
+            {
+                if (!state.IsInitialized())
+                    state.Initialize();
+                else
+                    state.Enter();
+            }
+            catch (VException)
+            {
+                // A state that refuses to start leaves the document on the page and state it was
+                // on, loaded again (without a row added for the refused state).
+                mState = old;
+                if (old != null)
+                {
+                    mDocument.SetActivePageIndex(old.GetPageIndex());
+                    old.Reload();
+                }
+                UpdateVActions();
+                throw;
+            }
             if (first)
                 InitializeEmbeddedStates(state);
             UpdateVActions();
