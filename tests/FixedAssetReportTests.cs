@@ -525,10 +525,10 @@ namespace Tests
         {
             using (Ui ui = new Ui())
             {
-                VGrid types = ((TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAllTransactionForm"))).TransactionTypeADGrid;
-                // A new journal has every type ticked: the user unticks all but "Zugang" and "Abgang".
-                foreach (int row in new[] { 2, 3, 4, 5 })
-                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(types, new object[] { new DataGridViewCellEventArgs(1, row) });
+                VGrid types = ((TVFixedAssetAdditionDisposalDetailFrame)Frame(OpenNew(ui, "VFixedAssetAdditionDisposalForm"))).TransactionTypeADGrid;
+                // "Zugang" and "Abgang" ticked.
+                Ui.Mouse(types, 1, 0);
+                Ui.Mouse(types, 1, 1);
                 ui.Run("SaveAction");
                 ui.Run("BackAction");
                 ui.Run("DetailAction");
