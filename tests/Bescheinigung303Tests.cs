@@ -185,12 +185,18 @@ namespace Tests
                 {
                     ui.Answer(DialogResult.OK);
                     dialog.OkButton.PerformClick();
-                    stayedOpen = dialog.DialogResult == DialogResult.None && dialog.Visible;
-                    dialog.DialogResult = DialogResult.Cancel;
+                    // The dialog's loop runs on; then the date is given and OK pressed again.
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Application.DoEvents();
+                        stayedOpen = dialog.Visible;
+                        Defaults(dialog, "01.03.2026");
+                    });
                 });
                 Assert.True(stayedOpen);
                 Assert.Contains("Bitte das Datum \"gültig für\" angeben.", ui.Dialogs);
-                Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal(1, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal("43.500,00", form.VBescheinigung303DetailFrame1.StpflBruttoSummeVNumberField.Text);
             }
         }
 

@@ -110,11 +110,15 @@ namespace Tests
         }
 
         /// <summary>
-        /// Opens the context menu on the control, as a right click does.
+        /// Right-clicks the field on the code at the position and chooses the item of the
+        /// field's menu that opens.
         /// </summary>
-        private static void ShowMenu(TVPopupMenu menu, Control control)
+        private static void ChooseFromMenu(TVPopupMenu menu, TVEditPanel field, int position, string item)
         {
-            menu.Show(control, Point.Empty);
+            Assert.True(Ui.RightClick(field.Edit, field.Edit.GetPositionFromCharIndex(position), menu));
+            Assert.Same(field, menu.SourceControl);
+            Assert.Equal(new[] { "Code entfernen", "Feld leeren" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
             Application.DoEvents();
         }
 
@@ -270,15 +274,11 @@ namespace Tests
                 Click(detail.FolderEditPanel.Button);
                 Assert.Equal("200,300", detail.FolderEditPanel.Text);
                 detail.FolderEditPanel.Edit.SelectionStart = 5;
-                ShowMenu(detail.FieldPopupMenu, detail.FolderEditPanel);
-                detail.RemoveCodeAction.DoExecute();
-                detail.FieldPopupMenu.Close();
+                ChooseFromMenu(detail.FieldPopupMenu, detail.FolderEditPanel, 5, "Code entfernen");
                 Assert.Equal("200", detail.FolderEditPanel.Text);
                 Print(ui);
                 Assert.Equal(new[] { "2000", "2100", "900" }, ReportAssets());
-                ShowMenu(detail.FieldPopupMenu, detail.FolderEditPanel);
-                detail.ClearFieldAction.DoExecute();
-                detail.FieldPopupMenu.Close();
+                ChooseFromMenu(detail.FieldPopupMenu, detail.FolderEditPanel, 1, "Feld leeren");
                 Assert.Equal("", detail.FolderEditPanel.Text);
                 Print(ui);
                 Assert.Equal(new[] { "1000", "2000", "2100", "3000", "3100", "900" }, ReportAssets());

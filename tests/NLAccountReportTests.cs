@@ -499,15 +499,20 @@ namespace Tests
                 Assert.Equal("01.01.2025", C<TVDateField>(form, "CurrentFromDateDateField").Text);
                 Pick(C<TVComboBox>(form, "ProjectComboBox"), 1);
                 Assert.Equal("Mandant Muster", C<TVComboBox>(form, "ClientComboBox").Text);
-                ui.Answer(DialogResult.Cancel);
+                string pressed = null;
+                ui.Answer(dialog => { pressed = ((Button)dialog.CancelButton).Text; ((Button)dialog.CancelButton).PerformClick(); });
                 form.ExecAction.DoExecute();
-                Assert.StartsWith("Achtung! Die in der ReportFactory", ui.Dialogs.Single());
-                ui.Answer(DialogResult.OK);
+                Assert.Equal("Abbrechen", pressed);
+                ui.Answer(dialog => Ui.Press(dialog, Keys.Escape));
+                form.ExecAction.DoExecute();
+                Assert.Equal(2, ui.Dialogs.Count);
+                Assert.All(ui.Dialogs, d => Assert.StartsWith("Achtung! Die in der ReportFactory", d));
+                ui.Answer(dialog => ((Button)dialog.AcceptButton).PerformClick());
                 form.ExecAction.DoExecute();
                 string[] lines = ReportLines(ui);
                 Assert.Contains("12.000,00", Line(lines, "1200"));
                 Assert.Contains("-20.000,00", Line(lines, "8400"));
-                Assert.Equal(2, ui.Dialogs.Count(d => d.StartsWith("Achtung!")));
+                Assert.Equal(3, ui.Dialogs.Count(d => d.StartsWith("Achtung!")));
             }
         }
 
@@ -519,7 +524,8 @@ namespace Tests
                 TVNLAccountReportForm form = Open(ui, Factory);
                 ui.Run("LastAction");
                 ui.Run("DetailAction");
-                form.AsciiAction.DoExecute();
+                form.AsciiToolButton.PerformButtonClick();
+                Application.DoEvents();
                 string[] lines = ReportLines(ui);
                 Assert.StartsWith("ReportFactory RFP1 / RFC1 / RFL1", lines[0]);
                 Assert.Contains("30.000,00", Line(lines, "1200"));

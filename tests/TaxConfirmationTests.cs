@@ -317,9 +317,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Imports the lines; the messages that come up then get OK.
+        /// Imports the lines; the messages that come up then get OK. False when a message box
+        /// did not show all its text.
         /// </summary>
-        private static void Import(Ui ui, int messages, params string[] lines)
+        private static bool Import(Ui ui, int messages, params string[] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), "taxconfirmation-test.csv");
             File.WriteAllLines(path, lines);
@@ -328,9 +329,21 @@ namespace Tests
                 ((ImportCSVDialog)dialog).PathEditPanel.Text = path;
                 dialog.DialogResult = DialogResult.OK;
             });
+            bool whole = true;
             for (int i = 0; i < messages; i++)
-                ui.Answer(DialogResult.OK);
+                ui.Answer(dialog => { whole &= ShowsWhole(((TVMessageDialog)dialog).MessageLabel); ((Button)dialog.AcceptButton).PerformClick(); });
             ui.Run("ImportCSVAction");
+            return whole;
+        }
+
+        /// <summary>
+        /// True when the label's text, drawn as the label draws it, fits the label.
+        /// </summary>
+        private static bool ShowsWhole(Label label)
+        {
+            System.Drawing.Size room = label.ClientSize - label.Padding.Size;
+            using (System.Drawing.Graphics graphics = label.CreateGraphics())
+                return graphics.MeasureString(label.Text, label.Font, room.Width).Height <= room.Height;
         }
 
         [Fact]
@@ -368,7 +381,7 @@ namespace Tests
             {
                 TVTaxConfirmationForm form = Open(ui);
                 Load(ui, form);
-                Import(ui, 1, line);
+                Assert.True(Import(ui, 1, line));
                 Assert.EndsWith("Hints: " + hint + "\n", ui.Dialogs.Last());
                 Assert.False(Grid(form).GetCellValueAsBool(0, Row(form, "RE-1001")));
                 Assert.Equal("", Grid(form).GetCellValueAsString(1, Row(form, "RE-1001")));

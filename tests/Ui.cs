@@ -174,5 +174,40 @@ namespace Tests
             Main.Dispose();
             Assert.Empty(unused);
         }
+
+        /// <summary>
+        /// Presses a key in the form as the keyboard does: the focused control and the form's
+        /// dialog keys (Esc, Enter) see it first.
+        /// </summary>
+        public static void Press(Form form, Keys key)
+        {
+            Control target = form.ActiveControl ?? form;
+            Message message = Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            target.PreProcessMessage(ref message);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Right-clicks the control at the point as the mouse does (button down, button up); true
+        /// when the menu is open once the click is handled. A menu of Mono's own that runs its own
+        /// loop (the text box's) is closed then, so the test goes on.
+        /// </summary>
+        public static bool RightClick(Control control, System.Drawing.Point at, ToolStripDropDown menu)
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            bool open = false;
+            control.BeginInvoke((MethodInvoker)delegate
+            {
+                open = menu.Visible;
+                object own = control is TextBox ? typeof(TextBox).GetField("menu", flags).GetValue(control) : null;
+                if (own != null)
+                    ((Control)typeof(Menu).GetField("Wnd", flags).GetValue(own))?.Hide();
+            });
+            System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", flags);
+            foreach (int msg in new[] { 0x204, 0x205 })
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)2, (IntPtr)(at.Y << 16 | at.X)) });
+            Application.DoEvents();
+            return open;
+        }
     }
 }

@@ -15,6 +15,24 @@ namespace VarCom10
         public string ID { get; set; }
 
         /// <summary>
+        /// Under Mono a button's DialogResult closes a modal form before the button's Click
+        /// handlers run; a handler that sets None to refuse keeps the form open, as under .NET.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set
+            {
+                base.DialogResult = value;
+                if (value == DialogResult.None)
+                {
+                    foreach (string name in new[] { "closing", "close_raised" })
+                        typeof(Form).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(this, false);
+                }
+            }
+        }
+
+        /// <summary>
         /// Mono's X11 driver may still deliver mouse messages to a window that was closed and
         /// disposed; they are dropped.
         /// </summary>
@@ -38,6 +56,18 @@ namespace VarCom10
         /// Names of the buttons that need a licence.
         /// </summary>
         public List<string> LicensedButtons { get; set; }
+
+        /// <summary>
+        /// Mono's split button raises only ButtonClick on a click of its face; as under .NET,
+        /// the face clicks its DefaultItem.
+        /// </summary>
+        protected override void OnItemAdded(ToolStripItemEventArgs e)
+        {
+            base.OnItemAdded(e);
+            ToolStripSplitButton split = e.Item as ToolStripSplitButton;
+            if (split != null)
+                split.ButtonClick += delegate { if (split.DefaultItem != null) split.DefaultItem.PerformClick(); };
+        }
     }
 
     public class TVPanel : Panel
@@ -82,6 +112,16 @@ namespace VarCom10
         public int OldIndex { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
+
+        /// <summary>
+        /// Mono draws no text in a list row lower than the font's line (the designer files give
+        /// 13): a row keeps at least the height Mono gives it by default.
+        /// </summary>
+        public new int ItemHeight
+        {
+            get { return base.ItemHeight; }
+            set { base.ItemHeight = Math.Max(value, Font.Height + 2); }
+        }
 
         public int ItemIndex
         {

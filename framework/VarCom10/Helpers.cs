@@ -124,6 +124,8 @@ namespace VarCom10
         /// </summary>
         public void Attach(Control control, Control clicked)
         {
+            // Mono's text box opens its own menu (Undo, Cut, Copy, Paste ...) on the right button.
+            clicked.ContextMenu = null;
             clicked.MouseUp += delegate (object sender, MouseEventArgs e)
             {
                 if (e.Button == MouseButtons.Right)

@@ -21,7 +21,9 @@ namespace VarCom10
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(380, 120);
+            // The box grows with its text, so every message shows whole.
+            Size textSize = TextRenderer.MeasureText(text, Font, new Size(356, 0), TextFormatFlags.WordBreak);
+            ClientSize = new Size(Math.Max(380, textSize.Width + 24), Math.Max(120, textSize.Height + 24 + 40));
             MessageLabel = new Label();
             MessageLabel.Text = text;
             MessageLabel.Dock = DockStyle.Fill;
@@ -43,6 +45,10 @@ namespace VarCom10
                     AddButton("Nein", DialogResult.No);
                     AddButton("Ja", DialogResult.Yes);
                     break;
+                case MessageBoxButtons.OKCancel:
+                    AddButton("Abbrechen", DialogResult.Cancel);
+                    AcceptButton = AddButton("OK", DialogResult.OK);
+                    break;
                 default:
                     AcceptButton = AddButton("OK", DialogResult.OK);
                     break;
@@ -55,7 +61,8 @@ namespace VarCom10
             button.Text = text;
             button.DialogResult = result;
             ButtonPanel.Controls.Add(button);
-            if (result == DialogResult.Cancel || result == DialogResult.OK)
+            // Esc answers Cancel; a box with OK alone is closed with OK.
+            if (result == DialogResult.Cancel || result == DialogResult.OK && CancelButton == null)
                 CancelButton = button;
             return button;
         }
