@@ -149,11 +149,9 @@ namespace NomledgerHelpers
         /// <summary>
         /// Whether pending changes are to be saved; with ask-save on, the user is asked.
         /// </summary>
-        public bool ShouldSave()
+        public override bool ShouldSave()
         {
-            if (!IsChanged())
-                return false;
-            return !mAskSave || TVMessageDialog.Show("Sollen die Änderungen gespeichert werden?", mDocumentController.GetDocument().Text, MessageBoxButtons.YesNo) == DialogResult.Yes;
+            return mAskSave ? base.ShouldSave() : IsChanged();
         }
 
         /// <summary>

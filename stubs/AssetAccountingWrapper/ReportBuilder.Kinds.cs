@@ -19,6 +19,11 @@ namespace AssetAccountingWrapper
             return (from == DateTime.MinValue || date >= from) && (to == DateTime.MinValue || date <= to);
         }
 
+        private static bool IsAddition(TransactionRecord t)
+        {
+            return t.Type == TransactionTypeEnum.TT_ADDITION || t.Type == TransactionTypeEnum.TT_TRANSFERON;
+        }
+
         private static List<TransactionRecord> TransactionsOf(AssetLine line)
         {
             return AssetStore.Transactions.FindAll(t => t.OidAsset == line.Asset.ObjectID && t.OidArea == line.AreaShort.ObjectID);
@@ -123,7 +128,7 @@ namespace AssetAccountingWrapper
                 List<TransactionRecord> all = TransactionsOf(line);
                 decimal start = all.Where(t => f.FromProcessingDate != DateTime.MinValue && t.Date < f.FromProcessingDate).Sum(t => t.Amount);
                 List<TransactionRecord> period = all.FindAll(t => InPeriod(t.Date, f.FromProcessingDate, f.ToProcessingDate));
-                decimal additions = period.Where(t => t.Type == TransactionTypeEnum.TT_ADDITION || t.Type == TransactionTypeEnum.TT_TRANSFERON).Sum(t => t.Amount);
+                decimal additions = period.Where(IsAddition).Sum(t => t.Amount);
                 decimal disposals = period.Where(t => t.Type == TransactionTypeEnum.TT_DISPOSAL || t.Type == TransactionTypeEnum.TT_TRANSFEROFF).Sum(t => t.Amount);
                 decimal depreciation = period.Where(t => t.Type == TransactionTypeEnum.TT_DEPRECIATION || t.Type == TransactionTypeEnum.TT_WRITEUP).Sum(t => t.Amount);
                 return new List<string[]> { new[] { CompanyName(line.Asset.OidCompany), line.Asset.Code, Name(line, f.AssetNameType), Money(start), Money(additions), Money(disposals), Money(depreciation), Money(start + additions + disposals + depreciation) } };

@@ -277,9 +277,8 @@ namespace AssetAccountingWrapper
             bool complete = reg.PrintType == PrintTypePLEnum.Complete;
             // Complete chooses no period (its definition may keep the dates of another print type).
             DateTime from = complete ? DateTime.MinValue : reg.FromProcessingDate, to = complete || reg.ToProcessingDate == DateTime.MinValue ? DateTime.MaxValue : reg.ToProcessingDate;
-            Func<TransactionRecord, bool> isAddition = t => t.Type == TransactionTypeEnum.TT_ADDITION || t.Type == TransactionTypeEnum.TT_TRANSFERON;
             List<AssetLine> subs = lines.FindAll(l => l.Value("FA.MAINSUBASSET") == "1");
-            lines = lines.FindAll(l => !subs.Contains(l) && AssetStore.ParseDate(l.Value("FA.ACQUISITIONDATE")) <= to && (reg.PrintType != PrintTypePLEnum.Additions || TransactionsOf(l).Exists(t => isAddition(t) && InPeriod(t.Date, from, to))));
+            lines = lines.FindAll(l => !subs.Contains(l) && AssetStore.ParseDate(l.Value("FA.ACQUISITIONDATE")) <= to && (reg.PrintType != PrintTypePLEnum.Additions || TransactionsOf(l).Exists(t => IsAddition(t) && InPeriod(t.Date, from, to))));
             if (reg.WithSubAssets)
                 lines = lines.SelectMany(l => new[] { l }.Concat(subs.FindAll(s => s.Asset.Code == l.Asset.Code && s.AreaShort.ObjectID == l.AreaShort.ObjectID))).ToList();
             string[] header = { "Anlage", "Bezeichnung", "Bereich", "Inventarnr.", "Kostenstelle", "Aktivierung", "Anschaffungswert", "Restbuchwert" };
@@ -293,7 +292,7 @@ namespace AssetAccountingWrapper
             {
                 AssetLine line = lines[i];
                 List<TransactionRecord> after = TransactionsOf(line).FindAll(t => t.Date > to);
-                decimal acq = line.Amount("ACQUISITIONVALUE") - after.Where(isAddition).Sum(t => t.Amount), res = line.Amount("RESIDUALVALUE") - after.Sum(t => t.Amount);
+                decimal acq = line.Amount("ACQUISITIONVALUE") - after.Where(IsAddition).Sum(t => t.Amount), res = line.Amount("RESIDUALVALUE") - after.Sum(t => t.Amount);
                 rows.Add(new[] { line.Asset.Code, (subs.Contains(line) ? "  " : "") + line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
                     reg.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
                 if (reg.PrintAssetNotes && line.Value("TEXT").Length > 0)
@@ -301,7 +300,7 @@ namespace AssetAccountingWrapper
                 string codes = string.Join(", ", AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == line.Asset.OidCompany && line.Value("FA.AC" + c.Code).Length > 0).Select(c => c.Name + " " + line.Value("FA.AC" + c.Code)));
                 if (reg.PrintAnalysisCodes && codes.Length > 0)
                     rows.Add(new[] { "", "  " + codes, "", "", "", "", "", "" });
-                List<TransactionRecord> shown = TransactionsOf(line).FindAll(t => complete ? reg.PrintTransactions : isAddition(t) && InPeriod(t.Date, from, to));
+                List<TransactionRecord> shown = TransactionsOf(line).FindAll(t => complete ? reg.PrintTransactions : IsAddition(t) && InPeriod(t.Date, from, to));
                 if (reg.PrintType == PrintTypePLEnum.Summarized)
                 {
                     if (reg.WithSummarizedAdditions && shown.Count > 0)
