@@ -189,6 +189,8 @@ namespace Tests
                 for (Control child; (child = target.GetChildAtPoint(at)) != null && child.Visible; target = child)
                     at.Offset(-child.Left, -child.Top);
                 MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, click, at.X, at.Y, 0);
+                // The pointer is there too: Mono's grid finds a double-clicked cell at the pointer.
+                Cursor.Position = target.PointToScreen(at);
                 target.Focus();
                 foreach (string name in click == 1 ? new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" } : new[] { "OnMouseDown", "OnDoubleClick", "OnMouseDoubleClick", "OnMouseUp" })
                     typeof(Control).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, new object[] { e });
