@@ -291,7 +291,7 @@ namespace AssetAccountingWrapper
             for (int i = 0; i < lines.Count; i++)
             {
                 AssetLine line = lines[i];
-                List<TransactionRecord> after = TransactionsOf(line).FindAll(t => t.Date > to);
+                List<TransactionRecord> all = TransactionsOf(line), after = all.FindAll(t => t.Date > to);
                 decimal acq = line.Amount("ACQUISITIONVALUE") - after.Where(IsAddition).Sum(t => t.Amount), res = line.Amount("RESIDUALVALUE") - after.Sum(t => t.Amount);
                 rows.Add(new[] { line.Asset.Code, (subs.Contains(line) ? "  " : "") + line.Asset.Name, line.AreaShort.Code, reg.PrintInventoryData ? line.Value("FA.INVENTORYNUMBER") : "",
                     reg.WithCostCentres ? line.Code("FA.OIDCOSTCENTRE") : "", line.Value("FA.COMMISSIONINGDATE"), Money(acq), Money(res) });
@@ -300,7 +300,7 @@ namespace AssetAccountingWrapper
                 string codes = string.Join(", ", AssetStore.AnalysisCodes.FindAll(c => c.OidCompany == line.Asset.OidCompany && line.Value("FA.AC" + c.Code).Length > 0).Select(c => c.Name + " " + line.Value("FA.AC" + c.Code)));
                 if (reg.PrintAnalysisCodes && codes.Length > 0)
                     rows.Add(new[] { "", "  " + codes, "", "", "", "", "", "" });
-                List<TransactionRecord> shown = TransactionsOf(line).FindAll(t => complete ? reg.PrintTransactions : IsAddition(t) && InPeriod(t.Date, from, to));
+                List<TransactionRecord> shown = all.FindAll(t => complete ? reg.PrintTransactions : IsAddition(t) && InPeriod(t.Date, from, to));
                 if (reg.PrintType == PrintTypePLEnum.Summarized)
                 {
                     if (reg.WithSummarizedAdditions && shown.Count > 0)
