@@ -396,6 +396,22 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void PlusInAnOpenCellAddsTheNextRow()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                TVPageControl tabs = Frame(form).VPageControl1;
+                Ui.Mouse(tabs, tabs.GetTabRect(1));
+                Ui.Press(FastGrid(form), Keys.Add, '+');
+                Assert.True(FastGrid(form).IsCurrentCellInEditMode);
+                Ui.Press(FastGrid(form).EditingControl, Keys.Add, '+');
+                Assert.Equal(new[] { "", "" }, Ui.Column(FastGrid(form), 1));
+                Assert.Equal("", FastGrid(form).EditingControl.Text);
+            }
+        }
+
         [Theory]
         [InlineData("01.12.2026", "31.12.2026", new[] { "01.12.2026", "01.12.2026" })]
         [InlineData("15.12.2026", "28.02.2027", new[] { "15.12.2026", "15.12.2026", "01.01.2027", "01.01.2027", "01.02.2027", "01.02.2027" })]

@@ -234,7 +234,6 @@ namespace Tests
                 areas.CurrentCell = areas.Rows[0].Cells[0];
                 Assert.True(areas.IsCurrentCellInEditMode || areas.BeginEdit(true));
                 areas.EditingControl.Text = "HB";
-                areas.NotifyCurrentCellDirty(true);
                 areas.EndEdit();
                 ui.Answer(form =>
                 {

@@ -486,10 +486,7 @@ namespace Tests
             if (!grid.IsCurrentCellInEditMode)
                 grid.BeginEdit(true);
             if (grid.EditingControl != null)
-            {
                 grid.EditingControl.Text = text;
-                grid.NotifyCurrentCellDirty(true);
-            }
             grid.EndEdit();
             Application.DoEvents();
         }
@@ -616,6 +613,20 @@ namespace Tests
                 Print(ui);
                 Assert.Equal(new[] { "3100" }, ReportAssets());
                 Assert.Contains("-5.416,67", LastReport());
+            }
+        }
+
+        [Fact]
+        public void AYearChosenWithTheKeyboardTakesItsPeriods()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetProfitLossDetailFrame detail = (TVFixedAssetProfitLossDetailFrame)Frame(OpenNew(ui, "VFixedAssetProfitLossForm"));
+                TVComboBox year = detail.FinancialYearPLComboBox;
+                Ui.Mouse(year, year.ClientRectangle);
+                Ui.Press(year, Keys.Up);
+                Ui.Press(year, Keys.Enter);
+                Assert.Equal(new[] { "2025", "01/2025", "12/2025" }, new[] { year.Text, detail.FromPeriodPLComboBox.Text, detail.ToPeriodPLComboBox.Text });
             }
         }
 

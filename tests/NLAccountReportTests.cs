@@ -469,6 +469,25 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ATypedTaxCodeEnablesSaveAndIsSaved()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = Open(ui, OpenItems);
+                ui.Run("DetailAction");
+                TabPage sheet = C<TabPage>(form, "OpenItemTabSheet");
+                ((TabControl)sheet.Parent).SelectedTab = sheet;
+                VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");
+                Assert.True(TypeCell(taxes, 0, "DE7"));
+                Assert.True(ui.Enabled("SaveAction"));
+                ui.Run("SaveAction");
+                ui.Run("BackAction");
+                ui.Run("DetailAction");
+                Assert.Equal("DE7", taxes.GetCellValueAsString(0, 0));
+            }
+        }
+
         private static object Field(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
@@ -492,7 +511,6 @@ namespace Tests
             if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
                 return false;
             grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
             bool ended = grid.EndEdit();
             Application.DoEvents();
             return ended;

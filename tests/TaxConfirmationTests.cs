@@ -386,6 +386,37 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void APickedPathIsImportedOnTheFirstOk()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVTaxConfirmationForm form = Open(ui);
+                Load(ui, form);
+                string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "taxconfirmation-picker")).FullName, "picked.csv");
+                File.WriteAllLines(path, new[] { "MUSTER;K1000;t;RE-1001;05.01.2026;AR2026;31.03.2026" });
+                ui.Answer(dialog =>
+                {
+                    TVEditPanel field = ((ImportCSVDialog)dialog).PathEditPanel;
+                    Ui.Mouse(field.Edit, field.Edit.ClientRectangle);
+                    Ui.Press(field.Edit, Keys.X, 'x');
+                    // The picker starts in the file's own folder (not in the one it was last left in).
+                    ((FileDialog)typeof(ImportCSVDialog).GetField("ImportASCIIOpenDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).InitialDirectory = Path.GetDirectoryName(path);
+                    ui.Answer(picker =>
+                    {
+                        picker.Controls.OfType<ComboBox>().Single(box => box.Focused).Text = path;
+                        picker.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+                    });
+                    Ui.Mouse(field.Button, field.Button.ClientRectangle);
+                    Button ok = (Button)dialog.AcceptButton;
+                    Ui.Mouse(ok, ok.ClientRectangle);
+                });
+                ui.Run("ImportCSVAction");
+                Assert.Equal(new[] { "Import from CSV file", "Open" }, ui.Dialogs);
+                Assert.True(Grid(form).GetCellValueAsBool(0, Row(form, "RE-1001")));
+            }
+        }
+
         [Theory]
         [InlineData(";K1000;t;RE-1001;05.01.2026;AR2026;31.03.2026", "Invoice not found.")]
         [InlineData("MUSTER;K1000;t;RE-1001;05.01.2026;AR2026", "Tax-date is missing ")]

@@ -129,7 +129,6 @@ namespace Tests
             if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
                 return false;
             grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
             bool ended = grid.EndEdit();
             Application.DoEvents();
             return ended;
@@ -207,14 +206,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// Presses a key in the form as the keyboard does: the focused control and the form's
-        /// dialog keys (Esc, Enter) see it first.
+        /// Presses a key in the control (a form: its focused control) as the keyboard does: the
+        /// control and the form's dialog keys (Esc, Enter) see it first, then the control's window
+        /// the key and the character typed with it.
         /// </summary>
-        public static void Press(Form form, Keys key)
+        public static void Press(Control control, Keys key, char typed = '\0')
         {
-            Control target = form.ActiveControl ?? form;
+            Control target = (control as Form)?.ActiveControl ?? control;
             Message message = Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            target.PreProcessMessage(ref message);
+            if (!target.PreProcessMessage(ref message))
+            {
+                System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                wndProc.Invoke(target, new object[] { message });
+                if (typed != '\0')
+                    wndProc.Invoke(target, new object[] { Message.Create(target.Handle, 0x102, (IntPtr)typed, IntPtr.Zero) });
+            }
             Application.DoEvents();
         }
 

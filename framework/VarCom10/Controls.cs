@@ -33,6 +33,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// A grid hands on here the keys of its cell editor that Mono keeps from the key preview.
+        /// </summary>
+        internal bool PreviewKey(ref Message m)
+        {
+            return ProcessKeyPreview(ref m);
+        }
+
+        /// <summary>
         /// Mono's X11 driver may still deliver mouse messages to a window that was closed and
         /// disposed; they are dropped.
         /// </summary>
@@ -101,6 +109,15 @@ namespace VarCom10
     {
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
+
+        /// <summary>
+        /// A text the program sets is not typed: as under .NET, Modified is false then (Mono keeps it).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; Modified = false; }
+        }
     }
 
     public class TVComboBox : ComboBox
@@ -160,6 +177,39 @@ namespace VarCom10
         public void Clear()
         {
             Items.Clear();
+        }
+
+        private bool mKeyChoice;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            int index = SelectedIndex;
+            base.OnKeyDown(e);
+            CommitKeyChoice(index);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            int index = SelectedIndex;
+            base.OnKeyPress(e);
+            CommitKeyChoice(index);
+        }
+
+        /// <summary>
+        /// Mono raises SelectionChangeCommitted only for a pick with the mouse. As under .NET, a
+        /// choice with the keyboard raises it too: at once in a closed box, on closing in an open one.
+        /// </summary>
+        private void CommitKeyChoice(int index)
+        {
+            mKeyChoice |= SelectedIndex != index;
+            if (mKeyChoice && !DroppedDown)
+                OnSelectionChangeCommitted(EventArgs.Empty);
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            mKeyChoice = false;
+            base.OnSelectionChangeCommitted(e);
         }
     }
 

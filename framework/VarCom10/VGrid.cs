@@ -179,6 +179,8 @@ namespace VarCom10
             TextBox box = e.Control as TextBox;
             if (box == null)
                 return;
+            box.TextChanged -= EditorTextChanged;
+            box.TextChanged += EditorTextChanged;
             box.AutoCompleteMode = mEditor == TEditorType.Combo ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
             box.AutoCompleteSource = mEditor == TEditorType.Combo ? AutoCompleteSource.CustomSource : AutoCompleteSource.None;
             if (mEditor == TEditorType.Combo)
@@ -186,6 +188,29 @@ namespace VarCom10
                 box.AutoCompleteCustomSource = new AutoCompleteStringCollection();
                 box.AutoCompleteCustomSource.AddRange(ComboItems.ToArray());
             }
+        }
+
+        /// <summary>
+        /// Mono's grid raises no CurrentCellDirtyStateChanged while a cell's text is typed; as under
+        /// .NET, an editor text other than the cell's raises it.
+        /// </summary>
+        private void EditorTextChanged(object sender, EventArgs e)
+        {
+            if (IsCurrentCellInEditMode && ((Control)sender).Text != mEditStart)
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Mono's grid keeps the keys that its cell editor takes from the form; as under .NET, a
+        /// form with KeyPreview sees them first.
+        /// </summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
+            TVForm form = FindForm() as TVForm;
+            if (m.Msg == 0x100 && editor != null && form != null && editor.EditingControlWantsInputKey((Keys)(int)m.WParam | ModifierKeys, false))
+                return form.PreviewKey(ref m);
+            return base.ProcessKeyPreview(ref m);
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
