@@ -145,6 +145,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ClearedFieldsListThePaymentsOfEveryCostCenter()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Ui.Enter(Frame(form).CostCenterVEditPanel, "1000");
+                Load(ui, form);
+                Assert.Equal(new[] { "1004" }, Ui.Column(Grid(form), 0));
+                Frame(form).ClearFilterFieldsTntButton.PerformClick();
+                Load(ui, form);
+                Assert.Equal(new[] { "1001", "1001", "1001", "1002", "1002", "1004" }, Ui.Column(Grid(form), 0));
+            }
+        }
+
+        [Fact]
         public void StopARunningLoadKeepsTheRowsLoaded()
         {
             using (Ui ui = new Ui())
@@ -448,6 +463,29 @@ namespace Tests
                 Assert.Equal(7, FastGrid(form).RowCount);
                 Assert.Equal("01.01.2027", FastGrid(form).GetCellValueAsString(6, 6));
                 Assert.Equal("31.03.2027", FastGrid(form).GetCellValueAsString(7, 6));
+            }
+        }
+
+        [Fact]
+        public void PreValuesOfferTheSheetsTheyReadAndTheEmployeeSheetMakesTheRows()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                Ui.Mouse(Frame(form).VPageControl1, Frame(form).VPageControl1.GetTabRect(1));
+                string[] sheets = null;
+                AnswerPreValues(ui, "01.12.2026", "31.12.2026", pre =>
+                {
+                    Ui.Mouse(pre.PreValuesVPageControl, pre.PreValuesVPageControl.GetTabRect(1));
+                    PComponents.TPReportFilterPanel panel = Find<PComponents.TPReportFilterPanel>(pre);
+                    sheets = panel.PageControl1.TabPages.Cast<TabPage>().Select(page => page.Text).ToArray();
+                    Ui.Mouse(panel.PageControl1, panel.PageControl1.GetTabRect(1));
+                    Ui.Mouse(panel.EmployeeCheckedListBox, panel.EmployeeCheckedListBox.GetItemRectangle(2));
+                    Ui.Mouse(panel.EmployeeCheckedListBox, panel.EmployeeCheckedListBox.GetItemRectangle(4));
+                });
+                form.VorbelegungsToolButton.PerformClick();
+                Assert.Equal(new[] { "Auswahlkriterien", "Mitarbeiter" }, sheets);
+                Assert.Equal(new[] { "1003", "1005" }, Ui.Column(FastGrid(form), 1));
             }
         }
 

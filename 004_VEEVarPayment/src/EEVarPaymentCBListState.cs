@@ -946,6 +946,8 @@ namespace VEEVarPayment {
             mFrame.CostCenterDescriptionVEdit.Text = "";
             mFrame.CostUnitVEditPanel.Text = "";
             mFrame.CostUnitDescriptionVEdit.Text = "";
+            mCostCenterVP = null;
+            mCostUnitVP = null;
             mFrame.TPEmployeeExtendedFilterPanel1.ClearFilterFields();
             mFrame.AfterJournalizedVCheckBox.Checked = true;
             mFrame.FromVDateField.Text = "";

@@ -488,6 +488,7 @@ namespace VHIYearLimitReport
 			this.PReportFilterPanel1.Name = "PReportFilterPanel1";
 			this.PReportFilterPanel1.Size = new System.Drawing.Size(984, 232);
 			this.PReportFilterPanel1.TabIndex = 1;
+			this.PReportFilterPanel1.ThirdFilter = true;
 			this.PReportFilterPanel1.Width0 = 0;
 			this.PReportFilterPanel1.OnChange += new System.EventHandler(this.PReportFilterPanel1Change);
 			// 

@@ -12,10 +12,10 @@ namespace PComponents
     /// <summary>
     /// Chooses the employees of a report, on one of three inner tabs: criteria (cost center,
     /// start of the surname; TabSheet1, ReportFirstFilter), employees picked one by one
-    /// (TabSheet2, ReportSecondFilter rows) or a range of personnel numbers (TabSheet3,
-    /// ReportThirdFilter). It reads the company of its state's document for the dates handed to
-    /// InitializePReportFilterPanel; ClearBos empties its lists, Reload reads them again.
-    /// OnChange tells of every change of the choice.
+    /// (TabSheet2, ReportSecondFilter rows) or, where ThirdFilter asks for it, a range of
+    /// personnel numbers (TabSheet3, ReportThirdFilter). It reads the company of its state's
+    /// document for the dates handed to InitializePReportFilterPanel; ClearBos empties its
+    /// lists, Reload reads them again. OnChange tells of every change of the choice.
     /// </summary>
     public class TPReportFilterPanel : UserControl
     {
@@ -36,6 +36,15 @@ namespace PComponents
         public int Left0 { get; set; }
         public int Width0 { get; set; }
 
+        /// <summary>
+        /// TabSheet3 is offered only to a report that asks for it because it reads GetThirdFilter.
+        /// </summary>
+        public bool ThirdFilter
+        {
+            get { return PageControl1.TabPages.Contains(TabSheet3); }
+            set { if (value) PageControl1.TabPages.Add(TabSheet3); else PageControl1.TabPages.Remove(TabSheet3); }
+        }
+
         private PReportFilterListState mState;
         private VDate mValidDate;
         private VDate mEffectiveDate;
@@ -48,7 +57,7 @@ namespace PComponents
             TabSheet1 = new TabPage("Auswahlkriterien");
             TabSheet2 = new TabPage("Mitarbeiter");
             TabSheet3 = new TabPage("Personalnummern");
-            PageControl1.Controls.AddRange(new Control[] { TabSheet1, TabSheet2, TabSheet3 });
+            PageControl1.Controls.AddRange(new Control[] { TabSheet1, TabSheet2 });
             PageControl1.SelectedIndexChanged += Changed;
 
             CostCenterComboBox = new ComboBox();
