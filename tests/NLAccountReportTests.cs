@@ -429,34 +429,43 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The detail of the open-item definition, on the page with its grids.
+        /// </summary>
+        private static TVNLAccountReportForm OpenItemDetail(Ui ui)
+        {
+            TVNLAccountReportForm form = Open(ui, OpenItems);
+            ui.Run("DetailAction");
+            TabPage sheet = C<TabPage>(form, "OpenItemTabSheet");
+            ((TabControl)sheet.Parent).SelectedTab = sheet;
+            Application.DoEvents();
+            return form;
+        }
+
         [Fact]
         public void DocumentTypesAndTaxCodesInTheGrids()
         {
             using (Ui ui = NewUi())
             {
-                TVNLAccountReportForm form = Open(ui, OpenItems);
-                ui.Run("DetailAction");
+                TVNLAccountReportForm form = OpenItemDetail(ui);
                 // Showing the page with the grids changes nothing.
-                TabPage sheet = C<TabPage>(form, "OpenItemTabSheet");
-                ((TabControl)sheet.Parent).SelectedTab = sheet;
-                Application.DoEvents();
                 Assert.False(ui.Enabled("SaveAction"));
                 VGrid types = C<VGrid>(form, "DocumentTypeGrid");
                 VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");
-                Assert.True(TypeCell(types, 0, "AR"));
+                Assert.True(Ui.Type(types, 0, 0, "AR"));
                 Assert.Equal("Rechnung", types.GetCellValueAsString(1, 0));
                 Assert.Equal(new[] { "", "Nicht verwendet", "Rechnung", "Gutschrift", "Umbuchung" }, C<TVComboBox>(form, "TransactionTypeComboBox").Items.Cast<string>());
                 ((TTntAction)Field(form, "AddDocumentTypeAction")).DoExecute();
-                Assert.True(TypeCell(types, 1, "XX"));
+                Assert.True(Ui.Type(types, 0, 1, "XX"));
                 ((TTntAction)Field(form, "AddDocumentTypeAction")).DoExecute();
-                Assert.True(TypeCell(types, 2, "GS"));
+                Assert.True(Ui.Type(types, 0, 2, "GS"));
                 Assert.Equal("Gutschrift", types.GetCellValueAsString(1, 2));
                 types.SelectCellAt(0, 1);
                 ((TTntAction)Field(form, "RemoveDocumentTypeAction")).DoExecute();
                 Assert.Equal(new[] { "AR", "GS" }, Enumerable.Range(0, types.RowCount).Select(r => types.GetCellValueAsString(0, r)));
-                Assert.True(TypeCell(taxes, 0, "DE19"));
+                Assert.True(Ui.Type(taxes, 0, 0, "DE19"));
                 ((TTntAction)Field(form, "AddTaxCodeAction")).DoExecute();
-                Assert.True(TypeCell(taxes, 1, "ZZ9"));
+                Assert.True(Ui.Type(taxes, 0, 1, "ZZ9"));
                 ui.Run("SaveAction");
                 NLAccountOIReportFilter filter = Stored("1", NLAccountReportTypeEnum.NLARTE_OPEN_ITEM).Single().GetFilter().GetNLAccountOIReportFilter();
                 Assert.Equal(new[] { "AR", "GS" }, filter.GetDocumentTypes().Select(d => d.GetCode().ToString()));
@@ -474,12 +483,9 @@ namespace Tests
         {
             using (Ui ui = NewUi())
             {
-                TVNLAccountReportForm form = Open(ui, OpenItems);
-                ui.Run("DetailAction");
-                TabPage sheet = C<TabPage>(form, "OpenItemTabSheet");
-                ((TabControl)sheet.Parent).SelectedTab = sheet;
+                TVNLAccountReportForm form = OpenItemDetail(ui);
                 VGrid taxes = C<VGrid>(form, "TaxCodeOIGrid");
-                Assert.True(TypeCell(taxes, 0, "DE7"));
+                Assert.True(Ui.Type(taxes, 0, 0, "DE7"));
                 Assert.True(ui.Enabled("SaveAction"));
                 ui.Run("SaveAction");
                 ui.Run("BackAction");
@@ -503,17 +509,6 @@ namespace Tests
                     return found;
             }
             return null;
-        }
-
-        private static bool TypeCell(VGrid grid, int row, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[0];
-            if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
-                return false;
-            grid.EditingControl.Text = text;
-            bool ended = grid.EndEdit();
-            Application.DoEvents();
-            return ended;
         }
 
         [Fact]

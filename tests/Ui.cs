@@ -122,7 +122,7 @@ namespace Tests
         /// <summary>
         /// Types text into a grid cell as a user does; false when the cell cannot be edited.
         /// </summary>
-        public static bool Type(VStateGrid grid, int col, int row, string text)
+        public static bool Type(VGrid grid, int col, int row, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[col];
             // The grid edits on enter: selecting the cell may already have begun the edit.
