@@ -232,6 +232,9 @@ namespace Enterprise
                     own.Changed += delegate { UpdateDocumentActions(); };
             }
             document.FormClosed += delegate { BeginInvoke((MethodInvoker)UpdateMainActions); };
+            // A child before its window is made: under Mono, a form made a child in its Load
+            // beside a maximised child waits for its window for ever (Load sets the same parent).
+            document.MdiParent = this;
             document.Show();
             document.Activate();
             UpdateMainActions();

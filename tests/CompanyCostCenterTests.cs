@@ -59,6 +59,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ADocumentOpenedBesideAMaximisedOneIsTheActiveChildWithItsList()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVDocument first = ui.Open("Bescheinigung 303");
+                first.WindowState = FormWindowState.Maximized;
+                Application.DoEvents();
+                TVCompanyCostCenterForm form = Open(ui);
+                Assert.Same(form, ui.Main.ActiveMdiChild);
+                Assert.Equal(new[] { "1000", "2000", "2100", "3000", "4711", "5000" }, Ui.Column(Grid(form), 0));
+            }
+        }
+
+        [Fact]
         public void ACompanyOutsidePayrollShowsTheMessageAndNoRows()
         {
             using (Ui ui = new Ui())
