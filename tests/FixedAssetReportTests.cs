@@ -627,6 +627,11 @@ namespace Tests
                 Ui.Press(year, Keys.Up);
                 Ui.Press(year, Keys.Enter);
                 Assert.Equal(new[] { "2025", "01/2025", "12/2025" }, new[] { year.Text, detail.FromPeriodPLComboBox.Text, detail.ToPeriodPLComboBox.Text });
+                // The open list left with Tab takes the choice too.
+                Ui.Mouse(year, year.ClientRectangle);
+                Ui.Press(year, Keys.Down);
+                Ui.Press(year, Keys.Tab);
+                Assert.Equal(new[] { "2026", "01/2026", "12/2026" }, new[] { year.Text, detail.FromPeriodPLComboBox.Text, detail.ToPeriodPLComboBox.Text });
             }
         }
 
@@ -725,6 +730,30 @@ namespace Tests
                 Assert.Equal(6, ReportAssets().Count);
                 Print(ui);
                 Assert.Empty(ReportAssets());
+            }
+        }
+
+        [Fact]
+        public void AReopenedQuickChangeKeepsItsValuesAfterAClickAndPrintsTheRowsTheySelect()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetReportForm form = OpenNew(ui, "VFixedAssetQuickChangeForm");
+                TVFixedAssetQuickChangeDetailFrame detail = (TVFixedAssetQuickChangeDetailFrame)Frame(form);
+                TypeCell(detail.FieldsGrid, 0, 0, "Nutzungsdauer (Monate)");
+                Ui.Mouse(detail.FieldsGrid, 1, 0);
+                TypeCell(detail.FieldsGrid, 2, 0, "72");
+                TypeCell(detail.FieldsGrid, 3, 0, "84");
+                ui.Run("SaveAction");
+                ui.Run("BackAction");
+                List(form).SelectCellAt(0, Ui.Column(List(form), 0).IndexOf("Test"));
+                ui.Run("DetailAction");
+                Ui.Mouse(detail.FieldsGrid, 2, 0);
+                Assert.Equal(new[] { "Nutzungsdauer (Monate)", "72", "84" }, new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, 0)));
+                Assert.False(ui.Enabled("SaveAction"));
+                detail.PreviewCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "3000", "3100" }, ReportAssets());
             }
         }
     }

@@ -30,11 +30,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Reload, and wait until the rows have come in.
+        /// Reload (or run another action that loads the list), and wait until the rows have come in.
         /// </summary>
-        private static void Load(Ui ui, TVTaxConfirmationForm form)
+        private static void Load(Ui ui, TVTaxConfirmationForm form, string action = "ReloadAction")
         {
-            ui.Run("ReloadAction");
+            ui.Run(action);
             DateTime end = DateTime.Now.AddSeconds(10);
             while (form.StopAction.Enabled && DateTime.Now < end)
             {
@@ -203,6 +203,22 @@ namespace Tests
                 Assert.True(Grid(form).GetCellValueAsBool(0, Row(form, "RE-1001")));
                 Assert.Equal("28.02.2026", Grid(form).GetCellValueAsString(3, Row(form, "RE-1001")));
                 Assert.False(ui.Enabled("SaveAction"));
+            }
+        }
+
+        [Fact]
+        public void ReloadAfterARefusedDateLoadsTheListAgain()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVTaxConfirmationForm form = Open(ui);
+                Load(ui, form);
+                int row = Row(form, "RE-1001");
+                Tick(form, row, true);
+                Assert.False(Ui.Type(Grid(form), 3, row, "31.02.2026"));
+                Load(ui, form, "SaveAction");
+                Load(ui, form);
+                Assert.Equal(AllReferences, Ui.Column(Grid(form), 6));
             }
         }
 

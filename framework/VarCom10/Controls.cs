@@ -195,9 +195,16 @@ namespace VarCom10
             CommitKeyChoice(index);
         }
 
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            CommitKeyChoice(SelectedIndex);
+        }
+
         /// <summary>
         /// Mono raises SelectionChangeCommitted only for a pick with the mouse. As under .NET, a
-        /// choice with the keyboard raises it too: at once in a closed box, on closing in an open one.
+        /// choice with the keyboard raises it too, once: at once in a closed box, in an open one
+        /// when the list closes, however it is closed (Enter, Tab, a click elsewhere).
         /// </summary>
         private void CommitKeyChoice(int index)
         {

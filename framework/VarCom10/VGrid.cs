@@ -86,9 +86,13 @@ namespace VarCom10
             try
             {
                 Rows[row].Cells[col].Value = value == null ? "" : value.ToString();
-                // The open editor of the cell shows the new value (else it writes its old text back).
+                // The open editor of the cell shows the new value (else it writes its old text back);
+                // a value the program sets is no edit of the user's.
                 if (IsCurrentCellInEditMode && CurrentCell == Rows[row].Cells[col])
+                {
+                    mEditStart = GetCellValueAsString(col, row);
                     RefreshEdit();
+                }
             }
             finally
             {

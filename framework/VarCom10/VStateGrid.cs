@@ -76,6 +76,9 @@ namespace VarCom10
                 try
                 {
                     int old = RowCount;
+                    // An edit the cell refused (e.g. an invalid date) goes with the rows.
+                    if (value < old && IsCurrentCellInEditMode)
+                        CancelEdit();
                     if (ColumnCount > 0)
                         RowCount = value;
                     for (int row = old; row < RowCount; row++)
