@@ -180,7 +180,7 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVBescheinigung303Form form = Open(ui);
-                bool stayedOpen = false;
+                bool stayedOpen = false, mainTookInput = true;
                 OpenCertificate(ui, form, "1001", dialog =>
                 {
                     ui.Answer(DialogResult.OK);
@@ -190,10 +190,14 @@ namespace Tests
                     {
                         Application.DoEvents();
                         stayedOpen = dialog.Visible;
+                        mainTookInput = ui.Main.DocumentsMenu.Enabled;
                         Defaults(dialog, "01.03.2026");
                     });
                 });
                 Assert.True(stayedOpen);
+                // The main window behind the dialog took no input while it was open, and takes it after.
+                Assert.False(mainTookInput);
+                Assert.True(ui.Main.DocumentsMenu.Enabled);
                 Assert.Contains("Bitte das Datum \"gültig für\" angeben.", ui.Dialogs);
                 Assert.Equal(1, form.VPageControlWithoutTabs1.ActivePageIndex);
                 Assert.Equal("43.500,00", form.VBescheinigung303DetailFrame1.StpflBruttoSummeVNumberField.Text);

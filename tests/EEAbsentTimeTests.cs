@@ -512,11 +512,21 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVEEAbsentTimeForm form = Open(ui);
-                form.VEEAbsentTimeCBListFrame1.PersNumberVNumberField.Text = "1001";
+                TVEEAbsentTimeCBListFrame frame = form.VEEAbsentTimeCBListFrame1;
+                frame.VPageControl1.SelectedTab = frame.FastEntryTabSheet;
+                frame.VEEAbsentTimeFastListFrame1.NewAction.DoExecute();
+                Ui.Type(FastGrid(form), 1, 0, "1002");
+                frame.PersNumberVNumberField.Text = "1001";
                 form.FirmaComboBox.SelectedIndex = 1;
                 Application.DoEvents();
+                // The fast entry drops the old company's rows and takes the new one's employees.
+                Assert.Equal(0, FastGrid(form).RowCount);
+                frame.VEEAbsentTimeFastListFrame1.NewAction.DoExecute();
+                Ui.Type(FastGrid(form), 1, 0, "2001");
+                Assert.Equal("Fischer, Eva", FastGrid(form).GetCellValueAsString(2, 0));
+                frame.VPageControl1.SelectedTab = frame.SingleEntryTabSheet;
                 Assert.Equal(0, Grid(form).RowCount);
-                Assert.Equal("", form.VEEAbsentTimeCBListFrame1.PersNumberVNumberField.Text);
+                Assert.Equal("", frame.PersNumberVNumberField.Text);
                 ui.Run("ReloadAction");
                 Assert.Equal(new[] { "2001" }, Ui.Column(Grid(form), 2));
             }

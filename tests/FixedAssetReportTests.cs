@@ -733,6 +733,17 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Runs an item of the fields grid's menu, opened with a right click.
+        /// </summary>
+        private static void FieldMenu(TVFixedAssetQuickChangeDetailFrame detail, ToolStripItem item)
+        {
+            Assert.True(Ui.RightClick(detail.FieldsGrid, new Point(200, 100), detail.ChangeFieldPopupMenu));
+            item.PerformClick();
+            detail.ChangeFieldPopupMenu.Close();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void AReopenedQuickChangeKeepsItsValuesAfterAClickAndPrintsTheRowsTheySelect()
         {
@@ -744,16 +755,25 @@ namespace Tests
                 Ui.Mouse(detail.FieldsGrid, 1, 0);
                 TypeCell(detail.FieldsGrid, 2, 0, "72");
                 TypeCell(detail.FieldsGrid, 3, 0, "84");
+                FieldMenu(detail, detail.Add1);
+                TypeCell(detail.FieldsGrid, 0, 1, "AfA-Prozentsatz");
+                Ui.Mouse(detail.FieldsGrid, 1, 1);
+                TypeCell(detail.FieldsGrid, 2, 1, "10");
+                TypeCell(detail.FieldsGrid, 3, 1, "12");
                 ui.Run("SaveAction");
                 ui.Run("BackAction");
                 List(form).SelectCellAt(0, Ui.Column(List(form), 0).IndexOf("Test"));
                 ui.Run("DetailAction");
                 Ui.Mouse(detail.FieldsGrid, 2, 0);
-                Assert.Equal(new[] { "Nutzungsdauer (Monate)", "72", "84" }, new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, 0)));
+                Assert.Equal(new[] { "Nutzungsdauer (Monate)", "72", "84", "AfA-Prozentsatz", "10", "12" }, new[] { 0, 1 }.SelectMany(row => new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, row))));
                 Assert.False(ui.Enabled("SaveAction"));
                 detail.PreviewCheckBox.Checked = true;
                 Print(ui);
-                Assert.Equal(new[] { "3000", "3100" }, ReportAssets());
+                Assert.Equal(new[] { "2000", "3000", "3100" }, ReportAssets());
+                FieldMenu(detail, detail.Remove1);
+                Assert.Equal(new[] { "AfA-Prozentsatz" }, Ui.Column(detail.FieldsGrid, 0));
+                FieldMenu(detail, detail.Removeall1);
+                Assert.Equal(new[] { "" }, Ui.Column(detail.FieldsGrid, 0));
             }
         }
     }

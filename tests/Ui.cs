@@ -154,7 +154,7 @@ namespace Tests
             Application.DoEvents();
         }
 
-        public static List<string> Column(VStateGrid grid, int col)
+        public static List<string> Column(VGrid grid, int col)
         {
             List<string> values = new List<string>();
             for (int row = 0; row < grid.RowCount; row++)

@@ -13,6 +13,7 @@ namespace VarCom10
     public class TVForm : Form
     {
         public string ID { get; set; }
+        private FormClosedEventArgs mClosed;
 
         /// <summary>
         /// Under Mono a button's DialogResult closes a modal form before the button's Click
@@ -26,10 +27,32 @@ namespace VarCom10
                 base.DialogResult = value;
                 if (value == DialogResult.None)
                 {
+                    mClosed = null;
                     foreach (string name in new[] { "closing", "close_raised" })
                         typeof(Form).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(this, false);
                 }
             }
+        }
+
+        /// <summary>
+        /// That early close would also enable the windows behind the form and take it from the
+        /// open forms while it may still be refused; so a modal form is closed once it is hidden.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (Modal && Visible)
+                mClosed = e;
+            else
+                base.OnFormClosed(e);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            FormClosedEventArgs closed = mClosed;
+            mClosed = null;
+            if (!Visible && closed != null)
+                base.OnFormClosed(closed);
         }
 
         /// <summary>

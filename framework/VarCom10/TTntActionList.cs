@@ -17,6 +17,7 @@ namespace VarCom10
     {
         private static readonly Dictionary<object, TTntAction> sBindings = new Dictionary<object, TTntAction>();
         private static readonly Dictionary<TTntAction, TTntActionList> sOwners = new Dictionary<TTntAction, TTntActionList>();
+        private static readonly Dictionary<object, TTntActionList> sBinders = new Dictionary<object, TTntActionList>();
 
         public ImageList ActionImages { get; set; }
         public ActionCollection Actions { get; private set; }
@@ -48,7 +49,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Binds item (a ToolStripItem or a Control) to action; null removes the binding.
+        /// Binds item (a ToolStripItem or a Control) to action; null removes the binding that this
+        /// list made.
         /// </summary>
         public void SetAction(object item, TTntAction action)
         {
@@ -58,10 +60,14 @@ namespace VarCom10
             lock (sBindings)
             {
                 known = sBindings.ContainsKey(item);
-                if (action == null)
-                    sBindings.Remove(item);
-                else
+                TTntActionList binder;
+                if (action != null)
+                {
                     sBindings[item] = action;
+                    sBinders[item] = this;
+                }
+                else if (sBinders.TryGetValue(item, out binder) && binder == this)
+                    sBindings.Remove(item);
             }
             if (action == null)
                 return;
@@ -100,7 +106,10 @@ namespace VarCom10
         private static void ItemDisposed(object sender, EventArgs e)
         {
             lock (sBindings)
+            {
                 sBindings.Remove(sender);
+                sBinders.Remove(sender);
+            }
         }
 
         private static void ActionChanged(object sender, EventArgs e)

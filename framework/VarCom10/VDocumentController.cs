@@ -14,6 +14,7 @@ namespace VarCom10
         protected TVDocument mDocument;
         protected VState mState;
         protected List<VState> mStates = new List<VState>();
+        private readonly List<VState> mEmbeddedStates = new List<VState>();
         internal int mGuardCount;
         private BWObjectStruct mCurrentCompany;
         private TVCompanyComboBox mCompanyComboBox;
@@ -84,7 +85,7 @@ namespace VarCom10
 
         /// <summary>
         /// The states that sit in the frame of the first state shown (same page) and that no
-        /// navigation leads to are set up with it.
+        /// navigation leads to are set up with it, and hear of a company change with it.
         /// </summary>
         private void InitializeEmbeddedStates(VState first)
         {
@@ -99,7 +100,10 @@ namespace VarCom10
                         target |= other.GetState(nav) == state;
                 }
                 if (!target)
+                {
                     state.Initialize();
+                    mEmbeddedStates.Add(state);
+                }
             }
         }
 
@@ -282,6 +286,9 @@ namespace VarCom10
             {
                 SetCurrentCompany(mCompanyComboBox.SelectedIndex);
                 mState.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
+                // The states set up with the first one (e.g. a fast entry) hold rows of the company too.
+                foreach (VState state in mEmbeddedStates)
+                    state.CompanySelectionChanged(mCompanyComboBox.SelectedIndex);
                 UpdateVActions();
             }
         }
