@@ -208,6 +208,23 @@ namespace Enterprise
         }
 
         /// <summary>
+        /// A shortcut of the menu runs its action also while the focus is in a document (under
+        /// Mono the menu takes only the keys of its own window).
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            foreach (TTntAction action in MainActionList.Actions)
+            {
+                if (action.ShortcutKeys == keyData && action.Enabled)
+                {
+                    action.DoExecute();
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
         /// Opens the document with that caption, ID or part name; null when there is none.
         /// </summary>
         public TVDocument OpenDocument(string name)
@@ -232,6 +249,8 @@ namespace Enterprise
                     own.Changed += delegate { UpdateDocumentActions(); };
             }
             document.FormClosed += delegate { BeginInvoke((MethodInvoker)UpdateMainActions); };
+            // Under Mono a child picked in the window list raises its Activated but no MdiChildActivate.
+            document.Activated += delegate { UpdateMainActions(); };
             // A child before its window is made: under Mono, a form made a child in its Load
             // beside a maximised child waits for its window for ever (Load sets the same parent).
             document.MdiParent = this;

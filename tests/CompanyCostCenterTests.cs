@@ -73,6 +73,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ADocumentPickedInTheWindowListSetsTheActions()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVCompanyCostCenterForm form = Open(ui);
+                ui.Run("NewAction");
+                Ui.Type(Grid(form), 0, Grid(form).RowCount - 1, "8000");
+                ui.Open("Lohnerfassung");
+                Assert.False(ui.Enabled("SaveAction"));
+                ToolStripMenuItem windows = ui.Main.MainMenu.MdiWindowListItem;
+                windows.ShowDropDown();
+                windows.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text.EndsWith(form.Text)).PerformClick();
+                Application.DoEvents();
+                Assert.Same(form, ui.Main.ActiveMdiChild);
+                Assert.True(ui.Enabled("SaveAction"));
+            }
+        }
+
+        [Fact]
         public void ACompanyOutsidePayrollShowsTheMessageAndNoRows()
         {
             using (Ui ui = new Ui())
@@ -92,7 +111,8 @@ namespace Tests
             {
                 TVCompanyCostCenterForm form = Open(ui);
                 form.VCompanyCostCenterListFrame1.CostCenterVEdit.Text = "2";
-                ui.Run("ReloadAction");
+                // The menu's shortcut, with the focus in the filter field.
+                Ui.Press(form.VCompanyCostCenterListFrame1.CostCenterVEdit, Keys.F5);
                 Assert.Equal(new[] { "2000", "2100" }, Ui.Column(Grid(form), 0));
                 form.VCompanyCostCenterListFrame1.CostCenterVEdit.Text = "";
                 form.VCompanyCostCenterListFrame1.ShortDescriptionVEdit.Text = "prod";
