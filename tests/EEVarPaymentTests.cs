@@ -387,6 +387,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AFastEntryRowForAnEmployeeOfAnotherCompanyIsRefused()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                AnswerPreValues(ui, "01.06.2026", "", pre => Ui.Enter(pre.PnrVEditPanel, "1003"));
+                form.VorbelegungsToolButton.PerformClick();
+                Ui.Mouse(Frame(form).VPageControl1, Frame(form).VPageControl1.GetTabRect(1));
+                form.FirmaComboBox.SelectedIndex = 1;
+                Application.DoEvents();
+                Frame(form).VEEVarPaymentFastListFrame1.Neu1.PerformClick();
+                Application.DoEvents();
+                Assert.Equal("1003", FastGrid(form).GetCellValueAsString(1, 0));
+                Assert.True(Ui.Type(FastGrid(form), 10, 0, "120"));
+                ui.Run("SaveAction");
+                Assert.Equal("Der Mitarbeiter 1003 gehört nicht zu dieser Firma.", FastGrid(form).GetCellValueAsString(0, 0));
+                Assert.DoesNotContain("1003/1500/01.06.2026", Stored("1"));
+                Assert.Empty(Stored("2", "1003"));
+            }
+        }
+
+        [Fact]
         public void LeavingFastEntryAsksWhetherTheRowsAreSaved()
         {
             using (Ui ui = new Ui())

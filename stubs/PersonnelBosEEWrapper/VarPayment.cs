@@ -336,7 +336,7 @@ namespace PersonnelBosEEWrapper
 
         /// <summary>
         /// Saves the payments that pass the checks (a valid-from after the employee's
-        /// journalized date among them) and returns the others, each with its error message.
+        /// journalized date and an employee of the company among them) and returns the others, each with its error message.
         /// </summary>
         public static List<VarPayment> CreateVarPayments(List<VarPayment> payments, string oidCompany)
         {
@@ -348,6 +348,9 @@ namespace PersonnelBosEEWrapper
                 try
                 {
                     payment.Check(true);
+                    EmployeeShort employee = FindEmployee(payment.OidEmployee());
+                    if (employee.GetOidPCompany() != oidCompany)
+                        throw new VException("VarPayment", "Der Mitarbeiter " + employee.GetPersonnelNumber() + " gehört nicht zu dieser Firma.", 10);
                     payment.Save();
                 }
                 catch (VException e)
