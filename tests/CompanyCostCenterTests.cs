@@ -213,6 +213,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CellsOnlyPassedThroughAreNoEditAndOnlyTheEditedRowIsSaved()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVCompanyCostCenterForm form = Open(ui);
+                Ui.Mouse(Grid(form), 6, Row(form, "4711"));
+                Ui.Mouse(Grid(form), 5, Row(form, "2000"));
+                Ui.Mouse(Grid(form), 5, Row(form, "1000"));
+                Assert.False(ui.Enabled("SaveAction"));
+                Assert.True(Ui.Type(Grid(form), 5, Row(form, "3000"), "Produktion X"));
+                ui.Run("SaveAction");
+                Assert.Equal(new[] { "01.07.2025", "20.11.2025", "Produktion X" }, new[] { "4711", "2000", "3000" }.Select(code => Grid(form).GetCellValueAsString(code == "3000" ? 5 : 1, Row(form, code))));
+                Assert.NotEqual("20.12.2021", Grid(form).GetCellValueAsString(1, Row(form, "3000")));
+            }
+        }
+
+        [Fact]
         public void PickALocation()
         {
             using (Ui ui = new Ui())

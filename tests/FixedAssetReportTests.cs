@@ -744,6 +744,27 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Chooses the field of the row, ticks Replace and types the old value.
+        /// </summary>
+        private static void TypeReplace(TVFixedAssetQuickChangeDetailFrame detail, int row, string field, string old)
+        {
+            TypeCell(detail.FieldsGrid, 0, row, field);
+            Ui.Mouse(detail.FieldsGrid, 1, row);
+            TypeCell(detail.FieldsGrid, 2, row, old);
+        }
+
+        /// <summary>
+        /// Saves the definition "Test", goes back to the list and opens it again.
+        /// </summary>
+        private static void SaveAndReopen(Ui ui, TVFixedAssetReportForm form)
+        {
+            ui.Run("SaveAction");
+            ui.Run("BackAction");
+            List(form).SelectCellAt(0, Ui.Column(List(form), 0).IndexOf("Test"));
+            ui.Run("DetailAction");
+        }
+
         [Fact]
         public void AReopenedQuickChangeKeepsItsValuesAfterAClickAndPrintsTheRowsTheySelect()
         {
@@ -751,21 +772,14 @@ namespace Tests
             {
                 TVFixedAssetReportForm form = OpenNew(ui, "VFixedAssetQuickChangeForm");
                 TVFixedAssetQuickChangeDetailFrame detail = (TVFixedAssetQuickChangeDetailFrame)Frame(form);
-                TypeCell(detail.FieldsGrid, 0, 0, "Nutzungsdauer (Monate)");
-                Ui.Mouse(detail.FieldsGrid, 1, 0);
-                TypeCell(detail.FieldsGrid, 2, 0, "72");
+                TypeReplace(detail, 0, "Nutzungsdauer (Monate)", "72");
                 TypeCell(detail.FieldsGrid, 3, 0, "84");
                 FieldMenu(detail, detail.Add1);
-                TypeCell(detail.FieldsGrid, 0, 1, "AfA-Prozentsatz");
-                Ui.Mouse(detail.FieldsGrid, 1, 1);
-                TypeCell(detail.FieldsGrid, 2, 1, "10");
+                TypeReplace(detail, 1, "AfA-Prozentsatz", "10");
                 TypeCell(detail.FieldsGrid, 3, 1, "12");
-                ui.Run("SaveAction");
-                ui.Run("BackAction");
-                List(form).SelectCellAt(0, Ui.Column(List(form), 0).IndexOf("Test"));
-                ui.Run("DetailAction");
+                SaveAndReopen(ui, form);
                 Ui.Mouse(detail.FieldsGrid, 2, 0);
-                Assert.Equal(new[] { "Nutzungsdauer (Monate)", "72", "84", "AfA-Prozentsatz", "10", "12" }, new[] { 0, 1 }.SelectMany(row => new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, row))));
+                Assert.Equal(new[] { "Nutzungsdauer (Monate)", "72", "84", "AfA-Prozentsatz", "10,00 %", "12,00 %" }, new[] { 0, 1 }.SelectMany(row => new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, row))));
                 Assert.False(ui.Enabled("SaveAction"));
                 detail.PreviewCheckBox.Checked = true;
                 Print(ui);
@@ -774,6 +788,24 @@ namespace Tests
                 Assert.Equal(new[] { "AfA-Prozentsatz" }, Ui.Column(detail.FieldsGrid, 0));
                 FieldMenu(detail, detail.Removeall1);
                 Assert.Equal(new[] { "" }, Ui.Column(detail.FieldsGrid, 0));
+            }
+        }
+
+        [Fact]
+        public void ACostCentreTypedOrPickedInTheSearchIsSavedAndPrintsTheAssetsItSelects()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVFixedAssetReportForm form = OpenNew(ui, "VFixedAssetQuickChangeForm");
+                TVFixedAssetQuickChangeDetailFrame detail = (TVFixedAssetQuickChangeDetailFrame)Frame(form);
+                TypeReplace(detail, 0, "Kostenstelle", "1000");
+                AnswerPick(ui, "2000");
+                Ui.Mouse(detail.FieldsGrid, 3, 0, 2);
+                SaveAndReopen(ui, form);
+                Assert.Equal(new[] { "Kostenstelle", "1000", "2000" }, new[] { 0, 2, 3 }.Select(col => detail.FieldsGrid.GetCellValueAsString(col, 0)));
+                detail.PreviewCheckBox.Checked = true;
+                Print(ui);
+                Assert.Equal(new[] { "1000", "3000", "3100" }, ReportAssets());
             }
         }
     }

@@ -157,10 +157,23 @@ namespace VarCom10
         public int GetDecimalPlaces() { return mDecimals; }
         public void SetSuffix(ref string suffix) { mSuffix = suffix; }
 
+        /// <summary>
+        /// The value as the cell shows it: its decimals and suffix; zero is blank unless shown.
+        /// </summary>
+        public string Format(decimal value)
+        {
+            return value == 0 && !mShowZero ? "" : value.ToString("N" + mDecimals, CultureInfo.GetCultureInfo("de-DE")) + mSuffix;
+        }
+
+        public string WithoutSuffix(string text)
+        {
+            return mSuffix.Length > 0 ? text.Replace(mSuffix, "") : text;
+        }
+
         public override bool IsValidText(string text)
         {
             decimal value;
-            return text.Trim().Length == 0 || decimal.TryParse(mSuffix.Length > 0 ? text.Replace(mSuffix, "") : text, NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
+            return text.Trim().Length == 0 || decimal.TryParse(WithoutSuffix(text), NumberStyles.Number, CultureInfo.GetCultureInfo("de-DE"), out value);
         }
     }
 

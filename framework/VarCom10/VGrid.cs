@@ -82,6 +82,10 @@ namespace VarCom10
 
         public virtual void SetCellValue(int col, int row, object value)
         {
+            // A number in a cell that the owner formats shows its decimals and suffix.
+            VFixedCellFormatter fixedFormatter = CellFormatter(col, row) as VFixedCellFormatter;
+            if (value is VFixed && fixedFormatter != null)
+                value = fixedFormatter.Format(((VFixed)value).ToDecimal());
             mFilling++;
             try
             {
@@ -160,7 +164,7 @@ namespace VarCom10
         }
 
         private int mComboChanging;
-        private string mEditStart;
+        protected string mEditStart;
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
@@ -185,6 +189,10 @@ namespace VarCom10
                 return;
             box.TextChanged -= EditorTextChanged;
             box.TextChanged += EditorTextChanged;
+            box.DoubleClick -= EditorDetail;
+            box.DoubleClick += EditorDetail;
+            box.KeyDown -= EditorKeyDown;
+            box.KeyDown += EditorKeyDown;
             box.AutoCompleteMode = mEditor == TEditorType.Combo ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
             box.AutoCompleteSource = mEditor == TEditorType.Combo ? AutoCompleteSource.CustomSource : AutoCompleteSource.None;
             if (mEditor == TEditorType.Combo)
@@ -220,7 +228,8 @@ namespace VarCom10
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);
-            if (mFilling > 0 || e.RowIndex < 0 || mEditor != TEditorType.Combo || OnComboChange == null)
+            bool detail = e.RowIndex >= 0 && CellFormatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter;
+            if (mFilling > 0 || e.RowIndex < 0 || !detail && (mEditor != TEditorType.Combo || OnComboChange == null))
                 return;
             string value = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             // An edit that ends on the value it began with (Mono commits the editor of a grid
@@ -228,6 +237,13 @@ namespace VarCom10
             if (value == mEditStart)
                 return;
             mEditStart = value;
+            // A code typed into a detail cell is looked up: taken when one fits, else the search opens.
+            if (detail)
+            {
+                if (value.Length > 0 && VOnDetailInvoked != null)
+                    VOnDetailInvoked(this, new VCell { col = e.ColumnIndex, row = e.RowIndex }, false);
+                return;
+            }
             string old = value;
             mComboChanging++;
             try

@@ -183,8 +183,9 @@ namespace VarCom10
             {
                 Rows[row].Cells[col].Value = text;
                 // A value filled in while the cell's editor is open shows in the editor too.
+                // It is no edit of the user's.
                 if (IsCurrentCellInEditMode && EditingControl != null && CurrentCell.RowIndex == row && CurrentCell.ColumnIndex == col)
-                    EditingControl.Text = text;
+                    EditingControl.Text = mEditStart = text;
             }
             finally
             {
@@ -462,6 +463,10 @@ namespace VarCom10
                 cellState.GridCheckBoxClick(e.ColumnIndex, e.RowIndex, GetCellValueAsBool(e.ColumnIndex, e.RowIndex));
                 return;
             }
+            // The grid edits on enter, and Mono commits the editor of each cell passed through: one
+            // that ends on the text it began with is no edit.
+            if (GetCellValueAsString(e.ColumnIndex, e.RowIndex) == mEditStart)
+                return;
             if (Formatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter && GetCellValueAsString(e.ColumnIndex, e.RowIndex).Length > 0)
                 InvokeDetail(e.ColumnIndex, e.RowIndex, false);
             mState.GridCellChanged(e.ColumnIndex, e.RowIndex);

@@ -1,6 +1,7 @@
 // Part of the in-memory stand-in for the business kernel and its database.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -238,11 +239,12 @@ namespace AssetAccountingWrapper
                 {
                     string code = change.Attrib.Code;
                     bool boolean = change.Attrib.Type == AttributeTypeEnum.BOOLEAN;
+                    bool number = change.Attrib.Type == AttributeTypeEnum.FIXED;
                     string old = line.Value(code);
-                    string wanted = boolean ? (change.NewBooleanValue ? "1" : "0") : change.NewStringValue;
-                    if (change.Replace && old != (boolean ? (change.OldBooleanValue ? "1" : "0") : change.OldStringValue))
+                    string wanted = boolean ? (change.NewBooleanValue ? "1" : "0") : number ? StoreNumber(change.NewStringValue) : change.NewStringValue;
+                    if (change.Replace && !Same(old, boolean ? (change.OldBooleanValue ? "1" : "0") : number ? StoreNumber(change.OldStringValue) : change.OldStringValue, number))
                         continue;
-                    if (old == wanted)
+                    if (Same(old, wanted, number))
                         continue;
                     if (!f.Preview)
                     {
@@ -255,6 +257,23 @@ namespace AssetAccountingWrapper
                 }
             }
             return new VPrintCallback("Schnellaenderung", (f.Preview ? "Testlauf " : "") + "Schnelländerung gültig ab " + f.ValidFromDate.ToString("dd.MM.yyyy") + " " + CompanyName(CompanyOf(report)), header, rows);
+        }
+
+        /// <summary>
+        /// A number of a change (as the grid gives it: 10,5) in the form of the store (10.5).
+        /// </summary>
+        private static string StoreNumber(string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, NumberStyles.Number, sGerman, out value) ? value.ToString(CultureInfo.InvariantCulture) : text;
+        }
+
+        /// <summary>
+        /// Numbers are the same by value (10 and 10.00), other values by their text.
+        /// </summary>
+        private static bool Same(string a, string b, bool number)
+        {
+            return number ? AssetStore.ParseDecimal(a) == AssetStore.ParseDecimal(b) : a == b;
         }
     }
 }
