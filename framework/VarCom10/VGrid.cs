@@ -83,8 +83,8 @@ namespace VarCom10
         public virtual void SetCellValue(int col, int row, object value)
         {
             // A number in a cell that the owner formats shows its decimals and suffix.
-            VFixedCellFormatter fixedFormatter = CellFormatter(col, row) as VFixedCellFormatter;
-            if (value is VFixed && fixedFormatter != null)
+            VFixedCellFormatter fixedFormatter = value is VFixed ? CellFormatter(col, row) as VFixedCellFormatter : null;
+            if (fixedFormatter != null)
                 value = fixedFormatter.Format(((VFixed)value).ToDecimal());
             mFilling++;
             try
@@ -228,8 +228,10 @@ namespace VarCom10
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);
-            bool detail = e.RowIndex >= 0 && CellFormatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter;
-            if (mFilling > 0 || e.RowIndex < 0 || !detail && (mEditor != TEditorType.Combo || OnComboChange == null))
+            if (mFilling > 0 || e.RowIndex < 0)
+                return;
+            bool detail = CellFormatter(e.ColumnIndex, e.RowIndex) is VDetailCellFormatter;
+            if (!detail && (mEditor != TEditorType.Combo || OnComboChange == null))
                 return;
             string value = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             // An edit that ends on the value it began with (Mono commits the editor of a grid

@@ -158,11 +158,16 @@ namespace PersonnelBosEEWrapper
             return ((VarPaymentShort)mRoot.GetRoot()).GetObjectID();
         }
 
-        private void Check(bool afterJournalized)
+        /// <summary>
+        /// Checks the payment; with a company (the fast entry's) also that the employee is of it.
+        /// </summary>
+        private void Check(bool afterJournalized, string oidCompany = null)
         {
             EmployeeShort employee = FindEmployee(OidEmployee());
             if (employee == null)
                 throw new VException("VarPayment", "Der Mitarbeiter muss angegeben werden.", 1);
+            if (oidCompany != null && employee.GetOidPCompany() != oidCompany)
+                throw new VException("VarPayment", "Der Mitarbeiter " + employee.GetPersonnelNumber() + " gehört nicht zu dieser Firma.", 10);
             ValueType valueType = ValueType.Find(mRoot.GetOidValueType());
             if (valueType == null)
                 throw new VException("VarPayment", "Die Wertart muss angegeben werden.", 2);
@@ -336,7 +341,8 @@ namespace PersonnelBosEEWrapper
 
         /// <summary>
         /// Saves the payments that pass the checks (a valid-from after the employee's
-        /// journalized date and an employee of the company among them) and returns the others, each with its error message.
+        /// journalized date and an employee of the company among them) and returns the others,
+        /// each with its error message.
         /// </summary>
         public static List<VarPayment> CreateVarPayments(List<VarPayment> payments, string oidCompany)
         {
@@ -347,10 +353,7 @@ namespace PersonnelBosEEWrapper
             {
                 try
                 {
-                    payment.Check(true);
-                    EmployeeShort employee = FindEmployee(payment.OidEmployee());
-                    if (employee.GetOidPCompany() != oidCompany)
-                        throw new VException("VarPayment", "Der Mitarbeiter " + employee.GetPersonnelNumber() + " gehört nicht zu dieser Firma.", 10);
+                    payment.Check(true, oidCompany);
                     payment.Save();
                 }
                 catch (VException e)
