@@ -171,6 +171,13 @@ namespace Tests
                 Vorgaben303 stored = EECertificate303.GetVorgabenBescheinigung303("1", "E1");
                 Assert.Equal(new VDate(1, 2, 2026), stored.GetGueltigFuer());
                 Assert.Equal("SV6", stored.GetOidStatValSteuerfrei());
+
+                // Opened anew, the dialog shows the stored defaults, and OK alone keeps them.
+                form.Close();
+                form = Open(ui);
+                OpenCertificate(ui, form, "1001", dialog => dialog.OkButton.PerformClick());
+                Assert.Equal("WG-4711", form.VBescheinigung303DetailFrame1.WohngeldNrVEdit.Text);
+                Assert.Equal("WG-4711", EECertificate303.GetVorgabenBescheinigung303("1", "E1").GetWohngeldNr());
             }
         }
 

@@ -134,6 +134,12 @@ namespace VBescheinigung303
             this.mVorgaben303 = new Vorgaben303(EECertificate303.GetVorgabenBescheinigung303(this.mController.GetCurrentCompany().ObjectID, oidEmployee));
 
             this.SetGueltigFuer(this.mVorgaben303.GetGueltigFuer());
+            this.SetWohngeldNr(this.mVorgaben303.GetWohngeldNr());
+            this.SetAendGroesser15Proz(this.mVorgaben303.GetAendGroesser15Proz());
+            this.SetAendGroesser15ProzGueltigAb(this.mVorgaben303.GetAendGroesser15ProzGueltigAb());
+            this.SetAendGroesser15ProzGrund(this.mVorgaben303.GetAendGroesser15ProzGrund());
+            this.SetAusbildVerguetung(this.mVorgaben303.GetAusbildVerguetung());
+            this.SetAusbildVerguetungGueltigAb(this.mVorgaben303.GetAusbildVerguetungGueltigAb());
             
             // An empty oid is passed on as "" so the field is cleared rather than keeping an
             // earlier selection.
