@@ -177,7 +177,10 @@ namespace Tests
                 int row = Row(grid, "1002", "EFK");
                 Assert.False(Ui.Type(grid, 6, row, "01.12.2026"));
                 Assert.True(Ui.Type(grid, 15, row, "24"));
+                // The additional information typed last is saved while its cell is still selected.
+                Assert.True(Ui.Type(grid, 17, row, "Kur"));
                 ui.Run("SaveAction");
+                Assert.Equal("Kur", EEAbsentTime.GetActiveEffectiveEEAbsentTimesHistory("A3")[0].GetHistory().GetAdditionalInfo());
                 List<EEAbsentTime> all = EEAbsentTime.GetAllEEAbsentTimesHistory("A3");
                 Assert.Equal(2, all.Count);
                 Assert.Equal(24m, EEAbsentTime.GetActiveEffectiveEEAbsentTimesHistory("A3")[0].GetHistory().GetNumberOfHours().ToDecimal());

@@ -187,11 +187,13 @@ namespace VEEAbsentTime
       mRoot.SetOidAbsentTime(mGrid.GetCellValueAsString(28, mPos));
 
       // When the additional-info column is the selected one, its text is taken from the active
-      // editing control if there is one; any other column reads the committed cell value.
+      // editing control if there is one; otherwise the committed cell value is read.
       if (mGrid.GetSelectedColumnIndex() == 17)
       {
         if (mGrid.EditingControl != null)
           mHistory.SetAdditionalInfo(mGrid.EditingControl.Text);
+        else
+          mHistory.SetAdditionalInfo(mGrid.GetCellValueAsString(17, mPos));
       }
       else
       {
