@@ -872,8 +872,6 @@ namespace VEEVarPayment {
                         s = mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetPersonnelNumber().ToString();
                         lVarValueRoot.SetEmployeeShort(mController.GetEmployeeSearchForm().GetSelected().GetRoot());
                         lVarPayment.SetVarPaymentRoot(lVarValueRoot);
-                        lVarPayment.SetObjectid(mController.GetEmployeeSearchForm().GetSelected().GetHistory()
-                            .GetOidEmployee());
                         mGrid.SetCellValue(COL_EDIT_NAME, row,
                             lVarValueRoot.GetRoot().GetSurname() + ", " + lVarValueRoot.GetRoot().GetFirstname());
 

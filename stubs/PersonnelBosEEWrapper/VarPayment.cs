@@ -129,16 +129,6 @@ namespace PersonnelBosEEWrapper
         public string GetObjectid() { return mObjectID; }
 
         /// <summary>
-        /// A saved payment keeps its id; on a new one the callers hand the employee's oid, whose
-        /// link the root already holds, so it is not taken as the payment's id.
-        /// </summary>
-        public void SetObjectid(string oid)
-        {
-            if (!IsNew())
-                mObjectID = oid;
-        }
-
-        /// <summary>
         /// Drops the changes not saved.
         /// </summary>
         public void ResetBo()
