@@ -696,6 +696,9 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVFixedAssetChangeDetailFrame detail = (TVFixedAssetChangeDetailFrame)Frame(OpenNew(ui, "Change Fixed Assets"));
+                // A definition without a target company yet is saved too.
+                ui.Run("SaveAction");
+                Assert.False(ui.Enabled("SaveAction"));
                 Choose(detail.ToCompanyComboBox, 0);
                 Assert.Equal("BIL", detail.AssignAreasGrid.GetCellValueAsString(1, 0));
                 ui.Answer(DialogResult.OK);

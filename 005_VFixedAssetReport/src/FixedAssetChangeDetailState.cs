@@ -267,7 +267,7 @@ namespace VFixedAssetReport
 			BOL_vk = new List<CopyDepreciationArea>();
 
 			// One entry per target area, in grid order; rows left blank have no source area.
-			for(BOL_ui = 0; BOL_ui < mCopyToDepreciationAreaStringList.Count; BOL_ui++)
+			for(BOL_ui = 0; mCopyToDepreciationAreaStringList != null && BOL_ui < mCopyToDepreciationAreaStringList.Count; BOL_ui++)
 			{
 				BOL_uy = new CopyDepreciationArea();
 				BOL_uy.OidToArea = mCopyToDepreciationAreaStringList.GetObject(ref BOL_ui).ObjectID;
