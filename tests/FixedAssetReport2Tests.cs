@@ -225,6 +225,10 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 TVFixedAssetCopyDataDetailFrame detail = OpenNew<TVFixedAssetCopyDataForm>(ui, "VFixedAssetCopyDataForm", "Anlagen kopieren").VFixedAssetCopyDataDetailFrame1;
+                // Without a target company the historical status has no years to offer.
+                Choose(detail.DepreciationStatusComboBox, "Historisch");
+                Assert.Equal(-1, detail.FinancialYearComboBox.SelectedIndex);
+                Choose(detail.DepreciationStatusComboBox, "Aktueller Stand");
                 Choose(detail.ToCompanyComboBox, "Beispiel AG");
                 Choose(detail.CopyTypeComboBox, "Ausgewählte Bereiche");
                 Choose(detail.AssetDataComboBox, "Mit Anschaffungswert");

@@ -389,14 +389,21 @@ namespace VFixedAssetReport
           mStateHelper.SetDate(a);
         }
 
-        try
-        {
-          mFrame.FinancialYearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(
-          new FAFinancialYearShort(mStateHelper.GetFinancialYearShort()).Code);
-        }
-        catch (VException)
+        if (mFinancialYearStringList == null)
         {
           mFrame.FinancialYearComboBox.SelectedIndex = -1;
+        }
+        else
+        {
+          try
+          {
+            mFrame.FinancialYearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(
+            new FAFinancialYearShort(mStateHelper.GetFinancialYearShort()).Code);
+          }
+          catch (VException)
+          {
+            mFrame.FinancialYearComboBox.SelectedIndex = -1;
+          }
         }
       }
       else
