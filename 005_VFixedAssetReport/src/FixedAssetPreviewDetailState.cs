@@ -134,7 +134,9 @@ namespace VFixedAssetReport
             {
                 base.FillData();
                 // Works on a copy, so reading values never changes the stored preview filter.
-                var filter = new DepreciationPreviewReportFilter(mFilter.DepreciationPreviewFilter);
+                var filter = mFilter.HasDepreciationPreviewFilter
+                    ? new DepreciationPreviewReportFilter(mFilter.DepreciationPreviewFilter)
+                    : new DepreciationPreviewReportFilter();
                 mFrame.VersionDPComboBox.SelectedIndex = mPreviewVersionEnumStringList.GetIndex(filter.Version);
                 mFrame.NumberOfYearsDPNumberField.SetInt(filter.NumberOfYears);
                 var fromDate = filter.FromDate;
