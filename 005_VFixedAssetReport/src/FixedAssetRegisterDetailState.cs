@@ -342,7 +342,7 @@ namespace VFixedAssetReport
 
       // The transactions option stays usable only while at least one row has column 1 ticked.
       // Unticking the last row also clears the option.
-      mFrame.TransactionsARCheckBox.Enabled = tmpDepreciation;
+      mFrame.TransactionsARCheckBox.Enabled = tmpDepreciation && mPrintTypePLEnumStringList.GetEnum(mFrame.PrintTypeARComboBox.SelectedIndex) == PrintTypePLEnum.Complete;
       if (!mFrame.TransactionsARCheckBox.Enabled)
         mFrame.TransactionsARCheckBox.Checked = false;
     }
