@@ -327,8 +327,8 @@ namespace VFixedAssetReport
 				}
 				// This walks right until a delimiter is hit, then shrinks by one so the delimiter
 				// itself is not selected. At the end of the text the loop stops one character past
-				// the end. For text "AB", DELIM, "CD" with the caret inside "CD", the result is
-				// start 3 and length 2.
+				// the end, and the length is then trimmed to the text. For text "AB", DELIM, "CD"
+				// with the caret inside "CD", the result is start 3 and length 2.
 				while (Start + Len <= LocalText.Length)
 				{
 					if (LocalText.Substring(Start+Len-1, 1) == DELIM)
@@ -340,6 +340,10 @@ namespace VFixedAssetReport
 					{
 						Len = Len + 1;
 					}
+				}
+				if (Start + Len > LocalText.Length)
+				{
+					Len = LocalText.Length - Start;
 				}
 				// A caret sitting directly on a delimiter gives a length of 0. Remove is then
 				// disabled and the selection is left unchanged.
