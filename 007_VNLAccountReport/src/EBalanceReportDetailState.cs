@@ -196,7 +196,14 @@ namespace VNLAccountReport
             {
               if (!string.IsNullOrEmpty(presetBo.GetClientID()))
               {
-                mFrame.ClientComboBox.SelectedIndex = mClientStringList.GetIndexByOid(presetBo.GetClientID());
+                try
+                {
+                  mFrame.ClientComboBox.SelectedIndex = mClientStringList.GetIndexByOid(presetBo.GetClientID());
+                }
+                catch (VException )
+                {
+                  mFrame.ClientComboBox.SelectedIndex = -1;
+                }
               }
               else if (mClientStringList.Count > 0)
               {
