@@ -515,6 +515,7 @@ namespace VNLAccountReport
 			this.AmountsAsOfDateField.Size=new System.Drawing.Size(120, 21);
 			this.AmountsAsOfDateField.TabIndex=6;
 			this.AmountsAsOfDateField.Click += new System.EventHandler(this.FieldChange);
+			this.AmountsAsOfDateField.TextChanged += new System.EventHandler(this.FieldChange);
 
 			//
 			//OpenItemTabSheet
