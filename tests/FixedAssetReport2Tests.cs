@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The fixed-asset report windows that the third step of part 005 joins: depreciation,
+    /// The fixed-asset report windows of depreciation,
     /// insurance, inventory list, depreciation preview and copy of asset data.
     /// </summary>
     public class FixedAssetReport2Tests : IDisposable
