@@ -226,6 +226,7 @@ namespace Tests
             {
                 TVFixedAssetCopyDataDetailFrame detail = OpenNew<TVFixedAssetCopyDataForm>(ui, "VFixedAssetCopyDataForm", "Anlagen kopieren").VFixedAssetCopyDataDetailFrame1;
                 // Without a target company the historical status has no years to offer.
+                Assert.Equal(new[] { "Aktueller Stand", "Historisch" }, detail.DepreciationStatusComboBox.Items.Cast<string>());
                 Choose(detail.DepreciationStatusComboBox, "Historisch");
                 Assert.Equal(-1, detail.FinancialYearComboBox.SelectedIndex);
                 Choose(detail.DepreciationStatusComboBox, "Aktueller Stand");

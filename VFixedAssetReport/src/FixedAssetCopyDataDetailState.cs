@@ -47,7 +47,6 @@ namespace VFixedAssetReport
         GetTranslator().Register(mStatusOfDepreciationEnumStringList, "StatusOfDepreciationEnumStringList");
         mFrame.CopyTypeComboBox.VItems = mCopyTypeEnumStringList;
         mFrame.AssetDataComboBox.VItems = mCopyAssetDataEnumStringList;
-        mFrame.DepreciationStatusComboBox.VItems = mStatusOfDepreciationEnumStringList;
 
         InitDepreciationArea();
 
