@@ -86,15 +86,11 @@ namespace VBescheinigung303
                 this.StatValPauschVerstStatisticalValueShortField.Text = "";
                 this.AendGroesser15ProzVCheckBox.Checked = false;
                 this.AendGroesser15ProzGueltigAbVDateField.Text = "";
-                int val = 0;
-                decimal val1 = (decimal)val;
-                this.AendGroesser15ProzBetragVNumberField.SetFixed(val1);
+                this.AendGroesser15ProzBetragVNumberField.SetFixed(0m);
                 this.AendGroesser15ProzGrundVEdit.Text = "";
                 this.AusbildVerguetungVCheckBox.Checked = false;
                 this.AusbildVerguetungGueltigAbVDateField.Text = "";
-                val = 0;
-                val1 = (decimal)val;
-                this.AusbildVerguetungBetragVNumberField.SetFixed(val1);
+                this.AusbildVerguetungBetragVNumberField.SetFixed(0m);
 
                 // Read once here; TntFormKeyPress checks this flag on every key press.
                 this.mEnterLikeTab = this.mController.GetEnterLikeTab();
@@ -298,8 +294,7 @@ namespace VBescheinigung303
 
         public string GetOidEmployee()
         {
-            string result = this.mOidEmployee;
-            return result;
+            return this.mOidEmployee;
         }
 
         public void GetGueltigFuer(ref VDate dat)
@@ -309,8 +304,7 @@ namespace VBescheinigung303
         
         public string GetWohngeldNr()
         {
-            string result = this.WohngeldNrVEdit.Text;
-            return result;
+            return this.WohngeldNrVEdit.Text;
         }
 
         /// <returns>
@@ -318,8 +312,7 @@ namespace VBescheinigung303
         /// </returns>
         public string GetOidStatValSteuerfrei()
         {
-            string result = this.StatValSteuerfreiStatisticalValueShortField.GetStatisticalValueShort().GetRoot().GetObjectID();
-            return result;
+            return this.StatValSteuerfreiStatisticalValueShortField.GetStatisticalValueShort().GetRoot().GetObjectID();
         }
 
         /// <returns>
@@ -327,15 +320,13 @@ namespace VBescheinigung303
         /// </returns>
         public string GetOidStatValPauschVerst()
         {
-            string result = this.StatValPauschVerstStatisticalValueShortField.GetStatisticalValueShort().GetRoot().GetObjectID();
-            return result;
+            return this.StatValPauschVerstStatisticalValueShortField.GetStatisticalValueShort().GetRoot().GetObjectID();
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool GetAendGroesser15Proz()
         {
-            bool result = this.AendGroesser15ProzVCheckBox.Checked;
-            return result;
+            return this.AendGroesser15ProzVCheckBox.Checked;
         }
 
         public void GetAendGroesser15ProzGueltigAb(ref VDate dat)
@@ -350,15 +341,13 @@ namespace VBescheinigung303
 
         public string GetAendGroesser15ProzGrund()
         {
-            string result = this.AendGroesser15ProzGrundVEdit.Text;
-            return result;
+            return this.AendGroesser15ProzGrundVEdit.Text;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool GetAusbildVerguetung()
         {
-            bool result = this.AusbildVerguetungVCheckBox.Checked;
-            return result;
+            return this.AusbildVerguetungVCheckBox.Checked;
         }
 
         public void GetAusbildVerguetungGueltigAb(ref VDate dat)
@@ -1076,8 +1065,7 @@ namespace VBescheinigung303
         /// </summary>
         private void OkButtonClick(object Sender, EventArgs e)
         {
-            bool val = true;
-            if (this.OkButton.Enabled == val)
+            if (this.OkButton.Enabled)
             {
                 this.SetAndSaveDataBescheinigung303();
             }
@@ -1101,7 +1089,6 @@ namespace VBescheinigung303
         /// </summary>
         private void AendGroesser15ProzVCheckBox_Click(object sender, EventArgs e)
         {
-            int val = 0;
             if (this.AendGroesser15ProzVCheckBox.Checked)
             {
                 this.AendGroesser15ProzGueltigAbVDateField.Enabled = true;
@@ -1112,8 +1099,7 @@ namespace VBescheinigung303
             else
             {
                 this.AendGroesser15ProzGueltigAbVDateField.Text = "";
-                decimal val2 = (decimal)val;
-                this.AendGroesser15ProzBetragVNumberField.SetFixed(val2);
+                this.AendGroesser15ProzBetragVNumberField.SetFixed(0m);
                 this.AendGroesser15ProzGrundVEdit.Text = "";
                 this.AendGroesser15ProzGueltigAbVDateField.Enabled = false;
                 this.AendGroesser15ProzBetragVNumberField.Enabled = false;
@@ -1128,7 +1114,6 @@ namespace VBescheinigung303
         /// </summary>
         private void AusbildVerguetungVCheckBox_Click(object sender, EventArgs e)
         {
-            int val = 0;
             if (this.AusbildVerguetungVCheckBox.Checked)
             {
                 this.AusbildVerguetungGueltigAbVDateField.Enabled = true;
@@ -1138,8 +1123,7 @@ namespace VBescheinigung303
             else
             {
                 this.AusbildVerguetungGueltigAbVDateField.Text = "";
-                decimal val2 = (decimal)val;
-                this.AusbildVerguetungBetragVNumberField.SetFixed(val2);
+                this.AusbildVerguetungBetragVNumberField.SetFixed(0m);
                 this.AusbildVerguetungGueltigAbVDateField.Enabled = false;
                 this.AusbildVerguetungBetragVNumberField.Enabled = false;
             }
