@@ -56,8 +56,7 @@ namespace VBescheinigung303
         {
             // The translator belongs to the frame, so mFrame must already be set when this is
             // called.
-            VarCom10.TVTranslator translator_ = mFrame.DetailTranslator;
-            return translator_;
+            return mFrame.DetailTranslator;
         }
 
 
@@ -65,7 +64,7 @@ namespace VBescheinigung303
         {
             // The guard is held for the whole fill and is released in finally, even when a getter
             // or control throws.
-            VarCom10.Guard guard_ = new VarCom10.Guard(mDocumentController);
+            VarCom10.Guard guard = new VarCom10.Guard(mDocumentController);
             try
             {
                 // The date fields do not need to be
@@ -209,7 +208,7 @@ namespace VBescheinigung303
             }
             finally
             {
-                guard_.Dispose();
+                guard.Dispose();
             }
         }
 
@@ -382,14 +381,12 @@ namespace VBescheinigung303
 
         public override string GetId()
         {
-            string id = STATE_ID;
-            return id;
+            return STATE_ID;
         }
 
         public override VPrintCallback GetPrintCallback()
         {
-            VPrintCallback callback = PrintB303();
-            return callback;
+            return PrintB303();
         }
 
         public override void Print()
@@ -405,22 +402,17 @@ namespace VBescheinigung303
 
         public VPrintCallback PrintB303()
         {
-            VPrintCallback callback_;
-            VException exception_ = null;
             try
             {
                 // The empty string and the current export format are passed on unchanged to the
                 // report call.
-                callback_ = EECertificate303.PrintBescheinigung303(mController.GetCurrentCompany().ObjectID, mB303, "", mPrintHelper.GetReportExportFormat());
-                return callback_;
+                return EECertificate303.PrintBescheinigung303(mController.GetCurrentCompany().ObjectID, mB303, "", mPrintHelper.GetReportExportFormat());
             }
-            catch (VException e1)
+            catch (VException ex)
             {
-                exception_ = e1;
-                mDocumentController.ShowException(exception_);
+                mDocumentController.ShowException(ex);
             }
-            callback_ = null;
-            return callback_;
+            return null;
         }
 
         /// <summary>
@@ -490,8 +482,8 @@ namespace VBescheinigung303
         private void SetValueVorgaben303OkCancelDialog()
         {
             mController.GetVorgaben303OkCancelDialog().SetVorgaben303(mBo.GetEmployment().GetOidEmployee());
-            int pnr_ = mBo.GetRoot().GetPersonnelNumber();
-            mController.GetVorgaben303OkCancelDialog().SetPnr(pnr_.ToString());
+            int pnr = mBo.GetRoot().GetPersonnelNumber();
+            mController.GetVorgaben303OkCancelDialog().SetPnr(pnr.ToString());
             // The surname and first name are joined with a comma. A wide run of spaces separates
             // them from the journalized-until date, which is formatted for display.
             mController.GetVorgaben303OkCancelDialog().SetNameVorname(
