@@ -119,7 +119,7 @@ namespace VBescheinigung303
             VDate date = default(VDate);
             //filldataend1
 
-            if (!((VListState<EEEmployment, EmptyData>)this).IsValid())
+            if (!IsValid())
             {
                 //===
                 //filldatautilstart
@@ -133,7 +133,7 @@ namespace VBescheinigung303
                 {
                     //===
                     //filldatastart2
-                    ee = ((VListState<EEEmployment, EmptyData>)this).GetSelected();
+                    ee = GetSelected();
                     es = new EmployeeShort(ee.GetRoot());
                     em = new Employment(ee.GetEmployment());
                     mGrid.SetCellValue((int)eGridColumn.ColPersNr, mPos, es.GetPersonnelNumber());
@@ -363,7 +363,7 @@ namespace VBescheinigung303
             mGrid.HideColumn((int)eGridColumn.ColEffectiveFrom);
             mGrid.HideColumn((int)eGridColumn.ColValidUntil);
             
-            if (!((VListState<EEEmployment, EmptyData>)this).IsValid())
+            if (!IsValid())
             {
                 mFrame.ActiveControl = mFrame.PersNumberVNumberField;
             }
@@ -387,7 +387,7 @@ namespace VBescheinigung303
             //===
             //companychangedstart
             base.CompanySelectionChanged(index);
-            ((VListState<EEEmployment, EmptyData>)this).ClearBos();
+            ClearBos();
             FillFilterComboBoxes();
             ClearFilterFields();
             UpdateActions();
@@ -422,7 +422,7 @@ namespace VBescheinigung303
             if (eIndex == (int)eGridColumn.ColPersNr && mGrid.IsRowIndexValid(rIndex) && mBos != null &&
                 mBos.Count > 0)
             {
-                sv = ((VListState<EEEmployment, EmptyData>)this).GetPos(rIndex);                
+                sv = GetPos(rIndex);                
                 emp = new EmployeeShort(sv.GetRoot());
                 PersonnelGui.PHelper.MarkWithDrawalEE(e, emp, mGrid);
             }
@@ -513,7 +513,7 @@ namespace VBescheinigung303
             mPlantStringList?.Dispose();
             bd = new VDate(VDate.MAXDATE);
             vd = new VDate(VDate.MAXDATE);
-            mPlantStringList = new PlantStringList(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID, vd, bd, true);
+            mPlantStringList = new PlantStringList(mController.GetCurrentCompany().ObjectID, vd, bd, true);
             //-----            
             mFrame.PlantVComboBox.VItems = mPlantStringList;
             //fillcbend
@@ -533,13 +533,13 @@ namespace VBescheinigung303
                 mCostCenterStringList?.Dispose();
                 bd = new VDate(VDate.MAXDATE);
                 vd = new VDate(VDate.MAXDATE);
-                mCostCenterStringList = new CostCenterStringList(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID, vd, bd, true);
+                mCostCenterStringList = new CostCenterStringList(mController.GetCurrentCompany().ObjectID, vd, bd, true);
                 mFrame.CostCenterVComboBox.VItems = mCostCenterStringList;
                 //------
                 mCostUnitStringList?.Dispose();
                 bd = new VDate(VDate.MAXDATE);
                 vd = new VDate(VDate.MAXDATE);
-                mCostUnitStringList = new CostUnitStringList(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID, vd, bd, true);
+                mCostUnitStringList = new CostUnitStringList(mController.GetCurrentCompany().ObjectID, vd, bd, true);
                 mFrame.CostUnitVComboBox.VItems = mCostUnitStringList;
                 //------
                 mEmployeeCircleStringList?.Dispose();
@@ -569,7 +569,7 @@ namespace VBescheinigung303
                 mOrgUnitStringList?.Dispose();
                 bd = new VDate(VDate.MAXDATE);
                 vd = new VDate(VDate.MAXDATE);
-                mOrgUnitStringList = new DesignationStringList(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID, vd, bd, TypeOfDesignationEnum.OrgUnit, true);
+                mOrgUnitStringList = new DesignationStringList(mController.GetCurrentCompany().ObjectID, vd, bd, TypeOfDesignationEnum.OrgUnit, true);
                 mFrame.OrgUnitVComboBox.VItems = mOrgUnitStringList;
                 //-----
                 mPersonInCharge1StringList?.Dispose();
@@ -634,7 +634,7 @@ namespace VBescheinigung303
             //getfilterstart
             retValue = new List<EEEmploymentFilter>();
             filter = new EEEmploymentFilter();
-            filter.SetOidPCompany(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID);
+            filter.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
             if (mFrame.PersNumberVNumberField.Text.Length > 0)
             {
                 filter.SetPnr(mFrame.PersNumberVNumberField.GetInt());
