@@ -68,16 +68,16 @@ namespace VCompanyCostCenter
 		/// </summary>
         public override void FillData()
 		{
-			PersonnelWrapper.CostCenter object__1 = null;
+			PersonnelWrapper.CostCenter costCenter = null;
 			PersonnelWrapper.CostCenterRoot objectRoot = null;
 			PersonnelWrapper.CostCenterTP objectHistory = null;
             mGrid.EditorMode = false;
 
-			using (Guard e = new Guard(mDocumentController))
+			using (Guard guard = new Guard(mDocumentController))
 			{
-                object__1 = (PersonnelWrapper.CostCenter)GetSelected();
-                objectRoot = new PersonnelWrapper.CostCenterRoot(object__1.GetRoot());
-                objectHistory = new PersonnelWrapper.CostCenterTP(object__1.GetHistory());
+                costCenter = GetSelected();
+                objectRoot = new PersonnelWrapper.CostCenterRoot(costCenter.GetRoot());
+                objectHistory = new PersonnelWrapper.CostCenterTP(costCenter.GetHistory());
                 if (IsValid())
 				{
 					//-----------------------------------------
@@ -86,7 +86,7 @@ namespace VCompanyCostCenter
 					//-----------------------------------------
                     mGrid.SetCellValue(0, mPos, objectRoot.GetCostCenter());
                     //-----------------------------------------
-                    if (object__1.IsNew())
+                    if (costCenter.IsNew())
                     {
                         using (VDate dat = new VDate())
                         {
@@ -99,14 +99,14 @@ namespace VCompanyCostCenter
                     {
                         // Existing rows show the internal valid-from value, while RetrieveData
                         // writes the cell back through SetValidFrom.
-                        mGrid.SetCellValue(3, mPos, object__1.GetInternalValidFrom());
+                        mGrid.SetCellValue(3, mPos, costCenter.GetInternalValidFrom());
                     }                    
-                    mGrid.SetCellValue(4, mPos, object__1.GetValidUntil());
-                    mGrid.SetCellValue(1, mPos, object__1.GetEffectiveFrom());
+                    mGrid.SetCellValue(4, mPos, costCenter.GetValidUntil());
+                    mGrid.SetCellValue(1, mPos, costCenter.GetEffectiveFrom());
                     VDate da = null;
                     // The effective-until date comes back through a ref parameter; it stays null
                     // when none is set and the cell is then filled with null.
-                    object__1.GetEffectiveUntil(ref da);
+                    costCenter.GetEffectiveUntil(ref da);
                     mGrid.SetCellValue(2, mPos, da);
                     //-----------------------------------------
                     mGrid.SetCellValue(5, mPos, objectHistory.GetShortDescription());
@@ -120,7 +120,7 @@ namespace VCompanyCostCenter
                         {
                             // A failure to resolve the location designation is shown to the user
                             // but does not abort filling the remaining cells of the row.
-                            mGrid.SetCellValue(7, mPos, Designation.GetObjectFromObjectId(objectHistory.GetOidLocation(), object__1.GetEffectiveFrom(), object__1.GetValidFrom(), TypeOfDesignationEnum.NORMAL).GetDesignationRoot().GetDesignation());
+                            mGrid.SetCellValue(7, mPos, Designation.GetObjectFromObjectId(objectHistory.GetOidLocation(), costCenter.GetEffectiveFrom(), costCenter.GetValidFrom(), TypeOfDesignationEnum.NORMAL).GetDesignationRoot().GetDesignation());
                         }
                         catch(VException ex)
                         { mDocumentController.ShowException(ex); }                            
@@ -138,7 +138,7 @@ namespace VCompanyCostCenter
 		/// </summary>
 		public override void RetrieveData()
 		{
-            PersonnelWrapper.CostCenter object__ = null;
+            PersonnelWrapper.CostCenter costCenter = null;
 			PersonnelWrapper.CostCenterRoot objectRoot = null;
 			PersonnelWrapper.CostCenterTP objectHistory = null;
             mGrid.HideInplaceEdit();
@@ -149,19 +149,19 @@ namespace VCompanyCostCenter
             if (!IsValid() || (!mChanged))
                 return;
             
-            object__ = GetSelected();
-            objectRoot = new PersonnelWrapper.CostCenterRoot(object__.GetRoot());
-            objectHistory = new PersonnelWrapper.CostCenterTP(object__.GetHistory());
+            costCenter = GetSelected();
+            objectRoot = new PersonnelWrapper.CostCenterRoot(costCenter.GetRoot());
+            objectHistory = new PersonnelWrapper.CostCenterTP(costCenter.GetHistory());
 
             // Each save binds the root to the currently selected company, so a row edited after a
             // company switch is assigned to the new company.
             objectRoot.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
-            object__.SetValidFrom(mGrid.GetCellValueAsVDate(3, mPos));
+            costCenter.SetValidFrom(mGrid.GetCellValueAsVDate(3, mPos));
             // The controller receives its own copy of the valid-from date rather than the grid's
             // instance.
             mController.SetmVDate(new VDate(mGrid.GetCellValueAsVDate(3, mPos)));
             objectRoot.SetCostCenter(mGrid.GetCellValueAsString(0, mPos));
-            object__.SetEffectiveFrom(mGrid.GetCellValueAsVDate(1, mPos));
+            costCenter.SetEffectiveFrom(mGrid.GetCellValueAsVDate(1, mPos));
 
             objectHistory.SetShortDescription(mGrid.GetCellValueAsString(5, mPos));
             objectHistory.SetLongDescription(mGrid.GetCellValueAsString(6, mPos));
@@ -169,13 +169,13 @@ namespace VCompanyCostCenter
             // own oid, unless a location was picked for this row.
             if (mGrid.GetCellValueAsString(7, mPos).Length == 0)
                 objectHistory.SetOidLocation("");
-            else if (mOidLocation.ContainsKey(object__))
-                objectHistory.SetOidLocation(mOidLocation[object__]);
+            else if (mOidLocation.ContainsKey(costCenter))
+                objectHistory.SetOidLocation(mOidLocation[costCenter]);
             objectHistory.SetAddress(mGrid.GetCellValueAsString(8, mPos));
             objectHistory.SetCostCenterOfPreSystem(mGrid.GetCellValueAsString(9, mPos));
 
-            object__.SetRoot(objectRoot);
-            object__.SetHistory(objectHistory);
+            costCenter.SetRoot(objectRoot);
+            costCenter.SetHistory(objectHistory);
 		}
 	
 		/// <summary>
@@ -206,19 +206,19 @@ namespace VCompanyCostCenter
         /// <returns>die Filterliste</returns>
         public List<CostCenterFilter> GetFilter()
         {
-			CostCenterFilter object__ = null;
+			CostCenterFilter costCenterFilter = null;
 			List<CostCenterFilter> filter = null;
 			filter = new List<CostCenterFilter>();
-			object__ = new CostCenterFilter();
+			costCenterFilter = new CostCenterFilter();
             
             // The filter always restricts to the current company; empty edit fields are passed as
             // empty strings.
-            object__.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
-            object__.SetShortDescription(mFrame.ShortDescriptionVEdit.Text);
-            object__.SetLongDescription(mFrame.LongDescriptionVEdit.Text);
-            object__.SetCostCenter(mFrame.CostCenterVEdit.Text);
+            costCenterFilter.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
+            costCenterFilter.SetShortDescription(mFrame.ShortDescriptionVEdit.Text);
+            costCenterFilter.SetLongDescription(mFrame.LongDescriptionVEdit.Text);
+            costCenterFilter.SetCostCenter(mFrame.CostCenterVEdit.Text);
             
-            filter.Add(object__);
+            filter.Add(costCenterFilter);
 			return filter;
         }
         
@@ -429,7 +429,7 @@ namespace VCompanyCostCenter
                     case 0: // Kostenstelle
                         // The cost center key can be typed only on the selected row and only while
                         // that cost center is new; afterwards it is fixed.
-                        if ((row == mPos) && ((CostCenter)GetSelected()).IsNew())
+                        if ((row == mPos) && GetSelected().IsNew())
                             return true;
                         else
                             return false;
