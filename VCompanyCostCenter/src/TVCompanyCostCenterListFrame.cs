@@ -604,11 +604,11 @@ namespace VCompanyCostCenter
 		/// is released even if releasing the container throws.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0 )
+		protected override void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing )
 		{
 			// The finalizer path skips the container, because its components may already be
 			// finalized.
-			if ( A_0 )
+			if ( disposing )
 			{
 				try{DisposeYourDataHere();}
 				finally{base.Dispose( true );}
