@@ -70,7 +70,7 @@ namespace VCompanyCostCenter
         /// Always hands back a new Sortierung with an empty element list; the temporary source is
         /// disposed either way, and the copy is disposed only if building it failed.
         /// </summary>
-        public static void GetSortierung(ref BaseWrapper.Sortierung e)
+        public static void GetSortierung(ref BaseWrapper.Sortierung ret)
         {
             BaseWrapper.Sortierung result = null;
             bool done = false;
@@ -81,13 +81,13 @@ namespace VCompanyCostCenter
                 {
                     sortierung.SetSortierungElements(new List<BaseWrapper.SortierungElement>());
                     result = new BaseWrapper.Sortierung(sortierung);
-                    e = result;
+                    ret = result;
                 }
                 finally
                 {
                     ((IDisposable)sortierung).Dispose();
                 }
-                // Set only after e holds the copy, so the finally block never disposes an object
+                // Set only after ret holds the copy, so the finally block never disposes an object
                 // the caller already owns.
                 done = true;
             }
@@ -123,15 +123,15 @@ namespace VCompanyCostCenter
         /// </summary>
         public bool IsHEEnabled()
         {
-            bool seems = false;
+            bool enabled = false;
             if (this.mState != null && this.mState.GetId() == "CompanyCostCenterListState0")//state ID
             {
                 // The cast relies on the ID check above; a state of another type carrying that ID
                 // would throw here.
-                seems = ((CompanyCostCenterListState)this.mState).IsValid();
+                enabled = ((CompanyCostCenterListState)this.mState).IsValid();
 
             }
-            return seems;
+            return enabled;
         }
 
         /// <summary>
