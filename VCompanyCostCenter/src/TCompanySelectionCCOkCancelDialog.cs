@@ -90,13 +90,13 @@ namespace VCompanyCostCenter
         public string GetOidCompany()
         {
 
-            int num = this.CompanyActiveForUserVComboBox.SelectedIndex;
-            return this.mCompanyStringList.GetObject(ref num).ObjectID;
+            int index = this.CompanyActiveForUserVComboBox.SelectedIndex;
+            return this.mCompanyStringList.GetObject(ref index).ObjectID;
         }
 
-        public void GetValidFrom(ref BaseWrapper.VDate e)
+        public void GetValidFrom(ref BaseWrapper.VDate validFrom)
         {
-            e = new VDate(this.ValidFromVDateField.GetVDate());
+            validFrom = new VDate(this.ValidFromVDateField.GetVDate());
         }
 
         /// <summary>
