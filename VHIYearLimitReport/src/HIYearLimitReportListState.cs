@@ -33,7 +33,7 @@ namespace VHIYearLimitReport
 		private string mOidStatisticalValueOther;
 		public static string STATE_ID = "HIYearLimitReportListState";
 
-		private void ds()
+		private void DisposeMembers()
 		{
 			mFrame.SetState(null);
 			mGrid.SetState(null);
@@ -57,35 +57,27 @@ namespace VHIYearLimitReport
 		public override string GetId()
 		{
 			// The list type is appended to the id, so each list type gets its own state id.
-			string id = STATE_ID + Convert.ToString(mListType);
-			return id;
+			return STATE_ID + Convert.ToString(mListType);
 		}
 
 		public override bool IsCreateable()
 		{
-			bool retValue = false;
-
-			return retValue;
+			return false;
 		}
 
 		public override bool IsDeleteable()
 		{
-			bool retValue = false;
-
-			return retValue;
+			return false;
 		}
 
 		public override bool IsCompanySelectable()
 		{
-			bool retValue = true;
-
-			return retValue;
+			return true;
 		}
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator retValue = mFrame.VTranslator1;
-			return retValue;
+			return mFrame.VTranslator1;
 		}
 
 		public override void Reload()
@@ -97,8 +89,7 @@ namespace VHIYearLimitReport
 
 		public override bool IsReloadable()
 		{
-			bool retValue = mFrame.PReportFilterPanel1.IsReloadable();
-			return retValue;
+			return mFrame.PReportFilterPanel1.IsReloadable();
 		}
 
 		public override void NextState(int id)
@@ -136,9 +127,7 @@ namespace VHIYearLimitReport
 		{
 			base.SetSelected(pos);
 			mDocumentController.UpdateActions();
-			bool retValue = false;
-
-			return retValue;
+			return false;
 		}
 
 		public override VPrintCallback GetPrintCallback()
@@ -231,9 +220,9 @@ namespace VHIYearLimitReport
 			mFrame.PReportFilterPanel1.GetState().UpdateActions();
 		}
 
-		public void SetPReportFilterListState(PReportFilterListState A_0)
+		public void SetPReportFilterListState(PReportFilterListState pReportFilterListState)
 		{
-			mPReportFilterListState = A_0;
+			mPReportFilterListState = pReportFilterListState;
 		}
 
 		public void GetNoDateMessage()
@@ -275,8 +264,7 @@ namespace VHIYearLimitReport
 			}
 			catch (VException ex)
 			{
-				VException ex2 = ex;
-				mDocumentController.ShowException(ex2);
+				mDocumentController.ShowException(ex);
 				return null;
 			}
         }
@@ -296,8 +284,7 @@ namespace VHIYearLimitReport
 			}
 			catch (VException ex)
 			{
-				VException ex2 = ex;
-				mDocumentController.ShowException(ex2);
+				mDocumentController.ShowException(ex);
 				return null;
 			}
 		}
@@ -316,8 +303,7 @@ namespace VHIYearLimitReport
 			}
 			catch (VException ex)
 			{
-				VException ex2 = ex;
-				mDocumentController.ShowException(ex2);
+				mDocumentController.ShowException(ex);
 				return null;
 			}
         }
@@ -326,7 +312,6 @@ namespace VHIYearLimitReport
 		{
 			try
 			{
-				VDate viewdate;
 				string archivenumber = null;
 				string company = null;
 				string jahr = null;
@@ -350,9 +335,8 @@ namespace VHIYearLimitReport
 					{
 						jahr = Convert.ToString(year.GetYear());
 					}
-					using (VDate viewdate3 = new VDate())
+					using (VDate viewdate = new VDate())
 					{
-						viewdate = viewdate3;
 						stichtag = PHelper.GetViewDateD(viewdate);
 					}
 				}
@@ -392,8 +376,7 @@ namespace VHIYearLimitReport
             }
 			catch (VException ex)
 			{
-				VException ex2 = ex;
-				mDocumentController.ShowException(ex2);
+				mDocumentController.ShowException(ex);
 			}
         }
 
@@ -422,18 +405,18 @@ namespace VHIYearLimitReport
 		}
 
 		/// <summary>
-		/// Dispose order: ds() detaches the frame and grid and frees the string list first, then
+		/// Dispose order: DisposeMembers() detaches the frame and grid and frees the string list first, then
 		/// the base class is disposed, then the four VDate fields. Each step sits in a finally so a
 		/// throw in one still runs the ones after it.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					ds();
+					DisposeMembers();
 				}
 				finally
 				{
