@@ -68,8 +68,7 @@ namespace VHIYearLimitReport
         }
         public override VDocumentController GetDocumentController()
         {
-            VDocumentController result = mHIYearLimitReportController;
-            return result;
+            return mHIYearLimitReportController;
         }
         #endregion
 
@@ -141,10 +140,10 @@ namespace VHIYearLimitReport
                     {
                         if (components != null)
                         {
-                            var withBlock = components;
-                            if (withBlock != null)
+                            var container = components;
+                            if (container != null)
                             {
-                                withBlock.Dispose();
+                                container.Dispose();
                             }
                         }
                     }
@@ -510,24 +509,24 @@ namespace VHIYearLimitReport
         private void FormDestroy(object Sender, FormClosedEventArgs e)
         {
             {
-                var withBlock = mPReportFilterListState;
-                if (withBlock != null)
+                var filterListState = mPReportFilterListState;
+                if (filterListState != null)
                 {
-                    withBlock.Dispose();
+                    filterListState.Dispose();
                 }
             }
             {
-                var withBlock1 = mHIYearLimitReportListState;
-                if (withBlock1 != null)
+                var listState = mHIYearLimitReportListState;
+                if (listState != null)
                 {
-                    withBlock1.Dispose();
+                    listState.Dispose();
                 }
             }
             {
-                var withBlock2 = mHIYearLimitReportController;
-                if (withBlock2 != null)
+                var controller = mHIYearLimitReportController;
+                if (controller != null)
                 {
-                    withBlock2.Dispose();
+                    controller.Dispose();
                 }
             }
             mHIYearLimitReportController = null;
