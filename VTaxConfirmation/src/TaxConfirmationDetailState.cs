@@ -48,7 +48,7 @@ namespace VTaxConfirmation {
         /// Detaches this state from the frame first, so the frame holds no reference to a state
         /// whose helper is being released.
         /// </summary>
-        private void Finalize() {
+        private void DisposeMembers() {
             mFrame.SetState(null);
             IsWritingTranslation();
             if (mStateHelper != null) {
@@ -56,12 +56,12 @@ namespace VTaxConfirmation {
             }
         }
         
-        protected override void Dispose(bool A_0) {
-            if (A_0) {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
                 // The base dispose runs in finally so it still happens when releasing this state's
                 // own resources throws.
                 try {
-                    Finalize();
+                    DisposeMembers();
                 } finally {
                     base.Dispose(true);
                 }
