@@ -50,7 +50,7 @@ namespace VTaxConfirmation {
         /// Releases every owned wrapper object; each null check lets this run after a constructor
         /// that stopped part way.
         /// </summary>
-        private void Finalize() {
+        private void DisposeMembers() {
             if (mSequenceNoStrings != null)
                 mSequenceNoStrings.Dispose();
             if (mDocumentType != null)
@@ -63,10 +63,10 @@ namespace VTaxConfirmation {
                 mSelectDocumentType.Dispose();
         }
         
-        protected override void Dispose(bool A_0) {
-            if (A_0) {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
                 try {
-                    Finalize();
+                    DisposeMembers();
                 } finally {
                     base.Dispose(true);
                 }
@@ -215,11 +215,11 @@ namespace VTaxConfirmation {
             mController.UpdateActions();            
         }
 
-        public DialogResult SelectDocumentType(TVSelectDocumentTypeForm selectTaxAccount, string code, CompanyShort company, bool showForced) {
+        public DialogResult SelectDocumentType(TVSelectDocumentTypeForm documentTypeDialog, string code, CompanyShort company, bool showForced) {
             // The dialog opens only when forced or when a code has been typed; an empty code with
             // no forcing returns Cancel.
             if (showForced || !String.IsNullOrEmpty(code)) {
-                return selectTaxAccount.ShowBos(code, DocumentCategoryEnum.doccat_NotUsed, company, showForced);
+                return documentTypeDialog.ShowBos(code, DocumentCategoryEnum.doccat_NotUsed, company, showForced);
             } else {
                 return DialogResult.Cancel;
             }
