@@ -29,17 +29,17 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
     public TVTaxConfirmationOptionsFrame()
     {
         this.mState = null;
-        var flag = false;
+        var constructorCompleted = false;
         // If InitializeComponent throws, the flag stays false and the finally block disposes the
         // partly built control before the exception leaves the constructor.
         try
         {
             this.InitializeComponent();
-            flag = true;
+            constructorCompleted = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructorCompleted)
             {
                 base.Dispose(true);
             }
@@ -143,7 +143,6 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
 
     private void FieldChange(object Sender, EventArgs e)
     {
-        var mState = (TaxConfirmationOptionsState)this.mState;
         if (mState != null)
         {
             mState.EnableSave();
@@ -152,7 +151,6 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
 
     private void DocTypeVEditPanelPanelExit(object Sender)
     {
-        var mState = (TaxConfirmationOptionsState)this.mState;
         if (mState != null)
         {
             mState.ShowDocumentType(false);
@@ -161,7 +159,6 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
 
     private void DocTypeVEditPanelButtonClick(object Sender)
     {
-        var mState = (TaxConfirmationOptionsState)this.mState;
         if (mState != null)
         {
             // The true argument separates a button click from a plain exit of the field.
@@ -170,9 +167,9 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool flag)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (flag)
+        if (disposing)
         {
             try
             {
@@ -197,10 +194,7 @@ public class TVTaxConfirmationOptionsFrame: ImageListUserControl
         // case.
         if (components != null)
         {
-            var disposable = components;
-            {
-                disposable.Dispose();
-            }
+            components.Dispose();
         }
     }
 }
