@@ -42,8 +42,7 @@ namespace VTaxConfirmation
 
 		public string GetFileName() 
 		{
-			string fileName = PathEditPanel.Text;
-			return fileName;
+			return PathEditPanel.Text;
 		}
 		#endregion functions
 
@@ -72,7 +71,7 @@ namespace VTaxConfirmation
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
-		private void _Dispose()
+		private void DisposeComponents()
 		{
 			
 			if(components != null)
@@ -318,7 +317,7 @@ namespace VTaxConfirmation
 			if (disposing) {
 				try {
 					// The finally makes base disposal run even if releasing the components throws.
-					_Dispose();
+					DisposeComponents();
 				} finally {
 					base.Dispose(true);
 				}
