@@ -320,24 +320,24 @@ namespace VTaxConfirmation
                 // A failing amount lookup leaves the amount columns unset but the row still fills.
                 try
                 {
-                    decimal decimal1 = entry.Transaction.GetTotal().ToDecimal();
-                    decimal decimal2 = currency.Format((decimal)decimal1);
-                    mGrid.SetCellValue(9, mPos, (decimal)decimal2);
+                    decimal total = entry.Transaction.GetTotal().ToDecimal();
+                    decimal formattedTotal = currency.Format(total);
+                    mGrid.SetCellValue(9, mPos, formattedTotal);
 
-                    decimal decimal3 = entry.Entry.GetAmount().ToDecimal();
-                    decimal decimal4 = currency.Format((decimal)decimal3);
-                    mGrid.SetCellValue(10, mPos, (decimal)decimal4);
+                    decimal amount = entry.Entry.GetAmount().ToDecimal();
+                    decimal formattedAmount = currency.Format(amount);
+                    mGrid.SetCellValue(10, mPos, formattedAmount);
 
                     if (entry.Transaction.HasForeignCurrencyRate())
                     {
                         baseCurrency = GetBaseCurrency(mPos);
-                        decimal decimal5 = entry.Transaction.GetForeignCurrencyRate().GetBaseTotal().ToDecimal();
-                        decimal decimal6 = baseCurrency.Format((decimal)decimal5);
-                        mGrid.SetCellValue(14, mPos, (decimal)decimal6);
+                        decimal baseTotal = entry.Transaction.GetForeignCurrencyRate().GetBaseTotal().ToDecimal();
+                        decimal formattedBaseTotal = baseCurrency.Format(baseTotal);
+                        mGrid.SetCellValue(14, mPos, formattedBaseTotal);
 
-                        decimal decimal7 = entry.Entry.GetBaseAmount().ToDecimal();
-                        decimal decimal8 = baseCurrency.Format((decimal)decimal7);
-                        mGrid.SetCellValue(15, mPos, (decimal)decimal8);
+                        decimal baseAmount = entry.Entry.GetBaseAmount().ToDecimal();
+                        decimal formattedBaseAmount = baseCurrency.Format(baseAmount);
+                        mGrid.SetCellValue(15, mPos, formattedBaseAmount);
                         mGrid.SetCellValue(16, mPos, baseCurrency.Code);
                     }
                 }
@@ -500,7 +500,7 @@ namespace VTaxConfirmation
                     return cellFormatter;
 
                 default:
-                    return (VCellFormatter)null;
+                    return null;
             }
         }
 
@@ -813,17 +813,15 @@ namespace VTaxConfirmation
         public void SplitTaxCodesByConfirmation()
         {
             TaxCodeShort tax = null;
-            String status = null;
 
             this.listConfirm.AddObject("All", " ");
             this.listNOTConfirm.AddObject(" ", " ");
 
             foreach (String code in mTaxCodeStringList.ToList())
             {
-                status = code;
-                if (!String.IsNullOrEmpty(status) && !status.Equals(" "))
+                if (!String.IsNullOrEmpty(code) && !code.Equals(" "))
                 {
-                    tax = new TaxCodeShort(mTaxCodeStringList.GetObject(status).GetTaxCode());
+                    tax = new TaxCodeShort(mTaxCodeStringList.GetObject(code).GetTaxCode());
 
                     if (tax.GetConfirmation())
                     {
@@ -831,7 +829,7 @@ namespace VTaxConfirmation
                     }
                     else
                     {
-                        this.listNOTConfirm.AddObject(tax.GetCode().op_Implicit(), status);
+                        this.listNOTConfirm.AddObject(tax.GetCode().op_Implicit(), code);
                     }
                 }
             }
@@ -892,10 +890,10 @@ namespace VTaxConfirmation
         /// </summary>
         private void HandleChanges()
         {
-            bool mAskSave;
+            bool previousAskSave;
             VException vException;
 
-            mAskSave = this.mAskSave;
+            previousAskSave = this.mAskSave;
 
             try
             {
@@ -907,19 +905,19 @@ namespace VTaxConfirmation
                     RetrieveData();
                     this.Save();
                 }
-                this.SetAskSave(mAskSave);
+                this.SetAskSave(previousAskSave);
                 mDocumentController.UpdateActions();
             }
             catch (InternalException)
             {
-                this.SetAskSave(mAskSave);
+                this.SetAskSave(previousAskSave);
                 mDocumentController.UpdateActions();
                 return;
             }
             catch (VException e)
             {
                 vException = e;
-                this.SetAskSave(mAskSave);
+                this.SetAskSave(previousAskSave);
                 mDocumentController.UpdateActions();
                 GeneralExceptionHandler(vException);
             }
@@ -933,9 +931,9 @@ namespace VTaxConfirmation
         private string getCode()
         {
                 int index;
-                String status = null;
-                status = (mGrid.GetCellValueAsString(1, mPos));
-                index = this.listNOTConfirm.IndexOf(status);
+                String displayedCode = null;
+                displayedCode = (mGrid.GetCellValueAsString(1, mPos));
+                index = this.listNOTConfirm.IndexOf(displayedCode);
                 if (index >= 0)
                 {
                     return listNOTConfirm.Objects[index].ToString();
@@ -957,14 +955,14 @@ namespace VTaxConfirmation
             List<string> resultList = null;
             string resultItem;
             string resultLine;
-            string path = null;
+            string line = null;
 
             for (int i = 0; (i < stringList.Count); i = (i + 1))
             {
-                path = stringList.Strings[i];
+                line = stringList.Strings[i];
 
                 resultList = new List<string>();
-                resultList = DivideString(path, (sbyte)';');
+                resultList = DivideString(line, (sbyte)';');
                 resultItem = CheckIfLoadedInvoiceExistsInDatabase(resultList);
 
                 if (!String.IsNullOrEmpty(resultItem) && resultList.Count >= 6)
