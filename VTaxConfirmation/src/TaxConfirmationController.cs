@@ -20,8 +20,7 @@ namespace VTaxConfirmation
 		/// <inheritdoc />
 		public override bool IsCompanySelectionEnabled()
 		{
-			bool _retval = true;
-			return _retval;
+			return true;
 		}
 
 		public void StopCallback() 
@@ -82,15 +81,13 @@ namespace VTaxConfirmation
 		{
 			// Tax confirmations cannot be created or deleted from this document, only imported and
 			// posted.
-			bool _retval = false;
-			return _retval;
+			return false;
 		} // IsCreateable
 		
 		/// <inheritdoc />
 		public override bool IsDeleteable()
 		{
-			bool _retval = false;
-			return _retval;
+			return false;
 		}
 	} // TaxConfirmationController
 } // VTaxConfirmation
