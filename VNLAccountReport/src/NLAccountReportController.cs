@@ -19,8 +19,7 @@ namespace VNLAccountReport
 		/// </summary>
 		public override  bool IsCompanySelectionEnabled( )
 		{
-			bool result=true;
-			return result;
+			return true;
 		}
 	}
 }
