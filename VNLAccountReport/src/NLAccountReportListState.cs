@@ -69,20 +69,20 @@ namespace VNLAccountReport
 				return;
 			using (Guard guard = new Guard(mDocumentController))
 			{
-				using (NLAccountReportShort NLAccountReportShort = new NLAccountReportShort(GetSelected().GetReportShort()))
+				using (NLAccountReportShort reportShort = new NLAccountReportShort(GetSelected().GetReportShort()))
 				{
-					mGrid.SetCellValue(0, mPos, NLAccountReportShort.GetName());
+					mGrid.SetCellValue(0, mPos, reportShort.GetName());
 
 					// Column 1 is filled only for balance sheet and profit and loss; other types
 					// leave it unset.
 					if (mType == NLAccountReportTypeEnum.BALANCE_SHEET || mType == NLAccountReportTypeEnum.PROFIT_LOSS)
 					{
 						// balance report type
-                        mGrid.SetCellValue(1, mPos, mBalanceReportTypeStringList.GetString(NLAccountReportShort.GetBalanceReportType()));
+                        mGrid.SetCellValue(1, mPos, mBalanceReportTypeStringList.GetString(reportShort.GetBalanceReportType()));
 					}
 
-					mGrid.SetCellValue(2, mPos, NLAccountReportShort.GetCreatedBy());
-					mGrid.SetCellValue(3, mPos, NLAccountReportShort.GetNote());
+					mGrid.SetCellValue(2, mPos, reportShort.GetCreatedBy());
+					mGrid.SetCellValue(3, mPos, reportShort.GetNote());
 				}
 			}
 		}
