@@ -124,9 +124,7 @@ namespace VNLAccountReport
     
     public override TVTranslator GetTranslator()
     {
-      TVTranslator result;
-      result = mFrame.DetailTranslator;
-      return result;
+      return mFrame.DetailTranslator;
     }
     
     
@@ -552,9 +550,7 @@ namespace VNLAccountReport
     }
     public override String GetId()
     {
-      String result;
-      result = STATE_ID;
-      return result;
+      return STATE_ID;
     }
     
     
@@ -991,7 +987,7 @@ namespace VNLAccountReport
     public void PreviousFromDateDateFieldChange()
     {
       FinancialYear lo_FinancialYear = null;
-      VDate lo_ToDate = null;
+      VDate lo_FromDate = null;
       int i, lv_Index;
       if (mFrame.FinancialYearRightComboBox.SelectedIndex > -1)
         if (mFrame.PeriodRightComboBox.SelectedIndex == 0) {
@@ -1011,12 +1007,12 @@ namespace VNLAccountReport
             // whole periods. If no period contains the date, it falls back to the year start.
             if (mBalanceReportTypeStringList.GetEnum(mFrame.TypeComboBox.SelectedIndex) == BalanceReportTypeEnum.BALANCEREPORTTYPE_BUDGET)
               {
-                VDate lo_NewToDate = new VDate(mFrame.PreviousFromDateDateField.GetVDate());
+                VDate lo_NewFromDate = new VDate(mFrame.PreviousFromDateDateField.GetVDate());
                 bool success_8 = false;
                 
                 try {
-                  lo_ToDate = lo_NewToDate;
-                  i = mPeriodStringListRight.GetIndexOfPeriod(lo_ToDate);
+                  lo_FromDate = lo_NewFromDate;
+                  i = mPeriodStringListRight.GetIndexOfPeriod(lo_FromDate);
                   if (i > -1) {
                     mFrame.PreviousFromDateDateField.SetDate(mPeriodStringListRight.GetObject(ref i).GetStartDate());
                     } else {
@@ -1025,9 +1021,9 @@ namespace VNLAccountReport
                   success_8 = true;
                 } finally {
                   if (!success_8)
-                      lo_NewToDate.Dispose();
+                      lo_NewFromDate.Dispose();
                 }
-              lo_ToDate.Dispose();
+              lo_FromDate.Dispose();
               }
             }
           if (mFrame.PreviousFromDateDateField.GetVDate().op_GreaterThan(mFrame.PreviousToDateDateField.GetVDate()))
