@@ -44,7 +44,7 @@ namespace VNLAccountReport
         /// This releases the owned lists and the filter and unhooks the frame. It is called only
         /// from Dispose(true).
         /// </summary>
-        private void _dummyDispose()
+        private void DisposeMembers()
         {
             mFrame.SetState(null);
             if (mCurrenciesListState != null) mCurrenciesListState.Dispose();
@@ -57,8 +57,8 @@ namespace VNLAccountReport
 
 
         public NLAccountOpenItemReportDetailState( TVNLAccountOpenItemReportDetailFrame frame, NLAccountReportController controller, DataSource<NLAccountReport,
-            EmptyData> __unnamed002)
-            :base(frame, controller, __unnamed002)
+            EmptyData> dataSource)
+            :base(frame, controller, dataSource)
         {
             mFrame = frame;
             mController = controller;
@@ -92,7 +92,7 @@ namespace VNLAccountReport
         protected override void Dispose(bool disposing)  {
             if (disposing) {
                 try {
-                    this._dummyDispose();
+                    this.DisposeMembers();
                 }
                 finally   {
                     base.Dispose(disposing);
@@ -107,8 +107,7 @@ namespace VNLAccountReport
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator result = mFrame.DetailTranslator;
-            return result;
+            return mFrame.DetailTranslator;
         }
 
         public override void FillData()
@@ -311,7 +310,7 @@ namespace VNLAccountReport
         {
             int i;
             List<TaxCodeShort> taxCodesSeq = null;
-            byte notItemisedString;
+            byte agingPerAccount;
             VException e;
             DocumentType documentType;
             VException e2;
@@ -438,8 +437,8 @@ namespace VNLAccountReport
 
             // Each blank day field clears its bucket. A value is cut to short before it is stored.
             if(string.IsNullOrEmpty(mFrame.Days1NumberField.Text) == false){
-                short temp = (short)mFrame.Days1NumberField.GetInt();
-                mOIFilter.SetDays1(ref temp);
+                short days1 = (short)mFrame.Days1NumberField.GetInt();
+                mOIFilter.SetDays1(ref days1);
             }
             else
             {
@@ -447,8 +446,8 @@ namespace VNLAccountReport
             }
 
             if(string.IsNullOrEmpty(mFrame.Days2NumberField.Text) == false){
-                short temp1 = (short)mFrame.Days2NumberField.GetInt();
-                mOIFilter.SetDays2(ref temp1);
+                short days2 = (short)mFrame.Days2NumberField.GetInt();
+                mOIFilter.SetDays2(ref days2);
             }
             else
             {
@@ -456,8 +455,8 @@ namespace VNLAccountReport
             }
 
             if(string.IsNullOrEmpty(mFrame.Days3NumberField.Text) == false){
-                short temp2 = (short)mFrame.Days3NumberField.GetInt();
-                mOIFilter.SetDays3(ref temp2);
+                short days3 = (short)mFrame.Days3NumberField.GetInt();
+                mOIFilter.SetDays3(ref days3);
             }
             else
             {
@@ -465,8 +464,8 @@ namespace VNLAccountReport
             }
 
             if(string.IsNullOrEmpty(mFrame.Days4NumberField.Text) == false){
-                short temp3 = (short)mFrame.Days4NumberField.GetInt();
-                mOIFilter.SetDays4(ref temp3);
+                short days4 = (short)mFrame.Days4NumberField.GetInt();
+                mOIFilter.SetDays4(ref days4);
             }
             else
             {
@@ -474,8 +473,8 @@ namespace VNLAccountReport
             }
 
             if(string.IsNullOrEmpty(mFrame.Days5NumberField.Text) == false){
-                short temp4 = (short)mFrame.Days5NumberField.GetInt();
-                mOIFilter.SetDays5(ref temp4);
+                short days5 = (short)mFrame.Days5NumberField.GetInt();
+                mOIFilter.SetDays5(ref days5);
             }
             else
             {
@@ -484,12 +483,12 @@ namespace VNLAccountReport
             // The checkbox shows the opposite of the stored flag: an itemised listing means not
             // aging per account.
             if( mFrame.ItemisedListingCheckBox.Checked == false){
-                notItemisedString = 1;
+                agingPerAccount = 1;
             }
             else{
-                notItemisedString = 0;
+                agingPerAccount = 0;
             }
-            mOIFilter.SetIsAgingPerAccount(notItemisedString != 0);
+            mOIFilter.SetIsAgingPerAccount(agingPerAccount != 0);
             bool suppressZeroValues = mFrame.SuppressZerosCheckBox.Checked;
             mOIFilter.SetSuppressZeroValues(ref suppressZeroValues);
             mOIFilter.SetOriginalColumn(mFrame.ColumnOriginalAmountCheckBox.Checked);
@@ -531,8 +530,7 @@ namespace VNLAccountReport
 
         public override string GetId()
         {
-            string result = STATE_ID;
-            return result;
+            return STATE_ID;
         }
 
 
@@ -652,8 +650,7 @@ namespace VNLAccountReport
         {
             // Only the code column can be edited; the category column is filled from the chosen
             // code.
-            bool result = (col == 0);
-            return result;
+            return (col == 0);
         }
 
         public void DocumentTypeGridComboChange(int col, int row, string selection)
