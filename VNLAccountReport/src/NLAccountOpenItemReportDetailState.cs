@@ -311,13 +311,9 @@ namespace VNLAccountReport
             int i;
             List<TaxCodeShort> taxCodesSeq = null;
             byte agingPerAccount;
-            VException e;
             DocumentType documentType;
-            VException e2;
             TaxCodeShort taxCode;
-            e2 = null;
             documentType = null;
-            e = null;
             mOIFilter.SetPrintOIHistory(mFrame.PrintHistoryCheckBox.Checked);
             mOIFilter.SetPrintOINotes(mFrame.PrintNotesCheckBox.Checked);
             mOIFilter.SetAmountsAsOfDate(mFrame.AmountsAsOfDateField.GetVDate());
@@ -385,10 +381,9 @@ namespace VNLAccountReport
                     taxCode = new TaxCodeShort(mTaxCodeStringList.GetObject(mFrame.TaxCodeOIGrid.GetCellValueAsString(0, i)));
                     taxCodesSeq.Add(taxCode);
                 }
-                catch (VException e4)
+                catch (VException e)
                 {
-                    e2 = e4;
-                    this.GeneralExceptionHandler( e2);
+                    this.GeneralExceptionHandler( e);
                 }
             } // for i
             mOIFilter.SetTaxCodesOI(taxCodesSeq);
@@ -410,9 +405,8 @@ namespace VNLAccountReport
                     documentType = new DocumentType(mDocumentTypeStringList.GetObject(mFrame.DocumentTypeGrid.GetCellValueAsString(0, i)));
                     mDocumentTypesSeq.Add(documentType);
                 }
-                catch (VException e3)
+                catch (VException e)
                 {
-                    e = e3;
                     this.GeneralExceptionHandler( e);
                 }
             } // for i
@@ -656,8 +650,6 @@ namespace VNLAccountReport
         public void DocumentTypeGridComboChange(int col, int row, string selection)
         {
             this.EnableSave();
-            VException e;
-            e = null;
             // A blank code also clears the category cell, so the row has no category left over
             // from an earlier code.
             if( string.IsNullOrEmpty(selection.Trim())){
@@ -671,9 +663,8 @@ namespace VNLAccountReport
                     mFrame.DocumentTypeGrid.SetCellValue(1, row, mDocumentCategoryEnumStringList.GetString(documentType.GetDocumentCategory()));
                     }
                 }
-                catch (VException e3)
+                catch (VException e)
                 {
-                    e = e3;
                     this.GeneralExceptionHandler( e);
                 }
             }
@@ -1018,13 +1009,9 @@ namespace VNLAccountReport
         }
         private void CheckCompany()
         {
-            VException e2;
-            VException e;
             List<FrameworkWrapper.Attribute> attributeList;
             CompanyShort currentCompany = null;
             attributeList = null;
-            e = null;
-            e2 = null;
             currentCompany = mDocumentController.GetCurrentCompany();
             try
             {
@@ -1032,9 +1019,8 @@ namespace VNLAccountReport
                 mFrame.VReportSortListPanel_2.SetAttributeList(attributeList);
                 NetHelpers.delVec<FrameworkWrapper.Attribute>( ref attributeList);
             }
-            catch (VException e3)
+            catch (VException e)
             {
-                e = e3;
                 this.GeneralExceptionHandler( e);
             }
             // The document type list is rebuilt for the current company. If that fails, it stays
@@ -1045,10 +1031,9 @@ namespace VNLAccountReport
             {
                 mDocumentTypeStringList = new DocumentTypeStringList(mStateHelper.GetCompanyShort(), true);
             }
-            catch (VException e4)
+            catch (VException e)
             {
-                e2 = e4;
-                mDocumentController.ShowException(e2);
+                mDocumentController.ShowException(e);
             }
         }
 
