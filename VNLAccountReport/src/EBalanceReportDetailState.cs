@@ -99,7 +99,7 @@ namespace VNLAccountReport
     /// Releases every list this state owns, and detaches the frame first so no frame event reaches
     /// a state whose lists are gone.
     /// </summary>
-    private void ef()
+    private void DisposeMembers()
     {
       mFrame.SetState(null);
 
@@ -116,9 +116,7 @@ namespace VNLAccountReport
     }
     public override TVTranslator GetTranslator()
     {
-            TVTranslator _result = mFrame.DetailTranslator;
-
-      return _result;
+      return mFrame.DetailTranslator;
     }
     public override void FillData()
     {
@@ -624,9 +622,7 @@ namespace VNLAccountReport
 
     public override string GetId()
     {
-            string _result = STATE_ID;
-
-      return _result;
+      return STATE_ID;
     }
 
     public override void UpdateActions()
@@ -707,10 +703,9 @@ namespace VNLAccountReport
     {
 
       // Running the report needs at least one project, client and ledger to choose from.
-      bool _result = (mFrame.ProjectComboBox.Items.Count != 0  
+      return (mFrame.ProjectComboBox.Items.Count != 0  
                       && mFrame.ClientComboBox.Items.Count != 0
                       && mFrame.BalanceListComboBox.Items.Count != 0);
-      return _result;
     }
 
 
@@ -1226,15 +1221,15 @@ namespace VNLAccountReport
       mFrame.LandscapeLabel.Visible = false;
     }
 
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
       // Owned lists are released only on explicit dispose. The base is disposed even if releasing
       // the lists throws.
-      if (A_0)
+      if (disposing)
       {
         try
         {
-          ef();
+          DisposeMembers();
         }
         finally
         {
