@@ -506,7 +506,7 @@ namespace VNLAccountReport
 		
 		public TVNLAccountReportForm() : base()
 		{
-            bool TmpXXXFnResult = false;
+            bool constructorCompleted = false;
 
 			try
 			{
@@ -515,12 +515,12 @@ namespace VNLAccountReport
 
 				if (DesignMode)
 				{
-					TmpXXXFnResult = true;
+					constructorCompleted = true;
 					return;
 				}
 				else if (VarCom10.NetHelpers.Designing())
 				{
-					TmpXXXFnResult = true;
+					constructorCompleted = true;
 					return;
 				}
 
@@ -530,7 +530,7 @@ namespace VNLAccountReport
 				MinimumSize = new System.Drawing.Size(MinimumSize.Width, Height);
 				MinimumSize = new System.Drawing.Size(Width, MinimumSize.Height);
 
-				TmpXXXFnResult = true;
+				constructorCompleted = true;
 				return;
 			}
 			finally
@@ -539,26 +539,26 @@ namespace VNLAccountReport
               // If InitializeComponent throws, the form disposes itself before the exception
               // propagates. Every successful path, including the design-time exits, sets the flag
               // first so the form is kept.
-              if (TmpXXXFnResult == false)
+              if (constructorCompleted == false)
 					base.Dispose(true);
 			}
 		}
 		
 		public override void Initialize()
 		{
-			ITVNLAccountReportForm MyForm = null;
+			ITVNLAccountReportForm reportForm = null;
 			mNLAccountReportController = new NLAccountReportController(this);
 			
 			mNLAccountReportListState = new NLAccountReportListState(VNLAccountReportListFrame1, mNLAccountReportController);
 
 			// The detail state is supplied only by a form that implements ITVNLAccountReportForm.
 			// The list and detail states are then tagged with that form's concrete type.
-			MyForm = this as ITVNLAccountReportForm;
-			if (MyForm != null)
+			reportForm = this as ITVNLAccountReportForm;
+			if (reportForm != null)
 			{
-				mNLAccountReportDetailState = MyForm.GetNLAccountReportDetailState(mNLAccountReportController, mNLAccountReportListState);
-				mNLAccountReportListState.SetType(MyForm.GetType());
-				mNLAccountReportDetailState.SetType(MyForm.GetType());
+				mNLAccountReportDetailState = reportForm.GetNLAccountReportDetailState(mNLAccountReportController, mNLAccountReportListState);
+				mNLAccountReportListState.SetType(reportForm.GetType());
+				mNLAccountReportDetailState.SetType(reportForm.GetType());
 			}
 			
 			VNLAccountReportListFrame1.SetState(mNLAccountReportListState);
@@ -667,8 +667,7 @@ namespace VNLAccountReport
 		
 		public override VarCom10.VDocumentController GetDocumentController() 
 		{
-    		VarCom10.VDocumentController TmpXXXFnResult = mNLAccountReportController;
-    		return TmpXXXFnResult;
+    		return mNLAccountReportController;
 		}
 
 		
@@ -677,20 +676,16 @@ namespace VNLAccountReport
 		/// The components container is disposed first. The base dispose still runs if that throws.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
 
 					if (components != null)
 					{
-						IDisposable TmpXXXDispose2 = components;
-						if (TmpXXXDispose2 != null)
-						{
-							TmpXXXDispose2.Dispose();
-						}
+						components.Dispose();
 					}
 				}
 				finally
@@ -709,24 +704,24 @@ namespace VNLAccountReport
 			{
 				// States are disposed before the controller that holds them. The controller
 				// reference is cleared so that UpdateVActions skips its work after close.
-				IDisposable TmpXXXDispose2 = mNLAccountReportDetailState;
-				if (TmpXXXDispose2 != null)
+				IDisposable detailState = mNLAccountReportDetailState;
+				if (detailState != null)
 				{
-					TmpXXXDispose2.Dispose();
+					detailState.Dispose();
 				}
 			}
 			{
-				IDisposable TmpXXXDispose3 = mNLAccountReportListState;
-				if (TmpXXXDispose3 != null)
+				IDisposable listState = mNLAccountReportListState;
+				if (listState != null)
 				{
-					TmpXXXDispose3.Dispose();
+					listState.Dispose();
 				}
 			}
 			{
-				IDisposable TmpXXXDispose4 = mNLAccountReportController;
-				if (TmpXXXDispose4 != null)
+				IDisposable controller = mNLAccountReportController;
+				if (controller != null)
 				{
-					TmpXXXDispose4.Dispose();
+					controller.Dispose();
 				}
 				mNLAccountReportController = null;
 			}
