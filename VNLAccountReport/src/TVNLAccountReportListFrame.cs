@@ -73,15 +73,15 @@ namespace VNLAccountReport
         /// </summary>
         public TVNLAccountReportListFrame()
         {
-            var flag1 = false;
+            var constructorCompleted = false;
             try
             {
                 InitializeComponent();
-                flag1 = true;
+                constructorCompleted = true;
             }
             finally
             {
-                if (!flag1)
+                if (!constructorCompleted)
                 {
                     base.Dispose(true);
                 }
@@ -100,11 +100,7 @@ namespace VNLAccountReport
         {
             if (components != null)
             {
-                var local1 = components;
-                if (local1 != null)
-                {
-                    local1.Dispose();
-                }
+                components.Dispose();
             }
         }
 
@@ -328,9 +324,9 @@ namespace VNLAccountReport
         /// list created with it.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
