@@ -831,9 +831,9 @@ namespace VNLAccountReport
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose ([System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)]
-      bool A_0)
+      bool disposing)
       {
-      if (A_0)
+      if (disposing)
         {
         try
           {
