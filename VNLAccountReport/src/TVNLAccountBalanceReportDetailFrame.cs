@@ -87,9 +87,9 @@ namespace VNLAccountReport{
 		/// Until this is called mState is null and every handler below does nothing, so changes
 		/// made before then are not reported.
 		/// </summary>
-		public void SetState(NLAccountBalanceReportDetailState A_0)
+		public void SetState(NLAccountBalanceReportDetailState state)
 		{
-			mState = A_0;
+			mState = state;
 		}
 
 		private void DisposeComponents()
@@ -1185,9 +1185,9 @@ namespace VNLAccountReport{
 		/// component container throws.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
