@@ -1914,7 +1914,7 @@ namespace VNLAccountReport
 		}
 		private void FieldChange(Object Sender, EventArgs e)
 		{
-			FieldChange(((Object) (Sender)));
+			FieldChange(Sender);
 		}
 		/// <summary>
 		/// From and To tax-point fields share one state method. The sender tells it which end of
@@ -1924,7 +1924,7 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.TaxPointDateFieldExit(((Object) (sender)));
+				mState.TaxPointDateFieldExit(sender);
 			}
 		}
 
@@ -1932,7 +1932,7 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.TaxPointDateFieldExit(((Object) (sender)));
+				mState.TaxPointDateFieldExit(sender);
 			}
 		}
 		/// <summary>
@@ -1983,14 +1983,14 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.AmountNumberFieldExit(((Object) (Sender)));
+				mState.AmountNumberFieldExit(Sender);
 			}
 		}
 		private void FromAmountVNumberFieldExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.AmountNumberFieldExit(((Object) (Sender)));
+				mState.AmountNumberFieldExit(Sender);
 			}
 		}
 
@@ -1998,28 +1998,28 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.OrderNumberEditExit(((Object) (Sender)));
+				mState.OrderNumberEditExit(Sender);
 			}
 		}
 		private void FromOrderNumberVEditExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.OrderNumberEditExit(((Object) (Sender)));
+				mState.OrderNumberEditExit(Sender);
 			}
 		}
 		private void ToSequenceNumberVEditExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.SequenceNumberEditExit(((Object) (Sender)));
+				mState.SequenceNumberEditExit(Sender);
 			}
 		}
 		private void FromSequenceNumberVEditExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.SequenceNumberEditExit(((Object) (Sender)));
+				mState.SequenceNumberEditExit(Sender);
 			}
 		}
 
@@ -2027,21 +2027,21 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.DocumentDateFieldExit(((Object) (sender)));
+				mState.DocumentDateFieldExit(sender);
 			}
 		}
 		private void ToReferenceNumberVEditExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.ReferenceNumberEditExit(((Object) (Sender)));
+				mState.ReferenceNumberEditExit(Sender);
 			}
 		}
 		private void FromReferenceNumberVEditExit(object Sender, System.EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.ReferenceNumberEditExit(((Object) (Sender)));
+				mState.ReferenceNumberEditExit(Sender);
 			}
 		}
 
@@ -2050,7 +2050,7 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.DocumentDateFieldExit(((Object) (sender)));
+				mState.DocumentDateFieldExit(sender);
 			}
 		}
 		/// <summary>
@@ -2086,14 +2086,14 @@ namespace VNLAccountReport
 		{
 			if (mState!=null)
 			{
-				mState.RemoveTaxCode(((Object) (Sender)));
+				mState.RemoveTaxCode(Sender);
 			}
 		}
 		private void AddTaxCodeActionExecute(Object Sender, EventArgs e)
 		{
 			if (mState!=null)
 			{
-				mState.AddTaxCode(((Object) (Sender)));
+				mState.AddTaxCode(Sender);
 			}
 		}
 		/// <summary>
