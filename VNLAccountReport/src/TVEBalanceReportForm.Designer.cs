@@ -67,10 +67,9 @@ namespace VNLAccountReport
 	        return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_FACTORY;
 	    }
 
-	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
+	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController controller, NLAccountReportListState listState)
 	    {
-	        NLAccountReportDetailState nlAccountReportDetailState = new EBalanceReportDetailState(VEBalanceReportDetailFrame1, A_0, A_1);
-	        return nlAccountReportDetailState;
+	        return new EBalanceReportDetailState(VEBalanceReportDetailFrame1, controller, listState);
 	    }
 
 	    #region Component Designer generated code

@@ -62,10 +62,9 @@ namespace VNLAccountReport {
         return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_ACCOUNT_BALANCE;
     }
 
-    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
+    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController controller, NLAccountReportListState listState)
     {
-        NLAccountReportDetailState nlAccountReportDetailState = new NLAccountBalanceReportDetailState(VNLAccountBalanceReportDetailFrame1, A_0, A_1);
-        return nlAccountReportDetailState;
+        return new NLAccountBalanceReportDetailState(VNLAccountBalanceReportDetailFrame1, controller, listState);
     }
     #region Component Designer generated code
 	

@@ -69,10 +69,9 @@ namespace VNLAccountReport
 	        return NomledgerWrapper.NLAccountReportTypeEnum.NLARTE_OPEN_ITEM;
 	    }
 
-	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController A_0, NLAccountReportListState A_1)
+	    public virtual NLAccountReportDetailState GetNLAccountReportDetailState(NLAccountReportController controller, NLAccountReportListState listState)
 	    {
-	        NLAccountReportDetailState nlAccountReportDetailState = new NLAccountOpenItemReportDetailState(VNLAccountOpenItemReportDetailFrame1, A_0, A_1);
-	        return nlAccountReportDetailState;
+	        return new NLAccountOpenItemReportDetailState(VNLAccountOpenItemReportDetailFrame1, controller, listState);
 	    }
 
 	    #region Component Designer generated code
