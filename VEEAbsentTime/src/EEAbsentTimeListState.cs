@@ -183,21 +183,18 @@ namespace VEEAbsentTime
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool GridIsCellEditable(int column, int row)
     {
-      bool result = false;
-      return result;
+      return false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsCompanySelectable()
     {
-      bool result = false;
-      return result;
+      return false;
     }
 
     public override TVTranslator GetTranslator()
     {
-      TVTranslator result = mFrame.VTranslator1;
-      return result;
+      return mFrame.VTranslator1;
     }
 
     /// <summary>
@@ -358,9 +355,9 @@ namespace VEEAbsentTime
     /// still releases mHistory, mRoot and mVDate.
     /// </summary>
     [HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
