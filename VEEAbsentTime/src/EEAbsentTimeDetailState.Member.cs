@@ -73,11 +73,11 @@ namespace VEEAbsentTime
 
 
         //--------------------------------------------------------------
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Each dispose runs in its own finally block, so an exception in one step does not
             // stop the later ones: base first, then the employee, the history and the root.
-            if (A_0) {
+            if (disposing) {
                 try {
                     if (mStringList != null) ((IDisposable) mStringList).Dispose();
                     if (mShadowBo != null) ((IDisposable) mShadowBo).Dispose();

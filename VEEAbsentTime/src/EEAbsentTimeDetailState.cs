@@ -348,35 +348,32 @@ namespace VEEAbsentTime
 
         public override string GetId()
         {
-            string result;
-
-            result = STATE_ID;
-            return result;
+            return STATE_ID;
         }
 
-        public void FieldsEnabled(bool A_0)
+        public void FieldsEnabled(bool enabled)
         {
             // The incoming argument is always overwritten: fields are editable only when the
             // record is not deleted and the list type is VIEW_DOCUMENT.
-            A_0 = !mRoot.GetIsDeleted();
-            if (mListType != StateType.VIEW_DOCUMENT ) A_0 = false;
-            mFrame.AbsentTimeValidUntilVDateField.Enabled = A_0;
-            mFrame.HalfLeaveDayVCheckBox.Enabled = A_0;
-            mFrame.ComparisonNetVNumberField.Enabled = A_0;
-            mFrame.StickPayVNumberField.Enabled = A_0;
-            mFrame.NumberOfHoursVNumberField.Enabled = A_0;
-            mFrame.NumberOfWorkingHoursVNumberField.Enabled = A_0;
-            mFrame.CostCenterVEditPanel.Enabled = A_0;
-            mFrame.CostUnitVEditPanel.Enabled = A_0;
-            mFrame.PredecessorEEAbsentTimeVEditPanel.Enabled = A_0;
-            mFrame.PrintOnSoeVCheckBox.Enabled = A_0;
+            enabled = !mRoot.GetIsDeleted();
+            if (mListType != StateType.VIEW_DOCUMENT ) enabled = false;
+            mFrame.AbsentTimeValidUntilVDateField.Enabled = enabled;
+            mFrame.HalfLeaveDayVCheckBox.Enabled = enabled;
+            mFrame.ComparisonNetVNumberField.Enabled = enabled;
+            mFrame.StickPayVNumberField.Enabled = enabled;
+            mFrame.NumberOfHoursVNumberField.Enabled = enabled;
+            mFrame.NumberOfWorkingHoursVNumberField.Enabled = enabled;
+            mFrame.CostCenterVEditPanel.Enabled = enabled;
+            mFrame.CostUnitVEditPanel.Enabled = enabled;
+            mFrame.PredecessorEEAbsentTimeVEditPanel.Enabled = enabled;
+            mFrame.PrintOnSoeVCheckBox.Enabled = enabled;
 
-            mFrame.DueDateVDateField.Enabled = A_0;
-            mFrame.Tob1VCheckBox.Enabled = A_0;
-            mFrame.Tob2VCheckBox.Enabled = A_0;
-            mFrame.AdditionalInfoVComboBox.Enabled = A_0;
+            mFrame.DueDateVDateField.Enabled = enabled;
+            mFrame.Tob1VCheckBox.Enabled = enabled;
+            mFrame.Tob2VCheckBox.Enabled = enabled;
+            mFrame.AdditionalInfoVComboBox.Enabled = enabled;
 
-            if (A_0)
+            if (enabled)
             {
                 // The waiting-day checkbox is enabled only for these four absence keys, and
                 // abandonment only for EFS. AbsentTimeDependingFieldsEnabled repeats these rules,
@@ -396,7 +393,7 @@ namespace VEEAbsentTime
                 mFrame.WaitingDayVCheckBox.Enabled = false;
             }
            
-            if (A_0)
+            if (enabled)
             {
                 if (mFrame.AbsentTimeVEditPanel.Text == "EFS")
                 {
@@ -417,12 +414,12 @@ namespace VEEAbsentTime
         /// Re-evaluates only the waiting-day and abandonment fields, for use after the absence key
         /// changes. It uses the same rules as FieldsEnabled.
         /// </summary>
-        public void AbsentTimeDependingFieldsEnabled(bool A_0)
+        public void AbsentTimeDependingFieldsEnabled(bool enabled)
         {
-            A_0 = !mRoot.GetIsDeleted();
-            if (mListType != StateType.VIEW_DOCUMENT) A_0 = false;
+            enabled = !mRoot.GetIsDeleted();
+            if (mListType != StateType.VIEW_DOCUMENT) enabled = false;
 
-            if (A_0)
+            if (enabled)
             {
                 if (mFrame.AbsentTimeVEditPanel.Text == "EFK" || mFrame.AbsentTimeVEditPanel.Text == "EFS" ||
                     mFrame.AbsentTimeVEditPanel.Text == "EFU" || mFrame.AbsentTimeVEditPanel.Text == "EFZ")
@@ -439,7 +436,7 @@ namespace VEEAbsentTime
                 mFrame.WaitingDayVCheckBox.Enabled = false;
             }
 
-            if (A_0)
+            if (enabled)
             {
                 if (mFrame.AbsentTimeVEditPanel.Text == "EFS")
                 {
@@ -456,9 +453,9 @@ namespace VEEAbsentTime
             }
         }
 
-        public void SetListType(StateType A_0)
+        public void SetListType(StateType listType)
         {
-            mListType = A_0;
+            mListType = listType;
         }
 
         /// <summary>
