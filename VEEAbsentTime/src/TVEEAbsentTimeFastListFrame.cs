@@ -130,8 +130,7 @@ namespace VEEAbsentTime
 
         public EEAbsentTimeFastListState GetState()
         {
-            EEAbsentTimeFastListState _result_ = this.mState;
-            return _result_;
+            return this.mState;
         }
 
         /// <summary>
@@ -142,10 +141,10 @@ namespace VEEAbsentTime
         {
             if (this.components != null)
             {
-                System.IDisposable _dispose_ = this.components;
-                if (_dispose_ != null)
+                System.IDisposable disposable = this.components;
+                if (disposable != null)
                 {
-                    _dispose_.Dispose();
+                    disposable.Dispose();
                 }
             }
         }
@@ -580,11 +579,11 @@ namespace VEEAbsentTime
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only on an explicit dispose are the components released; on the finalizer path other
             // managed objects may already be gone, so only the base class runs.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
