@@ -171,9 +171,9 @@ namespace VEEAbsentTime
 		}
 		
 		public void SetPnr(
-			string A_0)
+			string pnr)
 		{
-			this.mPnr = A_0;
+			this.mPnr = pnr;
 		}
 		
 		
@@ -343,11 +343,11 @@ namespace VEEAbsentTime
 		
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(
-			bool A_0)
+			bool disposing)
 		{
 			// Each nested finally makes sure the next wrapper object is disposed even when an
 			// earlier Dispose throws.
-			if (A_0) {
+			if (disposing) {
 				try {
 					this.DisposeResources();
 				}
