@@ -1378,7 +1378,7 @@ namespace VEEAbsentTime
 		#region EventHandling
 		/// <summary>
 		/// </summary>
-		private void VObjectDetails1ReceiveMessage(int param0, object param1)
+		private void VObjectDetails1ReceiveMessage(int message, object parameter)
 		{
 			// Messages can arrive before SetState has attached a state, so they are dropped until
 			// then.
@@ -1386,7 +1386,7 @@ namespace VEEAbsentTime
 			{
 				// The payload is cast to PWorkflow without a check; any other type sent through
 				// this message throws here.
-				mState.SetFromEntry((PWorkflow)param1);
+				mState.SetFromEntry((PWorkflow)parameter);
 			} // if (mState != null) 
 		}
 
