@@ -1053,7 +1053,7 @@ namespace VEEAbsentTime
       }
     }
     		
-    public void DeleteMultiSelect([MarshalAs(UnmanagedType.U1)] bool sort)
+    public void DeleteMultiSelect([MarshalAs(UnmanagedType.U1)] bool refresh)
     {
       // Toggles multi-select delete. Sick-note mode always switches it off, since that mode uses
       // column 0 for selection instead.
@@ -1073,7 +1073,7 @@ namespace VEEAbsentTime
       }
 
       // The refresh and action update run only when requested.
-      if (sort)
+      if (refresh)
       {
         mGrid.Refresh();
         mController.UpdateActions();
