@@ -37,7 +37,7 @@ namespace VEEAbsentTime
     {
         // Stays false until every step in the try has run; any exception leaves it false and the
         // finally block disposes the form.
-        bool disposeit = false;
+        bool initialized = false;
         try
         {
             //
@@ -54,12 +54,12 @@ namespace VEEAbsentTime
             this.ActionList1.SetAction(EffectiveToolButton, VEEAbsentTimeCBListFrame1.EffectiveAction);
 
             this.ActionList1.SetAction(VorbelegungsToolButton, VEEAbsentTimeCBListFrame1.PreValuesAction);
-            disposeit = true;
+            initialized = true;
         }
         finally
         {
             {
-                if (!disposeit)
+                if (!initialized)
                     base.Dispose(true);
             }
         }
@@ -297,7 +297,7 @@ namespace VEEAbsentTime
     /// </summary>
     public override void HandleKeyPressed(Object sender, KeyPressEventArgs e)
     {
-      VarCom10.VState mCurrentState = null;
+      VarCom10.VState currentState = null;
       //
       // dieser hack muss sein, damit vom KeyDown-Event die Tabellennavigation
       // gesperrt werden kann. Ansonsten wird durch das KeyDown-Event zuerst
@@ -313,7 +313,7 @@ namespace VEEAbsentTime
         //
         // resetten
         //
-        mCurrentState = mEEAbsentTimeController.GetCurrentState();
+        currentState = mEEAbsentTimeController.GetCurrentState();
         // Marks the key as consumed so the grid does not also process it.
         e.Handled = true;
         if (mEEAbsentTimeFastListState != null)
@@ -914,7 +914,7 @@ namespace VEEAbsentTime
     private void TVEEAbsentTimeForm_Load(object sender, EventArgs e)
     {
       VarCom10.TTntActionList tempActionRecipient = null;
-      Burkovsky.Controls.TTntAction myAction = null;
+      Burkovsky.Controls.TTntAction saveAction = null;
       // Takes the first open form as the MDI parent and the source of the shared actions; this
       // assumes that form is the main window.
       this.MdiParent = System.Windows.Forms.Application.OpenForms[0];
@@ -923,12 +923,12 @@ namespace VEEAbsentTime
       // 
       // Verbinden mit den Standard-Aktionen im Mainform
       // 
-      myAction = VarCom10.NetHelpers.FindActionByName(System.Windows.Forms.Application.OpenForms[0], "SaveAction");
+      saveAction = VarCom10.NetHelpers.FindActionByName(System.Windows.Forms.Application.OpenForms[0], "SaveAction");
       // If no SaveAction is found, tempActionRecipient stays null and the SetAction calls below
       // throw.
-      if ((myAction != null))
+      if ((saveAction != null))
       {
-        tempActionRecipient = (VarCom10.TTntActionList)myAction.ActionList;
+        tempActionRecipient = (VarCom10.TTntActionList)saveAction.ActionList;
       }
       // Each toolbar button is bound to the main window action of the same name, so enabling and
       // execution are shared across documents.
