@@ -16,7 +16,7 @@ namespace VEEAbsentTime
         /// </summary>
         public TVEEAbsentTimeDetailFrame()
         {
-            bool disposeit = false;
+            bool initialized = false;
             try
             {
                 //
@@ -27,12 +27,12 @@ namespace VEEAbsentTime
                 DetailAction.SetVisible(true);
                 ListAction.SetVisible(true);
                 // Set last, so the finally block disposes only when a step above threw.
-                disposeit = true;
+                initialized = true;
             }
             finally
             {
                 {
-                    if (!disposeit)
+                    if (!initialized)
                         this.Dispose();
                 }
             }
