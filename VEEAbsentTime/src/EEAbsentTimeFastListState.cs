@@ -64,7 +64,7 @@ namespace VEEAbsentTime
 			{
 				return;
 			}
-			using (Guard mViewGuard = new Guard(mDocumentController))
+			using (Guard guard = new Guard(mDocumentController))
 			{
 				eset = GetSelected();
 				using (EEAbsentTimeRoot root = new EEAbsentTimeRoot(eset.GetRoot()))
@@ -228,7 +228,7 @@ namespace VEEAbsentTime
 			{
 				case 1:
 				{
-					((VCellFormatter)intDetailFormatter).SetInputRequired(true);
+					intDetailFormatter.SetInputRequired(true);
 					return intDetailFormatter;
 				}
 
@@ -237,19 +237,19 @@ namespace VEEAbsentTime
 				case 6:
 				case 16:
 				{
-					((VCellFormatter)dateFormatter).SetInputRequired(false);
+					dateFormatter.SetInputRequired(false);
 					return dateFormatter;
 				}
 
 				case 5:
 				{
-					((VCellFormatter)dateFormatter).SetInputRequired(true);
+					dateFormatter.SetInputRequired(true);
 					return dateFormatter;
 				}
 
 				case 7:
 				{
-					((VCellFormatter)detailFormatter).SetInputRequired(true);
+					detailFormatter.SetInputRequired(true);
 					return detailFormatter;
 				}
 
@@ -430,11 +430,11 @@ namespace VEEAbsentTime
 				// All rows are saved in one call for the current company, and the returned list
 				// replaces mBos. On a VException the error is shown and the grid is rebuilt from
 				// the unchanged list.
-				mBos = EEAbsentTime.CreateEEAbsentTimes(mBos, ((BWObjectStruct)mDocumentController.GetCurrentCompany()).ObjectID);
+				mBos = EEAbsentTime.CreateEEAbsentTimes(mBos, mDocumentController.GetCurrentCompany().ObjectID);
 			}
-			catch (VException enVStateException)
+			catch (VException err)
 			{
-				mDocumentController.ShowException(enVStateException);
+				mDocumentController.ShowException(err);
 			}
 			// The grid is emptied and refilled from mBos, so the displayed rows reflect what the
 			// save returned.
@@ -451,11 +451,11 @@ namespace VEEAbsentTime
 				{
 					using (EmployeeShort employee = new EmployeeShort(root.GetEmployeeShort()))
 					{
-						employee.SetOidPCompany(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID);
+						employee.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
 						// Only rows after the first can copy values from the row above. Row 0
 						// always takes the default settings.
-						bool enVInvokeTyp = mPos > 0;
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferPnr())
+						bool hasPredecessor = mPos > 0;
+						if (hasPredecessor && mController.GetPreValuesForm().TransferPnr())
 						{
 							mGrid.SetCellValue(1, mPos, mGrid.GetCellValueAsInt(1, mPos - 1));
 							mGrid.SetCellValue(2, mPos, mGrid.GetCellValueAsString(2, mPos - 1));
@@ -476,7 +476,7 @@ namespace VEEAbsentTime
 								((IDisposable)preEmployee).Dispose();
 							}
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferValidFrom())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferValidFrom())
 						{
 							mGrid.SetCellValue(5, mPos, mGrid.GetCellValueAsVDate(5, mPos - 1));
 						}
@@ -509,7 +509,7 @@ namespace VEEAbsentTime
 								mGrid.SetCellValue(5, mPos, preValidFrom);
 							}
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferValidUntil())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferValidUntil())
 						{
 							mGrid.SetCellValue(6, mPos, mGrid.GetCellValueAsVDate(6, mPos - 1));
 						}
@@ -540,7 +540,7 @@ namespace VEEAbsentTime
 								mGrid.SetCellValue(6, mPos, preValidUntil);
 							}
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferAbsentTime())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferAbsentTime())
 						{
 							mGrid.SetCellValue(7, mPos, mGrid.GetCellValueAsString(7, mPos - 1));
 							mGrid.SetCellValue(23, mPos, mGrid.GetCellValueAsString(23, mPos - 1));
@@ -566,7 +566,7 @@ namespace VEEAbsentTime
 								}
 							}
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferNumberOfHours())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferNumberOfHours())
 						{
 							mGrid.SetCellValue(14, mPos, mGrid.GetCellValueAsFixed(14, mPos - 1));
 						}
@@ -576,7 +576,7 @@ namespace VEEAbsentTime
 							mController.GetPreValuesForm().GetNumberOfHours(ref numberOfHours);
 							mGrid.SetCellValue(14, mPos, numberOfHours);
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferNumberOfHoursWorking())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferNumberOfHoursWorking())
 						{
 							mGrid.SetCellValue(15, mPos, mGrid.GetCellValueAsFixed(15, mPos - 1));
 						}
@@ -586,7 +586,7 @@ namespace VEEAbsentTime
 							mController.GetPreValuesForm().GetNumberOfHoursWorking(ref numberOfHoursWorking);
 							mGrid.SetCellValue(15, mPos, numberOfHoursWorking);
 						}
-						if (enVInvokeTyp && mController.GetPreValuesForm().TransferHalfLeaveDay())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferHalfLeaveDay())
 						{
 							mGrid.SetCellValue(13, mPos, mGrid.GetCellValueAsBool(13, mPos - 1));
 						}
@@ -697,7 +697,7 @@ namespace VEEAbsentTime
 				{
 					using (EmployeeShort employee = new EmployeeShort(formdata.GetEmployeeShort()))
 					{
-						employee.SetOidPCompany(((BWObjectStruct)((VDocumentController)mController).GetCurrentCompany()).ObjectID);
+						employee.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
 						if (col == 7)
 						{
 							SearchAbsentTime(mustShow, s);
@@ -715,12 +715,12 @@ namespace VEEAbsentTime
 							}
 							else
 							{
-								((DataGridView)mGrid).CancelEdit();
+								mGrid.CancelEdit();
 								// After the dialog is cancelled the edit is discarded, and s is
 								// reset to the text still in the editor, if there is one.
-								if (((DataGridView)mGrid).EditingControl != null)
+								if (mGrid.EditingControl != null)
 								{
-									s = ((DataGridView)mGrid).EditingControl.Text;
+									s = mGrid.EditingControl.Text;
 								}
 							}
 						}
@@ -736,10 +736,10 @@ namespace VEEAbsentTime
 							}
 							else
 							{
-								((DataGridView)mGrid).CancelEdit();
-								if (((DataGridView)mGrid).EditingControl != null)
+								mGrid.CancelEdit();
+								if (mGrid.EditingControl != null)
 								{
-									s = ((DataGridView)mGrid).EditingControl.Text;
+									s = mGrid.EditingControl.Text;
 								}
 							}
 						}
@@ -755,39 +755,39 @@ namespace VEEAbsentTime
 		}
 		public void CreateMassdata()
 		{
-			List<EmployeeShort> lSet = null;
-			List<ReportSecondFilter> lSet2 = null;
+			List<EmployeeShort> lEmployees = null;
+			List<ReportSecondFilter> lSecondFilters = null;
 			ReportFirstFilter firstFilter = null;
 			using (VWaitCursor waitCursor = new VWaitCursor())
 			{
 				firstFilter = mController.GetPreValuesForm().GetFirstFilter();
-				lSet2 = mController.GetPreValuesForm().GetSecondFilter();
-				lSet = new List<EmployeeShort>();
+				lSecondFilters = mController.GetPreValuesForm().GetSecondFilter();
+				lEmployees = new List<EmployeeShort>();
 				if ((object)firstFilter != null)
 				{
-					lSet = Employee.GetEmployeesFromReportFirst(firstFilter);
+					lEmployees = Employee.GetEmployeesFromReportFirst(firstFilter);
 				}
-				else if (lSet2.Count > 0)
+				else if (lSecondFilters.Count > 0)
 				{
-					lSet = Employee.GetEmployeesFromReportSecond(lSet2);
+					lEmployees = Employee.GetEmployeesFromReportSecond(lSecondFilters);
 				}
-				foreach (EmployeeShort item in lSet)
+				foreach (EmployeeShort item in lEmployees)
 				{
 					base.Create();
 					// Each employee is copied because SetEmployee disposes what it receives. The
-					// copy keeps the items in lSet valid until delVec releases them.
+					// copy keeps the items in lEmployees valid until delVec releases them.
 					SetEmployee(new EmployeeShort(item));
 				}
-				if (lSet.Count > 0)
+				if (lEmployees.Count > 0)
 				{
-					mGrid.SelectRow(mPos - lSet.Count);
+					mGrid.SelectRow(mPos - lEmployees.Count);
 					SelectCol();
 					EnableSave();
 					UpdateActions();
 				}
-				// Releases the employees in lSet. This also runs when no filter was set and the
+				// Releases the employees in lEmployees. This also runs when no filter was set and the
 				// list is empty.
-				_NetHelpers.delVec<EmployeeShort>(ref lSet);
+				_NetHelpers.delVec<EmployeeShort>(ref lEmployees);
 			}
 		}
 		public void SetEmployee(EmployeeShort employee)
@@ -821,9 +821,9 @@ namespace VEEAbsentTime
 			{
 				try
 				{
-					if (((DataGridView)mGrid).EditingControl != null)
+					if (mGrid.EditingControl != null)
 					{
-						DateHelper._GuessDate(((DataGridView)mGrid).EditingControl.Text);
+						DateHelper._GuessDate(mGrid.EditingControl.Text);
 					}
 				}
 				catch (VException err)
