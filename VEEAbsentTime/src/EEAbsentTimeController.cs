@@ -102,8 +102,7 @@ public class EEAbsentTimeController : VPWfDocumentController {
 ///////////////////////////////////////////////////////////////////////////////
 
 	public override bool IsCompanySelectionEnabled() {
-		bool rIsCompanySelectionEnabled = true;
-		return rIsCompanySelectionEnabled;
+		return true;
 	}
 
 ///////////////////////////////////////////////////////////////////////////////
@@ -247,10 +246,7 @@ public TVPreValuesForm GetPreValuesForm() {
 
 ///////////////////////////////////////////////////////////////////////////////
 	public int GetActivePage() {
-		int rActivePage;
-		int activePage = this.mForm.VEEAbsentTimeCBListFrame1.VPageControl1.ActivePageIndex;
-		rActivePage = activePage;
-		return rActivePage;
+		return this.mForm.VEEAbsentTimeCBListFrame1.VPageControl1.ActivePageIndex;
 	}
 ///////////////////////////////////////////////////////////////////////////////
 	public EERelativeStringList GetNewEERelativeStringList(string oidPCompany, int pnr) {
@@ -357,7 +353,7 @@ public TVPreValuesForm GetPreValuesForm() {
 
 ///////////////////////////////////////////////////////////////////////////////
 
-	public void GetEndAbsentTimeM(ref VDate b, VDate validFrom, VDate dueDate, bool early, bool multi) {
+	public void GetEndAbsentTimeM(ref VDate rEndDate, VDate validFrom, VDate dueDate, bool early, bool multi) {
 		try {
 			int weeks = 0;
 			// Only type 0 (neither early nor multiple) gets 8 weeks; early, multiple or both give
@@ -378,7 +374,7 @@ public TVPreValuesForm GetPreValuesForm() {
 					else
 						endDate.op_Assign(dueDate.AddDay(weeks * 7));
 					VDate rDate = new VDate(endDate);
-					b = rDate;
+					rEndDate = rDate;
 				}
 			}
 		}
