@@ -29,7 +29,7 @@ namespace VEEVarPayment
 		/// Detaches this state from the frame and grid before the string list is released, undoing
 		/// what Initialize attached.
 		/// </summary>
-		private void el()
+		private void ReleaseResources()
 		{
 			this.mFrame.SetState(null);
 			this.mGrid.SetState(null);
@@ -208,8 +208,7 @@ namespace VEEVarPayment
 		
 		public override bool IsCompanySelectable()
 		{
-			bool isCompanySelectable = false;
-			return isCompanySelectable;
+			return false;
 		}
 		
 		/// <summary>
@@ -320,26 +319,24 @@ namespace VEEVarPayment
 		
 		public override bool GridIsCellEditable(int column, int row)
 		{
-			bool isCellEditable = false;
-			return isCellEditable;
+			return false;
 		}
 		
 		public override TVTranslator GetTranslator()
 		{
-			VarCom10.TVTranslator vTranslator = this.mFrame.VTranslator1;
-			return vTranslator;
+			return this.mFrame.VTranslator1;
 		}
 		
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// Managed cleanup runs only on explicit disposal; the base disposal still runs if that
 			// cleanup throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					this.el();
+					this.ReleaseResources();
 				}
 				finally
 				{
