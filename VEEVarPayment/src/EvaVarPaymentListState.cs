@@ -36,10 +36,10 @@ namespace VEEVarPayment
 					mFrame.SetState(null);
 					//Grid
 					mGrid.SetState(null);
-					IDisposable disposable2 = mStringList as IDisposable;
-					if (disposable2 != null)
+					IDisposable disposable = mStringList as IDisposable;
+					if (disposable != null)
 					{
-						disposable2.Dispose();
+						disposable.Dispose();
 					}
 					//--------------------------------------------------
 				}
@@ -185,11 +185,8 @@ namespace VEEVarPayment
 
 		public override string GetId()
 		{
-			string s;
 			// The list type is added to the id so each list type gets its own state id.
-			s=STATE_ID+mListType;
-
-			return s;
+			return STATE_ID+mListType;
 		}
 		//=========================================================
 		// Load: load list data
@@ -280,10 +277,7 @@ namespace VEEVarPayment
 
 	public override bool GridIsCellEditable(int column, int row)
 	{
-			bool is_cell_editable;
-			is_cell_editable = false;
-
-			return is_cell_editable;
+			return false;
 	}
 
 		public override void GridDataChanged(int column, int row)
@@ -293,25 +287,17 @@ namespace VEEVarPayment
 
 	public override bool IsCreateable()
 	{
-	bool flag;
-			flag = false;
-			 
-			return flag;
+			return false;
 	}
 
 	public override bool IsDeleteable()
 	{
-	bool flag;
-			flag = false;
-			 
-			return flag;
+			return false;
 	}
 
 	public override bool IsCompanySelectable()
 	{
-	bool flag;
-			flag = false;
-			return flag;
+			return false;
 	}
 
 	public void SetListType(int listType)
@@ -331,9 +317,7 @@ namespace VEEVarPayment
 
 	public override TVTranslator GetTranslator()
 	{
-		TVTranslator translator;
-		translator=mFrame.VTranslator1;
-		return translator;
+		return mFrame.VTranslator1;
 	}
 
 	public override void Reload()
@@ -343,9 +327,7 @@ namespace VEEVarPayment
 
 	public override bool IsReloadable()
 	{
-		bool is_reloadable;
-		is_reloadable=true;
-		return is_reloadable;
+		return true;
 	}
 
 	public override void NextState(int id)
@@ -502,7 +484,7 @@ namespace VEEVarPayment
 
 		int i;
 		int kidCount;
-		int num4;
+		int childIndex;
 		int result;
 		VWaitCursor waitCursor;
 		subPostions = null;
@@ -532,8 +514,8 @@ namespace VEEVarPayment
 				savedPos=mPos;
 				if (selected.IsClosed())
 				{
-					VDate var_DATE_TILL;
-					VDate var_DATE_FROM;
+					VDate effectiveFrom;
+					VDate validFrom;
 					waitCursor=new VWaitCursor();
 
 
@@ -548,10 +530,10 @@ namespace VEEVarPayment
 						try
 						{
 						positionCopy=new EEValuePosition(selected);
-						var_DATE_TILL=mFrame.EffectiveFromVDateField.GetVDate();
-						var_DATE_FROM=mFrame.ValidFromVDateField.GetVDate();
+						effectiveFrom=mFrame.EffectiveFromVDateField.GetVDate();
+						validFrom=mFrame.ValidFromVDateField.GetVDate();
 
-						subPostions=EEValuePosition.GetCausersOfValuePosition(positionCopy,var_DATE_TILL,var_DATE_FROM);
+						subPostions=EEValuePosition.GetCausersOfValuePosition(positionCopy,effectiveFrom,validFrom);
 
 						i=0;
 						while(i<subPostions.Count)
@@ -566,8 +548,8 @@ namespace VEEVarPayment
 
 						int insertPos;
 						insertPos=mPos;
-						num4=0;
-						while(num4<subPostions.Count)
+						childIndex=0;
+						while(childIndex<subPostions.Count)
 						{
 							// mPos moves onto each new row before FillData, because FillData
 							// always writes the position at mPos into grid row mPos.
@@ -579,15 +561,15 @@ namespace VEEVarPayment
 							// The children go straight after the parent in mBos, so list order
 							// matches grid order; the first child lands at insertPos+1 and each
 							// later one follows the one before.
-							mBos.Insert(insertPos+num4+1,subPostions[num4]);
+							mBos.Insert(insertPos+childIndex+1,subPostions[childIndex]);
 							FillData();
-							num4+=1;
+							childIndex+=1;
 						}
 
-						IDisposable disposable4 = subPostions as IDisposable;
-						if (disposable4 != null)
+						IDisposable disposable = subPostions as IDisposable;
+						if (disposable != null)
 						{
-							disposable4.Dispose();
+							disposable.Dispose();
 						}
 
 						}
