@@ -41,18 +41,18 @@ namespace VEEVarPayment
 
         public TVEEVarPaymentEvaListFrame()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
                 // If InitializeComponent threw, the half-built control is disposed here so its
                 // partly created components are released before the exception leaves the
                 // constructor.
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -222,9 +222,9 @@ namespace VEEVarPayment
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -252,8 +252,7 @@ namespace VEEVarPayment
 
         public EEVarPaymentEvaListState GetState()
         {
-            EEVarPaymentEvaListState mState = this.mState;
-            return mState;
+            return this.mState;
         }
 
         public void SetState(EEVarPaymentEvaListState state)
