@@ -103,12 +103,12 @@ namespace VEEVarPayment
 		/// </summary>
 		public TVEEVarPaymentCBListFrame()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try {
 				this.InitializeComponent ();
-				flag = true;
+				initialized = true;
 			} finally {
-				if (!flag) {
+				if (!initialized) {
 					base.Dispose (true);
 				}
 			}
@@ -1142,23 +1142,22 @@ namespace VEEVarPayment
 			this.ResumeLayout (false);
 		}
 
-		private void VObjectDetails2ReceiveMessage(int param0, object param1)
+		private void VObjectDetails2ReceiveMessage(int message, object parameter)
 		{
 			if (this.mState != null) {
 				// The message payload is cast to int and taken as a personnel number; a different
 				// payload type throws here. After loading, the list moves on to the next state.
-				this.mState.LoadPnr ((int)param1);
-				((PCallbackListState<VarPayment, VarPaymentCallback, VarCom10.EmptyData>)
-					this.mState).NextState (StateNavigation.NEXT_STATE);
+				this.mState.LoadPnr ((int)parameter);
+				this.mState.NextState (StateNavigation.NEXT_STATE);
 				return;
 			}
 		}
 
-		private void VObjectDetails1ReceiveMessage(int param0, object param1)
+		private void VObjectDetails1ReceiveMessage(int message, object parameter)
 		{
 			if (this.mState != null) {
 				// The payload from this detail component is expected to be a PWorkflow.
-				this.mState.SetFromEntry ((PWorkflow)param1);
+				this.mState.SetFromEntry ((PWorkflow)parameter);
 				return;
 			}
 		}
@@ -1174,8 +1173,7 @@ namespace VEEVarPayment
 		private void NewActionExecute(object Sender, System.EventArgs e)
 		{
 			if (this.mState != null) {
-				((VDocumentController)
-					this.mState.mController).Create ();
+				this.mState.mController.Create ();
 				return;
 			}
 		}
@@ -1183,8 +1181,7 @@ namespace VEEVarPayment
 		private void DetailActionExecute(object Sender, System.EventArgs e)
 		{
 			if (this.mState != null) {
-				((VDocumentController)
-					this.mState.mController).NextPage ();
+				this.mState.mController.NextPage ();
 				return;
 			}
 		}
@@ -1192,8 +1189,7 @@ namespace VEEVarPayment
 		private void DeleteActionExecute(object Sender, System.EventArgs e)
 		{
 			if (this.mState != null) {
-				((VDocumentController)
-					this.mState.mController).Delete ();
+				this.mState.mController.Delete ();
 				return;
 			}
 		}
@@ -1201,8 +1197,7 @@ namespace VEEVarPayment
 		private void EffectiveActionExecute(object Sender, System.EventArgs e)
 		{
 			if (this.mState != null) {
-				((PCallbackListState<VarPayment, VarPaymentCallback, VarCom10.EmptyData>)this.mState).
-					EffectiveList ();
+				this.mState.EffectiveList ();
 				return;
 			}
 		}
@@ -1210,8 +1205,7 @@ namespace VEEVarPayment
 		private void HistoryActionExecute(object Sender, System.EventArgs e)
 		{
 			if (this.mState != null) {
-				((PCallbackListState<VarPayment, VarPaymentCallback, VarCom10.EmptyData>)this.mState).
-					HistoryList ();
+				this.mState.HistoryList ();
 				return;
 			}
 		}
@@ -1219,15 +1213,15 @@ namespace VEEVarPayment
 		private void VPageControl1Changing(object sender, TabControlCancelEventArgs e)
 		{
 			if (this.mState != null) {
-				bool b;
+				bool cancel;
 				// Cancelling Deselecting keeps the current tab when the state refuses the switch.
 				// With no state attached, tab changes are never blocked.
 				if (!this.mState.PageControl1Changing ()) {
-					b = true;
+					cancel = true;
 				} else {
-					b = false;
+					cancel = false;
 				}
-				e.Cancel = b;
+				e.Cancel = cancel;
 				return;
 			}
 		}
@@ -1238,8 +1232,7 @@ namespace VEEVarPayment
 		/// </summary>
 		private void VPageControl1Changed(object Sender, System.EventArgs e)
 		{
-			((VDocumentController)
-				this.mState.mController).UpdateActions ();
+			this.mState.mController.UpdateActions ();
 		}
 
 		private void AfterJournalizedVCheckBoxClick(object Sender, System.EventArgs e)
@@ -1247,18 +1240,15 @@ namespace VEEVarPayment
 			// With the journalized filter checked, the validity period is cleared and locked so
 			// both filters cannot be combined. Unchecking enables the dates again but leaves them
 			// empty.
-			if (((System.Windows.Forms.CheckBox)this.AfterJournalizedVCheckBox).
-				Checked) {
-				((System.Windows.Forms.Control)this.FromVDateField).Enabled = false;
-				((System.Windows.Forms.Control)this.UntilVDateField).Enabled = false;
-				((System.Windows.Forms.TextBox)this.FromVDateField).Text =
-					"";
-				((System.Windows.Forms.TextBox)this.UntilVDateField).Text =
-					"";
+			if (this.AfterJournalizedVCheckBox.Checked) {
+				this.FromVDateField.Enabled = false;
+				this.UntilVDateField.Enabled = false;
+				this.FromVDateField.Text = "";
+				this.UntilVDateField.Text = "";
 				return;
 			}
-			((System.Windows.Forms.Control)this.FromVDateField).Enabled = true;
-			((System.Windows.Forms.Control)this.UntilVDateField).Enabled = true;
+			this.FromVDateField.Enabled = true;
+			this.UntilVDateField.Enabled = true;
 		}
 
 		private void ValueTypeVEditPanel_OnButtonClick(object Sender)
@@ -1284,7 +1274,7 @@ namespace VEEVarPayment
 					return;
 				}
 			} else {
-				((System.Windows.Forms.TextBox)this.ValueTypeVEdit).Text = "";
+				this.ValueTypeVEdit.Text = "";
 				return;
 			}
 		}
@@ -1313,8 +1303,7 @@ namespace VEEVarPayment
 				if (this.mState != null) {
 					this.mState.mCostCenterVP = null;
 				}
-				((System.Windows.Forms.TextBox)this.CostCenterDescriptionVEdit).Text =
-					"";
+				this.CostCenterDescriptionVEdit.Text = "";
 				return;
 			}
 		}
@@ -1341,8 +1330,7 @@ namespace VEEVarPayment
 				if (this.mState != null) {
 					this.mState.mCostUnitVP = null;
 				}
-				((System.Windows.Forms.TextBox)this.CostUnitDescriptionVEdit).Text =
-					"";
+				this.CostUnitDescriptionVEdit.Text = "";
 				return;
 			}
 		}
@@ -1365,11 +1353,8 @@ namespace VEEVarPayment
 
 		private void UntilVDateField_Enter(object sender, System.EventArgs e)
 		{
-			if (this.mState != null && !
-				string.IsNullOrEmpty (((System.Windows.Forms.TextBox)this.FromVDateField).
-					Text) && string.
-						IsNullOrEmpty (((System.Windows.Forms.TextBox)this.UntilVDateField).
-							Text)) {
+			if (this.mState != null && !string.IsNullOrEmpty (this.FromVDateField.Text) &&
+				string.IsNullOrEmpty (this.UntilVDateField.Text)) {
 				// Pre-fills the end of the validity period with the last day of the month in the
 				// start date, and only when a start date exists and the end is still empty. A
 				// typed end date is never overwritten.
@@ -1390,11 +1375,11 @@ namespace VEEVarPayment
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([System.Runtime.InteropServices.MarshalAs (
 			System.Runtime.InteropServices.
-				UnmanagedType.U1)] bool A_0)
+				UnmanagedType.U1)] bool disposing)
 		{
 			// Managed parts are released only on an explicit dispose; the finally makes sure the
 			// base dispose still runs if releasing throws.
-			if (A_0) {
+			if (disposing) {
 				try {
 					this.ReleaseComponents ();
 				} finally {
