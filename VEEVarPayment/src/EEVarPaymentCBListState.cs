@@ -392,11 +392,11 @@ namespace VEEVarPayment {
             using (VarPaymentTP lVarPaymentTP = new VarPaymentTP(lVarPayment.GetVarPaymentTP())) {
                 // Copying from the row above needs a row above, so at row 0 every field takes its
                 // value from the pre-values form.
-                Boolean cond2 = (mPos > 0);
+                Boolean hasPredecessor = (mPos > 0);
                 // Employee and dates are filled only when the row was not opened from an entry.
                 // Value type, amounts and accounts are filled in both cases.
                 if (!mController.IsFromEntry) {
-                    if (cond2 && mController.GetPreValuesForm().TransferPnr()) {
+                    if (hasPredecessor && mController.GetPreValuesForm().TransferPnr()) {
                         mGrid.SetCellValue(COL_EDIT_PERSONNELNUMBER, mPos,
                             mGrid.GetCellValueAsInt(COL_EDIT_PERSONNELNUMBER, mPos - 1));
                         mGrid.SetCellValue(COL_EDIT_NAME, mPos,
@@ -423,7 +423,7 @@ namespace VEEVarPayment {
                             lVarPaymentRoot.SetEmployeeShort(lEmployeeShort);
                         }
                     }
-                    if (cond2 && mController.GetPreValuesForm().TransferValidFrom()) {
+                    if (hasPredecessor && mController.GetPreValuesForm().TransferValidFrom()) {
                         mGrid.SetCellValue(COL_EDIT_INTERNALVALIDFROM, mPos,
                             mGrid.GetCellValueAsVDate(COL_EDIT_INTERNALVALIDFROM, mPos - 1));
                     } else {
@@ -450,7 +450,7 @@ namespace VEEVarPayment {
                     lVarPayment.SetInternalValidFrom(mGrid.GetCellValueAsVDate(COL_EDIT_INTERNALVALIDFROM, mPos));
                     lVarPayment.SetValidFrom(mGrid.GetCellValueAsVDate(COL_EDIT_INTERNALVALIDFROM, mPos));
 
-                    if (cond2 && mController.GetPreValuesForm().TransferValidUntil()) {
+                    if (hasPredecessor && mController.GetPreValuesForm().TransferValidUntil()) {
                         mGrid.SetCellValue(COL_EDIT_PAYMENTVALIDUNTIL, mPos,
                             mGrid.GetCellValueAsVDate(COL_EDIT_PAYMENTVALIDUNTIL, mPos - 1));
                     } else {
@@ -482,7 +482,7 @@ namespace VEEVarPayment {
                     }
                     lVarPayment.SetValidUntil(mGrid.GetCellValueAsVDate(COL_EDIT_PAYMENTVALIDUNTIL, mPos));
                 }
-                if (cond2 && mController.GetPreValuesForm().TransferValueType()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferValueType()) {
                     mGrid.SetCellValue(COL_EDIT_OIDVALUETYPE, mPos,
                         mGrid.GetCellValueAsString(COL_EDIT_OIDVALUETYPE, mPos - 1));
                     mGrid.SetCellValue(COL_EDIT_VALUETYPE, mPos,
@@ -506,7 +506,7 @@ namespace VEEVarPayment {
                 }
                 // Each amount is written to the grid first and then read back into the TP, so the
                 // object holds the value as the grid formats it.
-                if (cond2 && mController.GetPreValuesForm().TransferFactor1()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferFactor1()) {
                     mGrid.SetCellValue(COL_EDIT_FACTOR1, mPos, mGrid.GetCellValueAsFixed(COL_EDIT_FACTOR1, mPos - 1));
                 } else {
                     VFixed lFactor1 = null;
@@ -514,7 +514,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_FACTOR1, mPos, lFactor1);
                 }
                 lVarPaymentTP.SetFactor1(mGrid.GetCellValueAsFixed(COL_EDIT_FACTOR1, mPos));
-                if (cond2 && mController.GetPreValuesForm().TransferFactor2()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferFactor2()) {
                     mGrid.SetCellValue(COL_EDIT_FACTOR2, mPos, mGrid.GetCellValueAsFixed(COL_EDIT_FACTOR2, mPos - 1));
                 } else {
                     VFixed lFactor2 = null;
@@ -522,7 +522,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_FACTOR2, mPos, lFactor2);
                 }
                 lVarPaymentTP.SetFactor2(mGrid.GetCellValueAsFixed(COL_EDIT_FACTOR2, mPos));
-                if (cond2 && mController.GetPreValuesForm().TransferResult()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferResult()) {
                     mGrid.SetCellValue(COL_EDIT_RESULT, mPos, mGrid.GetCellValueAsFixed(COL_EDIT_RESULT, mPos - 1));
                 } else {
                     VFixed lResult = null;
@@ -530,7 +530,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_RESULT, mPos, lResult);
                 }
                 lVarPaymentTP.SetResult(mGrid.GetCellValueAsFixed(COL_EDIT_RESULT, mPos));
-                if (cond2 && mController.GetPreValuesForm().TransferPercentage()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferPercentage()) {
                     mGrid.SetCellValue(COL_EDIT_PERCENTAGE, mPos, mGrid.GetCellValueAsFixed(COL_EDIT_PERCENTAGE, mPos - 1));
                 } else {
                     VFixed lPercentage = null;
@@ -538,7 +538,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_PERCENTAGE, mPos, lPercentage);
                 }
                 lVarPaymentTP.SetPercentage(mGrid.GetCellValueAsFixed(COL_EDIT_PERCENTAGE, mPos));
-                if (cond2 && mController.GetPreValuesForm().TransferPerformanceFactor()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferPerformanceFactor()) {
                     mGrid.SetCellValue(COL_EDIT_PERFORMANCEFACTOR, mPos,
                         mGrid.GetCellValueAsFixed(COL_EDIT_PERFORMANCEFACTOR, mPos - 1));
                 } else {
@@ -548,7 +548,7 @@ namespace VEEVarPayment {
                 }
                 lVarPaymentTP.SetPerformanceFactor(mGrid.GetCellValueAsFixed(COL_EDIT_PERFORMANCEFACTOR, mPos));
 
-                if (cond2 && mController.GetPreValuesForm().TransferCostUnit()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferCostUnit()) {
                     mGrid.SetCellValue(COL_EDIT_PCOSTUNIT, mPos,
                         mGrid.GetCellValueAsString(COL_EDIT_PCOSTUNIT, mPos - 1));
                     mGrid.SetCellValue(COL_EDIT_COSTUNITTEXT, mPos,
@@ -559,7 +559,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_COSTUNITTEXT, mPos, mController.GetPreValuesForm().GetCostUnitText());
                     lVarPaymentTP.SetOidCostUnit(mController.GetPreValuesForm().GetOidCostUnit());
                 }
-                if (cond2 && mController.GetPreValuesForm().TransferCostCenter()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferCostCenter()) {
                     mGrid.SetCellValue(COL_EDIT_COSTCENTER, mPos,
                         mGrid.GetCellValueAsString(COL_EDIT_COSTCENTER, mPos - 1));
                     mGrid.SetCellValue(COL_EDIT_COSTCENTERTEXT, mPos,
@@ -570,7 +570,7 @@ namespace VEEVarPayment {
                     mGrid.SetCellValue(COL_EDIT_COSTCENTERTEXT, mPos, mController.GetPreValuesForm().GetCostCenterText());
                     lVarPaymentTP.SetOidCostCenter(mController.GetPreValuesForm().GetOidCostCenter());
                 }
-                if (cond2 && mController.GetPreValuesForm().TransferAdditionalInformation()) {
+                if (hasPredecessor && mController.GetPreValuesForm().TransferAdditionalInformation()) {
                     mGrid.SetCellValue(COL_EDIT_ADDITIONALINFORMATION, mPos,
                         mGrid.GetCellValueAsString(COL_EDIT_ADDITIONALINFORMATION, mPos - 1));
                 } else {
@@ -628,8 +628,7 @@ namespace VEEVarPayment {
         }
 
         public virtual Boolean IsDetailPossible() {
-            var ret = false;
-            return ret;
+            return false;
         }
 
         public Boolean IsPreValuesActionEnabled() {
@@ -816,7 +815,7 @@ namespace VEEVarPayment {
         }
 
         public override void GridDetailInvoked(int col, int row, ref String s, Boolean mustShow) {
-            int by;
+            int valueTypeKey;
             VarPayment lVarPayment = null;
             VarPaymentRoot lVarValueRoot = null;
             VarPaymentTP lVarPaymentTP = null;
@@ -828,8 +827,8 @@ namespace VEEVarPayment {
 
                 if (col == COL_EDIT_OIDVALUETYPE) {
                     // Text that isn't a number becomes 0, and the search runs without a key.
-                    Int32.TryParse(s, out by);
-                    SearchValueType(mustShow, by);
+                    Int32.TryParse(s, out valueTypeKey);
+                    SearchValueType(mustShow, valueTypeKey);
                     if (mController.GetValueTypeUserSearchForm().DialogResult == DialogResult.OK) {
                         s = mController.GetValueTypeUserSearchForm().GetSelected().GetRoot().GetVTypeKey().ToString();
                         mGrid.SetCellValue(COL_EDIT_VALUETYPE, row,
@@ -1065,12 +1064,12 @@ namespace VEEVarPayment {
             // When fewer than two rows are left, multi-select is switched off again.
             CheckDeleteMultiSelect();
         }
-        /// <param name="paramString">EmployeeNumber </param>
+        /// <param name="employeeNumber">EmployeeNumber </param>
         /// <param name="validFrom">Datum Gültig-von </param>
-        protected override List<VarPayment> GetEmployeeCopyData(String paramString, DateTime validFrom) {
+        protected override List<VarPayment> GetEmployeeCopyData(String employeeNumber, DateTime validFrom) {
             // If the lookup fails, the error is shown and null is returned.
             try {
-                return VarPayment.GetVarPaymentsForEmployeeCopy(paramString, validFrom);
+                return VarPayment.GetVarPaymentsForEmployeeCopy(employeeNumber, validFrom);
             } catch (VException e) {
                 mDocumentController.ShowException(e);
             }
