@@ -71,9 +71,9 @@ namespace VEEVarPayment
 		{
 				// The temporary is disposed after the copy is made; only the new Sortierung is
 				// handed back through the ref parameter.
-				using( var tempSortierung1 = new Sortierung() )
+				using( var tempSortierung = new Sortierung() )
 				{
-					leftSortierung = new Sortierung( tempSortierung1 );
+					leftSortierung = new Sortierung( tempSortierung );
 				}
 		}
 
@@ -107,9 +107,7 @@ namespace VEEVarPayment
 
 		public override bool IsCompanySelectionEnabled()
 		{
-			bool mValue = true;
-
-			return mValue;
+			return true;
 		}
 
 		public bool IsHEEnabled()
@@ -131,19 +129,19 @@ namespace VEEVarPayment
 
 		public override void Save()
 		{
-			EEVarPaymentCBListState mListState = null;
+			EEVarPaymentCBListState listState = null;
 
-			mListState = this.mState as EEVarPaymentCBListState;
+			listState = this.mState as EEVarPaymentCBListState;
 			// While the list state reports a date error, Save does nothing at all: neither a fast
 			// save nor a base save runs.
-			if( mListState != null && mListState.DateHasError() )
+			if( listState != null && listState.DateHasError() )
 			{
 				// do nothing
 			}
 			else
 			{
-				if( mListState != null &&  mListState.IsFastSave())
-					mListState.FastSave();
+				if( listState != null &&  listState.IsFastSave())
+					listState.FastSave();
 				else
 					base.Save();
 			}
