@@ -95,9 +95,9 @@ namespace VEEVarPayment
 							mGrid.SetCellValue(4, mPos, nVarPayment.GetInternalValidFrom());
 							mGrid.SetCellValue(5, mPos, nVarPayment.GetValidUntil());
 							
-							using (VDate vDate = new VDate())
+							using (VDate effectiveFrom = new VDate())
 							{
-								using (VDate vDate2 = new VDate())
+								using (VDate validUntil = new VDate())
 								{
 									// The lookup range comes from the valid-from cell just written
 									// in column 4. If it is empty, the lookups below get two empty
@@ -105,19 +105,19 @@ namespace VEEVarPayment
 									// of the payment.
 									if (mGrid.GetCellValueAsVDate(4, mPos).IsEmpty())
 									{
-										using (VDate vDate3 = new VDate())
+										using (VDate emptyFrom = new VDate())
 										{
-											vDate.op_Assign(vDate3);
+											effectiveFrom.op_Assign(emptyFrom);
 										}
-										using (VDate vDate4 = new VDate())
+										using (VDate emptyUntil = new VDate())
 										{
-											vDate2.op_Assign(vDate4);
+											validUntil.op_Assign(emptyUntil);
 										}
 									}
 									else
 									{
-										vDate.op_Assign(nVarPayment.GetEffectiveFrom());
-										vDate2.op_Assign(nVarPayment.GetValidUntil());
+										effectiveFrom.op_Assign(nVarPayment.GetEffectiveFrom());
+										validUntil.op_Assign(nVarPayment.GetValidUntil());
 									}
 									
 									// An empty value type id clears the key and description cells,
@@ -129,7 +129,7 @@ namespace VEEVarPayment
 											// The value type is resolved for the date range chosen
 											// above. A failed lookup is reported, and cells 2 and
 											// 3 keep whatever they held before.
-											using (ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(nVarPaymentRoot.GetOidValueType(), vDate, vDate2)))
+											using (ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(nVarPaymentRoot.GetOidValueType(), effectiveFrom, validUntil)))
 											{
 												mGrid.SetCellValue(2, mPos, valueTypeShort.GetRoot().GetVTypeKey());
 												mGrid.SetCellValue(3, mPos, valueTypeShort.GetHistory().GetFoundationGeneral().GetLongDescription());
@@ -158,30 +158,30 @@ namespace VEEVarPayment
 									{
 										try
 										{
-											using (PCostUnit pCostunit = new PCostUnit(PCostUnit.GetObjectFromObjectId(nVarPaymentTP.GetOidCostUnit(), vDate, vDate2)))
+											using (PCostUnit pCostunit = new PCostUnit(PCostUnit.GetObjectFromObjectId(nVarPaymentTP.GetOidCostUnit(), effectiveFrom, validUntil)))
 											{
 												nPCostUnit = pCostunit;
 												mGrid.SetCellValue(12, mPos, nPCostUnit.GetRoot().GetPCostUnit());
 											}
 										}
-										catch (VException ex2)
+										catch (VException ex)
 										{
-											mDocumentController.ShowException(ex2);
+											mDocumentController.ShowException(ex);
 										}
 									}
 									if (nVarPaymentTP.GetOidCostCenter().Length > 0)
 									{
 										try
 										{
-											using (CostCenter costCenter = new CostCenter(CostCenter.GetObjectFromObjectId(nVarPaymentTP.GetOidCostCenter(), vDate, vDate2)))
+											using (CostCenter costCenter = new CostCenter(CostCenter.GetObjectFromObjectId(nVarPaymentTP.GetOidCostCenter(), effectiveFrom, validUntil)))
 											{
 												nCostCenter = costCenter;
 												mGrid.SetCellValue(11, mPos, nCostCenter.GetRoot().GetCostCenter());
 											}
 										}
-										catch (VException ex3)
+										catch (VException ex)
 										{
-											mDocumentController.ShowException(ex3);
+											mDocumentController.ShowException(ex);
 										}
 									}
 									mGrid.SetCellValue(13, mPos, nVarPaymentTP.GetAdditionalInformation());
@@ -201,9 +201,7 @@ namespace VEEVarPayment
 		/// </summary>
 		public override bool IsCompanySelectable()
 		{
-			bool res;
-			res = false;
-			return res;
+			return false;
 		}
 
 		public override VCellFormatter GridGetCellFormatter(int col, int row)
@@ -213,7 +211,7 @@ namespace VEEVarPayment
 
 			// New formatters are built on every call, so the decimal places set for one column do
 			// not carry over to another.
-			VDateCellFormatter mFormatter = new VDateCellFormatter();
+			VDateCellFormatter vDateFormatter = new VDateCellFormatter();
 			VFixedCellFormatter vFixed = new VFixedCellFormatter();
 			VDetailCellFormatter vDetail = new VDetailCellFormatter();
 			VIntDetailCellFormatter vIDetail = new VIntDetailCellFormatter();
@@ -235,7 +233,7 @@ namespace VEEVarPayment
 				case 4:
 				case 5:
 					{
-						res = mFormatter;
+						res = vDateFormatter;
 						break;
 					}
 				case 6:
@@ -307,11 +305,11 @@ namespace VEEVarPayment
 			}
 		}
 
-      public override void SetTopPanelFormat(PersonnelGui.StateType A_0)
+      public override void SetTopPanelFormat(PersonnelGui.StateType stateType)
       {
       }
 
-      public override void SetGridFormat(PersonnelGui.StateType A_0)
+      public override void SetGridFormat(PersonnelGui.StateType stateType)
       {
       }
 
@@ -321,13 +319,9 @@ namespace VEEVarPayment
 
 		public override bool SetSelected(Int32 pos)
 		{
-			bool res;
-
 			// Only stores the position. Any index is accepted, and FillData writes to this row.
 			mPos = pos;
-			res = true;
-
-			return res;
+			return true;
 		}
     
 		public override void CheckAndSetState()
@@ -339,16 +333,12 @@ namespace VEEVarPayment
       /// </summary>
       public override bool IsDeleteable()
 		{
-         bool result = false;
-
-         return result;
+         return false;
 		}
 
       public override bool IsReloadable()
 		{
-			bool result= false;
-
-			return result;
+			return false;
 		}
 
       public override void NotifyState(Int32 @event)
@@ -365,9 +355,9 @@ namespace VEEVarPayment
 		public void ClearBosAndGrid()
 		{
 			if (mController.GetActivePage() != 1) return;
-			int x = mBos.Count;
+			int count = mBos.Count;
 			mPos = 0;
-			while (mPos < x)
+			while (mPos < count)
 			{
 				RetrieveData();
 				mPos++;
@@ -375,7 +365,7 @@ namespace VEEVarPayment
 			mBos.Clear();
 			SetChanged(false);
 
-			if (x == 0)
+			if (count == 0)
 			{
 				mGrid.Empty();
 			}
@@ -406,28 +396,28 @@ namespace VEEVarPayment
 				BWBoInterface wBoInterface;
 
 				ClearBos();
-				List<VarPaymentFilter> mFilter = mController.GetFilter();
+				List<VarPaymentFilter> filter = mController.GetFilter();
 				try
 				{
-					Sortierung sAarpe = default(Sortierung);
-					EEVarPaymentController.GetSortierung(ref sAarpe);
-					using (sAarpe)
+					Sortierung sortierung = default(Sortierung);
+					EEVarPaymentController.GetSortierung(ref sortierung);
+					using (sortierung)
 					{
 						// The company's evaluated payments replace the business objects that
 						// ClearBos emptied, filtered and sorted by the controller's current
 						// settings.
-						mBos = PersonnelBosEEWrapper.VarPayment.GetActiveVarPaymentsEvaluated(mFilter, sAarpe, mController.GetCurrentCompany().ObjectID);
+						mBos = PersonnelBosEEWrapper.VarPayment.GetActiveVarPaymentsEvaluated(filter, sortierung, mController.GetCurrentCompany().ObjectID);
 					}
 				}
 				catch (VException vException)
 				{
 					// The filter list is released on the error path as well. Returning here leaves
 					// the list empty and skips filling the grid.
-					NetHelpers.delVec(ref mFilter);
+					NetHelpers.delVec(ref filter);
 					mDocumentController.ShowException(vException);
 					return;
 				}
-				NetHelpers.delVec(ref mFilter);
+				NetHelpers.delVec(ref filter);
 				if (!IsValid())
 				{
 					// With nothing to select, the position is -1 and an empty business-object
@@ -463,38 +453,33 @@ namespace VEEVarPayment
 
       public override bool GridIsCellEditable(Int32 column, Int32 row)
 		{
-			bool result = false;
-
-			return result;
+			return false;
 		}
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator result = mFrame.VTranslator1;
-			return result;
+			return mFrame.VTranslator1;
 		}
 
 		private void GetActiveVarPaymentsEvaluated()
         {
-            Sortierung sAarpe = default(Sortierung);
-            List<VarPaymentFilter> mFilter = mController.GetFilter();
+            Sortierung sortierung = default(Sortierung);
+            List<VarPaymentFilter> filter = mController.GetFilter();
        
 
-            EEVarPaymentController.GetSortierung(ref sAarpe);
+            EEVarPaymentController.GetSortierung(ref sortierung);
 
-            using (sAarpe)
+            using (sortierung)
             {
-                mBos = PersonnelBosEEWrapper.VarPayment.GetActiveVarPaymentsEvaluated(mFilter, sAarpe, mController.GetCurrentCompany().ObjectID);
+                mBos = PersonnelBosEEWrapper.VarPayment.GetActiveVarPaymentsEvaluated(filter, sortierung, mController.GetCurrentCompany().ObjectID);
             }
-            NetHelpers.delVec(ref mFilter);
+            NetHelpers.delVec(ref filter);
             
         }
         
           [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-          protected override void Dispose(Boolean A_0)
+          protected override void Dispose(Boolean disposing)
 	{
-		Boolean disposing = A_0;
-
 		if (disposing)
 		{
 
