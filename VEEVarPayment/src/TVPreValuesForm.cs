@@ -175,9 +175,9 @@ namespace VEEVarPayment
 		
 		public string GetValueType() {return mValueType;}
 		
-		public void SetPnr(string A_0)
+		public void SetPnr(string pnr)
 		{
-			mPnr = A_0;
+			mPnr = pnr;
 		}
 		
 		
@@ -343,8 +343,8 @@ namespace VEEVarPayment
 			bool GetErfassungResult_result;
 			if (this.ValueTypeVEditPanel.Text.Length == 0)
 			{
-				BaseWrapper.VFixed fixed1 = new BaseWrapper.VFixed(this.ResultVNumberField.GetFixed());
-				if (fixed1 > 0)
+				BaseWrapper.VFixed result = new BaseWrapper.VFixed(this.ResultVNumberField.GetFixed());
+				if (result > 0)
 					GetErfassungResult_result = true;
 				else
 					GetErfassungResult_result = false;
@@ -404,9 +404,9 @@ namespace VEEVarPayment
 			mTVEmployeeSearchForm.ShowEmployees(mustShow, mOidPCompany, pnr, "");
 			if (this.mTVEmployeeSearchForm.DialogResult == System.Windows.Forms.DialogResult.OK)
 			{
-				int textval = default(int);
-				textval = mTVEmployeeSearchForm.GetSelected().GetRoot().GetPersonnelNumber();
-				this.mPnrFromSearch = textval.ToString();
+				int personnelNumber = default(int);
+				personnelNumber = mTVEmployeeSearchForm.GetSelected().GetRoot().GetPersonnelNumber();
+				this.mPnrFromSearch = personnelNumber.ToString();
 				this.PnrVEditPanel.Text = this.mPnrFromSearch;
 				this.mEmployeeShort.Assign(mTVEmployeeSearchForm.GetSelected().GetRoot());
 				this.mNameFromSearch = mEmployeeShort.GetSurname() + ", " + mEmployeeShort.GetFirstname();
@@ -1573,9 +1573,9 @@ namespace VEEVarPayment
 		/// later wrappers free their resources.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-		    if (A_0)
+		    if (disposing)
 		    {
 		        try
 		        {
