@@ -21,7 +21,7 @@ namespace VEEVarPayment
 		private VarCom10.DataSource<VarPayment,EmptyData> mDataSource;
 		private TTntStringList mStringList;
 
-		private void  __dispose()
+		private void  ReleaseResources()
 		{
 			mFrame.SetState(null);
 			mGrid.SetState(null);
@@ -45,7 +45,7 @@ namespace VEEVarPayment
 			VarPaymentRoot varPaymentRoot = null;
 			VarPaymentTP varPaymentTP = null;
 			Guard guard = null;
-			VException vException2 = null;
+			VException valueTypeException = null;
 			ValueTypeShort valueTypeShort = null;
 			PCostUnit costUnit = null;
 			VException costUnitException = null;
@@ -89,9 +89,9 @@ namespace VEEVarPayment
 						effectiveFrom_.op_Assign(tempVDate);
 					}
 					
-					using (VDate tempVDate2 = new VDate())
+					using (VDate tempVDate = new VDate())
 					{
-						validUntil_.op_Assign(tempVDate2);
+						validUntil_.op_Assign(tempVDate);
 					}
 				}
 				else
@@ -117,10 +117,10 @@ namespace VEEVarPayment
 							mGrid.SetCellValue(22, mPos, valueTypeShort.GetHistory().GetErfassungResult());
 						}
 					}
-					catch (VException vException2Temp)
+					catch (VException valueTypeExceptionTemp)
 					{
-						vException2 = vException2Temp;
-						mDocumentController.ShowException(vException2);
+						valueTypeException = valueTypeExceptionTemp;
+						mDocumentController.ShowException(valueTypeException);
 					}
 				}
 				else
@@ -293,9 +293,7 @@ namespace VEEVarPayment
             intDetailFormatter = new VIntDetailCellFormatter();
             boolCellFormatter = new VBoolCellFormatter();
 			
-			int column = col;
-			
-			switch (column)
+			switch (col)
 			{
 				case 1: 
 				case 3: 
@@ -482,7 +480,7 @@ namespace VEEVarPayment
 			VarPaymentRoot varPaymentRoot = null;
 			VarPaymentTP varPaymentTP = null;
 			VarPayment varPayment = null;
-			bool flag = false;
+			bool hasPredecessor = false;
 			EmployeeShort employeeShort = null;
 			
 			varPayment = GetSelected();
@@ -498,13 +496,13 @@ namespace VEEVarPayment
 						employeeShort = employeeShortTemp;
 						employeeShort.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
 						
-						// flag means a previous row exists; each Transfer option copies from row
-						// mPos - 1 only when flag is set, otherwise the pre-values form supplies
+						// hasPredecessor means a previous row exists; each Transfer option copies from row
+						// mPos - 1 only when hasPredecessor is set, otherwise the pre-values form supplies
 						// the value.
-						flag = mPos > 0;
+						hasPredecessor = mPos > 0;
 						bool isCreateMoreMonths = mController.IsCreateMoreMonths();
 						
-						if (flag && mController.GetPreValuesForm().TransferPnr())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferPnr())
 						{
 							mGrid.SetCellValue(1, mPos, mGrid.GetCellValueAsInt(1, mPos - 1));
 							mGrid.SetCellValue(2, mPos, mGrid.GetCellValueAsString(2, mPos - 1));
@@ -514,21 +512,21 @@ namespace VEEVarPayment
 						{
 							mGrid.SetCellValue(1, mPos, mController.GetPreValuesForm().GetPnr());
 							mGrid.SetCellValue(2, mPos, mController.GetPreValuesForm().GetName());
-							EmployeeShort employeeShort2 = null;
-							mController.GetPreValuesForm().GetEmployeeShort(ref employeeShort2);
+							EmployeeShort preEmployeeShort = null;
+							mController.GetPreValuesForm().GetEmployeeShort(ref preEmployeeShort);
 							try
 							{
-								varPaymentRoot.SetEmployeeShort(employeeShort2);
+								varPaymentRoot.SetEmployeeShort(preEmployeeShort);
 							}
 							finally
 							{
-								employeeShort2.Dispose();
+								preEmployeeShort.Dispose();
 							}
 						}
 
                         // In multi-month mode the dates come from the current generated month, so
                         // copying them from the previous row is skipped there.
-                        if (flag && mController.GetPreValuesForm().TransferValidFrom() && !isCreateMoreMonths)
+                        if (hasPredecessor && mController.GetPreValuesForm().TransferValidFrom() && !isCreateMoreMonths)
                         {
                             mGrid.SetCellValue(6, mPos, mGrid.GetCellValueAsVDate(6, mPos - 1));
                         }
@@ -558,32 +556,32 @@ namespace VEEVarPayment
                             }
                             else
                             {
-                                VDate variable12 = null;
-                                mController.GetPreValuesForm().GetValidFrom(ref variable12);
-                                mGrid.SetCellValue(6, mPos, variable12);
+                                VDate preValidFrom = null;
+                                mController.GetPreValuesForm().GetValidFrom(ref preValidFrom);
+                                mGrid.SetCellValue(6, mPos, preValidFrom);
                             }
                         }
 
-						VDate variable13;
-						if (flag && mController.GetPreValuesForm().TransferValidUntil() && !isCreateMoreMonths)
+						VDate defaultValidUntil;
+						if (hasPredecessor && mController.GetPreValuesForm().TransferValidUntil() && !isCreateMoreMonths)
 						{
 							mGrid.SetCellValue(7, mPos, mGrid.GetCellValueAsVDate(7, mPos - 1));
 						}
 						else
 						{
-							variable13 = null;
+							defaultValidUntil = null;
 							bool useValidFrom;
-							mController.GetPreValuesForm().GetValidUntil(ref variable13);
+							mController.GetPreValuesForm().GetValidUntil(ref defaultValidUntil);
 							try
 							{
 								// An empty default valid-until takes the month end of the
 								// valid-from already set in column 6, so column 6 has to be filled
 								// before this point.
-								useValidFrom = variable13.IsEmpty() && !string.IsNullOrEmpty(mGrid.GetCellValueAsString(6, mPos));
+								useValidFrom = defaultValidUntil.IsEmpty() && !string.IsNullOrEmpty(mGrid.GetCellValueAsString(6, mPos));
 							}
 							finally
 							{
-								variable13.Dispose();
+								defaultValidUntil.Dispose();
 							}
 							if (useValidFrom)
 							{
@@ -608,9 +606,9 @@ namespace VEEVarPayment
 								}
 								if (isBeforeMonthEnd)
 								{
-                                    VDate val2 = null;
-                                    mController.GetPreValuesForm().GetValidUntil(ref val2);
-                                    mGrid.SetCellValue(7, mPos, val2);
+                                    VDate preValidUntil = null;
+                                    mController.GetPreValuesForm().GetValidUntil(ref preValidUntil);
+                                    mGrid.SetCellValue(7, mPos, preValidUntil);
 								}
 								else
 								{
@@ -619,15 +617,15 @@ namespace VEEVarPayment
 							}
 							else
 							{
-                                VDate variable12 = null;
-								mController.GetPreValuesForm().GetValidUntil(ref variable12);
-								mGrid.SetCellValue(7, mPos, variable12);
+                                VDate preValidUntil = null;
+								mController.GetPreValuesForm().GetValidUntil(ref preValidUntil);
+								mGrid.SetCellValue(7, mPos, preValidUntil);
 							}
 						}
 						
 						// The value type's capture flags in columns 20 to 22 travel with the type,
 						// because they control which of columns 8 to 10 can be edited.
-						if (flag && mController.GetPreValuesForm().TransferValueType())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferValueType())
 						{
 							mGrid.SetCellValue(3, mPos, mGrid.GetCellValueAsString(3, mPos - 1));
 							mGrid.SetCellValue(4, mPos, mGrid.GetCellValueAsString(4, mPos - 1));
@@ -646,62 +644,62 @@ namespace VEEVarPayment
 							mGrid.SetCellValue(22, mPos, mController.GetPreValuesForm().GetErfassungResult());
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferFactor1())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferFactor1())
 						{
 							mGrid.SetCellValue(8, mPos, mGrid.GetCellValueAsFixed(8, mPos - 1));
 						}
 						else
 						{
-                            VFixed factor_ = null;
-                            mController.GetPreValuesForm().GetFactor1(ref factor_);
-                            mGrid.SetCellValue(8, mPos, factor_);
+                            VFixed factor1 = null;
+                            mController.GetPreValuesForm().GetFactor1(ref factor1);
+                            mGrid.SetCellValue(8, mPos, factor1);
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferFactor2())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferFactor2())
 						{
 							mGrid.SetCellValue(9, mPos, mGrid.GetCellValueAsFixed(9, mPos - 1));
 						}
 						else
 						{
-                            VFixed fixed_ = null;
-                            mController.GetPreValuesForm().GetFactor2(ref fixed_);
-                            mGrid.SetCellValue(9, mPos, fixed_);
+                            VFixed factor2 = null;
+                            mController.GetPreValuesForm().GetFactor2(ref factor2);
+                            mGrid.SetCellValue(9, mPos, factor2);
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferResult())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferResult())
 						{
 							mGrid.SetCellValue(10, mPos, mGrid.GetCellValueAsFixed(10, mPos - 1));
 						}
 						else
 						{
-                            VFixed fixed2_ = null;
-                            mController.GetPreValuesForm().GetResult(ref fixed2_);
-                            mGrid.SetCellValue(10, mPos, fixed2_);
+                            VFixed result = null;
+                            mController.GetPreValuesForm().GetResult(ref result);
+                            mGrid.SetCellValue(10, mPos, result);
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferPercentage())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferPercentage())
 						{
 							mGrid.SetCellValue(11, mPos, mGrid.GetCellValueAsFixed(11, mPos - 1));
 						}
 						else
 						{
-                            VFixed fixed3_ = null;
-                            mController.GetPreValuesForm().GetPercentage(ref fixed3_);
-                            mGrid.SetCellValue(11, mPos, fixed3_);
+                            VFixed percentage = null;
+                            mController.GetPreValuesForm().GetPercentage(ref percentage);
+                            mGrid.SetCellValue(11, mPos, percentage);
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferPerformanceFactor())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferPerformanceFactor())
 						{
 							mGrid.SetCellValue(12, mPos, mGrid.GetCellValueAsFixed(12, mPos - 1));
 						}
 						else
 						{
-                            VFixed fixed4_ = null;
-                            mController.GetPreValuesForm().GetPerformanceFactor(ref fixed4_);
-                            mGrid.SetCellValue(12, mPos, fixed4_);
+                            VFixed performanceFactor = null;
+                            mController.GetPreValuesForm().GetPerformanceFactor(ref performanceFactor);
+                            mGrid.SetCellValue(12, mPos, performanceFactor);
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferCostUnit())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferCostUnit())
 						{
 							mGrid.SetCellValue(16, mPos, mGrid.GetCellValueAsString(16, mPos - 1));
 							mGrid.SetCellValue(17, mPos, mGrid.GetCellValueAsString(17, mPos - 1));
@@ -714,7 +712,7 @@ namespace VEEVarPayment
 							varPaymentTP.SetOidCostUnit(mController.GetPreValuesForm().GetOidCostUnit());
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferCostCenter())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferCostCenter())
 						{
 							mGrid.SetCellValue(13, mPos, mGrid.GetCellValueAsString(13, mPos - 1));
 							mGrid.SetCellValue(14, mPos, mGrid.GetCellValueAsString(14, mPos - 1));
@@ -727,7 +725,7 @@ namespace VEEVarPayment
 							varPaymentTP.SetOidCostCenter(mController.GetPreValuesForm().GetOidCostCenter());
 						}
 						
-						if (flag && mController.GetPreValuesForm().TransferAdditionalInformation())
+						if (hasPredecessor && mController.GetPreValuesForm().TransferAdditionalInformation())
 						{
 							mGrid.SetCellValue(19, mPos, mGrid.GetCellValueAsString(19, mPos - 1));
 						}
@@ -1048,14 +1046,14 @@ namespace VEEVarPayment
 			PersonnelWrapper.ReportFirstFilter reportFirstFilter = null;
 			List<PersonnelWrapper.ReportSecondFilter> reportSecondFilters = null;
 			List<EmployeeShort> employeeList = null;
-			List<VDate> vmdate = null;
+			List<VDate> monthStarts = null;
 			
 			EmployeeShort employeeShort = null;
 			EmployeeShort employeeShort2 = null;
-			VDate date1 = null;
-			VDate vDate = null;
-			VDate vDate2 = null;
-			VDate vDate3 = null;
+			VDate monthStart = null;
+			VDate presetValidFrom = null;
+			VDate presetValidUntil = null;
+			VDate validUntil = null;
 			
 			VWaitCursor wc = null;
 			wc = new VWaitCursor();
@@ -1077,42 +1075,42 @@ namespace VEEVarPayment
 				
 				if (mController.IsCreateMoreMonths())
 				{
-					mController.GetPreValuesForm().GetValidFrom(ref vDate);
+					mController.GetPreValuesForm().GetValidFrom(ref presetValidFrom);
 					try
 					{
-						date1 = new VDate(vDate);
+						monthStart = new VDate(presetValidFrom);
 					}
 					finally
 					{
-						vDate.Dispose();
+						presetValidFrom.Dispose();
 					}
-					mController.GetPreValuesForm().GetValidUntil(ref vDate2);
+					mController.GetPreValuesForm().GetValidUntil(ref presetValidUntil);
 					try
 					{
-						vDate3 = new VDate(vDate2);
+						validUntil = new VDate(presetValidUntil);
 					}
 					finally
 					{
-						vDate2.Dispose();
+						presetValidUntil.Dispose();
 					}
-					vmdate = new List<VDate>();
-					vmdate.Add(date1);
+					monthStarts = new List<VDate>();
+					monthStarts.Add(monthStart);
 					
-					mController.SetValidFromMoreMonths(date1);
+					mController.SetValidFromMoreMonths(monthStart);
 					
 					// Builds one start date per month. The first entry is the entered valid-from,
 					// later entries are the first day of each following month. Example: from 15.01
 					// to 10.03 gives 15.01, 01.02, 01.03.
-					while (date1.GetLastDayOfMonth().op_LessThan(vDate3))
+					while (monthStart.GetLastDayOfMonth().op_LessThan(validUntil))
 					{
-						date1 = new VDate(date1.AddMonth(1).GetFirstDayOfMonth());
-						vmdate.Add(date1);
+						monthStart = new VDate(monthStart.AddMonth(1).GetFirstDayOfMonth());
+						monthStarts.Add(monthStart);
 					}
 					
 					// Outer loop over months, inner over employees, so rows are grouped by month.
 					// SetPreValues reads GetValidFromMoreMonths while each row is created, which
 					// is why it is set before the inner loop.
-					foreach (VDate d in vmdate)
+					foreach (VDate d in monthStarts)
 					{
 						mController.SetValidFromMoreMonths(d);
 						foreach (EmployeeShort itempEmployeeShort in employeeList)
@@ -1159,7 +1157,7 @@ namespace VEEVarPayment
 			}
 		}
 		
-		public void  SetEmployee(EmployeeShort pnr)
+		public void  SetEmployee(EmployeeShort employee)
 		{
 			VarPaymentRoot varPaymentRoot = null;
 
@@ -1170,19 +1168,19 @@ namespace VEEVarPayment
 	            using (VarPaymentRoot tempVarPaymentRoot = new VarPaymentRoot(GetSelected().GetVarPaymentRoot()))
 	            {
 	                varPaymentRoot = tempVarPaymentRoot;
-	                varPaymentRoot.SetEmployeeShort(pnr);
+	                varPaymentRoot.SetEmployeeShort(employee);
 	                GetSelected().SetVarPaymentRoot(varPaymentRoot);
 
-	                mGrid.SetCellValue(1, mPos, pnr.GetPersonnelNumber());
-	                string empl = pnr.GetSurname() + ", " + pnr.GetFirstname();
+	                mGrid.SetCellValue(1, mPos, employee.GetPersonnelNumber());
+	                string empl = employee.GetSurname() + ", " + employee.GetFirstname();
 	                mGrid.SetCellValue(2, mPos, empl);
 	            }
 			}
 			finally
 			{
-				// SetEmployee takes ownership of pnr and disposes it.
-				if (pnr != null)
-					pnr.Dispose();
+				// SetEmployee takes ownership of employee and disposes it.
+				if (employee != null)
+					employee.Dispose();
 			}
 		}
 		
@@ -1217,7 +1215,7 @@ namespace VEEVarPayment
 		
 		/// <summary>
 		/// Lets corrupted-state exceptions from native cleanup reach this method;
-		/// base.Dispose(true) still runs in the finally even if __dispose throws.
+		/// base.Dispose(true) still runs in the finally even if ReleaseResources throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
 		protected override void  Dispose(bool disposing)
@@ -1226,7 +1224,7 @@ namespace VEEVarPayment
 			{
 				try
 				{
-					__dispose();
+					ReleaseResources();
 				}
 				finally
 				{
