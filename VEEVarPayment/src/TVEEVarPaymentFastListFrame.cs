@@ -80,10 +80,8 @@ namespace VEEVarPayment {
                 try {
                     // Disposes the container that owns the context menu, action list and shared
                     // image list, which were all created with this.components.
-                    if((object)(components) != null) {
-                        var disposableComponents = components;
-
-                        disposableComponents?.Dispose();
+                    if(components != null) {
+                        components.Dispose();
                     }
                 } finally {
                     base.Dispose(disposing);
