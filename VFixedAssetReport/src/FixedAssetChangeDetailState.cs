@@ -31,7 +31,7 @@ namespace VFixedAssetReport
 		
 		public FixedAssetChangeDetailState(TVFixedAssetChangeDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> data): base(frame, controller, data)
 		{
-			bool BOL_fa = false;
+			bool constructed = false;
 			mFrame = frame;
 			mController = controller;
 			mCompanyStringList = null;
@@ -46,13 +46,13 @@ namespace VFixedAssetReport
 				mMessages.Add("Daten müssen innerhalb des ausgewählten Geschäftsjahres liegen !");			mMessages.Add("Datum muss >= Abgangsdatum sein !");
 
 				GetTranslator().Register(mMessages, "ChangeMessages");
-				BOL_fa = true;
+				constructed = true;
 			}
 			finally
 			{
 				// If the constructor fails part way, base resources are released here because the
 				// caller never gets an object to dispose.
-				if(BOL_fa == false)
+				if(constructed == false)
 				{
 					base.Dispose(true);
 				}
@@ -82,38 +82,31 @@ namespace VFixedAssetReport
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator RetValue;
-			RetValue = mFrame.DetailTranslator;
-			return RetValue;
+			return mFrame.DetailTranslator;
 		}
 
 		public override string GetId()
 		{
-			string RetValue;
-			RetValue = STATE_ID;
-			return RetValue;
+			return STATE_ID;
 		}
 
 		public override void FillData()
 		{
-			VDate BOL_oz = default, BOL_s0 = default;
-			int BOL_t7;
-			InterchangeAsset BOL_oj = null;
-			Guard BOL_os = null;
-			List<CopyDepreciationArea> BOL_vk = null;
-			DepreciationAreaShort BOL_io = null;
-			BOL_oj = null;
-			BOL_vk = null;
-			BOL_io = null;
+			VDate date = default;
+			int areaIndex;
+			InterchangeAsset interchangeAsset = null;
+			Guard guard = null;
+			List<CopyDepreciationArea> copyAreas = null;
+			DepreciationAreaShort sourceArea = null;
 
-			BOL_os = new Guard(mDocumentController);
+			guard = new Guard(mDocumentController);
 
 			try
 			{
 				// The base fills the year list and depreciation area lists that are used below.
 				base.FillData();
 
-				BOL_oj = mFilter.InterchangeAssetObject;
+				interchangeAsset = mFilter.InterchangeAssetObject;
 
 				try
 				{
@@ -122,45 +115,42 @@ namespace VFixedAssetReport
 					if(mFilter.HasFinancialYear)
 						mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mFilter.FinancialYear);
 				}
-				catch (VException BOL_vv)
+				catch (VException)
 				{
 					// Fallback chain for the year: the year containing today, then the last open
 					// year (also moving the helper date to its end date), then the first entry.
 					try
 					{
-						using(BOL_oz = new VDate())
+						using(date = new VDate())
 						{
-							BOL_s0 = BOL_oz;
-							mStateHelper.SetDate(BOL_s0);
+							mStateHelper.SetDate(date);
 						}
 
 						mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetFinancialYearShort());
 					}
-					catch (VException BOL_jt)
+					catch (VException)
 					{
 						try
 						{
 							mFrame.YearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort);
 
-							using(BOL_oz = new VDate(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate))
+							using(date = new VDate(mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate))
 							{
-								BOL_s0 = BOL_oz;
-								mStateHelper.SetDate(BOL_s0);
+								mStateHelper.SetDate(date);
 							}
 						}
-						catch (VException BOL_o1)
+						catch (VException)
 						{
 							mFrame.YearComboBox.SelectedIndex = 0;
 						}
 					}
 				}
 
-				DateTime BOL_ri, BOL_rj, BOL_rk;
 				try
 				{
-					mFrame.ToCompanyComboBox.SelectedIndex = mCompanyStringList.GetIndexByOid(BOL_oj.OidToCompany);
+					mFrame.ToCompanyComboBox.SelectedIndex = mCompanyStringList.GetIndexByOid(interchangeAsset.OidToCompany);
 				}
-				catch (VException BOL_vv)
+				catch (VException)
 				{
 					mFrame.ToCompanyComboBox.SelectedIndex = -1;
 				}
@@ -169,16 +159,16 @@ namespace VFixedAssetReport
 				// must run before the saved source areas are written into column 0.
 				ToCompanyComboBoxChange();
 
-				BOL_vk = BOL_oj.CopyAreasSeq;
+				copyAreas = interchangeAsset.CopyAreasSeq;
 
 				// Row index of CopyAreasSeq is taken to match the grid row, as written by
 				// GetFilter.
-				for(BOL_t7 = 0; BOL_t7 < BOL_vk.Count; BOL_t7++)
+				for(areaIndex = 0; areaIndex < copyAreas.Count; areaIndex++)
 				{
-					if(!string.IsNullOrEmpty(BOL_vk[ BOL_t7].OidFromArea))
+					if(!string.IsNullOrEmpty(copyAreas[ areaIndex].OidFromArea))
 					{
-						BOL_io = mDepreciationAreaStringList.GetObjectByOid(BOL_vk[ BOL_t7].OidFromArea).DepreciationAreaShortObject;
-						mFrame.AssignAreasGrid.SetCellValue(0, BOL_t7, BOL_io.Code);
+						sourceArea = mDepreciationAreaStringList.GetObjectByOid(copyAreas[ areaIndex].OidFromArea).DepreciationAreaShortObject;
+						mFrame.AssignAreasGrid.SetCellValue(0, areaIndex, sourceArea.Code);
 					}
 				}
 
@@ -189,14 +179,11 @@ namespace VFixedAssetReport
 					return ;
 				}
 
-				BOL_ri = BOL_oj.InterchangeDate;
-				mFrame.InterchangeDateField.SetDate(BOL_ri);
+				mFrame.InterchangeDateField.SetDate(interchangeAsset.InterchangeDate);
 
-				BOL_rj = BOL_oj.FromRetirementDate;
-				mFrame.FromRetirementDateField.SetDate(BOL_rj);
+				mFrame.FromRetirementDateField.SetDate(interchangeAsset.FromRetirementDate);
 
-				BOL_rk = BOL_oj.ToRetirementDate;
-				mFrame.ToRetirementDateField.SetDate(BOL_rk);
+				mFrame.ToRetirementDateField.SetDate(interchangeAsset.ToRetirementDate);
 
 				// The asset selection panel is limited to the retirement range now shown.
 				mFrame.VSelectFixedAssetShortsListPanel_1.FromRetirementDate = (DateTime) mFrame.FromRetirementDateField.GetDate();
@@ -204,24 +191,24 @@ namespace VFixedAssetReport
 			}
 			finally
 			{
-				BOL_os.Dispose();
+				guard.Dispose();
 			}
 		}
 
 		protected override void CheckCompany()
 		{
-			CompanyShort BOL_vo = null;
+			CompanyShort currentCompany = null;
 
 			// Firma prüfen und evtl. korrigieren!
-			BOL_vo = mDocumentController.GetCurrentCompany();
+			currentCompany = mDocumentController.GetCurrentCompany();
 
-			if(mStateHelper.CheckCompany(BOL_vo))
+			if(mStateHelper.CheckCompany(currentCompany))
 			{
 				mCompanyStringList?.Dispose();
 				// The target list excludes the current company, since assets are transferred to
 				// another company.
 				mCompanyStringList = new CompanyStringList(false, CompanyStringList.FilterType.FilterOutLevel1);
-				mCompanyStringList.RemoveVObject(BOL_vo);
+				mCompanyStringList.RemoveVObject(currentCompany);
 				mFrame.ToCompanyComboBox.VItems = mCompanyStringList;
 				mFrame.ToCompanyComboBox.SelectedIndex = -1;
 			}
@@ -231,12 +218,11 @@ namespace VFixedAssetReport
 
 		protected override FixedAssetReportFilter GetFilter()
 		{
-			InterchangeAsset BOL_vo = null;
-			int BOL_ui;
-			CopyDepreciationArea BOL_uy = null;
-			List<CopyDepreciationArea> BOL_vk = null;
-			BOL_uy = null;
-			string BOL_w0 = null;
+			InterchangeAsset interchangeAsset = null;
+			int areaIndex;
+			CopyDepreciationArea copyArea = null;
+			List<CopyDepreciationArea> copyAreas = null;
+			string sourceAreaCode = null;
 
 			// Ends any open cell edit so the typed value is in the grid before it is read.
 			mFrame.AssignAreasGrid.HideInplaceEdit();
@@ -245,51 +231,49 @@ namespace VFixedAssetReport
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
 			mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 
-			BOL_vo = null;
-
 			if(mFilter.HasInterchangeAsset)
 			{
-				BOL_vo = new InterchangeAsset(mFilter.InterchangeAssetObject);
+				interchangeAsset = new InterchangeAsset(mFilter.InterchangeAssetObject);
 			}
 			else
 			{
-				BOL_vo = new InterchangeAsset();
+				interchangeAsset = new InterchangeAsset();
 			}
 			
 			if(mFrame.ToCompanyComboBox.SelectedIndex > -1)
 			{
 				int selectedCompanyIndex = mFrame.ToCompanyComboBox.SelectedIndex;
-				BOL_vo.OidToCompany = mCompanyStringList.GetObject(ref selectedCompanyIndex).ObjectID;
+				interchangeAsset.OidToCompany = mCompanyStringList.GetObject(ref selectedCompanyIndex).ObjectID;
 			}
 			else
-				BOL_vo.OidToCompany = "";
+				interchangeAsset.OidToCompany = "";
 			
-			BOL_vk = new List<CopyDepreciationArea>();
+			copyAreas = new List<CopyDepreciationArea>();
 
 			// One entry per target area, in grid order; rows left blank have no source area.
-			for(BOL_ui = 0; mCopyToDepreciationAreaStringList != null && BOL_ui < mCopyToDepreciationAreaStringList.Count; BOL_ui++)
+			for(areaIndex = 0; mCopyToDepreciationAreaStringList != null && areaIndex < mCopyToDepreciationAreaStringList.Count; areaIndex++)
 			{
-				BOL_uy = new CopyDepreciationArea();
-				BOL_uy.OidToArea = mCopyToDepreciationAreaStringList.GetObject(ref BOL_ui).ObjectID;
-				BOL_w0 = mFrame.AssignAreasGrid.GetCellValueAsString(0, BOL_ui);
+				copyArea = new CopyDepreciationArea();
+				copyArea.OidToArea = mCopyToDepreciationAreaStringList.GetObject(ref areaIndex).ObjectID;
+				sourceAreaCode = mFrame.AssignAreasGrid.GetCellValueAsString(0, areaIndex);
 				
-				if(BOL_w0 != null && BOL_w0 != "")
-					BOL_uy.OidFromArea = mDepreciationAreaStringList.GetObject(BOL_w0).ObjectID;
+				if(sourceAreaCode != null && sourceAreaCode != "")
+					copyArea.OidFromArea = mDepreciationAreaStringList.GetObject(sourceAreaCode).ObjectID;
 				
-				BOL_vk.Add(BOL_uy);
+				copyAreas.Add(copyArea);
 			}
 
-			BOL_vo.CopyAreasSeq = new List<CopyDepreciationArea>(BOL_vk);
-			NetHelpers.delVec<CopyDepreciationArea>(ref BOL_vk);
+			interchangeAsset.CopyAreasSeq = new List<CopyDepreciationArea>(copyAreas);
+			NetHelpers.delVec<CopyDepreciationArea>(ref copyAreas);
 
-			BOL_vo.InterchangeDate = (DateTime) mFrame.InterchangeDateField.GetDate();
+			interchangeAsset.InterchangeDate = (DateTime) mFrame.InterchangeDateField.GetDate();
 
-			BOL_vo.FromRetirementDate = (DateTime) mFrame.FromRetirementDateField.GetDate();
+			interchangeAsset.FromRetirementDate = (DateTime) mFrame.FromRetirementDateField.GetDate();
 
-			BOL_vo.ToRetirementDate = (DateTime) mFrame.ToRetirementDateField.GetDate();
+			interchangeAsset.ToRetirementDate = (DateTime) mFrame.ToRetirementDateField.GetDate();
 
 			// Stored as a copy so later edits to the working object do not change the filter.
-			mFilter.InterchangeAssetObject = new InterchangeAsset(BOL_vo);
+			mFilter.InterchangeAssetObject = new InterchangeAsset(interchangeAsset);
 
 			return base.GetFilter();
 		}
@@ -323,18 +307,18 @@ namespace VFixedAssetReport
 		public void ShowDates()
 		{
 			FAFinancialYearShort selectedFAFinancialYearShort = null;
-			DateTime BOL_lx, BOL_ly;
+			DateTime endDate, startDate;
 
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
 			selectedFAFinancialYearShort = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 
-			BOL_ly = selectedFAFinancialYearShort.StartDate;
-			mFrame.FromRetirementDateField.SetDate(BOL_ly);
+			startDate = selectedFAFinancialYearShort.StartDate;
+			mFrame.FromRetirementDateField.SetDate(startDate);
 
-			BOL_lx = selectedFAFinancialYearShort.EndDate;
-			mFrame.ToRetirementDateField.SetDate(BOL_lx);
+			endDate = selectedFAFinancialYearShort.EndDate;
+			mFrame.ToRetirementDateField.SetDate(endDate);
 
-			mFrame.InterchangeDateField.SetDate(BOL_lx);
+			mFrame.InterchangeDateField.SetDate(endDate);
 
 			mFrame.VSelectFixedAssetShortsListPanel_1.FromRetirementDate = (DateTime) mFrame.FromRetirementDateField.GetDate();
 			mFrame.VSelectFixedAssetShortsListPanel_1.UntilRetirementDate = (DateTime) mFrame.ToRetirementDateField.GetDate();
@@ -346,28 +330,25 @@ namespace VFixedAssetReport
 		/// </summary>
 		public bool CheckFinancialYear(DateTime d)
 		{
-			bool BOL_uu;
-			FAFinancialYearShort BOL_xi = null;
-			bool RetValue;
+			bool inYear;
+			FAFinancialYearShort selectedYear = null;
 			
 			int selectedYearIndex = mFrame.YearComboBox.SelectedIndex;
-			BOL_xi = mFinancialYearStringList.GetObject(ref selectedYearIndex);
+			selectedYear = mFinancialYearStringList.GetObject(ref selectedYearIndex);
 			
-			BOL_uu = BOL_xi.CheckFinancialYear(d);
+			inYear = selectedYear.CheckFinancialYear(d);
 
-			if(BOL_uu == false)
+			if(inYear == false)
 				TVMessageDialog.MessageDlg(mMessages.Strings[ 0], MessageBoxIcon.Exclamation, MessageBoxButtons.OK, 0);
 			
-			RetValue = BOL_uu;
-			
-			return RetValue;
+			return inYear;
 		}
 
 		public void ToCompanyComboBoxChange()
 		{
-			VWaitCursor BOL_s0 = null;
+			VWaitCursor waitCursor = null;
 
-			using(BOL_s0 = new VWaitCursor())
+			using(waitCursor = new VWaitCursor())
 			{
 				EnableSave();
 
@@ -402,22 +383,22 @@ namespace VFixedAssetReport
 
 		private void InitAssignAreasGrid()
 		{
-			int BOL_t7;
-			DepreciationAreaShort BOL_io = null;
+			int areaIndex;
+			DepreciationAreaShort targetArea = null;
 
 			mFrame.AssignAreasGrid.Empty();
 
 			if(mCopyToDepreciationAreaStringList != null)
 			{
-				for(BOL_t7 = 0; BOL_t7 < mCopyToDepreciationAreaStringList.Count; BOL_t7++)
+				for(areaIndex = 0; areaIndex < mCopyToDepreciationAreaStringList.Count; areaIndex++)
 				{
 					// The grid after Empty() is taken to still have one row, so rows are added
 					// only from the second area onward. The argument is true for the last row.
-					if(BOL_t7 > 0)
-						mFrame.AssignAreasGrid.AppendRow(BOL_t7 == mCopyToDepreciationAreaStringList.Count -1);
+					if(areaIndex > 0)
+						mFrame.AssignAreasGrid.AppendRow(areaIndex == mCopyToDepreciationAreaStringList.Count -1);
 
-					BOL_io = mCopyToDepreciationAreaStringList.GetObject(ref BOL_t7).DepreciationAreaShortObject;
-					mFrame.AssignAreasGrid.SetCellValue(1, BOL_t7, BOL_io.Code);
+					targetArea = mCopyToDepreciationAreaStringList.GetObject(ref areaIndex).DepreciationAreaShortObject;
+					mFrame.AssignAreasGrid.SetCellValue(1, areaIndex, targetArea.Code);
 				}
 			}
 		}
