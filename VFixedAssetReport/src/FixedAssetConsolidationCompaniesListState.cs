@@ -47,9 +47,7 @@ namespace VFixedAssetReport
 
 		public override VarCom10.TVTranslator GetTranslator()
 		{
-			VarCom10.TVTranslator RetValue;
-			RetValue = mFrame.ListTranslator;
-			return RetValue;
+			return mFrame.ListTranslator;
 		}
 
 		public override void Initialize()
@@ -80,27 +78,25 @@ namespace VFixedAssetReport
 
 		public override void FillData()
 		{
-			CompanyShort BOL_vo = null;
-			Guard BOL_sg = null;
-			
-			BOL_vo = null;
+			CompanyShort company = null;
+			Guard guard = null;
 
 			if(!IsValid())
 			{
 				return ;
 			}
 
-			BOL_sg = new Guard(mDocumentController);
+			guard = new Guard(mDocumentController);
 
 			try
 			{
-				BOL_vo = GetSelected();
-				mGrid.SetCellValue(1, mPos, BOL_vo.Code);
-				mGrid.SetCellValue(2, mPos, BOL_vo.ShortName);
+				company = GetSelected();
+				mGrid.SetCellValue(1, mPos, company.Code);
+				mGrid.SetCellValue(2, mPos, company.ShortName);
 			}
 			finally
 			{
-				BOL_sg.Dispose();
+				guard.Dispose();
 			}
 		}
 
@@ -110,16 +106,12 @@ namespace VFixedAssetReport
 
 		public override string GetId()
 		{
-			string RetValue;
-			RetValue = STATE_ID;
-			return RetValue;
+			return STATE_ID;
 		}
 
 		public override List<CompanyShort> GetBos()
 		{
-			List<CompanyShort> RetValue;
-			RetValue = AssetAccountingWrapper.AssetaccountingSetup.GetCompaniesWithExistingSetup();
-			return RetValue;
+			return AssetAccountingWrapper.AssetaccountingSetup.GetCompaniesWithExistingSetup();
 		}
 
 		public override void UpdateActions()
@@ -128,14 +120,14 @@ namespace VFixedAssetReport
 
 		public override VarCom10.VCellFormatter GridGetCellFormatter(int col, int row)
 		{
-			VarCom10.VBoolCellFormatter BOL_vo = null;
+			VarCom10.VBoolCellFormatter boolFormatter = null;
 			
-			BOL_vo = new VarCom10.VBoolCellFormatter();
+			boolFormatter = new VarCom10.VBoolCellFormatter();
 			
 			switch(col)
 			{
 				case 0:
-					return BOL_vo;
+					return boolFormatter;
 			}
 
 			return null;
@@ -161,16 +153,16 @@ namespace VFixedAssetReport
 		{
 			List<CompanyShort> RetValue;
 			RetValue = new List<CompanyShort>();
-			int BOL_ui;
+			int row;
 			
 			if(IsValid())
 			{
-				for(BOL_ui = 0; BOL_ui < mBos.Count; BOL_ui++)
+				for(row = 0; row < mBos.Count; row++)
 				{
-					if(mGrid.GetCellValueAsBool(0, BOL_ui) == true)
+					if(mGrid.GetCellValueAsBool(0, row) == true)
 					{
 						// Adds copies, so callers can change the result without touching mBos.
-						RetValue.Add(new CompanyShort(mBos[BOL_ui]));
+						RetValue.Add(new CompanyShort(mBos[row]));
 					}
 				}
 			}
@@ -184,23 +176,23 @@ namespace VFixedAssetReport
 		/// </summary>
 		public void SetSelectedCompanyShorts(List<CompanyShort> companyShorts)
 		{
-			int BOL_ui;
-			int BOL_ux;
+			int row;
+			int companyIndex;
 			
-			for(BOL_ui = 0; BOL_ui < mGrid.GetRowCount(); BOL_ui++)
+			for(row = 0; row < mGrid.GetRowCount(); row++)
 			{
-				mGrid.SetCellValue(0, BOL_ui, false);
+				mGrid.SetCellValue(0, row, false);
 			}
 
 			if(companyShorts != null && IsValid())
 			{
-				for(BOL_ux = 0; BOL_ux < companyShorts.Count; BOL_ux++)
+				for(companyIndex = 0; companyIndex < companyShorts.Count; companyIndex++)
 				{
-					for(BOL_ui = 0; BOL_ui < mBos.Count; BOL_ui++)
+					for(row = 0; row < mBos.Count; row++)
 					{
-						if(companyShorts[ BOL_ux].IsEqual(mBos[ BOL_ui]))
+						if(companyShorts[ companyIndex].IsEqual(mBos[ row]))
 						{
-							mGrid.SetCellValue(0, BOL_ui, true);
+							mGrid.SetCellValue(0, row, true);
 						}
 					}
 				}
@@ -223,13 +215,13 @@ namespace VFixedAssetReport
 		public void SelectAllAction(bool select)
 		{
 			EnableSave();
-			int BOL_ui;
+			int row;
 
-			for(BOL_ui = 0; BOL_ui < mGrid.GetRowCount(); BOL_ui++)
+			for(row = 0; row < mGrid.GetRowCount(); row++)
 			{
-				if(GridIsCellEditable(0, BOL_ui))
+				if(GridIsCellEditable(0, row))
 				{
-					mGrid.SetCellValue(0, BOL_ui, select);
+					mGrid.SetCellValue(0, row, select);
 				}
 			}
 		}
