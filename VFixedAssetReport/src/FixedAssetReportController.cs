@@ -32,14 +32,13 @@ namespace VFixedAssetReport
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public override bool IsCompanySelectionEnabled()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
-        public void CreateAttributes( List<Attribute> A_0)
+        public void CreateAttributes( List<Attribute> attributes)
         {
             // Replacing the list does not dispose the one held before.
-            mAttributeStringList = new AttributeStringList(A_0);
+            mAttributeStringList = new AttributeStringList(attributes);
         }
 
         public void CreateEmptyAttributes()
@@ -49,50 +48,45 @@ namespace VFixedAssetReport
 
         public AttributeStringList GetAttributes()
         {
-            AttributeStringList result = mAttributeStringList;
-            return result;
+            return mAttributeStringList;
         }
 
-        public List<Attribute> GetAttributes( TTntStringList A_0)
+        public List<Attribute> GetAttributes( TTntStringList codes)
         {
-            Attribute A2;
             int i;
             int j;
-            Attribute A3;
+            Attribute attribute;
 
             // The result follows the order of the requested codes, not the order of the stored
             // list.
-            List<Attribute> T0 = null;
-            A2 = null;
-            T0 = new List<Attribute>();
-            for (i = 0; i < A_0.Count; i++)
+            List<Attribute> attributes = null;
+            attributes = new List<Attribute>();
+            for (i = 0; i < codes.Count; i++)
             {
                 // Index 0 of the attribute list is never read; matching starts at index 1.
-                for (j = 1; j < (int)(((TTntStringList)(mAttributeStringList)).Count); j++)
+                for (j = 1; j < mAttributeStringList.Count; j++)
                 {
                     // Each entry is read as a new copy, and the finally below disposes that copy
                     // even when the codes differ and the loop continues.
-                    A3 = new Attribute(((VObjectStringList<Attribute>)(mAttributeStringList)).GetObject(ref j));
+                    attribute = new Attribute(mAttributeStringList.GetObject(ref j));
                     try
                     {
-                        A2 = A3;
-                        if (Convert.ToString(A2.GetAttributeCode()) != A_0.Strings[i])
+                        if (Convert.ToString(attribute.GetAttributeCode()) != codes.Strings[i])
                             continue;
                         // A second copy goes into the result, so the caller owns it and it
                         // outlives the disposed working copy.
-                        T0.Add(new Attribute(A2));
+                        attributes.Add(new Attribute(attribute));
                     }
                     finally
                     {
-                        A2.Dispose();
+                        attribute.Dispose();
                     }
                     // Only the first attribute whose code matches is taken for each requested
                     // code; a code with no match adds nothing.
                     break;
                 }
             }
-            List<Attribute> result = T0;
-            return result;
+            return attributes;
         }
 
         /// <summary>
@@ -110,8 +104,7 @@ namespace VFixedAssetReport
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                bool result = mIsSheduler;
-                return result;
+                return mIsSheduler;
             }
             [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             set
@@ -121,9 +114,9 @@ namespace VFixedAssetReport
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
