@@ -155,7 +155,7 @@ namespace VFixedAssetReport
         /// <summary>
         /// This page adds no extra filters.
         /// </summary>
-        protected override void GetAdditionalFilters(List<ExtendedFilter> A_0)
+        protected override void GetAdditionalFilters(List<ExtendedFilter> filters)
         {
         }
 
@@ -178,11 +178,11 @@ namespace VFixedAssetReport
 
         
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Only the disposing path touches mFrame. In the finalizer path, other managed objects
             // may already be gone.
-            if (A_0)
+            if (disposing)
             {
                 // The try/finally makes sure base disposal still runs if detaching from the frame
                 // throws.

@@ -274,7 +274,7 @@ namespace VFixedAssetReport
 			}
 		}
 		
-		protected override void GetAdditionalFilters(List<ExtendedFilter> A_0)
+		protected override void GetAdditionalFilters(List<ExtendedFilter> filters)
 		{
 		}
 		
@@ -305,9 +305,9 @@ namespace VFixedAssetReport
 		
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// ReleaseResources detaches this state from the frame and disposes the page-break
 				// list; the base is still disposed if that throws.

@@ -87,8 +87,8 @@ namespace VFixedAssetReport {
     /// Owned components are released first; the finally still runs the base disposal if that
     /// throws.
     /// </summary>
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         try {
           this.DisposeComponents();
         } finally {

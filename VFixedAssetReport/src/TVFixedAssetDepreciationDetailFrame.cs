@@ -63,11 +63,11 @@ namespace VFixedAssetReport
         #pragma warning disable 1591
         #pragma warning disable 109
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// Releases the designer components only when disposing explicitly; base.Dispose runs
 			// in every case, even if components.Dispose throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -78,12 +78,12 @@ namespace VFixedAssetReport
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 			}
 			else
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
         #pragma warning restore 109
