@@ -123,18 +123,18 @@ namespace VFixedAssetReport
 		{
 			// Records whether InitializeComponent finished, so a half-built form can be disposed
 			// in the finally block.
-			bool flag = false;
+			bool initialized = false;
 
 		    try
 		    {
 		        InitializeComponent();
-		        flag = true;
+		        initialized = true;
 		    }
 		    finally
 		    {
 		        // InitializeComponent threw, so the base form is disposed before the exception
 		        // leaves the constructor.
-		        if (!flag)
+		        if (!initialized)
 		        {
 		            base.Dispose(true);
 		        }
@@ -219,12 +219,12 @@ namespace VFixedAssetReport
 					SetSave(mFixedAssetReportController.IsSaveable());
 					SetNew(mFixedAssetReportController.IsCreateable());
 					SetDelete(mFixedAssetReportController.IsDeleteable());
-					bool flag = false;
+					bool executableType = false;
 					// These three types can print, and show Execute, even when the controller
 					// reports nothing printable.
-					flag = ((itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS || itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW || itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW) ? true : false);
-					SetPrint(mFixedAssetReportController.IsPrintable() || flag);
-					bool flag2;
+					executableType = ((itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS || itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW || itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW) ? true : false);
+					SetPrint(mFixedAssetReportController.IsPrintable() || executableType);
+					bool asciiVisible;
 					if (itvfixedAssetReportForm.GetType() != FixedAssetReportEnum.ASSETHISTORICPURCHASEPRICES && 
 						itvfixedAssetReportForm.GetType() != FixedAssetReportEnum.ASSETMOVEMENTS && 
 						itvfixedAssetReportForm.GetType() != FixedAssetReportEnum.ASSETSTOCK && 
@@ -234,28 +234,27 @@ namespace VFixedAssetReport
 						itvfixedAssetReportForm.GetType() != FixedAssetReportEnum.INVESTMENTOVERVIEW && 
 						itvfixedAssetReportForm.GetType() != FixedAssetReportEnum.ASSETDISPOSALS)
 					{
-						flag2 = false;
+						asciiVisible = false;
 					}
 					else
 					{
-						flag2 = true;
+						asciiVisible = true;
 					}
-					AsciiAction.Visible = flag2;
+					AsciiAction.Visible = asciiVisible;
 					AsciiAction.Enabled = mFixedAssetReportController.IsPrintable();
-					bool flag3;
+					bool archiveVisible;
 					if (itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.DEPRECIATIONMOVEMENTS || 
 						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.ASSETOVERVIEW || 
 						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.RAOVERVIEW || 
 						itvfixedAssetReportForm.GetType() == FixedAssetReportEnum.FIXEDASSETSLIST)
 					{
-						flag3 = false;
+						archiveVisible = false;
 					}
 					else
 					{
-						flag3 = true;
+						archiveVisible = true;
 					}
-					bool visible = flag3;
-					ArchiveAction.Visible = visible;
+					ArchiveAction.Visible = archiveVisible;
 					// Archiving needs the ARAA02 license and a printable report. Either one alone
 					// leaves the action disabled.
 					ArchiveAction.Enabled = ((BaseWrapper.LicenseAndISWInfo.GetLicenseAndISWInfo().IsLicensed("ARAA02") && mFixedAssetReportController.IsPrintable()) ? true : false);
@@ -271,7 +270,7 @@ namespace VFixedAssetReport
 						PrintServiceAction.Visible = false;
 						AsciiAction.Visible = false;
 					}
-					ExecAction.Visible = flag;
+					ExecAction.Visible = executableType;
 					ExecAction.Enabled = mFixedAssetReportController.IsPrintable();
 					// The separator is shown only when at least one of the three actions after it
 					// is visible, so no separator is left with nothing beside it.
@@ -306,17 +305,11 @@ namespace VFixedAssetReport
 			}
 		}
 
-		private void fg()
+		private void DisposeComponents()
 		{
-			object obj;
-			
 		    if (components != null)
 		    {
-		        obj = components;
-		        if (obj != null)
-		        {
-		            ((IDisposable)obj).Dispose();
-		        }
+		        components.Dispose();
 		    }
 		}
 
@@ -713,25 +706,25 @@ namespace VFixedAssetReport
 		/// </summary>
 		private void FormDestroy(object Sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-		    FixedAssetReportDetailState mFixedAssetReportDetailState = this.mFixedAssetReportDetailState;
+		    FixedAssetReportDetailState detailState = this.mFixedAssetReportDetailState;
 
-		    if (mFixedAssetReportDetailState != null)
+		    if (detailState != null)
 		    {
-		        mFixedAssetReportDetailState.Dispose();
+		        detailState.Dispose();
 		    }
 
-		    FixedAssetReportListState mFixedAssetReportListState = this.mFixedAssetReportListState;
+		    FixedAssetReportListState listState = this.mFixedAssetReportListState;
 
-		    if (mFixedAssetReportListState != null)
+		    if (listState != null)
 		    {
-		        mFixedAssetReportListState.Dispose();
+		        listState.Dispose();
 		    }
 
-		    FixedAssetReportController mFixedAssetReportController = this.mFixedAssetReportController;
+		    FixedAssetReportController controller = this.mFixedAssetReportController;
 
-		    if (mFixedAssetReportController != null)
+		    if (controller != null)
 		    {
-		        mFixedAssetReportController.Dispose();
+		        controller.Dispose();
 		    }
 
 		    this.mFixedAssetReportController = null;
@@ -787,19 +780,19 @@ namespace VFixedAssetReport
 		/// </summary>
 		private void AsciiActionExecute(object Sender, EventArgs e)
 		{
-			string str = null;
+			string fileName = null;
 			if (!((VState)mFixedAssetReportDetailState).IsCurrentState())
 			{
 				mFixedAssetReportDetailState.Initialize();
 			}
-			str = VarCom10.GuiHelper.AskCSV("");
+			fileName = VarCom10.GuiHelper.AskCSV("");
 			// A cancelled or empty file choice leaves the print helper's file name unchanged and
 			// writes nothing.
-			if (string.IsNullOrEmpty(str))
+			if (string.IsNullOrEmpty(fileName))
 			{
 				return;
 			}
-			((VState)mFixedAssetReportDetailState).GetPrintServiceHelper().SetFileName(str);
+			((VState)mFixedAssetReportDetailState).GetPrintServiceHelper().SetFileName(fileName);
 			mFixedAssetReportDetailState.PrintAsText(false);
 		}
 
@@ -809,17 +802,17 @@ namespace VFixedAssetReport
 		/// </summary>
 		private void TVFixedAssetReportForm_Load(object sender, EventArgs e)
 		{
-			TTntAction tTntActions;
+			TTntAction saveAction;
 			TTntActionList actionList = null;
 			if (!DesignMode && !VarCom10.NetHelpers.Designing())
 			{
 				base.MdiParent = Application.OpenForms[0];
 				base.Icon = Application.OpenForms[0].Icon;
 				actionList = null;
-				tTntActions = VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
-				if (tTntActions != null)
+				saveAction = VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
+				if (saveAction != null)
 				{
-					actionList = (TTntActionList)tTntActions.ActionList;
+					actionList = (TTntActionList)saveAction.ActionList;
 				}
                 actionList.SetAction(SaveButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
                 actionList.SetAction(BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
@@ -836,7 +829,7 @@ namespace VFixedAssetReport
 		}
 
 		/// <summary>
-		/// Disposing with true releases the component container through fg. The finally block still
+		/// Disposing with true releases the component container through DisposeComponents. The finally block still
 		/// disposes the base form if that step throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
@@ -846,7 +839,7 @@ namespace VFixedAssetReport
 			{
 				try
 				{
-					fg();
+					DisposeComponents();
 				}
 				finally
 				{
