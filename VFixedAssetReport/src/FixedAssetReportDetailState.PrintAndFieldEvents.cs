@@ -521,7 +521,7 @@ namespace VFixedAssetReport
 
         public void DepreciationAreaComboBoxChange()
         {
-            bool flag;
+            bool supported;
             DepreciationAreaShort daShort = null;
 
             // Skip this while the panel is hidden. The selection is not meaningful then, and the
@@ -536,18 +536,18 @@ namespace VFixedAssetReport
             // area supports them. When an area does not, the operator is reset to entry 0 and the
             // text is cleared, so no hidden filter reaches the report.
             daShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
-            flag = daShort.SpecialDep;
-            mFrame.SpecDeprMethodComboBox.Enabled = flag;
-            mFrame.SpecDeprMethodEditPanel.Enabled = flag;
-            if (!flag)
+            supported = daShort.SpecialDep;
+            mFrame.SpecDeprMethodComboBox.Enabled = supported;
+            mFrame.SpecDeprMethodEditPanel.Enabled = supported;
+            if (!supported)
             {
                 mFrame.SpecDeprMethodComboBox.SelectedIndex = 0;
                 mFrame.SpecDeprMethodEditPanel.Text = "";
             }
-            flag = daShort.ImputedInterest;
-            mFrame.InterestMethodComboBox.Enabled = flag;
-            mFrame.InterestMethodEditPanel.Enabled = flag;
-            if (!flag)
+            supported = daShort.ImputedInterest;
+            mFrame.InterestMethodComboBox.Enabled = supported;
+            mFrame.InterestMethodEditPanel.Enabled = supported;
+            if (!supported)
             {
                 mFrame.InterestMethodComboBox.SelectedIndex = 0;
                 mFrame.InterestMethodEditPanel.Text = "";
