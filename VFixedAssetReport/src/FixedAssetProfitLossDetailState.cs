@@ -153,26 +153,24 @@ public class FixedAssetProfitLossDetailState : FixedAssetReportDetailState
 		// from period, and the to date from the end of the to period.
 		if (mFrame.FinancialYearPLComboBox.SelectedIndex > 0)
 		{
-			int i;
+			int yearIndex;
 
-			i = mFrame.FinancialYearPLComboBox.SelectedIndex;
-			mFilter.FinancialYear= mFinancialYearStringListEmptyEntry.GetObject(ref i);
+			yearIndex = mFrame.FinancialYearPLComboBox.SelectedIndex;
+			mFilter.FinancialYear= mFinancialYearStringListEmptyEntry.GetObject(ref yearIndex);
 
 			try
 			{
 				period = null;
-				int i2;
-				i2 = mFrame.FromPeriodPLComboBox.SelectedIndex;
-				period = (FAFinancialPeriod)mFinancialYearPeriodStringList.GetObject(ref i2);
-				System.DateTime fromProcessingDate2 = period.StartDate;
-				profitLossFilter.FromProcessingDate = fromProcessingDate2;
+				int fromPeriodIndex;
+				fromPeriodIndex = mFrame.FromPeriodPLComboBox.SelectedIndex;
+				period = (FAFinancialPeriod)mFinancialYearPeriodStringList.GetObject(ref fromPeriodIndex);
+				profitLossFilter.FromProcessingDate = period.StartDate;
 
 
-				int i3;
-				i3 = mFrame.ToPeriodPLComboBox.SelectedIndex;
-				period = (FAFinancialPeriod)mFinancialYearPeriodStringList.GetObject(ref i3);
-				System.DateTime toProcessingDate2 = period.EndDate;
-				profitLossFilter.ToProcessingDate = toProcessingDate2;
+				int toPeriodIndex;
+				toPeriodIndex = mFrame.ToPeriodPLComboBox.SelectedIndex;
+				period = (FAFinancialPeriod)mFinancialYearPeriodStringList.GetObject(ref toPeriodIndex);
+				profitLossFilter.ToProcessingDate = period.EndDate;
 			}
 			catch(VException) {}
 		}
