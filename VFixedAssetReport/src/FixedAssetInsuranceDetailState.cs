@@ -121,7 +121,6 @@ namespace VFixedAssetReport
         protected override AssetAccountingWrapper.FixedAssetReportFilter GetFilter()
         {
             AssetAccountingWrapper.InsuranceReportFilter lInsuranceFilter = null;
-            AssetAccountingWrapper.FixedAssetReportFilter lRet = null;
             Int32 lISIndex = mFrame.FinancialYearISComboBox.SelectedIndex;
 
             // GetObject takes the index by ref, so lISIndex may be changed by the call.
@@ -148,8 +147,7 @@ namespace VFixedAssetReport
             // has to happen before base.GetFilter builds the result from mFilter.
             mFilter.InsuranceFilter = new AssetAccountingWrapper.InsuranceReportFilter(lInsuranceFilter);
 
-            lRet = base.GetFilter();
-            return lRet;
+            return base.GetFilter();
         }
 
         /// <summary>
