@@ -23,7 +23,7 @@ namespace VFixedAssetReport
 		private FixedAssetReportController mController;
 		private FormFeedEnumStringList mFormFeedEnumStringList;
 		
-		public FixedAssetInventoryDetailState(TVFixedAssetInventoryDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> __unnamed002) : base(frame, controller, __unnamed002)
+		public FixedAssetInventoryDetailState(TVFixedAssetInventoryDetailFrame frame, FixedAssetReportController controller, DataSource<FixedAssetReport, EmptyData> dataSource) : base(frame, controller, dataSource)
 		{
 			this.mFrame = frame;
 			this.mFrame.DescriptionINComboBox.VItems = mAssetNameEnumStringList;
@@ -60,16 +60,12 @@ namespace VFixedAssetReport
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator _fin_ret = null;
-			_fin_ret = mFrame.DetailTranslator;
-			return _fin_ret;
+			return mFrame.DetailTranslator;
 		}
 
 		public override String GetId()
 		{
-			String _fin_ret = null;
-			_fin_ret = FixedAssetInventoryDetailState.STATE_ID;
-			return _fin_ret;
+			return FixedAssetInventoryDetailState.STATE_ID;
 		}
 
 		public override void FillData()
@@ -77,13 +73,11 @@ namespace VFixedAssetReport
 			VDate v_tempStartPeriodDate = null,  v_startPeriodDate = null,  v_financialYearDate = null,  v_lastOpenYearDate = null;
 			InventoryReportFilter v_inventoryReportFilter = null;
 			int v_i = 0;
-			Guard dummy_1 = null;
 			v_inventoryReportFilter = null;
-			Guard __2017062211463701471917 = new Guard(mDocumentController);
+			Guard v_guard = new Guard(mDocumentController);
 			bool _fin_normalExit = false;
 			try
 			{
-				dummy_1 = __2017062211463701471917;
 				base.FillData();
 				v_inventoryReportFilter = new InventoryReportFilter(mFilter.InventoryFilter);
 				// If no valid year applies, the selection falls back in turn: today's date, then
@@ -113,7 +107,7 @@ namespace VFixedAssetReport
 						v_tempStartPeriodDate.Dispose();
 					}
 				}
-				catch (VException _e)
+				catch (VException)
 				{
 					try
 					{
@@ -199,25 +193,23 @@ namespace VFixedAssetReport
 			{
 				if ( ! _fin_normalExit )
 				{
-					dummy_1.Dispose();
+					v_guard.Dispose();
 				}
 			}
-			dummy_1.Dispose();
+			v_guard.Dispose();
 		}
 
 		protected override FixedAssetReportFilter GetFilter()
 		{
-			FixedAssetReportFilter _fin_ret = null;
 			InventoryReportFilter v_filter = null;
 			int v_i = 0;
 			FAFinancialPeriod v_period = null;
-			int v_dummyIndex = 0;
-			DateTime v_endPeriodDate;
-			int v_dummyIndex0;
+			int v_yearIndex = 0;
+			int v_periodIndex;
 
 			// Ref is used on a local copy, so the combo box's index is never passed by reference.
-			v_dummyIndex = mFrame.FinancialYearINComboBox.SelectedIndex;
-			mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref v_dummyIndex);
+			v_yearIndex = mFrame.FinancialYearINComboBox.SelectedIndex;
+			mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref v_yearIndex);
 			v_filter = null;
 			// Starting from a copy of the saved inventory filter keeps any fields this page does
 			// not set.
@@ -231,12 +223,11 @@ namespace VFixedAssetReport
 			}
 			try
 			{
-				v_dummyIndex0 = mFrame.PeriodINComboBox.SelectedIndex;
-				v_period = mFinancialYearPeriodStringList.GetObject(ref v_dummyIndex0);
-				v_endPeriodDate = v_period.EndDate;
-				v_filter.ToProcessingDate = v_endPeriodDate;
+				v_periodIndex = mFrame.PeriodINComboBox.SelectedIndex;
+				v_period = mFinancialYearPeriodStringList.GetObject(ref v_periodIndex);
+				v_filter.ToProcessingDate = v_period.EndDate;
 			}
-			catch (VException _e)
+			catch (VException)
 			{
 			}
 			v_filter.WithFullDisposal = mFrame.FullDisposalCheckBox.Checked;
@@ -255,8 +246,7 @@ namespace VFixedAssetReport
 			// A copy is stored, so later changes to the local filter do not reach the saved
 			// filter.
 			mFilter.InventoryFilter = new InventoryReportFilter(v_filter);
-			_fin_ret = base.GetFilter();
-			return _fin_ret;
+			return base.GetFilter();
 		}
 		
 		public override void SelectPopupMenuPopup()
