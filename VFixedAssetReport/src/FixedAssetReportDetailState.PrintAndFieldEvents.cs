@@ -106,7 +106,7 @@ namespace VFixedAssetReport
             string tmpFileName;
             VPrintCallback returnObject;
             VString fileName;
-            DateTime mNow = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             fileName = new VString(GetPrintHelper().GetFileName());
 
@@ -116,7 +116,7 @@ namespace VFixedAssetReport
                 // finally block.
                 tmpFileName = fileName;
                 returnObject = mBo.Print(((BWObjectStruct)LocaleManager.Instance().GetCurrentLanguage()).ObjectID, mType, GetPrintHelper().
-                    GetReportExportFormat(), tmpFileName, mNow.ToLongTimeString());
+                    GetReportExportFormat(), tmpFileName, now.ToLongTimeString());
             }
             finally
             {
@@ -352,10 +352,10 @@ namespace VFixedAssetReport
 
         public override VPrintServiceCallback GetPrintServiceCallback()
         {
-            DateTime mNow = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             return mBo.PrintService(((BWObjectStruct)LocaleManager.Instance().GetCurrentLanguage()).ObjectID, mType,
-                GetPrintServiceHelper().GetServiceType(), mNow.ToLongTimeString());
+                GetPrintServiceHelper().GetServiceType(), now.ToLongTimeString());
         }
 
         /// <summary>
@@ -669,7 +669,6 @@ namespace VFixedAssetReport
 
         public void ToAcquValueNumberFieldExit()
         {
-            int zero = 0;
             decimal From;
             decimal To;
 
@@ -677,7 +676,7 @@ namespace VFixedAssetReport
             To = mFrame.ToAcquValueNumberField.GetDecimal();
             // Zero means the bound is not set, so the check only runs when both values are set.
             // For example, From 500 and To 200 clears To back to 0.
-            if (From != zero && To != zero && To < From)
+            if (From != 0 && To != 0 && To < From)
             {
                 FromToMessage(mFrame.AcquValueLabel.Text);
                 mFrame.ToAcquValueNumberField.SetFixed(new VFixed(0));
@@ -686,13 +685,12 @@ namespace VFixedAssetReport
 
         public void ToResValueNumberFieldExit()
         {
-            int zero = 0;
             decimal From;
             decimal To;
 
             From = mFrame.FromResValueNumberField.GetDecimal();
             To = mFrame.ToResValueNumberField.GetDecimal();
-            if (From != zero && To != zero && To < From)
+            if (From != 0 && To != 0 && To < From)
             {
                 FromToMessage(mFrame.ResValueLabel.Text);
                 mFrame.ToResValueNumberField.SetFixed(new VFixed(0));
