@@ -111,8 +111,7 @@ namespace VFixedAssetReport
         /// <returns>The detail frame translator.</returns>
         public override TVTranslator GetTranslator()
         {
-            var translator = mFrame.DetailTranslator;
-            return translator;
+            return mFrame.DetailTranslator;
         }
 
         /// <summary>
@@ -121,8 +120,7 @@ namespace VFixedAssetReport
         /// <returns>string identifying the detail state.</returns>
         public override string GetId()
         {
-            var id = STATE_ID;
-            return id;
+            return STATE_ID;
         }
 
         /// <summary>
@@ -139,10 +137,8 @@ namespace VFixedAssetReport
                     : new DepreciationPreviewReportFilter();
                 mFrame.VersionDPComboBox.SelectedIndex = mPreviewVersionEnumStringList.GetIndex(filter.Version);
                 mFrame.NumberOfYearsDPNumberField.SetInt(filter.NumberOfYears);
-                var fromDate = filter.FromDate;
-                mFrame.FromPreviewDPDateField.SetDate(fromDate);
-                var toDate = filter.ToDate;
-                mFrame.ToPreviewDPDateField.SetDate(toDate);
+                mFrame.FromPreviewDPDateField.SetDate(filter.FromDate);
+                mFrame.ToPreviewDPDateField.SetDate(filter.ToDate);
                 mFrame.SortDPComboBox.SelectedIndex = mSortEnumStringList.GetIndex(filter.PreviewSort);
                 mFrame.GroupTotalDPCheckBox.Checked = filter.PrintGroupTotalOnly;
                 mFrame.DescriptionDPComboBox.SelectedIndex = mAssetNameEnumStringList.GetIndex(filter.AssetNameType);
@@ -203,8 +199,7 @@ namespace VFixedAssetReport
             filter.WithCostCentres = mFrame.WithCostCentresCheckBox.Checked;
             // A copy is stored, so later changes to the local filter do not reach mFilter.
             mFilter.DepreciationPreviewFilter = new DepreciationPreviewReportFilter(filter);
-            var result = base.GetFilter();
-            return result;
+            return base.GetFilter();
         }
 
         /// <summary>
