@@ -55,17 +55,11 @@ namespace VFixedAssetReport {
         }
         
         public override VarCom10.TVTranslator GetTranslator() {
-            VarCom10.TVTranslator translator = default(VarCom10.TVTranslator);
-            VarCom10.TVTranslator result = this.mFrame.DetailTranslator;
-            translator = result;
-            return translator;
+            return this.mFrame.DetailTranslator;
         }
         
         public override string GetId() {
-            string id = default(string);
-            string result = FixedAssetQuantityDetailState.STATE_ID;
-            id = result;
-            return id;
+            return FixedAssetQuantityDetailState.STATE_ID;
         }
         
         /// <summary>
@@ -75,7 +69,6 @@ namespace VFixedAssetReport {
         /// </summary>
         public override void FillData() {
             AssetAccountingWrapper.QuantityReportFilter filter = null;
-            VarCom10.Guard guard = null;
             filter = null;
             // The guard on the document controller is disposed exactly once: in the finally block
             // if the body throws, otherwise after it.
@@ -83,7 +76,6 @@ namespace VFixedAssetReport {
             bool _wasStackBasedConstructed = false;
             try {
                 // base.FillData runs first because it fills the year and period lists used below.
-                guard = documentGuard;
                 base.FillData();
                 // The quantity filter is copied, so changes here leave the saved one untouched.
                 filter = new AssetAccountingWrapper.QuantityReportFilter(this.mFilter.QuantityFilter);
@@ -102,10 +94,9 @@ namespace VFixedAssetReport {
                         VDate fromDate = new VDate(filter.FromProcessingDate);
                         bool _wasStackBasedConstructed1 = false;
                         try {
-                            VDate min = fromDate;
                             // Each VDate is disposed once: in its finally block if the lookup
                             // throws, otherwise right after the block.
-                            this.mFrame.FromPeriodQUComboBox.SelectedIndex = this.mFinancialYearPeriodStringList.GetIndexOfPeriod(min);
+                            this.mFrame.FromPeriodQUComboBox.SelectedIndex = this.mFinancialYearPeriodStringList.GetIndexOfPeriod(fromDate);
                             _wasStackBasedConstructed1 = true;
                         }
                         finally {
@@ -117,8 +108,7 @@ namespace VFixedAssetReport {
                         VDate toDate = new VDate(filter.ToProcessingDate);
                         bool _wasStackBasedConstructed2 = false;
                         try {
-                            VDate max = toDate;
-                            this.mFrame.ToPeriodQUComboBox.SelectedIndex = this.mFinancialYearPeriodStringList.GetIndexOfPeriod(max);
+                            this.mFrame.ToPeriodQUComboBox.SelectedIndex = this.mFinancialYearPeriodStringList.GetIndexOfPeriod(toDate);
                             _wasStackBasedConstructed2 = true;
                         }
                         finally {
@@ -133,10 +123,8 @@ namespace VFixedAssetReport {
                         // periods.
                         this.mFrame.FinancialYearQUComboBox.SelectedIndex = 0;
                         this.FinancialYearQUComboBoxChange();
-                        DateTime fromProcessingDate = filter.FromProcessingDate;
-                        this.mFrame.FromProcessingQUDateField.SetDate(fromProcessingDate);
-                        DateTime toProcessingDate = filter.ToProcessingDate;
-                        this.mFrame.ToProcessingQUDateField.SetDate(toProcessingDate);
+                        this.mFrame.FromProcessingQUDateField.SetDate(filter.FromProcessingDate);
+                        this.mFrame.ToProcessingQUDateField.SetDate(filter.ToProcessingDate);
                     }
                 }
                 catch (VException) {
@@ -145,8 +133,7 @@ namespace VFixedAssetReport {
                         VDate today = new VDate();
                         bool _wasStackBasedConstructed3 = false;
                         try {
-                            VDate min = today;
-                            this.mStateHelper.SetDate(min);
+                            this.mStateHelper.SetDate(today);
                             _wasStackBasedConstructed3 = true;
                         }
                         finally {
@@ -166,8 +153,7 @@ namespace VFixedAssetReport {
                             VDate yearEndDate = new VDate(this.mStateHelper.GetLastOpenFinancialYear().FAFinancialYearShort.EndDate);
                             bool _wasStackBasedConstructed4 = false;
                             try {
-                                VDate min = yearEndDate;
-                                this.mStateHelper.SetDate(min);
+                                this.mStateHelper.SetDate(yearEndDate);
                                 _wasStackBasedConstructed4 = true;
                             }
                             finally {
@@ -225,7 +211,6 @@ namespace VFixedAssetReport {
             else {
                 filter = new AssetAccountingWrapper.QuantityReportFilter();
             }
-            AssetAccountingWrapper.FixedAssetReportFilter reportFilter = default(AssetAccountingWrapper.FixedAssetReportFilter);
             // An index above 0 means a real year is selected. Index 0 is the empty entry and uses
             // the date fields.
             if ((this.mFrame.FinancialYearQUComboBox.SelectedIndex > 0)) {
@@ -233,19 +218,15 @@ namespace VFixedAssetReport {
                 this.mFilter.FinancialYear = this.mFinancialYearStringListEmptyEntry.GetObject(ref fyIndex);
                 try {
                     period = null;
-                    int index = this.mFrame.FromPeriodQUComboBox.SelectedIndex;
-                    period = this.mFinancialYearPeriodStringList.GetObject(ref index);
+                    int fromPeriodIndex = this.mFrame.FromPeriodQUComboBox.SelectedIndex;
+                    period = this.mFinancialYearPeriodStringList.GetObject(ref fromPeriodIndex);
                     // The range runs from the start of the From period to the end of the To
                     // period. For example, periods 1 to 3 cover the first day of period 1 through
                     // the last day of period 3.
-                    DateTime startDate = period.StartDate;
-                    DateTime offset = startDate;
-                    filter.FromProcessingDate = offset;
-                    int index1 = this.mFrame.ToPeriodQUComboBox.SelectedIndex;
-                    period = this.mFinancialYearPeriodStringList.GetObject(ref index1);
-                    DateTime endDate = period.EndDate;
-                    offset = endDate;
-                    filter.ToProcessingDate = offset;
+                    filter.FromProcessingDate = period.StartDate;
+                    int toPeriodIndex = this.mFrame.ToPeriodQUComboBox.SelectedIndex;
+                    period = this.mFinancialYearPeriodStringList.GetObject(ref toPeriodIndex);
+                    filter.ToProcessingDate = period.EndDate;
                 }
                 catch (VException) {
                 }
@@ -261,12 +242,10 @@ namespace VFixedAssetReport {
             filter.PrintGroupTotalOnly = this.mFrame.GroupTotalQUCheckBox.Checked;
             filter.AssetNameType = this.mAssetNameEnumStringList.GetEnum(this.mFrame.DescriptionQUComboBox.SelectedIndex);
             filter.PrintFixedAssetData = this.mFrame.FixedAssetDataCheckBox.Checked;
-            int index2 = this.mFrame.QuantityUnitComboBox.SelectedIndex;
-            filter.QuantityUnitObject = this.mQuantityUnitStringList.GetObject(ref index2);
+            int unitIndex = this.mFrame.QuantityUnitComboBox.SelectedIndex;
+            filter.QuantityUnitObject = this.mQuantityUnitStringList.GetObject(ref unitIndex);
             this.mFilter.QuantityFilter = new AssetAccountingWrapper.QuantityReportFilter(filter);
-            AssetAccountingWrapper.FixedAssetReportFilter result = base.GetFilter();
-            reportFilter = result;
-            return reportFilter;
+            return base.GetFilter();
         }
         
         protected override void GetAdditionalFilters(System.Collections.Generic.List<FrameworkWrapper.ExtendedFilter> filters) {
@@ -308,8 +287,7 @@ namespace VFixedAssetReport {
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose(bool disposing) {
-            bool managed = disposing;
-            if (managed) {
+            if (disposing) {
                 // The base is always disposed, even if releasing this state's resources throws.
                 try {
                     this.ReleaseResources();
