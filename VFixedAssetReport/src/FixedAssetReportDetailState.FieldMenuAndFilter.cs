@@ -763,7 +763,6 @@ namespace VFixedAssetReport
 		//-----------------------------------------------------------------------
 		protected virtual FixedAssetReportFilter GetFilter()
 		{
-			FixedAssetReportFilter FixedAssetReportFilter1= null;
 			int LanguageIndex;
 			int CurrencyIndex;
 
@@ -789,8 +788,7 @@ namespace VFixedAssetReport
 			// the same instance each time, not a copy.
 			mFilter.FixedAssetsShortObject = mFixedAssetsListState.GetFixedAssetShorts();
 
-			FixedAssetReportFilter1 = mFilter;
-			return FixedAssetReportFilter1;
+			return mFilter;
 		}
 		//-----------------------------------------------------------------------
 		protected bool IsFixedAssetsListEditable()
