@@ -140,11 +140,9 @@ namespace VFixedAssetReport
 						mFrame.FinancialYearAAComboBox.SelectedIndex = 0;
 						FinancialYearAAComboBoxChange();
 					
-						DateTime tempFromDate = reportFilter.FromProcessingDate;
-						mFrame.FromProcessingAADateField.SetDate(tempFromDate);
+						mFrame.FromProcessingAADateField.SetDate(reportFilter.FromProcessingDate);
 					
-						DateTime tempToDate = reportFilter.ToProcessingDate;
-						mFrame.ToProcessingAADateField.SetDate(tempToDate);
+						mFrame.ToProcessingAADateField.SetDate(reportFilter.ToProcessingDate);
 					}
 				}
 				catch (VException)
@@ -299,13 +297,11 @@ namespace VFixedAssetReport
 					financialPeriod = mFinancialYearPeriodStringList.GetObject(ref tempSelectedFromFinancialPeriod);
 					// The from-date is the start of the from-period, the to-date the end of the
 					// to-period.
-					DateTime tempFromDate = financialPeriod.StartDate;
-					mFilter.AssetsAnalysisFilter.FromProcessingDate = tempFromDate;
+					mFilter.AssetsAnalysisFilter.FromProcessingDate = financialPeriod.StartDate;
 				
 					int tempSelectedToFinancialPeriod = mFrame.ToPeriodAAComboBox.SelectedIndex;
 					financialPeriod = mFinancialYearPeriodStringList.GetObject(ref tempSelectedToFinancialPeriod);
-					DateTime tempToDate = financialPeriod.EndDate;
-					mFilter.AssetsAnalysisFilter.ToProcessingDate = tempToDate;
+					mFilter.AssetsAnalysisFilter.ToProcessingDate = financialPeriod.EndDate;
 				}
 				catch(VException)
 				{}
