@@ -104,11 +104,9 @@ namespace VFixedAssetReport
                         mFrame.FinancialYearDEComboBox.SelectedIndex = 0;
                         FinancialYearDEComboBoxChange();
 
-                        DateTime date = depFilter.FromProcessingDate;
-                        mFrame.FromProcessingDEDateField.SetDate(date);
+                        mFrame.FromProcessingDEDateField.SetDate(depFilter.FromProcessingDate);
 
-                        date = depFilter.ToProcessingDate;
-                        mFrame.ToProcessingDEDateField.SetDate(date);
+                        mFrame.ToProcessingDEDateField.SetDate(depFilter.ToProcessingDate);
                     }
                 }
                 catch (VException)
@@ -168,20 +166,18 @@ namespace VFixedAssetReport
             // chosen periods' start and end dates.
             if (mFrame.FinancialYearDEComboBox.SelectedIndex > 0)
             {
-                int tmpVar = mFrame.FinancialYearDEComboBox.SelectedIndex;
-                mFilter.FinancialYear = mFinancialYearStringListEmptyEntry.GetObject(ref tmpVar);
+                int yearIndex = mFrame.FinancialYearDEComboBox.SelectedIndex;
+                mFilter.FinancialYear = mFinancialYearStringListEmptyEntry.GetObject(ref yearIndex);
                 try
                 {
                     period = null;
-                    int tmpVar2 = mFrame.FromPeriodDEComboBox.SelectedIndex;
-                    period = mFinancialYearPeriodStringList.GetObject(ref tmpVar2);
-                    DateTime StartDtValue = period.StartDate;
-                    depFilter.FromProcessingDate = StartDtValue;
+                    int fromPeriodIndex = mFrame.FromPeriodDEComboBox.SelectedIndex;
+                    period = mFinancialYearPeriodStringList.GetObject(ref fromPeriodIndex);
+                    depFilter.FromProcessingDate = period.StartDate;
 
-                    int tmpVar3 = mFrame.ToPeriodDEComboBox.SelectedIndex;
-                    period = mFinancialYearPeriodStringList.GetObject(ref tmpVar3);
-                    DateTime EndDtValue = period.EndDate;
-                    depFilter.ToProcessingDate = EndDtValue;
+                    int toPeriodIndex = mFrame.ToPeriodDEComboBox.SelectedIndex;
+                    period = mFinancialYearPeriodStringList.GetObject(ref toPeriodIndex);
+                    depFilter.ToProcessingDate = period.EndDate;
                 }
                 catch (VException)
                 {
