@@ -202,13 +202,11 @@ namespace VFixedAssetReport
           // An empty period selection passes index -1. A VException raised during the lookup is
           // swallowed, and any dates already set stay as they are.
           tmpPeriod = mFinancialYearPeriodStringList.GetObject(ref tmpFromIndex);
-          DateTime StartDate = tmpPeriod.StartDate;
-          tmpFilter.FromProcessingDate = StartDate;
+          tmpFilter.FromProcessingDate = tmpPeriod.StartDate;
 
           int tmpToIndex = mFrame.ToPeriodARComboBox.SelectedIndex;
           tmpPeriod = mFinancialYearPeriodStringList.GetObject(ref tmpToIndex);
-          DateTime EndDate = tmpPeriod.EndDate;
-          tmpFilter.ToProcessingDate = EndDate;
+          tmpFilter.ToProcessingDate = tmpPeriod.EndDate;
         }
       }
       catch (VException)
@@ -218,8 +216,7 @@ namespace VFixedAssetReport
       // A copy is stored so that later changes to tmpFilter do not affect the saved filter.
       mFilter.AssetRegisterFilter = new AssetAccountingWrapper.AssetRegisterReportFilter(tmpFilter);
 
-      FixedAssetReportFilter retValue = base.GetFilter();
-      return retValue;
+      return base.GetFilter();
     }
 
     protected override void GetAdditionalFilters(List<ExtendedFilter> Filters)
