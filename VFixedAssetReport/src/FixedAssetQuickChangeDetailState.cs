@@ -805,11 +805,11 @@ namespace VFixedAssetReport
 				mTVSelectPersonalAccountForm.SetAccountsToIgnore(null);
 				using(PersonalAccountFilter accFilter = new PersonalAccountFilter())
 				{
-					string numberStr2 = null;
-					numberStr2 = mFrame.FieldsGrid.GetCellValueAsString(col,row).Trim();
+					string accountNumber = null;
+					accountNumber = mFrame.FieldsGrid.GetCellValueAsString(col,row).Trim();
 					accFilter.SetCompany(mStateHelper.GetCompanyShort());
 					accFilter.SetPersonalAccountType(PersonalAccountTypeEnum.SUPPLIER);
-					using(VString vStr = new VString(numberStr2))
+					using(VString vStr = new VString(accountNumber))
 					{
 						accFilter.SetCode(vStr);
 					}
@@ -829,25 +829,25 @@ namespace VFixedAssetReport
 			{
 				CompanyShort companyShort = null;
 				CostCentreBaseFilter costCentreFilter = null;
-				TVSelectCostCentreBaseForm tVSCCForm = null;
+				TVSelectCostCentreBaseForm costCentreForm = null;
 				
 				companyShort = mStateHelper.GetCompanyShort();
 				costCentreFilter = new CostCentreBaseFilter();
 				costCentreFilter.OidCompany = companyShort.ObjectID;
 				costCentreFilter.FromCode = mFrame.FieldsGrid.GetCellValueAsString(col,row).Trim();
 				
-				tVSCCForm = new TVSelectCostCentreBaseForm();
-				if (tVSCCForm.ShowForm(costCentreFilter, companyShort, mustShow) == DialogResult.OK)
+				costCentreForm = new TVSelectCostCentreBaseForm();
+				if (costCentreForm.ShowForm(costCentreFilter, companyShort, mustShow) == DialogResult.OK)
 				{
-					mFrame.FieldsGrid.SetCellValue(col, row, tVSCCForm.GetSelectedCostCentreBase().Code);
-					mFrame.FieldsGrid.SetCellValue(oidCol, row, tVSCCForm.GetSelectedCostCentreBase().ObjectID);
+					mFrame.FieldsGrid.SetCellValue(col, row, costCentreForm.GetSelectedCostCentreBase().Code);
+					mFrame.FieldsGrid.SetCellValue(oidCol, row, costCentreForm.GetSelectedCostCentreBase().ObjectID);
 					EnableSave();
 				}
 				else
 				{
 					mFrame.FieldsGrid.SetCellValue(col,row, GetCode(code, mFrame.FieldsGrid.GetCellValueAsString(oidCol, row)));
 				}
-				tVSCCForm.Dispose();
+				costCentreForm.Dispose();
 			}
 			else if (code == COSTUNIT_ATTR_CODE)
 			{
