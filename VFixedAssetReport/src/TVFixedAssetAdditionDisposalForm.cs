@@ -58,8 +58,7 @@ namespace VFixedAssetReport
         {
             // The detail state is bound to this form's detail frame, which the list state opens
             // for each report.
-            FixedAssetReportDetailState fixedAssetReportDetailState = new FixedAssetAdditionDisposalDetailState(this.VFixedAssetAdditionDisposalDetailFrame1, controller, listState);
-            return fixedAssetReportDetailState;
+            return new FixedAssetAdditionDisposalDetailState(this.VFixedAssetAdditionDisposalDetailFrame1, controller, listState);
         }
 
         private void DisposeComponents()

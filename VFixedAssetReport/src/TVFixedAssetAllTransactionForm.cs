@@ -58,8 +58,7 @@ namespace VFixedAssetReport
         {
             // The journal uses the addition/disposal detail frame and state, bound to this form's
             // own frame instance.
-            FixedAssetReportDetailState fixedAssetReportDetailState = new FixedAssetAdditionDisposalDetailState(this.VFixedAssetAdditionDisposalDetailFrame2, controller, listState);
-            return fixedAssetReportDetailState;
+            return new FixedAssetAdditionDisposalDetailState(this.VFixedAssetAdditionDisposalDetailFrame2, controller, listState);
         }
 
 

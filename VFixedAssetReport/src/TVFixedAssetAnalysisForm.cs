@@ -58,8 +58,7 @@ namespace VFixedAssetReport
         {
             // The analysis has its own detail state and frame. Its filter decides whether
             // PrintAsReport limits the output to CSV.
-            FixedAssetReportDetailState fixedAssetReportDetailState = new FixedAssetAnalysisDetailState(this.VFixedAssetAnalysisDetailFrame1, controller, listState);
-            return fixedAssetReportDetailState;
+            return new FixedAssetAnalysisDetailState(this.VFixedAssetAnalysisDetailFrame1, controller, listState);
         }
 
         private void DisposeComponents()

@@ -53,8 +53,7 @@ namespace VFixedAssetReport
         public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController controller, FixedAssetReportListState listState)
         {
             // Mass changes use their own detail state, bound to this form's change frame.
-            FixedAssetReportDetailState fixedAssetReportDetailState = new FixedAssetChangeDetailState(this.VFixedAssetChangeDetailFrame1, controller, listState);
-            return fixedAssetReportDetailState;
+            return new FixedAssetChangeDetailState(this.VFixedAssetChangeDetailFrame1, controller, listState);
         }
 
         private void DisposeComponents()

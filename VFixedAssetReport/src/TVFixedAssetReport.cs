@@ -56,8 +56,7 @@ public class TVFixedAssetProfitLossForm : VFixedAssetReport.TVFixedAssetReportFo
   /// as the form, but the state does not.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetProfitLossDetailState(this.VFixedAssetProfitLossDetailFrame1, aController, theListState);
-    return res;
+    return new FixedAssetProfitLossDetailState(this.VFixedAssetProfitLossDetailFrame1, aController, theListState);
   }
 
 	#region Windows Form Designer generated code
@@ -208,8 +207,7 @@ public class TVFixedAssetQuantityForm : VFixedAssetReport.TVFixedAssetReportForm
   /// this form owns.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetQuantityDetailState(this.VFixedAssetQuantityDetailFrame1, aController, theListState);
-    return res;
+    return new FixedAssetQuantityDetailState(this.VFixedAssetQuantityDetailFrame1, aController, theListState);
   }
 
 	#region Windows Form Designer generated code
@@ -347,8 +345,7 @@ public class TVFixedAssetQuickChangeForm : VFixedAssetReport.TVFixedAssetReportF
   /// This returns a quick change state bound to this form's detail frame.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetQuickChangeDetailState(this.VFixedAssetQuickChangeDetailFrame1, aController, theListState);
-    return res;
+    return new FixedAssetQuickChangeDetailState(this.VFixedAssetQuickChangeDetailFrame1, aController, theListState);
   }
 
 	#region Windows Form Designer generated code
@@ -482,8 +479,7 @@ public class TVFixedAssetRegisterForm : VFixedAssetReport.TVFixedAssetReportForm
   /// A new register detail state is built for each request and tied to this form's frame.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetRegisterDetailState(this.VFixedAssetRegisterDetailFrame1, aController, theListState);
-    return res;
+    return new FixedAssetRegisterDetailState(this.VFixedAssetRegisterDetailFrame1, aController, theListState);
   }
 
 	#region Windows Form Designer generated code
@@ -628,8 +624,7 @@ public class TVFixedAssetSpecialReserveForm : VFixedAssetReport.TVFixedAssetRepo
   /// with the analysis report.
   /// </summary>
   public virtual FixedAssetReportDetailState GetFixedAssetReportDetailState(FixedAssetReportController aController, FixedAssetReportListState theListState) {
-    FixedAssetReportDetailState res = new FixedAssetAnalysisDetailState(this.VFixedAssetAnalysisDetailFrame2, aController, theListState);
-    return res;
+    return new FixedAssetAnalysisDetailState(this.VFixedAssetAnalysisDetailFrame2, aController, theListState);
   }
 
 	#region Windows Form Designer generated code
