@@ -175,7 +175,7 @@ namespace VFixedAssetReport
       CopyData lData = null;
 
       CopyDepreciationArea aCopyDepreciationArea;
-      String lOidFrom = null;
+      String lFromAreaCode = null;
       
 
       // Existing copy data is the starting point, so fields this screen does not set keep their
@@ -218,9 +218,9 @@ namespace VFixedAssetReport
 
           // Column 0 holds the chosen source area code; column 1 holds the target area code set by
           // InitAssignAreasGrid.
-          lOidFrom = mFrame.AssignAreasGrid.GetCellValueAsString(0, i);
-          if(!string.IsNullOrEmpty(lOidFrom))
-            aCopyDepreciationArea.OidFromArea = mDepreciationAreaStringList.GetObject(lOidFrom).ObjectID;
+          lFromAreaCode = mFrame.AssignAreasGrid.GetCellValueAsString(0, i);
+          if(!string.IsNullOrEmpty(lFromAreaCode))
+            aCopyDepreciationArea.OidFromArea = mDepreciationAreaStringList.GetObject(lFromAreaCode).ObjectID;
 
           lCopyDepreciationArea.Add(aCopyDepreciationArea);
         }
@@ -247,9 +247,7 @@ namespace VFixedAssetReport
       mFilter.CopyDataObject = new CopyData(lData);
 
 
-      FixedAssetReportFilter lFixedAssetReportFilter = base.GetFilter();
-      
-      return lFixedAssetReportFilter;
+      return base.GetFilter();
     }
 
     protected override void GetAdditionalFilters(List<ExtendedFilter> additionalFilters)
