@@ -277,7 +277,6 @@ namespace VFixedAssetReport
 		
 		override protected FixedAssetReportFilter GetFilter()
 		{
-			FixedAssetReportFilter reportFilter;
 			FAFinancialPeriod financialPeriod = null;
 			List<CompanyShort> companyShorts = null;
 			if (!mFilter.HasAssetsAnalysisFilter)
@@ -355,9 +354,7 @@ namespace VFixedAssetReport
 			
 			// The base call runs last, after all analysis-specific fields are written into
 			// mFilter.
-			reportFilter = base.GetFilter();
-			
-			return reportFilter;
+			return base.GetFilter();
 		}
 		
 		override protected void GetAdditionalFilters(List<ExtendedFilter> extendedFilters)
