@@ -105,15 +105,15 @@ namespace VFixedAssetReport
         {
             // Tracks whether InitializeComponent finished. If it throws, the finally block
             // disposes the partly built control before the exception leaves the constructor.
-            bool stateChanged = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                stateChanged = true;
+                initialized = true;
             }
             finally
             {
-                if (!stateChanged) { base.Dispose(true); }
+                if (!initialized) { base.Dispose(true); }
             }
         }
         /// <summary>
@@ -142,18 +142,14 @@ namespace VFixedAssetReport
         /// <summary>
         /// Disposes and finalizes this component.
         /// </summary>
-        private void ff()
+        private void ReleaseResources()
         {
             // Unhooks the handler added in InitializeComponent, so the details component no longer
             // holds a reference to this frame or calls it after disposal.
             this.SlaveToPrintFixedAssetObjectDetails.OnReceiveMessage -= new VarCom10.MasterMessageEvent(this.SlaveToPrintFixedAssetObjectDetailsReceiveMessage);
             if (components != null)
             {
-                System.IDisposable disposeComponents;
-                if ((null != (disposeComponents = components)))
-                {
-                    disposeComponents.Dispose();
-                }
+                components.Dispose();
             }
         }
         private void InitializeComponent()
@@ -397,9 +393,9 @@ namespace VFixedAssetReport
         /// <summary>
         /// Handles a message received from the object details component and prints a single asset.
         /// </summary>
-        /// <param name="param0">The param0.</param>
-        /// <param name="param1">The param1.</param>
-        private void SlaveToPrintFixedAssetObjectDetailsReceiveMessage(int param0, object param1)
+        /// <param name="message">The message.</param>
+        /// <param name="argument">The argument.</param>
+        private void SlaveToPrintFixedAssetObjectDetailsReceiveMessage(int message, object argument)
         {
             // Sets the state when it is set; blocks only until SetInitialized has run, because
             // messages can arrive before the frame is wired up. The wait pumps the message loop
@@ -412,11 +408,11 @@ namespace VFixedAssetReport
             }
             // Only message ODMSG_USER + 1 triggers printing; any other code is ignored, and so is
             // a message that arrives while no state has been set.
-            if (mState != null && param0 == ObjectDetailsMsg.ODMSG_USER + 1)
+            if (mState != null && message == ObjectDetailsMsg.ODMSG_USER + 1)
             {
-                // param1 is used as its string form, the identifier passed to PrintSingleAsset; a
-                // null param1 throws here.
-                parameter = param1.ToString();
+                // argument is used as its string form, the identifier passed to PrintSingleAsset; a
+                // null argument throws here.
+                parameter = argument.ToString();
                 mState.PrintSingleAsset(parameter);
             }
         }
@@ -465,11 +461,12 @@ namespace VFixedAssetReport
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // On the managed path, ff releases the event hook and the components container, and
-            // base.Dispose(true) still runs if ff throws. The finalizer path only calls the base.
+            // On the managed path, ReleaseResources releases the event hook and the components
+            // container, and base.Dispose(true) still runs if ReleaseResources throws. The
+            // finalizer path only calls the base.
             if (disposing)
             {
-                 try { ff(); }
+                 try { ReleaseResources(); }
                 finally { base.Dispose(true); }
             }
             else
