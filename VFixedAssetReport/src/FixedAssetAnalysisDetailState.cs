@@ -61,7 +61,7 @@ namespace VFixedAssetReport
 			}
 		}
 		
-		private void eh()
+		private void ReleaseResources()
 		{
 			// Detach from the frame first so frame events raised while the child states are
 			// released no longer reach this instance.
@@ -508,11 +508,11 @@ namespace VFixedAssetReport
 			{
 				try
 				{
-					eh();
+					ReleaseResources();
 				}
 				finally
 				{
-					// The base part is released even when the cleanup in eh throws.
+					// The base part is released even when the cleanup in ReleaseResources throws.
 					base.Dispose(true);
 				}
 			}
