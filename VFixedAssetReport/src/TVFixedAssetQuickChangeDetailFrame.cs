@@ -156,12 +156,11 @@ namespace VFixedAssetReport
         /// </summary>
         private void FieldsGridCellValidate(object Sender, int ACol, int ARow, ref string Value, ref bool Valid)
         {
-            const bool validated = true;
             string oldValue;
             if (mQuickState != null)
             {
                 oldValue = Value;
-                if (Valid == validated)
+                if (Valid)
                     mQuickState.FieldsGridCellValidate(FieldsGrid.CellToDataColumnIndex(ACol),
                         FieldsGrid.CellToDataRowIndex(ARow),
                         ref Value,
