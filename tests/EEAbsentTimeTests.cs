@@ -438,6 +438,7 @@ namespace Tests
                 VStateGrid fast = FastGrid(form);
                 // The employees still employed: all of company 1 but Keller (left).
                 Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1005" }, Ui.Column(fast, 1));
+                Assert.Equal(0, fast.CurrentCell.RowIndex);
                 Assert.Equal("31.08.2027", fast.GetCellValueAsString(6, 2));
                 ui.Run("SaveAction");
                 foreach (int pnr in new[] { 1001, 1002, 1003, 1004, 1005 })

@@ -467,6 +467,8 @@ namespace Tests
                 });
                 Frame(form).PreValuesAction.DoExecute();
                 Assert.Equal(starts, Ui.Column(FastGrid(form), 6));
+                // The first row of the last month is selected.
+                Assert.Equal(starts.Length - 2, FastGrid(form).CurrentCell.RowIndex);
                 Assert.Equal(new[] { "1002", "1003" }, Ui.Column(FastGrid(form), 1).Distinct());
                 Assert.All(Ui.Column(FastGrid(form), 7), d => Assert.True(Store.ParseDate(d) <= Store.ParseDate(until)));
                 ui.Run("SaveAction");

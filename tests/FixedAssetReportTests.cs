@@ -687,6 +687,11 @@ namespace Tests
                 Print(ui);
                 Assert.Matches(@"\n100 +Büromöbel +BIL .* 17\.000,00 +14\.500,00 ", LastReport());
                 Assert.Matches(@"\n +Zugänge .* 2\.000,00 ", LastReport());
+                // The saved definition shows its year and periods again.
+                ui.Run("SaveAction");
+                ui.Run("BackAction");
+                ui.Run("DetailAction");
+                Assert.Equal(5, Detail(form).ToPeriodARComboBox.SelectedIndex);
             }
         }
 

@@ -479,6 +479,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ARowBelowABlankOneCanBeRemovedAfterAPrint()
+        {
+            using (Ui ui = NewUi())
+            {
+                TVNLAccountReportForm form = OpenItemDetail(ui);
+                VGrid types = C<VGrid>(form, "DocumentTypeGrid");
+                ((TTntAction)Field(form, "AddDocumentTypeAction")).DoExecute();
+                Assert.True(Ui.Type(types, 0, 1, "AR"));
+                ui.Run("PrintAction");
+                types.SelectCellAt(0, 1);
+                ((TTntAction)Field(form, "RemoveDocumentTypeAction")).DoExecute();
+                Assert.Equal(new[] { "" }, Enumerable.Range(0, types.RowCount).Select(r => types.GetCellValueAsString(0, r)));
+            }
+        }
+
+        [Fact]
         public void ATypedTaxCodeEnablesSaveAndIsSaved()
         {
             using (Ui ui = NewUi())

@@ -112,7 +112,14 @@ namespace Tests
                 Assert.Equal(new[] { "", "EU0" }, frame.TaxCodeComboBox1.Items.Cast<string>());
                 Assert.Equal(new[] { "", "RE" }, frame.DocumentTypeComboBox.Items.Cast<string>());
                 Load(ui, form);
-                Assert.Equal(new[] { "R-7001" }, Ui.Column(Grid(form), 6));
+                Assert.Equal(new[] { "R-7001", "R-7002" }, Ui.Column(Grid(form), 6));
+                // Unticking an entry whose linked confirmation has no tax code and no account.
+                Tick(form, 1, true);
+                ui.Run("SaveAction");
+                Load(ui, form);
+                Tick(form, 1, false);
+                Assert.True(ui.Enabled("SaveAction"));
+                Assert.Equal(new[] { "", "", "" }, new[] { 1, 2, 3 }.Select(c => Grid(form).GetCellValueAsString(c, 1)));
 
                 ui.Answer(DialogResult.OK);
                 form.FirmaComboBox.SelectedIndex = 2;
@@ -438,6 +445,7 @@ namespace Tests
         [InlineData("MUSTER;K1000;t;RE-1001;05.01.2026;AR2026", "Tax-date is missing ")]
         [InlineData("MUSTER;K1000;true;RE-1001;05.01.2026;AR2026;;DE19;", "Tax-Code or account is missing ")]
         [InlineData("MUSTER;K1000;f;RE-1001;05.01.2026;AR2026;31.03.2026", "Invoice not found.")]
+        [InlineData("MUSTER;K1000;t;RE-1001;05.01.20x6;AR2026;31.03.2026", "Input string was not in a correct format.")]
         public void ImportReportsALineItCannotApply(string line, string hint)
         {
             using (Ui ui = new Ui())

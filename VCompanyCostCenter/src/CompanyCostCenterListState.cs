@@ -76,10 +76,10 @@ namespace VCompanyCostCenter
 			using (Guard guard = new Guard(mDocumentController))
 			{
                 costCenter = GetSelected();
-                objectRoot = new PersonnelWrapper.CostCenterRoot(costCenter.GetRoot());
-                objectHistory = new PersonnelWrapper.CostCenterTP(costCenter.GetHistory());
                 if (IsValid())
 				{
+                    objectRoot = new PersonnelWrapper.CostCenterRoot(costCenter.GetRoot());
+                    objectHistory = new PersonnelWrapper.CostCenterTP(costCenter.GetHistory());
 					//-----------------------------------------
                     mFrame.PTopPanel1.SetKey(objectRoot.GetCostCenter());
                     mFrame.PTopPanel1.SetDescription(objectHistory.GetLongDescription());

@@ -780,7 +780,7 @@ namespace VEEAbsentTime
 				}
 				if (lEmployees.Count > 0)
 				{
-					mGrid.SelectRow(mPos - lEmployees.Count);
+					mGrid.SelectRow(mPos - lEmployees.Count + 1);
 					SelectCol();
 					EnableSave();
 					UpdateActions();

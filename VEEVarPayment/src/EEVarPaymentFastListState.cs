@@ -1140,10 +1140,10 @@ namespace VEEVarPayment
 				// is left as it was.
 				if (employeeList.Count > 0)
 				{
-					// mPos has moved past the generated rows; subtracting the employee count
+					// mPos is the last generated row; going back the employee count less one
 					// selects the first row of the last month block, not necessarily the first
 					// generated row.
-					mGrid.SelectRow(mPos - employeeList.Count);
+					mGrid.SelectRow(mPos - employeeList.Count + 1);
 					SelectCol();
 					EnableSave();
 					UpdateActions();

@@ -172,8 +172,8 @@ namespace VFixedAssetReport
       AssetAccountingWrapper.AssetRegisterReportFilter tmpFilter = null;
       FAFinancialPeriod tmpPeriod = null;
 
-      // The financial year is cleared each time; this screen stores the chosen range only as
-      // From/To processing dates.
+      // The financial year is cleared first and set again below with the chosen From/To
+      // processing dates, so that FillData can show the year and its periods again.
       mFilter.ClearFinancialYear();
 
       tmpFilter = null;
@@ -197,6 +197,8 @@ namespace VFixedAssetReport
         if (mFinancialYearPeriodStringList != null)
         {
           tmpPeriod = null;
+          int tmpYearIndex = mFrame.FinancialYearARComboBox.SelectedIndex;
+          mFilter.FinancialYear = mFinancialYearStringList.GetObject(ref tmpYearIndex);
 
           int tmpFromIndex = mFrame.FromPeriodARComboBox.SelectedIndex;
           // An empty period selection passes index -1. A VException raised during the lookup is

@@ -388,12 +388,12 @@ namespace VNLAccountReport
             } // for i
             mOIFilter.SetTaxCodesOI(taxCodesSeq);
             NetHelpers.delVec<TaxCodeShort>( ref taxCodesSeq);
-            // The list is rebuilt only from non-blank grid rows, so the blank placeholder entries
-            // kept for editing never reach the filter.
+            // The filter's list is built only from non-blank grid rows, so the blank placeholder
+            // entries kept for editing never reach the filter; mDocumentTypesSeq keeps one entry
+            // a grid row for RemoveDocumentType.
             mFrame.DocumentTypeGrid.HideInplaceEdit();
             mFrame.DocumentTypeGrid.EditorMode = false;
-            NetHelpers.delVec<DocumentType>( ref mDocumentTypesSeq);
-            mDocumentTypesSeq = new List<DocumentType>();
+            List<DocumentType> documentTypesSeq = new List<DocumentType>();
             for( i = 0; i < mFrame.DocumentTypeGrid.GetRowCount(); i += 1){
                 try
                 {
@@ -403,14 +403,15 @@ namespace VNLAccountReport
                     }
 
                     documentType = new DocumentType(mDocumentTypeStringList.GetObject(mFrame.DocumentTypeGrid.GetCellValueAsString(0, i)));
-                    mDocumentTypesSeq.Add(documentType);
+                    documentTypesSeq.Add(documentType);
                 }
                 catch (VException e)
                 {
                     this.GeneralExceptionHandler( e);
                 }
             } // for i
-            mOIFilter.SetDocumentTypes(mDocumentTypesSeq);
+            mOIFilter.SetDocumentTypes(documentTypesSeq);
+            NetHelpers.delVec<DocumentType>( ref documentTypesSeq);
             // Index 0 of the category combo means no category, so the category is cleared rather
             // than stored.
             if( mFrame.TransactionTypeComboBox.SelectedIndex > 0){

@@ -622,11 +622,12 @@ namespace VTaxConfirmation
                     }
                     if (GetPos(row).HasLinkedConfirmation)
                     {
-                            // Both the TaxCode and the Account of the linked confirmation must be
-                            // set here; unlike RetrieveData, they are not checked with HasTaxCode
-                            // or HasAccount.
-                            mGrid.SetCellValue(1, row, GetPos(row).LinkedConfirmation.TaxCode.GetCode().op_Implicit());
-                            mGrid.SetCellValue(2, row, GetPos(row).LinkedConfirmation.Account.GetCode().op_Implicit());
+                            // As in RetrieveData, only a TaxCode or Account that the linked
+                            // confirmation has is restored.
+                            if (GetPos(row).LinkedConfirmation.HasTaxCode)
+                                mGrid.SetCellValue(1, row, GetPos(row).LinkedConfirmation.TaxCode.GetCode().op_Implicit());
+                            if (GetPos(row).LinkedConfirmation.HasAccount)
+                                mGrid.SetCellValue(2, row, GetPos(row).LinkedConfirmation.Account.GetCode().op_Implicit());
                     }
                 }
             }
@@ -963,7 +964,16 @@ namespace VTaxConfirmation
 
                 resultList = new List<string>();
                 resultList = DivideString(line, (sbyte)';');
-                resultItem = CheckIfLoadedInvoiceExistsInDatabase(resultList);
+                // A document date that cannot be read is the hint of its line; the other lines
+                // are still imported.
+                try
+                {
+                    resultItem = CheckIfLoadedInvoiceExistsInDatabase(resultList);
+                }
+                catch (Exception e)
+                {
+                    resultItem = e.Message;
+                }
 
                 if (!String.IsNullOrEmpty(resultItem) && resultList.Count >= 6)
                 {

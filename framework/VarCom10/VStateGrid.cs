@@ -312,6 +312,9 @@ namespace VarCom10
             {
                 mFilling--;
             }
+            // The state's position follows a row chosen by code as it follows a click.
+            if (mState != null)
+                mState.GridRowSelected(row);
         }
 
         private VCellFormatter Formatter(int col, int row)
