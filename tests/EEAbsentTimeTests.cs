@@ -418,6 +418,38 @@ namespace Tests
         }
 
         [Fact]
+        public void ACancelledPresetKeepsTheEmployeeAndAbsenceTakenWithOk()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEAbsentTimeForm form = Open(ui);
+                VStateGrid grid = Grid(form);
+                ui.Answer(dialog =>
+                {
+                    TVPreValuesForm preValues = (TVPreValuesForm)dialog;
+                    Ui.Enter(preValues.PnrVEditPanel, "1002");
+                    preValues.ValidFromVDateField.Text = "03.05.2027";
+                    Ui.Enter(preValues.AbsentTimeKeyVEditPanel, "U");
+                    Ui.Click(preValues.OKButton);
+                });
+                form.VEEAbsentTimeCBListFrame1.PreValuesAction.DoExecute();
+                ui.Answer(dialog =>
+                {
+                    TVPreValuesForm preValues = (TVPreValuesForm)dialog;
+                    Ui.Enter(preValues.PnrVEditPanel, "1003");
+                    Ui.Enter(preValues.AbsentTimeKeyVEditPanel, "KG");
+                    Ui.Click(preValues.CancelButton);
+                });
+                form.VEEAbsentTimeCBListFrame1.PreValuesAction.DoExecute();
+                ui.Run("NewAction");
+                int row = grid.RowCount - 1;
+                Assert.Equal(new[] { "1002", "U", "AT6" }, new[] { 2, 8, 28 }.Select(c => grid.GetCellValueAsString(c, row)));
+                ui.Run("SaveAction");
+                Assert.Contains(Absences(1002, false), a => a.GetValidFrom() == new VDate(3, 4, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
+            }
+        }
+
+        [Fact]
         public void MassRowsAreMadeForTheEmployeesOfTheSelection()
         {
             using (Ui ui = new Ui())

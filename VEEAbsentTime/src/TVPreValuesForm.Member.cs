@@ -16,6 +16,7 @@ namespace VEEAbsentTime
 		public TVPreValuesForm(VDocumentController controller)
 		{
 			mEmployeeShort = new EmployeeShort();
+			mEmployeeShortFromSearch = new EmployeeShort();
 			mValidFrom = new VDate(VDate.EMPTYDATE);
 			mValidUntil = new VDate(VDate.EMPTYDATE);
 			mEEJournalizedUntil = new VDate(VDate.EMPTYDATE);

@@ -27,12 +27,14 @@ namespace VEEAbsentTime
 		private string mPnr;
 		private string mName;
 		private readonly EmployeeShort mEmployeeShort;
+		private readonly EmployeeShort mEmployeeShortFromSearch;
 		private readonly VDate mValidUntil;
 		private readonly VDate mValidFrom;
 		private readonly VDate mEEJournalizedUntil;
 		private readonly VDate mDateOfWithDrawal;
 		private readonly VDate mDateOfEntry;
 		private string mOidAbsentTime;
+		private string mOidAbsentTimeFromSearch;
 		private string mAbsentTimeKey;
 		private string mAbsentTime;
 		private string mDEUVKey;
@@ -414,6 +416,7 @@ namespace VEEAbsentTime
 			if (disposable != null) {
 				disposable.Dispose();
 			}
+			this.mEmployeeShortFromSearch.Dispose();
 			if (this.components != null) {
 				disposable = this.components;
 				if (disposable != null) {
@@ -428,21 +431,20 @@ namespace VEEAbsentTime
 		{
 			this.mTVEmployeeSearchForm.ShowEmployees(mustShow, this.mOidPCompany, pnr, "");
 			// On cancel the fields are reset to the remembered number and name, so a typed number
-			// that found no employee is not left standing.
+			// that found no employee is not left standing. The employee found is remembered with
+			// OK of the dialog (SetMemory).
 			if (this.mTVEmployeeSearchForm.DialogResult == DialogResult.OK) {
 				this.mPnrFromSearch = this.mTVEmployeeSearchForm.GetSelected().GetRoot().GetPersonnelNumber().ToString();
 				this.PnrVEditPanel.Text = this.mPnrFromSearch;
-				this.mEmployeeShort.Assign(this.mTVEmployeeSearchForm.GetSelected().GetRoot());
+				this.mEmployeeShortFromSearch.Assign(this.mTVEmployeeSearchForm.GetSelected().GetRoot());
 				// Name is shown as "Surname, Firstname".
-				this.mNameFromSearch = ((this.mEmployeeShort.GetSurname() + ", ") + this.mEmployeeShort.GetFirstname());
+				this.mNameFromSearch = ((this.mEmployeeShortFromSearch.GetSurname() + ", ") + this.mEmployeeShortFromSearch.GetFirstname());
 				this.NameVEdit.Text = this.mNameFromSearch;
-				this.mDateOfEntry.op_Assign(this.mEmployeeShort.GetDateOfEntry());
-				this.mDateOfWithDrawal.op_Assign(this.mEmployeeShort.GetDateOfWithDrawal());
-				this.mEEJournalizedUntil.op_Assign(this.mEmployeeShort.GetJournalizedUntil());
 			}
 			else {
-				this.PnrVEditPanel.Text = this.mPnr;
-				this.NameVEdit.Text = this.mName;
+				this.PnrVEditPanel.Text = this.mPnrFromSearch = this.mPnr;
+				this.NameVEdit.Text = this.mNameFromSearch = this.mName;
+				this.mEmployeeShortFromSearch.Assign(this.mEmployeeShort);
 			}
 		}
 		
@@ -462,19 +464,20 @@ namespace VEEAbsentTime
 				}
 				this.mTVAbsentTimeSearchForm.ShowAbsentTimes(mustShow, false, absentTime, "", "", validFrom, validFrom);
 				// On OK the key, short description, DEUV key and object ID all come from the one
-				// selected entry; on cancel the edit fields fall back to the last remembered key
-				// and text.
+				// selected entry; on cancel they fall back to the last remembered ones.
 				if (this.mTVAbsentTimeSearchForm.DialogResult == DialogResult.OK) {
 					this.mAbsentTimeKeyFromSearch = this.mTVAbsentTimeSearchForm.GetSelected().GetRoot().GetAbsentTimeKey();
 					this.AbsentTimeKeyVEditPanel.Text = this.mAbsentTimeKeyFromSearch;
 					this.mAbsentTimeFromSearch = this.mTVAbsentTimeSearchForm.GetSelected().GetHistory().GetShortDescription();
 					this.AbsentTimeShortVEdit.Text = this.mAbsentTimeFromSearch;
 					this.mDEUVKeyFromSearch = this.mTVAbsentTimeSearchForm.GetSelected().GetRoot().GetDeuvAbsentTimeKey();
-					this.mOidAbsentTime = this.mTVAbsentTimeSearchForm.GetSelected().GetRoot().GetObjectID();
+					this.mOidAbsentTimeFromSearch = this.mTVAbsentTimeSearchForm.GetSelected().GetRoot().GetObjectID();
 					return;
 				}
-				this.AbsentTimeKeyVEditPanel.Text = this.mAbsentTimeKey;
-				this.AbsentTimeShortVEdit.Text = this.mAbsentTime;
+				this.AbsentTimeKeyVEditPanel.Text = this.mAbsentTimeKeyFromSearch = this.mAbsentTimeKey;
+				this.AbsentTimeShortVEdit.Text = this.mAbsentTimeFromSearch = this.mAbsentTime;
+				this.mDEUVKeyFromSearch = this.mDEUVKey;
+				this.mOidAbsentTimeFromSearch = this.mOidAbsentTime;
 			}
 		}
 		
@@ -505,9 +508,14 @@ namespace VEEAbsentTime
 			// a cleared field.
 			this.mPnr = this.mPnrFromSearch;
 			this.mName = this.mNameFromSearch;
+			this.mEmployeeShort.Assign(this.mEmployeeShortFromSearch);
+			this.mDateOfEntry.op_Assign(this.mEmployeeShort.GetDateOfEntry());
+			this.mDateOfWithDrawal.op_Assign(this.mEmployeeShort.GetDateOfWithDrawal());
+			this.mEEJournalizedUntil.op_Assign(this.mEmployeeShort.GetJournalizedUntil());
 			this.mAbsentTime = this.mAbsentTimeFromSearch;
 			this.mAbsentTimeKey = this.mAbsentTimeKeyFromSearch;
 			this.mDEUVKey = this.mDEUVKeyFromSearch;
+			this.mOidAbsentTime = this.mOidAbsentTimeFromSearch;
 			if (string.IsNullOrEmpty(this.PnrVEditPanel.Text)) {
 				this.mPnr = "";
 				this.mName = "";
@@ -525,7 +533,7 @@ namespace VEEAbsentTime
 			this.mAbsentTimeKey = this.AbsentTimeKeyVEditPanel.Text;
 			// An emptied key drops the absence type taken with the last search.
 			if (string.IsNullOrEmpty(this.mAbsentTimeKey)) {
-				this.mOidAbsentTime = "";
+				this.mOidAbsentTime = this.mOidAbsentTimeFromSearch = "";
 				this.mAbsentTime = this.mAbsentTimeFromSearch = "";
 				this.mDEUVKey = this.mDEUVKeyFromSearch = "";
 			}
@@ -557,7 +565,7 @@ namespace VEEAbsentTime
 			this.NumberOfHoursVNumberField.SetInt(0);
 			this.NumberOfHoursWorkingVNumberField.SetInt(0);
 			this.HalfLeaveDayVEditCheckBox.Checked = false;
-			this.mOidAbsentTime = "";
+			this.mOidAbsentTime = this.mOidAbsentTimeFromSearch = "";
 			this.mAbsentTime = "";
 			this.mAbsentTimeKey = "";
 			this.mAbsentTimeFromSearch = "";
@@ -1205,8 +1213,16 @@ namespace VEEAbsentTime
 			object Sender,
 			EventArgs e)
 		{
-			// Cancel restores the controls from the remembered fields, so edits made since the
-			// last OK are discarded and the form shows the old values when it is opened again.
+			// Cancel restores the controls and the search results from the remembered fields, so
+			// edits and searches made since the last OK are discarded and the form shows the old
+			// values when it is opened again.
+			this.mPnrFromSearch = this.mPnr;
+			this.mNameFromSearch = this.mName;
+			this.mEmployeeShortFromSearch.Assign(this.mEmployeeShort);
+			this.mAbsentTimeFromSearch = this.mAbsentTime;
+			this.mAbsentTimeKeyFromSearch = this.mAbsentTimeKey;
+			this.mDEUVKeyFromSearch = this.mDEUVKey;
+			this.mOidAbsentTimeFromSearch = this.mOidAbsentTime;
 			this.FillForm();
 			this.DialogResult = DialogResult.Cancel;
 		}
