@@ -361,6 +361,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ACancelledPreValueKeepsTheEmployeeAndValueTypeTakenWithOk()
+        {
+            using (Ui ui = new Ui())
+            {
+                TVEEVarPaymentForm form = Open(ui);
+                AnswerPreValues(ui, "01.12.2026", "", pre => Ui.Enter(pre.PnrVEditPanel, "1004"));
+                form.VorbelegungsToolButton.PerformClick();
+                ui.Answer(dialog =>
+                {
+                    TVPreValuesForm pre = (TVPreValuesForm)dialog;
+                    Ui.Enter(pre.PnrVEditPanel, "1005");
+                    pre.ValueTypeVEditPanel.Text = "2000";
+                    pre.ValueTypeVEditPanel.Button.PerformClick();
+                    pre.CancelButton.PerformClick();
+                });
+                form.VorbelegungsToolButton.PerformClick();
+                Ui.Mouse(Frame(form).VPageControl1, Frame(form).VPageControl1.GetTabRect(1));
+                Frame(form).VEEVarPaymentFastListFrame1.Neu1.PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "1004", "1500" }, new[] { 1, 3 }.Select(c => FastGrid(form).GetCellValueAsString(c, 0)));
+                Assert.True(Ui.Type(FastGrid(form), 10, 0, "120"));
+                ui.Run("SaveAction");
+                Assert.Contains("1004/1500/01.12.2026", Stored("1"));
+            }
+        }
+
+        [Fact]
         public void FastEntrySavesTheGoodRowsAndKeepsTheRefusedOne()
         {
             using (Ui ui = new Ui())

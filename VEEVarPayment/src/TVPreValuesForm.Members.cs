@@ -15,6 +15,7 @@ namespace VEEVarPayment
 		{
 			mController = controller;
 			mEmployeeShort = new PersonnelBosEEWrapper.EmployeeShort();
+			mEmployeeShortFromSearch = new PersonnelBosEEWrapper.EmployeeShort();
 			mValidFrom = new VDate();
 			mValidUntil = new VDate();
 			mEEJournalizedUntil = new VDate();
@@ -112,7 +113,7 @@ namespace VEEVarPayment
 				PersonnelWrapper.ValueTypeShort selected = mTVValueTypeUserSearchForm.GetSelected();
 				mValueTypeFromSearch = selected.GetRoot().GetVTypeKey().ToString();
 				mValueTypeDescriptionFromSearch = selected.GetHistory().GetFoundationGeneral().GetLongDescription();
-				mOidValueType = selected.GetRoot().GetObjectID();
+				mOidValueTypeFromSearch = selected.GetRoot().GetObjectID();
 				ValueTypeVEditPanel.Text = mValueTypeFromSearch;
 				ValueTypeDescriptionVEdit.Text = mValueTypeDescriptionFromSearch;
 				ErfassungFaktor1VCheckBox.Checked = selected.GetHistory().GetErfassungFaktor1();
@@ -122,8 +123,9 @@ namespace VEEVarPayment
 			}
 			else
 			{
-				ValueTypeVEditPanel.Text = mValueType;
-				ValueTypeDescriptionVEdit.Text = mValueTypeDescription;
+				ValueTypeVEditPanel.Text = mValueTypeFromSearch = mValueType;
+				ValueTypeDescriptionVEdit.Text = mValueTypeDescriptionFromSearch = mValueTypeDescription;
+				mOidValueTypeFromSearch = mOidValueType;
 			}
 		}
 	}

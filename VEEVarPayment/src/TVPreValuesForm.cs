@@ -21,6 +21,7 @@ namespace VEEVarPayment
 		private string mPnr;
 		private string mName;
 		private readonly PersonnelBosEEWrapper.EmployeeShort mEmployeeShort;
+		private readonly PersonnelBosEEWrapper.EmployeeShort mEmployeeShortFromSearch;
 		private readonly BaseWrapper.VDate mValidUntil;
 		private readonly BaseWrapper.VDate mValidFrom;
 		private readonly BaseWrapper.VDate mEEJournalizedUntil;
@@ -50,6 +51,9 @@ namespace VEEVarPayment
 		private string mCostUnitDescriptionFromSearch;
 		private string mCostCenterFromSearch;
 		private string mCostCenterDescriptionFromSearch;
+		private string mOidValueTypeFromSearch;
+		private string mOidCostUnitFromSearch;
+		private string mOidCostCenterFromSearch;
 		
 		private bool mTransferPnr;
 		private bool mTransferValidFrom;
@@ -395,9 +399,9 @@ namespace VEEVarPayment
 		
 		#region "Search-Methods"
 		/// <summary>
-		/// On OK, the number, name and the employee's entry, withdrawal and journalized dates are
-		/// taken from the selected record. On cancel, the committed number and name are written
-		/// back into the edit fields.
+		/// On OK, the number, name and the employee are taken from the selected record as search
+		/// results, which SetMemory commits with the employee's entry, withdrawal and journalized
+		/// dates. On cancel, the committed number, name and employee are written back.
 		/// </summary>
 		private void SearchEmployee(bool mustShow,string pnr)
 		{
@@ -408,17 +412,15 @@ namespace VEEVarPayment
 				personnelNumber = mTVEmployeeSearchForm.GetSelected().GetRoot().GetPersonnelNumber();
 				this.mPnrFromSearch = personnelNumber.ToString();
 				this.PnrVEditPanel.Text = this.mPnrFromSearch;
-				this.mEmployeeShort.Assign(mTVEmployeeSearchForm.GetSelected().GetRoot());
-				this.mNameFromSearch = mEmployeeShort.GetSurname() + ", " + mEmployeeShort.GetFirstname();
+				this.mEmployeeShortFromSearch.Assign(mTVEmployeeSearchForm.GetSelected().GetRoot());
+				this.mNameFromSearch = mEmployeeShortFromSearch.GetSurname() + ", " + mEmployeeShortFromSearch.GetFirstname();
 				this.NameVEdit.Text = this.mNameFromSearch;
-				this.mDateOfEntry.op_Assign(mEmployeeShort.GetDateOfEntry());
-				this.mDateOfWithDrawal.op_Assign(mEmployeeShort.GetDateOfWithDrawal());
-				this.mEEJournalizedUntil.op_Assign(mEmployeeShort.GetJournalizedUntil());
 			}
 			else
 			{
-				this.PnrVEditPanel.Text = mPnr;
-				this.NameVEdit.Text = mName;
+				this.PnrVEditPanel.Text = this.mPnrFromSearch = mPnr;
+				this.NameVEdit.Text = this.mNameFromSearch = mName;
+				this.mEmployeeShortFromSearch.Assign(mEmployeeShort);
 			}
 		}
 		
@@ -451,12 +453,13 @@ namespace VEEVarPayment
 					CostUnitVEditPanel.Text = mCostUnitFromSearch;
 					this.CostUnitDescriptionVEdit.Text = mTVCostUnitSearchForm.GetSelected().GetHistory().GetLongDescription();
 					this.mCostUnitDescriptionFromSearch = mTVCostUnitSearchForm.GetSelected().GetHistory().GetLongDescription();
-					this.mOidCostUnit = mTVCostUnitSearchForm.GetSelected().GetObjectID();
+					this.mOidCostUnitFromSearch = mTVCostUnitSearchForm.GetSelected().GetObjectID();
 				}
 				else
 				{
-					this.CostUnitVEditPanel.Text = mCostUnit;
-					this.CostUnitDescriptionVEdit.Text = mCostUnitDescription;
+					this.CostUnitVEditPanel.Text = this.mCostUnitFromSearch = mCostUnit;
+					this.CostUnitDescriptionVEdit.Text = this.mCostUnitDescriptionFromSearch = mCostUnitDescription;
+					this.mOidCostUnitFromSearch = mOidCostUnit;
 				}
 			}
 			finally
@@ -492,12 +495,13 @@ namespace VEEVarPayment
 					CostCenterVEditPanel.Text = mCostCenterFromSearch;
 					this.CostCenterDescriptionVEdit.Text = mTVCostCenterSearchForm.GetSelected().GetHistory().GetLongDescription();
 					this.mCostCenterDescriptionFromSearch = mTVCostCenterSearchForm.GetSelected().GetHistory().GetLongDescription();
-					this.mOidCostCenter = mTVCostCenterSearchForm.GetSelected().GetObjectID();
+					this.mOidCostCenterFromSearch = mTVCostCenterSearchForm.GetSelected().GetObjectID();
 				}
 				else
 				{
-					this.CostCenterVEditPanel.Text = mCostCenter;
-					this.CostCenterDescriptionVEdit.Text = mCostCenterDescription;
+					this.CostCenterVEditPanel.Text = this.mCostCenterFromSearch = mCostCenter;
+					this.CostCenterDescriptionVEdit.Text = this.mCostCenterDescriptionFromSearch = mCostCenterDescription;
+					this.mOidCostCenterFromSearch = mOidCostCenter;
 				}
 			}
 			finally
@@ -550,12 +554,19 @@ namespace VEEVarPayment
 		{
 			this.mPnr = this.mPnrFromSearch;
 			this.mName = this.mNameFromSearch;
+			this.mEmployeeShort.Assign(this.mEmployeeShortFromSearch);
+			this.mDateOfEntry.op_Assign(mEmployeeShort.GetDateOfEntry());
+			this.mDateOfWithDrawal.op_Assign(mEmployeeShort.GetDateOfWithDrawal());
+			this.mEEJournalizedUntil.op_Assign(mEmployeeShort.GetJournalizedUntil());
 			this.mValueType = this.mValueTypeFromSearch;
 			this.mValueTypeDescription = this.mValueTypeDescriptionFromSearch;
+			this.mOidValueType = this.mOidValueTypeFromSearch;
 			this.mCostUnit = this.mCostUnitFromSearch;
 			this.mCostUnitDescription = mCostUnitDescriptionFromSearch;
+			this.mOidCostUnit = this.mOidCostUnitFromSearch;
 			this.mCostCenter = this.mCostCenterFromSearch;
 			this.mCostCenterDescription = this.mCostCenterDescriptionFromSearch;
+			this.mOidCostCenter = this.mOidCostCenterFromSearch;
 			// An empty personnel number drops the whole employee, including the cached entry,
 			// withdrawal and journalized dates, so a stale employee is not carried into the next
 			// entry.
@@ -721,7 +732,7 @@ namespace VEEVarPayment
 			this.ValueTypeVEditPanel.Text = "";
 			this.mValueTypeFromSearch = "";
 			this.mValueTypeDescriptionFromSearch = "";
-			this.mOidValueType = "";
+			this.mOidValueType = this.mOidValueTypeFromSearch = "";
 			this.mValueType = "";
 			this.mValueTypeDescription = "";
 		}
@@ -732,7 +743,7 @@ namespace VEEVarPayment
 			this.CostUnitDescriptionVEdit.Text = "";
 			this.mCostUnitFromSearch = "";
 			this.mCostUnitDescriptionFromSearch = "";
-			this.mOidCostUnit = "";
+			this.mOidCostUnit = this.mOidCostUnitFromSearch = "";
 			this.mCostUnit = "";
 			this.mCostUnitDescription = "";
 		}
@@ -743,7 +754,7 @@ namespace VEEVarPayment
 			this.CostCenterDescriptionVEdit.Text = "";
 			this.mCostCenterFromSearch = "";
 			this.mCostCenterDescriptionFromSearch = "";
-			this.mOidCostCenter = "";
+			this.mOidCostCenter = this.mOidCostCenterFromSearch = "";
 			this.mCostCenter = "";
 			this.mCostCenterDescription = "";
 		}
@@ -1469,6 +1480,19 @@ namespace VEEVarPayment
 		/// </summary>
 		void CancelButtonClick(object Sender, System.EventArgs e)
 		{
+			// The search results since the last OK are dropped with the edits.
+			this.mPnrFromSearch = this.mPnr;
+			this.mNameFromSearch = this.mName;
+			this.mEmployeeShortFromSearch.Assign(this.mEmployeeShort);
+			this.mValueTypeFromSearch = this.mValueType;
+			this.mValueTypeDescriptionFromSearch = this.mValueTypeDescription;
+			this.mOidValueTypeFromSearch = this.mOidValueType;
+			this.mCostUnitFromSearch = this.mCostUnit;
+			this.mCostUnitDescriptionFromSearch = this.mCostUnitDescription;
+			this.mOidCostUnitFromSearch = this.mOidCostUnit;
+			this.mCostCenterFromSearch = this.mCostCenter;
+			this.mCostCenterDescriptionFromSearch = this.mCostCenterDescription;
+			this.mOidCostCenterFromSearch = this.mOidCostCenter;
 			FillForm();
 			DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		}
@@ -1682,6 +1706,7 @@ namespace VEEVarPayment
 				this.mTVCostUnitSearchForm.Dispose();
 			if ( this.mTVCostCenterSearchForm != null )
 				this.mTVCostCenterSearchForm.Dispose();
+			this.mEmployeeShortFromSearch.Dispose();
 			if ( components != null ) {
 				this.components.Dispose();
 			}
