@@ -396,6 +396,7 @@ namespace Tests
                 Import(ui, 1,
                     "MUSTER;K1000;t;RE-1001;05.01.2026;AR2026;31.03.2026",
                     "MUSTER;K1003;1;RE-1004;10.02.2026;AR2026;;DE7;8300",
+                    "MUSTER;K1002;t;RE-1003;20.1.2026;AR2026;6.3.2026",
                     "MUSTER;K1000;t;RE-9999;05.01.2026;AR2026;31.03.2026");
                 Assert.Equal("Import from CSV file", ui.Dialogs[0]);
                 Assert.Equal("Company: MUSTER\nPersonal Account Code: K1000\nReference Number: RE-9999\nDocument Date: 05.01.2026\nSequence Number: AR2026\nHints: Invoice not found.\n", ui.Dialogs[1]);
@@ -404,6 +405,7 @@ namespace Tests
                 Assert.Equal("EX0", Grid(form).GetCellValueAsString(12, Row(form, "RE-1004")));
                 ui.Run("SaveAction");
                 Assert.Equal(new DateTime(2026, 3, 31), Stored("RE-1001").Confirmation.Date);
+                Assert.Equal(new DateTime(2026, 3, 6), Stored("RE-1003").Confirmation.Date);
                 Assert.Equal("DE7", Stored("RE-1004").Confirmation.TaxCode.GetCode().ToString());
                 Assert.Equal("8300", Stored("RE-1004").Confirmation.Account.GetCode().ToString());
             }

@@ -1113,7 +1113,8 @@ namespace VTaxConfirmation
             /// Builds the tax date text written into column 3 by joining the parts without
             /// separators. Without ddmmyyyDateFormat the parts are joined in reverse, so
             /// "2024.05.31" gives "31052024". With it they keep their order, so "31.05.2024" gives
-            /// "31052024". Empty input gives "".
+            /// "31052024". Day and month are given two digits, so "6.3.2026" gives "06032026". Empty
+            /// input gives "".
             /// </summary>
             private string GetFormatedDateToWrite(string date)
             {
@@ -1132,12 +1133,12 @@ namespace VTaxConfirmation
                     {
                         for (int i = (dateList.Count - 1); (i >= 0); i = (i - 1))
                         {
-                            result = result + dateList[i];
+                            result = result + dateList[i].PadLeft(2, '0');
                         }
                     }
                     else
                     {
-                        result = dateList[0] + dateList[1] + dateList[2];
+                        result = dateList[0].PadLeft(2, '0') + dateList[1].PadLeft(2, '0') + dateList[2];
                     }
 
                     return result;
