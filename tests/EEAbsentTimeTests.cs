@@ -405,34 +405,7 @@ namespace Tests
                     Ui.Click(preValues.OKButton);
                 });
                 form.VEEAbsentTimeCBListFrame1.PreValuesAction.DoExecute();
-                ui.Run("NewAction");
-                int row = grid.RowCount - 1;
-                Assert.Equal("1002", grid.GetCellValueAsString(2, row));
-                Assert.Equal("03.05.2027", grid.GetCellValueAsString(6, row));
-                Assert.Equal("31.05.2027", grid.GetCellValueAsString(7, row));
-                Assert.Equal("U", grid.GetCellValueAsString(8, row));
-                Assert.Equal("AT6", grid.GetCellValueAsString(28, row));
-                ui.Run("SaveAction");
-                Assert.Contains(Absences(1002, false), a => a.GetValidFrom() == new VDate(3, 4, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
-            }
-        }
-
-        [Fact]
-        public void ACancelledPresetKeepsTheEmployeeAndAbsenceTakenWithOk()
-        {
-            using (Ui ui = new Ui())
-            {
-                TVEEAbsentTimeForm form = Open(ui);
-                VStateGrid grid = Grid(form);
-                ui.Answer(dialog =>
-                {
-                    TVPreValuesForm preValues = (TVPreValuesForm)dialog;
-                    Ui.Enter(preValues.PnrVEditPanel, "1002");
-                    preValues.ValidFromVDateField.Text = "03.05.2027";
-                    Ui.Enter(preValues.AbsentTimeKeyVEditPanel, "U");
-                    Ui.Click(preValues.OKButton);
-                });
-                form.VEEAbsentTimeCBListFrame1.PreValuesAction.DoExecute();
+                // Another employee and absence type found, then Cancel: the presets stay as taken.
                 ui.Answer(dialog =>
                 {
                     TVPreValuesForm preValues = (TVPreValuesForm)dialog;
@@ -443,7 +416,11 @@ namespace Tests
                 form.VEEAbsentTimeCBListFrame1.PreValuesAction.DoExecute();
                 ui.Run("NewAction");
                 int row = grid.RowCount - 1;
-                Assert.Equal(new[] { "1002", "U", "AT6" }, new[] { 2, 8, 28 }.Select(c => grid.GetCellValueAsString(c, row)));
+                Assert.Equal("1002", grid.GetCellValueAsString(2, row));
+                Assert.Equal("03.05.2027", grid.GetCellValueAsString(6, row));
+                Assert.Equal("31.05.2027", grid.GetCellValueAsString(7, row));
+                Assert.Equal("U", grid.GetCellValueAsString(8, row));
+                Assert.Equal("AT6", grid.GetCellValueAsString(28, row));
                 ui.Run("SaveAction");
                 Assert.Contains(Absences(1002, false), a => a.GetValidFrom() == new VDate(3, 4, 2027) && a.GetRoot().GetOidAbsentTime() == "AT6");
             }
